@@ -1,0 +1,19 @@
+namespace Selsatia.Common
+{
+	public static class BenchTypeExtensions
+	{
+		public static string ToName(this BENCH_TYPE type)
+		{
+			switch( type )
+			{
+			case BENCH_TYPE.NONE:   return SYSTEM_TEXT_ID.OrderSettings_BenchNone.ToText();
+			// PITCHER shows the bench-defense text, not a pitcher-specific one. Unknown values
+			// return empty.
+			case BENCH_TYPE.PITCHER:     return SYSTEM_TEXT_ID.OrderSettings_BenchDefense.ToText();
+			case BENCH_TYPE.RUNNER:     return SYSTEM_TEXT_ID.OrderSettings_BenchRunner.ToText();
+			case BENCH_TYPE.BATTER:     return SYSTEM_TEXT_ID.OrderSettings_BenchBatter.ToText();
+			default:    return string.Empty;
+			}
+		}
+	}
+}

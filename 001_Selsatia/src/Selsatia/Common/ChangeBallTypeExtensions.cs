@@ -1,0 +1,24 @@
+namespace Selsatia.Common
+{
+	public static class ChangeBallTypeExtensions
+	{
+		/// <summary>
+		/// LEVEL0001 to LEVEL0007 map one to one onto ChangeBall_0001 to ChangeBall_0007. Any other
+		/// value returns an empty string.
+		/// </summary>
+		public static string ToText(this CHANGE_BALL_TYPE self)
+		{
+			switch( self )
+			{
+			case CHANGE_BALL_TYPE.LEVEL0001:    return SYSTEM_TEXT_ID.ChangeBall_0001.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0002:    return SYSTEM_TEXT_ID.ChangeBall_0002.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0003:    return SYSTEM_TEXT_ID.ChangeBall_0003.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0004:    return SYSTEM_TEXT_ID.ChangeBall_0004.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0005:    return SYSTEM_TEXT_ID.ChangeBall_0005.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0006:    return SYSTEM_TEXT_ID.ChangeBall_0006.ToText();
+			case CHANGE_BALL_TYPE.LEVEL0007:    return SYSTEM_TEXT_ID.ChangeBall_0007.ToText();
+			default:                            return string.Empty;
+			}
+		}
+	}
+}

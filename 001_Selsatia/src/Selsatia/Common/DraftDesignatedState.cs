@@ -1,0 +1,15 @@
+using UnityEngine;
+
+namespace Selsatia.Common
+{
+	/// <summary>
+	/// NONE is the first value, so it is the default before UI creation.
+	/// </summary>
+	public enum DraftDesignatedState
+	{
+		NONE,
+		CREATE_UI,
+		TOP,
+		END,
+	}
+}

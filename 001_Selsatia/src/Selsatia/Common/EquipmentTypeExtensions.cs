@@ -1,0 +1,70 @@
+namespace Selsatia.Common
+{
+	public static class EquipmentTypeExtensions
+	{
+		/// <summary>
+		/// Both lists hold four entries, and BATTER_LIST fills its first slot with None. Both
+		/// arrays are shared with every caller.
+		/// </summary>
+		private static readonly PARAM_TYPE[] PITCHER_LIST = new PARAM_TYPE[]{PARAM_TYPE.Speed, PARAM_TYPE.Control , PARAM_TYPE.Stamina,PARAM_TYPE.Defense};
+		private static readonly PARAM_TYPE[] BATTER_LIST = new PARAM_TYPE[]{PARAM_TYPE.None , PARAM_TYPE.Power, PARAM_TYPE.Run    , PARAM_TYPE.Defense};
+
+		public static string ToName(this EQUIPMENT_TYPE self)
+		{
+			switch( self )
+			{
+			case EQUIPMENT_TYPE.Bat:				return SYSTEM_TEXT_ID.Equipment_0006.ToText();
+			case EQUIPMENT_TYPE.Hat_Fielder:		return SYSTEM_TEXT_ID.Equipment_0007.ToText();
+			// Glove_Pitcher and Glove_OtherToPitcher show the same Equipment_0008 text.
+			case EQUIPMENT_TYPE.Glove_Pitcher:		return SYSTEM_TEXT_ID.Equipment_0008.ToText();
+			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return SYSTEM_TEXT_ID.Equipment_0008.ToText();
+			case EQUIPMENT_TYPE.Glove:				return SYSTEM_TEXT_ID.Equipment_0009.ToText();
+			case EQUIPMENT_TYPE.Shoes_Fielder:			return SYSTEM_TEXT_ID.Equipment_0010.ToText();
+			case EQUIPMENT_TYPE.Bag_FacePaint:			return SYSTEM_TEXT_ID.Equipment_0011.ToText();
+			case EQUIPMENT_TYPE.Hat_Pitcher:		return SYSTEM_TEXT_ID.Equipment_0012.ToText();
+			default:							return string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// Both glove types share the "glove" sprite, and the rest use their lowercase enum names.
+		/// Unknown values return empty.
+		/// </summary>
+		public static string ToSpriteName(this EQUIPMENT_TYPE self)
+		{
+			switch( self )
+			{
+			case EQUIPMENT_TYPE.Bat:				return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.Hat_Fielder:		return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.Glove_Pitcher:		return "glove";
+			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return "glove";
+			case EQUIPMENT_TYPE.Glove:				return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.Shoes_Fielder:			return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.Bag_FacePaint:			return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.Hat_Pitcher:		return CEnumEquipmentType.toLower(self);
+			default:							return string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// Shoes_Fielder and Bag_FacePaint use the pitcher list, matching the pitcher equipment
+		/// set. Unknown values get a new empty array, never null.
+		/// </summary>
+		public static PARAM_TYPE[] ToParamTypeList(this EQUIPMENT_TYPE self)
+		{
+			switch( self )
+			{
+			case EQUIPMENT_TYPE.Glove_Pitcher:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.Bag_FacePaint:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.Hat_Pitcher:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.Shoes_Fielder:			return PITCHER_LIST;
+
+			case EQUIPMENT_TYPE.Bat:				return BATTER_LIST;
+			case EQUIPMENT_TYPE.Hat_Fielder:		return BATTER_LIST;
+			case EQUIPMENT_TYPE.Glove:				return BATTER_LIST;
+			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return BATTER_LIST;
+			default:							return new PARAM_TYPE[0];
+			}
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace Selsatia.Common
+{
+	/// <summary>
+	/// 機能として必要な<see cref="ITEM_TYPE"/>の拡張を行うモジュールです。
+	/// </summary>
+	public static class ItemTypeExtensions
+	{
+		/// <summary>
+		/// <see cref="ITEM_TYPE"/>をItemCategoryTypeに変換します。
+		/// </summary>
+		/// <param name="self">このメソッドがサポートする型の値</param>
+		/// <returns>変換結果。変換できない場合は<see cref="ItemCategoryType.NONE"/>。</returns>
+		public static ItemCategoryType ToItemCategoryType(this ITEM_TYPE self)
+		{
+			// EAT and CAUTION both map to DRINK, and OPEN and COACH both map to OTHER, so a
+			// category cannot be turned back into one item type. Unlisted types map to NONE.
+			switch (self)
+			{
+				case ITEM_TYPE.ITEM_TYPE_EAT:
+					return ItemCategoryType.DRINK;
+				case ITEM_TYPE.ITEM_TYPE_SUGOROKU:
+					return ItemCategoryType.SUGOROKU;
+				case ITEM_TYPE.ITEM_TYPE_OPEN:
+					return ItemCategoryType.OTHER;
+				case ITEM_TYPE.ITEM_TYPE_CAUTION:
+					return ItemCategoryType.DRINK;
+				case ITEM_TYPE.ITEM_TYPE_COACH:
+					return ItemCategoryType.OTHER;
+				default:
+					return ItemCategoryType.NONE;
+			}
+		}
+	}
+}

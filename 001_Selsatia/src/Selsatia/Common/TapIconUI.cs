@@ -1,0 +1,51 @@
+namespace Selsatia.Common
+{
+    using SydeRel;
+
+    using UnityEngine;
+
+    /// <summary>
+    /// チュートリアル用のTapUIクラスです。
+    /// </summary>
+    public sealed class TapIconUI : CachableMonoBehaviour
+    {
+        #region field
+
+        /// <summary>
+        /// TapTextのImageです。
+        /// </summary>
+        [SerializeField]
+        [Label("タップテキストのUI")]
+        private SpriteUI mTapTextUI;
+
+        /// <summary>
+        /// アニメーションが再生中かのフラグです。
+        /// </summary>
+        private bool mIsAnim;
+
+        #endregion field
+
+        #region method
+
+        /// <summary>
+        /// 起動時に初期化を行います。
+        /// </summary>
+        public void Init()
+        {
+            // Leaves the icon hidden with no tween on the tap text, and resets mIsAnim to match.
+            this.Stop();
+            mTapTextUI.iTweenRemove();
+            mIsAnim = false;
+        }
+
+        /// <summary>
+        /// アイコンの再生を止め、非表示にします。
+        /// </summary>
+        public void Stop()
+        {
+            this.SetActive(false);
+        }
+
+        #endregion method
+    }
+}

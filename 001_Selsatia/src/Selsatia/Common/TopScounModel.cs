@@ -1,0 +1,26 @@
+using UnityEngine;
+
+using SydeRel;
+
+namespace Selsatia.Common
+{
+  public class TopScounModel : TownCharacterBase
+  {
+    public TopScounModel(CHARACTER_MODEL_COLOR_TYPE colorType)
+      : base(CHARACTER_MODEL_TYPE.TOP_SCOUT, colorType)
+    {
+
+    }
+
+    protected override void SetTownCharacterColor(CHARACTER_MODEL_COLOR_TYPE type)
+    {
+      // DEFAULT keeps the textures the model already has. Other colors swap the skin and body
+      // textures.
+      if (type == CHARACTER_MODEL_COLOR_TYPE.DEFAULT) return;
+
+      SetTexture(mModelType.ToSkinMaterialName(), mModelType.ToSkinTexturePath(type));
+      SetTexture(mModelType.ToBodyMaterialName(), mModelType.ToBodyTexturePath(type));
+
+    }
+  }
+}

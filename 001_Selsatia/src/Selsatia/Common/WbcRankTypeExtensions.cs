@@ -1,0 +1,39 @@
+namespace Selsatia.Common
+{
+	static public class WbcRankTypeExtensions
+	{
+		/// <summary>
+		/// RANK_01 to RANK_04 are exact placings. RANK_05 to RANK_08 mean Best 8, 16, 32 and 64.
+		/// NONE and LOST have their own texts, and other values give empty.
+		/// </summary>
+		static public string ToRankText(this WBC_RANK_TYPE self)
+		{
+			switch (self)
+			{
+				case WBC_RANK_TYPE.NONE:
+					return SYSTEM_TEXT_ID.Wbc_None.ToText();
+				case WBC_RANK_TYPE.RANK_01:
+					return SYSTEM_TEXT_ID.Wbc_MatchRank1.ToText();
+				case WBC_RANK_TYPE.RANK_02:
+					return SYSTEM_TEXT_ID.Wbc_MatchRank2.ToText();
+				case WBC_RANK_TYPE.RANK_03:
+					return SYSTEM_TEXT_ID.Wbc_MatchRank3.ToText();
+				case WBC_RANK_TYPE.RANK_04:
+					return SYSTEM_TEXT_ID.Wbc_MatchRank4.ToText();
+				case WBC_RANK_TYPE.RANK_05:
+					return SYSTEM_TEXT_ID.Wbc_MatchBest8.ToText();
+				case WBC_RANK_TYPE.RANK_06:
+					return SYSTEM_TEXT_ID.Wbc_MatchBest16.ToText();
+				case WBC_RANK_TYPE.RANK_07:
+					return SYSTEM_TEXT_ID.Wbc_MatchBest32.ToText();
+				case WBC_RANK_TYPE.RANK_08:
+					return SYSTEM_TEXT_ID.Wbc_MatchBest64.ToText();
+				case WBC_RANK_TYPE.LOST:
+					return SYSTEM_TEXT_ID.Wbc_MatchRoundLost.ToText();
+
+			}
+			return string.Empty;
+		}
+		
+	}
+}

@@ -1,0 +1,94 @@
+using LordaNia;
+using Selsatia.Common;
+using UnityEngine;
+using DG.Tweening;
+using DG.Tweening.Plugins;
+using DG.Tweening.Plugins.Core;
+using System.Linq;
+
+namespace Selsatia.Scenes.BuyItNow
+{
+	// 他クラスから呼ばれる可能性が高い関数をまとめたクラス
+	public static class BuyItNowUtility
+	{
+		/// <summary>
+		/// A zero id marks an empty skill slot. With all six empty, the "none" text is returned
+		/// instead of a name.
+		/// </summary>
+		public static string GetSkillName(ClNewCharacterMst mst)
+		{
+			int[] ids = new int[]
+			{
+				mst.DefaultSkill1, mst.DefaultSkill2, mst.DefaultSkill3,
+				mst.DefaultSkill4, mst.DefaultSkill5, mst.DefaultSkill6,
+			};
+			bool hasSkill = ids.Any(id => id != 0);
+			if (!hasSkill)
+			{
+				return SYSTEM_TEXT_ID.Common_SkillNone.ToText();
+			}
+
+			// 条件からスキルIDの最小値を取って最低出現数のスキル名を表示する
+			int minDefaultSkillId = ids.Where(id => 0 != id).Min();
+
+			ClSkillMst skillMst = ClSkillTable.Find(minDefaultSkillId);
+			return skillMst.SkillName;
+		}
+
+        /// <summary>
+        /// Returns the fielding rank for a defensive position. Any position not listed here, for
+        /// example one with no fielding column, falls back to RANK.G.
+        /// </summary>
+        public static RANK GetPositionRank(this ClNewCharacterMst self, DEF_POSITION pos)
+        {
+            switch (pos)
+            {
+                case DEF_POSITION.CATCHER:
+                    return self.Catcher;
+
+                case DEF_POSITION.FIRST_BASEMAN:
+                    return self.FirstBaseman;
+
+                case DEF_POSITION.SECOND_BASEMAN:
+                    return self.SecondBaseman;
+
+                case DEF_POSITION.THIRD_BASEMAN:
+                    return self.ThirdBaseman;
+
+                case DEF_POSITION.SHORT_STOP:
+                    return self.Shortstop;
+
+                case DEF_POSITION.LEFT_FIELDER:
+                    return self.LeftFielder;
+
+                case DEF_POSITION.CENTER_FIELDER:
+                    return self.CenterFielder;
+
+                case DEF_POSITION.RIGHT_FIELDER:
+                    return self.RightFielder;
+
+                default:
+                    return RANK.G;
+            }
+        }
+
+        /// <summary>
+        /// Color starts blue, turns yellow below the first threshold, and turns red below the
+        /// second. When both hold, red wins because it is applied last.
+        /// </summary>
+        public static void SetTimeLeftColor(LabelUI label, System.TimeSpan timeLeft)
+        {
+            label.SetLabelColorType(UILabelColor.Type.BLUE_WINDOW_FONT);
+
+            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
+            {
+                label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_YELLOW);
+            }
+
+            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
+            {
+                label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_RED);
+            }
+        }
+	}
+}

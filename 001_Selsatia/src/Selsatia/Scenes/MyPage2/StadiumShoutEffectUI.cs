@@ -1,0 +1,72 @@
+using System;
+using SydeRel;
+using UnityEngine;
+using Selsatia.Common;
+
+namespace Selsatia.Scenes.MyPage2 {
+    [Serializable]
+    public sealed class StadiumShoutEffectUI : CachableMonoBehaviour, IDisposable {
+        [SerializeField]
+        private Mapicon_Shout mLwf;
+        
+        public void Init(Action onCompleted = null) {
+            mLwf.Load(onCompleted);
+        }
+
+        public void Play() {
+            // mLwf is null after Dispose, so Play then does nothing.
+            if (mLwf == null)
+            {
+                return;
+            }
+            
+            // The season is read on every call, so the banner reflects the current delimiter.
+            SEASON_DELIMITER_TYPE nextSeason = MngSeasonTimer.SeasonDelimiter;
+            
+            // With no delimiter, the effect is hidden by zero alpha rather than deactivated.
+            if (nextSeason == SEASON_DELIMITER_TYPE.NONE)
+            {
+                mLwf.SetAlpha(0);
+                return;
+            }
+            
+            string label = string.Empty;
+            switch (nextSeason)
+            {
+                case SEASON_DELIMITER_TYPE.MONTH_04:
+                    label = Mapicon_Shout.LABEL_MONTH_4_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_05:
+                    label = Mapicon_Shout.LABEL_MONTH_5_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_06:
+                    label = Mapicon_Shout.LABEL_MONTH_6_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_07:
+                    label = Mapicon_Shout.LABEL_MONTH_7_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_08:
+                    label = Mapicon_Shout.LABEL_MONTH_8_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_09:
+                    label = Mapicon_Shout.LABEL_MONTH_9_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_10_1:
+                    label = Mapicon_Shout.LABEL_MONTH_10_1_START;
+                    break;
+                case SEASON_DELIMITER_TYPE.MONTH_10_2:
+                    label = Mapicon_Shout.LABEL_MONTH_10_2_START;
+                    break;
+            }
+            
+            // Alpha is restored because an earlier NONE call may have zeroed it.
+            mLwf.SetAlpha(1);
+            mLwf.Play(label);
+        }
+
+        public void Dispose() {
+            mLwf.Dispose();
+            mLwf = null;
+        }
+    }
+}

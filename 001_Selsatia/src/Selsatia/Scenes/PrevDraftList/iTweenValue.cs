@@ -1,0 +1,44 @@
+using Selsatia.Common;
+using UnityEngine;
+
+namespace Selsatia.Scenes.PrevDraftList
+{
+	/// <summary>
+	/// iTweenで変化する値を保持するクラス
+	/// </summary>
+	public sealed class iTweenValue:CachableMonoBehaviour
+	{
+		public float Value{ get; private set; }
+
+		/// <summary>
+		/// The bet tween is started once, here in Awake; OnEnable does nothing, so disabling and
+		/// re-enabling the object does not restart it. Value holds the latest tweened number.
+		/// </summary>
+		private void Awake()
+		{
+			ChangeSettings();
+		}
+
+		private void OnEnable()
+		{
+		}
+
+		private void ChangeSettings()
+		{
+			gameObject.iTweenValueTo(
+				Settings.BetAnimationSetting.From,
+				Settings.BetAnimationSetting.To,
+				Settings.BetAnimationSetting.Time,
+				Settings.BetAnimationSetting.Delay,
+				Settings.BetAnimationSetting.EaseType,
+				Settings.BetAnimationSetting.LoopType,
+				OnUpdateValue,
+				null);
+		}
+
+		private void OnUpdateValue(float value)
+		{
+			Value = value;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using Selsatia;
+using Selsatia.Common;
+using Selsatia.Common.Sound;
+using Selsatia.Common.Users.Param;
+using Selsatia.Systems;
+using DG.Tweening;
+using Selsatia.Manager;
+
+namespace Selsatia
+{
+    namespace Scenes.TeamSelect
+    {
+        /// <summary>
+        /// Empty state; it adds nothing to BaseState.
+        /// </summary>
+        public class TopState : BaseState<TeamSelectScene>
+        {
+            public TopState()
+            {
+                
+            }
+
+            public override void RegisterExtensions()
+            {
+                
+            }
+
+            public override void OnBegin()
+            {
+
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using SydeRel;
+
+/// <summary>
+/// States of a scaling dialog, in order: opening through closed.
+/// </summary>
+public enum UIScalingDialogState{
+	OPENING,
+	OPEND,
+	CLOSING,
+	CLOSED,
+}

@@ -1,0 +1,10 @@
+namespace LWF.CombinedMeshRenderer
+{
+	public interface IMeshRenderer
+	{
+		/// <summary>
+		/// This is the interface's only member.
+		/// </summary>
+		void UpdateMesh (CombinedMeshBuffer buffer);
+	}
+}

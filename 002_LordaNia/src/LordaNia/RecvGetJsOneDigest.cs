@@ -1,0 +1,43 @@
+using UnityEngine;
+using SydeRel;
+using ICSharpCode.SharpZipLib.Core;
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace LordaNia
+{
+	/// <summary>
+	/// Judge vs Judgeの１試合
+	/// </summary>
+	public class RecvGetJsOneDigest
+	{
+		/// <summary>
+		/// Names one Judge-versus-Judge match by schedule; defaults to zero.
+		/// </summary>
+		public	uint		schedule_id;			//スケジュールID
+
+
+		/// <summary>
+		/// デフォルトコンストラクタ
+		/// </summary>
+		public RecvGetJsOneDigest() {
+			schedule_id = 0;
+		}
+
+		/// <summary>
+		/// コピーコンストラクタ
+		/// [in] n コピー元
+		/// </summary>
+		public RecvGetJsOneDigest(RecvGetJsOneDigest n) {
+			// A single value field, so this copy is complete.
+			schedule_id = n.schedule_id;
+		}
+		/// <summary>
+		/// JSON形式を取得します
+		/// </summary>
+		public override string ToString() {
+			// Prints as indented, unescaped Shift-JIS JSON.
+			return CJSONDataManager.ToJson<RecvGetJsOneDigest>(this,4).Unescape().ToShiftJis();
+		}
+	}
+
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using SydeRel;
+using ICSharpCode.SharpZipLib.Core;
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace LordaNia
+{
+	/// <summary>
+	/// 投打セル通知
+	/// </summary>
+	public class RecvSugorokuMinimapDataNotify
+	{
+		/// <summary>
+		/// Same layout as RecvSugorokuAllCellNotify: separate pitcher and batter cell lists.
+		/// </summary>
+		public	SugorokuCellData[]		pitcher_sugoroku_cell_data_list;	//投手すごろくセルの各データ
+		public	SugorokuCellData[]		batter_sugoroku_cell_data_list;	//打者すごろくセルの各データ
+
+
+		/// <summary>
+		/// デフォルトコンストラクタ
+		/// </summary>
+		public RecvSugorokuMinimapDataNotify() {
+			// Both lists start empty, not null, so copying a new instance works.
+			pitcher_sugoroku_cell_data_list = new SugorokuCellData[0];
+			batter_sugoroku_cell_data_list = new SugorokuCellData[0];
+		}
+
+		/// <summary>
+		/// コピーコンストラクタ
+		/// [in] n コピー元
+		/// </summary>
+		public RecvSugorokuMinimapDataNotify(RecvSugorokuMinimapDataNotify n) {
+			// Each pitcher cell is rebuilt by its copy constructor. A null source list throws.
+			pitcher_sugoroku_cell_data_list = new SugorokuCellData[n.pitcher_sugoroku_cell_data_list.Length]; for( int i=0; i<pitcher_sugoroku_cell_data_list.Length; i++ ) { pitcher_sugoroku_cell_data_list[i] = new SugorokuCellData( n.pitcher_sugoroku_cell_data_list[i] ); }
+			// Batter cells are copied separately in the same way.
+			batter_sugoroku_cell_data_list = new SugorokuCellData[n.batter_sugoroku_cell_data_list.Length]; for( int i=0; i<batter_sugoroku_cell_data_list.Length; i++ ) { batter_sugoroku_cell_data_list[i] = new SugorokuCellData( n.batter_sugoroku_cell_data_list[i] ); }
+		}
+		/// <summary>
+		/// JSON形式を取得します
+		/// </summary>
+		public override string ToString() {
+			// Prints as indented, unescaped Shift-JIS JSON.
+			return CJSONDataManager.ToJson<RecvSugorokuMinimapDataNotify>(this,4).Unescape().ToShiftJis();
+		}
+	}
+
+}

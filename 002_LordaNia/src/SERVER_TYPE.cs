@@ -1,0 +1,35 @@
+//*** Do not edit. This is automatically generated file.
+
+public enum SERVER_TYPE
+{
+	TEST,
+	TEST_PL,
+	TEST_PG,
+	ARAUMI,
+	SHIMIKEN,
+	KATOU_S,
+	LOCAL,
+    TEST_BRIDAFEN,
+    BRIDAFEN_VM,
+	STAGING_OBT,
+    STAGING_HAND_1,
+    STAGING_HAND_2,
+    STAGING_HAND_3,
+    STAGING_HAND_4,
+    STAGING_BRIDAFEN_1,
+    STAGING_BRIDAFEN_2,
+    STAGING_BRIDAFEN_3,
+    STAGING_BRIDAFEN_4,
+    STAGING_QA_1,
+    STAGING_QA_2,
+    STAGING_QA_3,
+    STAGING_QA_4,
+    STAGING_QA_5,
+    STAGING_QA_6,
+    STAGING_QA_7,
+    STAGING_QA_8,
+    STAGING_APPLE,
+	RELEASE,         // 本番API
+	RELEASE_FORCE,   // 本番API強制
+	NONE,            // なし
+}

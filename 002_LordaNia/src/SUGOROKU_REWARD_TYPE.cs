@@ -1,0 +1,10 @@
+//*** Do not edit. This is automatically generated file.
+
+public enum SUGOROKU_REWARD_TYPE
+{
+	NONE,
+	MONEY,
+	CHARA,
+	ITEM,
+	DRAFT_POINT,
+}

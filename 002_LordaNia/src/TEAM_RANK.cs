@@ -1,0 +1,30 @@
+//*** Do not edit. This is automatically generated file.
+
+public enum TEAM_RANK
+{
+	NONE,
+	E_DOWN,
+	E,
+	E_UP,
+	D_DOWN,
+	D,
+	D_UP,
+	C_DOWN,
+	C,
+	C_UP,
+	B_DOWN,
+	B,
+	B_UP,
+	A_DOWN,
+	A,
+	A_UP,
+	AA_DOWN,
+	AA,
+	AA_UP,
+	AAA_DOWN,
+	AAA,
+	AAA_UP,
+	S_DOWN,
+	S,
+	S_UP,
+}

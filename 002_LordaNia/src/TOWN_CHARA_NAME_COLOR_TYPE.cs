@@ -1,0 +1,9 @@
+//*** Do not edit. This is automatically generated file.
+
+public enum TOWN_CHARA_NAME_COLOR_TYPE
+{
+	NONE,
+	GOLD,
+	SILVER,
+	BRONZE,
+}
