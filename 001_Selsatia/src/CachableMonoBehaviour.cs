@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Base of the project's behaviours: the MonoBehaviour helpers every screen uses to run once and to
+/// call back after a wait.
+/// </summary>
+public abstract class CachableMonoBehaviour : MonoBehaviour
+{
+	/// <summary>0 = not run, 1 = init running, 2 = init ended and the follow-up called.</summary>
+	private int mInitState;
+
+	/// <summary>
+	/// Runs <paramref name="init"/> on the first call only; once it calls its onEnded, <paramref name="onInitialized"/>
+	/// runs once. Later calls do nothing, so it may be called every frame.
+	/// </summary>
+	protected void OnInit(Action<Action> init, Action onInitialized)
+	{
+		if (mInitState != 0)
+		{
+			return;
+		}
+		mInitState = 1;
+		init(() =>
+		{
+			if (mInitState != 1)
+			{
+				return;
+			}
+			mInitState = 2;
+			if (onInitialized != null)
+			{
+				onInitialized();
+			}
+		});
+	}
+
+	public void SetActive(bool isActive)
+	{
+		gameObject.SetActive(isActive);
+	}
+
+	public Coroutine CallWaitForSeconds(float seconds, Action action)
+	{
+		return StartCoroutine(WaitThen(new WaitForSeconds(seconds), 1, action));
+	}
+
+	public Coroutine CallWaitForEndOfFrame(Action action)
+	{
+		return StartCoroutine(WaitThen(new WaitForEndOfFrame(), 1, action));
+	}
+
+	public Coroutine CallWaitForSecondFrame(Action action)
+	{
+		return StartCoroutine(WaitThen(null, 2, action));
+	}
+
+	public Coroutine CallWaitForCondition(Func<bool> condition, Action action)
+	{
+		return StartCoroutine(WaitUntilThen(condition, action));
+	}
+
+	private static IEnumerator WaitThen(object wait, int times, Action action)
+	{
+		for (int i = 0; i < times; i++)
+		{
+			yield return wait;
+		}
+		if (action != null)
+		{
+			action();
+		}
+	}
+
+	private static IEnumerator WaitUntilThen(Func<bool> condition, Action action)
+	{
+		while (!condition())
+		{
+			yield return null;
+		}
+		if (action != null)
+		{
+			action();
+		}
+	}
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+
+namespace Selsatia.Player
+{
+	/// <summary>
+	/// Plays the game headless: loads scenes from the scene table, runs frames and carries out the
+	/// player's commands (wait, tap, type, screen, quit).
+	/// </summary>
+	public sealed class Host
+	{
+		public const float FrameTime = 1f / 30f;
+
+		private readonly TextWriter mOut;
+		private readonly Assembly mGame;
+		private bool mFirstLoad = true;
+
+		public Host(TextWriter output)
+		{
+			mOut = output;
+			mGame = Assembly.Load("Selsatia");
+			Application.SceneLoader = LoadScene;
+		}
+
+		/// <summary>Creates the root objects of a scene (scene loads go through the engine stand-in).</summary>
+		private void LoadScene(string name, bool additive)
+		{
+			string[] roots = Roots(name);
+			var types = roots.Select(FindType).ToArray();
+			bool built = types.Length > 0 && types.All(t => t != null);
+			mOut.WriteLine("scene: " + name + (built ? "" : " (not built yet)"));
+			mOut.Flush();
+			if (mFirstLoad)
+			{
+				mFirstLoad = false;
+				foreach (Type t in SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null)) Create(t);
+			}
+			foreach (Type t in types.Where(t => t != null)) Create(t);
+		}
+
+		private static string[] Roots(string name)
+		{
+			string[] roots;
+			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
+		}
+
+		private static void Create(Type type)
+		{
+			var go = new GameObject(type.Name);
+			go.AddComponent(type);
+		}
+
+		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
+		private Type FindType(string name)
+		{
+			Type t = mGame.GetType(name);
+			if (t != null) return t;
+			try
+			{
+				return mGame.GetTypes().FirstOrDefault(x => x.Name == name && typeof(MonoBehaviour).IsAssignableFrom(x) && !x.IsAbstract);
+			}
+			catch (ReflectionTypeLoadException) { return null; }
+		}
+
+		public void Start(string scene)
+		{
+			Engine.LoadNow(scene, false);
+		}
+
+		public void RunFrames(float seconds)
+		{
+			int frames = Math.Max(1, (int)Math.Round(seconds / FrameTime));
+			for (int i = 0; i < frames && !Application.Quitting; i++)
+			{
+				Engine.Frame(FrameTime);
+				Thread.Sleep(1);
+			}
+		}
+
+		/// <summary>Carries out one command line; false when the player should stop.</summary>
+		public bool Run(string line)
+		{
+			string[] parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0 || parts[0].StartsWith("#")) return true;
+			switch (parts[0])
+			{
+				case "wait":
+					RunFrames(parts.Length > 1 ? float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture) : FrameTime);
+					return !Application.Quitting;
+				case "tap":
+					Tap(string.Join(" ", parts.Skip(1)));
+					RunFrames(FrameTime);
+					return true;
+				case "type":
+					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
+					RunFrames(FrameTime);
+					return true;
+				case "screen":
+					Screen();
+					return true;
+				case "quit":
+					Engine.Quit();
+					return false;
+				default:
+					mOut.WriteLine("unknown command: " + parts[0]);
+					return true;
+			}
+		}
+
+		private GameObject Find(string name)
+		{
+			return GameObject.Find(name);
+		}
+
+		/// <summary>Press, release and click, as NGUI's UICamera sends them.</summary>
+		private void Tap(string name)
+		{
+			GameObject go = Find(name);
+			if (go == null)
+			{
+				mOut.WriteLine("tap: no active object " + name);
+				return;
+			}
+			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		}
+
+		/// <summary>Types into the first component of the object with a text value (an input).</summary>
+		private void Type(string name, string text)
+		{
+			GameObject go = Find(name);
+			if (go == null)
+			{
+				mOut.WriteLine("type: no active object " + name);
+				return;
+			}
+			foreach (Component c in go.GetComponents<Component>())
+			{
+				PropertyInfo p = c.GetType().GetProperty("value", typeof(string)) ?? c.GetType().GetProperty("text", typeof(string));
+				if (p != null && p.CanWrite)
+				{
+					p.SetValue(c, text);
+					return;
+				}
+			}
+			mOut.WriteLine("type: " + name + " takes no text");
+		}
+
+		/// <summary>The renderer's stand-in: the active objects and the texts they show.</summary>
+		private void Screen()
+		{
+			mOut.WriteLine("screen: " + Application.loadedLevelName);
+			foreach (GameObject root in Engine.RootObjects())
+				Print(root.transform, 1);
+			mOut.Flush();
+		}
+
+		private void Print(Transform t, int depth)
+		{
+			if (!t.gameObject.activeSelf) return;
+			string texts = string.Join(" ", Texts(t.gameObject).Select(s => "\"" + s.Replace("\n", "\\n") + "\""));
+			mOut.WriteLine(new string(' ', depth * 2) + t.name + (texts.Length > 0 ? " " + texts : ""));
+			foreach (Transform child in t) Print(child, depth + 1);
+		}
+
+		private static IEnumerable<string> Texts(GameObject go)
+		{
+			foreach (Component c in go.GetComponents<Component>())
+			{
+				PropertyInfo p = c.GetType().GetProperty("text", BindingFlags.Public | BindingFlags.Instance);
+				if (p == null || p.PropertyType != typeof(string) || !p.CanRead || p.GetIndexParameters().Length > 0) continue;
+				string s;
+				try { s = (string)p.GetValue(c); }
+				catch (TargetInvocationException) { continue; }
+				if (!string.IsNullOrEmpty(s)) yield return s;
+			}
+		}
+	}
+}

@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+
+namespace Selsatia.Player
+{
+	/// <summary>
+	/// Which root classes each scene holds (Unity's scene files are not in the tree). Class names are
+	/// full names, looked up in the game's assembly, so a scene whose class is not built yet still loads.
+	/// </summary>
+	public static class SceneTable
+	{
+		public const string FirstScene = "Splash";
+
+		/// <summary>Objects that are present from the first scene on (they keep themselves alive).</summary>
+		public static readonly string[] AlwaysPresent =
+		{
+			"Selsatia.Common.GlobalSystemUI",
+			"Selsatia.Common.Error.ErrorManager",
+			"Selsatia.Common.SyncUI",
+		};
+
+		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
+		{
+			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },
+			["Logo"] = new[] { "Selsatia.Scenes.Logo.LogoScene" },
+			["DebugUrlSelect"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
+			["BuildingList"] = new[] { "Selsatia.Scenes.BuildingList.BuildingListScene" },
+			["DebugMenu"] = new[] { "Selsatia.Scenes.DebugMenu.DebugMenuScene" },
+			["Digest"] = new[] { "Selsatia.Scenes.Digest.DigestScene" },
+			["DraftSelect"] = new[] { "Selsatia.Scenes.DraftSelect.DraftSelectScene" },
+			["DraftList"] = new[] { "Selsatia.Scenes.NewDraftList.DraftListScene" },
+			["DraftResult"] = new[] { "Selsatia.Scenes.DraftResult.DraftResultScene" },
+			["PrevDraftList"] = new[] { "Selsatia.Scenes.PrevDraft.PrevDraftScene" },
+			["BuyIitNow"] = new[] { "Selsatia.Scenes.BuyItNow.BuyItNowScene" },
+			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
+			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
+			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
+			["Global"] = new[] { "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
+			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
+			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
+			["Mission"] = new[] { "Selsatia.Scenes.Mission.MissionScene" },
+			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene" },
+			["Option"] = new[] { "Selsatia.Scenes.Option.OptionScene" },
+			["OrderSetting"] = new[] { "Selsatia.Scenes.Order.OrderSettingScene" },
+			["PersonalRecord"] = new[] { "Selsatia.Scenes.PersonalRecord.PersonalRecordScene" },
+			["PersonalTitle"] = new[] { "Selsatia.Scenes.PersonalTitle.PersonalTitleScene" },
+			["PresentBox"] = new[] { "Selsatia.Scenes.PresentBox.PresentBoxScene" },
+			["Ranking"] = new[] { "Selsatia.Scenes.Ranking.RankingScene" },
+			["Retirement"] = new[] { "Selsatia.Scenes.Retirement.RetirementScene" },
+			["Schedule"] = new[] { "Selsatia.Scenes.Schedule.ScheduleScene" },
+			["Shop"] = new[] { "Selsatia.Scenes.Shop.ShopScene" },
+			["Start"] = new[] { "Selsatia.Common.StartScene" },
+			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
+			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
+			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
+			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
+			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
+			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },
+			["Adventure"] = new[] { "Selsatia.Common.AdventureScene" },
+			["TeamSelect"] = new[] { "Selsatia.Common.TeamSelectScene" },
+			["LoginBonus"] = new[] { "Selsatia.Scenes.LoginBonusUi.LoginBonusScene" },
+			["Contact"] = new[] { "Selsatia.Scenes.Help.ContactScene" },
+			["DraftDesignated"] = new[] { "Selsatia.Common.DraftDesignatedScene" },
+			["ForcesAnalysis"] = new[] { "Selsatia.Common.ForcesAnalysisScene" },
+			["Download"] = new[] { "Selsatia.Scenes.Download.DownloadScene" },
+			["FirstStarting"] = new[] { "Selsatia.Scenes.FirstStartingScene" },
+			["PlayOpening"] = new[] { "Selsatia.Scenes.PlayOpeningScene" },
+			["CommonTapEffect"] = new[] { "Selsatia.Scenes.CommonTapEffect.CommonTapEffectScene" },
+			["FOXTest"] = new[] { "Assets.Scripts.FOXTest" },
+			["PushNotificationTest"] = new[] { "PushNotificationTest" },
+		};
+	}
+}

@@ -1,0 +1,511 @@
+// Stand-in for Unity's engine (UnityEngine): the frame loop, the MonoBehaviour lifecycle, coroutines,
+// destruction, cloning and scene loads. Scenes and prefabs are not written, so when a component is
+// created its empty serialized fields are filled: a Component or GameObject field gets a blank child
+// named after the field, lists and arrays start empty and a [Serializable] plain class gets an instance.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public static class Engine
+	{
+		private static readonly List<GameObject> sObjects = new List<GameObject>();
+		private static readonly List<MonoBehaviour> sBehaviours = new List<MonoBehaviour>();
+		private static readonly List<Coroutine> sCoroutines = new List<Coroutine>();
+		private static readonly List<(Object obj, float time)> sDestroyQueue = new List<(Object, float)>();
+		private static readonly List<InvokeEntry> sInvokes = new List<InvokeEntry>();
+		private static readonly Dictionary<(Type, string), MethodInfo> sMethods = new Dictionary<(Type, string), MethodInfo>();
+		private static readonly List<(string name, bool additive)> sLoads = new List<(string, bool)>();
+		private static int sFillDepth;
+		private static readonly List<MonoBehaviour> sPendingAwake = new List<MonoBehaviour>();
+
+		internal static float LevelLoadTime;
+
+		/// <summary>Called after each frame by the player (OnGUI and such hook in here).</summary>
+		public static event Action FrameEnded;
+
+		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
+		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
+
+		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
+
+		internal static void Register(GameObject go) { sObjects.Add(go); }
+
+		public static IEnumerable<GameObject> AllGameObjects() { return sObjects.Where(g => !g.mDestroyed).ToArray(); }
+
+		public static IEnumerable<GameObject> RootObjects() { return AllGameObjects().Where(g => g.transform.parent == null); }
+
+		// ---- components and serialized fields ----
+
+		internal static Component AddComponent(GameObject go, Type type)
+		{
+			if (type == typeof(Transform)) return go.transform;
+			var c = (Component)Activator.CreateInstance(type, true);
+			c.mGameObject = go;
+			go.mComponents.Add(c);
+			foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
+				if (rc.m_Type0 != null && go.GetComponent(rc.m_Type0) == null && !rc.m_Type0.IsAbstract) AddComponent(go, rc.m_Type0);
+			sFillDepth++;
+			try { FillFields(c, go); }
+			finally { sFillDepth--; }
+			if (c is MonoBehaviour mb)
+			{
+				sBehaviours.Add(mb);
+				sPendingAwake.Add(mb);
+				if (sFillDepth == 0) RunPendingAwake();
+			}
+			return c;
+		}
+
+		private static void RunPendingAwake()
+		{
+			// Children made for serialized fields wake before the component that holds them.
+			var batch = sPendingAwake.ToArray();
+			sPendingAwake.Clear();
+			for (int i = batch.Length - 1; i >= 0; i--) Awaken(batch[i]);
+		}
+
+		private static void Awaken(MonoBehaviour mb)
+		{
+			if (mb.mAwoken || mb.mDestroyed || !mb.gameObject.activeInHierarchy) return;
+			mb.mAwoken = true;
+			Invoke(mb, "Awake", null);
+			if (mb.mEnabled && !mb.mDestroyed) Invoke(mb, "OnEnable", null);
+		}
+
+		private static bool IsSerialized(FieldInfo f)
+		{
+			if (f.IsStatic || f.IsInitOnly || f.IsLiteral) return false;
+			if (f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
+			return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+		}
+
+		private static IEnumerable<FieldInfo> SerializedFields(Type type)
+		{
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(ScriptableObject) && t != typeof(object); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (IsSerialized(f)) yield return f;
+		}
+
+		private static readonly Stack<Type> sFilling = new Stack<Type>();
+
+		/// <summary>Fills the empty serialized fields of a component, settings asset or plain serializable object.</summary>
+		public static void FillFields(object target, GameObject host)
+		{
+			Type type = target.GetType();
+			if (sFilling.Count > 12 || sFilling.Count(t => t == type) > 1) return;
+			sFilling.Push(type);
+			try
+			{
+				foreach (FieldInfo f in SerializedFields(type))
+				{
+					object value = f.GetValue(target);
+					Type ft = f.FieldType;
+					if (value != null && !(value is Object uo && !uo)) 
+					{
+						if (value is Array || !IsPlainSerializable(ft)) continue;
+						FillFields(value, host);
+						continue;
+					}
+					object made = MakeValue(ft, f.Name, host);
+					if (made != null) f.SetValue(target, made);
+				}
+			}
+			finally { sFilling.Pop(); }
+		}
+
+		private static bool IsPlainSerializable(Type t)
+		{
+			return t.IsClass && !t.IsAbstract && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false)
+				&& !typeof(Delegate).IsAssignableFrom(t) && t != typeof(string) && !t.IsGenericTypeDefinition;
+		}
+
+		private static object MakeValue(Type ft, string fieldName, GameObject host)
+		{
+			if (ft == typeof(string)) return "";
+			if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
+			if (host == null) return IsPlainSerializable(ft) ? Instantiate(ft, host) : null;
+			if (ft == typeof(GameObject)) return Child(host, fieldName);
+			if (typeof(Component).IsAssignableFrom(ft))
+			{
+				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
+				if (sFilling.Count(t => t == ft) > 0) return null;
+				GameObject child = Child(host, fieldName);
+				return ft == typeof(Transform) ? child.transform : AddComponent(child, ft);
+			}
+			if (IsPlainSerializable(ft)) return Instantiate(ft, host);
+			return null;
+		}
+
+		private static object Instantiate(Type ft, GameObject host)
+		{
+			if (sFilling.Count(t => t == ft) > 0) return null;
+			object o;
+			try { o = Activator.CreateInstance(ft, true); }
+			catch (MissingMethodException) { return null; }
+			FillFields(o, host);
+			return o;
+		}
+
+		private static GameObject Child(GameObject host, string fieldName)
+		{
+			var go = new GameObject(fieldName);
+			go.transform.SetParent(host.transform, false);
+			return go;
+		}
+
+		// ---- messages ----
+
+		public static MethodInfo FindMethod(Type type, string name)
+		{
+			lock (sMethods)
+			{
+				if (sMethods.TryGetValue((type, name), out MethodInfo cached)) return cached;
+				MethodInfo found = null;
+				for (Type t = type; t != null && found == null; t = t.BaseType)
+					found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+						.Where(m => m.Name == name && m.GetParameters().Length <= 1 && !m.IsAbstract && !m.ContainsGenericParameters)
+						.OrderBy(m => m.GetParameters().Length).FirstOrDefault();
+				sMethods[(type, name)] = found;
+				return found;
+			}
+		}
+
+		/// <summary>Calls a Unity message by name (private ones too); false if the object has no such method.</summary>
+		public static bool Invoke(object target, string name, object arg)
+		{
+			MethodInfo m = FindMethod(target.GetType(), name);
+			if (m == null) return false;
+			try
+			{
+				ParameterInfo[] ps = m.GetParameters();
+				object result = m.Invoke(target, ps.Length == 0 ? null : new[] { arg ?? (ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null) });
+				if (result is IEnumerator e && target is MonoBehaviour mb) StartCoroutine(mb, e);
+			}
+			catch (TargetInvocationException e) { ExceptionHandler(e.InnerException ?? e); }
+			return true;
+		}
+
+		// ---- activation and destruction ----
+
+		internal static void ActiveChanged(GameObject go, bool active)
+		{
+			foreach (Component c in go.GetComponentsInChildren(typeof(MonoBehaviour), true))
+			{
+				var mb = (MonoBehaviour)c;
+				if (active)
+				{
+					if (!mb.gameObject.activeInHierarchy) continue;
+					if (!mb.mAwoken) Awaken(mb);
+					else if (mb.mEnabled) Invoke(mb, "OnEnable", null);
+				}
+				else
+				{
+					if (mb.mAwoken && mb.mEnabled) Invoke(mb, "OnDisable", null);
+					foreach (Coroutine co in sCoroutines.Where(x => x.mOwner == mb)) co.mDone = true;
+				}
+			}
+		}
+
+		internal static void DestroyLater(Object obj, float t) { sDestroyQueue.Add((obj, Time.time + t)); }
+
+		internal static void DestroyNow(Object obj)
+		{
+			if (obj.mDestroyed) return;
+			if (obj is GameObject go)
+			{
+				foreach (Transform child in go.transform.mChildren.ToArray()) DestroyNow(child.gameObject);
+				foreach (Component c in go.mComponents.ToArray()) if (!(c is Transform)) DestroyNow(c);
+				go.transform.mParent?.mChildren.Remove(go.transform);
+				go.mDestroyed = true;
+				go.transform.mDestroyed = true;
+				sObjects.Remove(go);
+				return;
+			}
+			if (obj is Component comp)
+			{
+				if (comp is Transform) { DestroyNow(comp.gameObject); return; }
+				if (comp is MonoBehaviour mb)
+				{
+					if (mb.mAwoken && mb.mEnabled && mb.gameObject.activeInHierarchy) Invoke(mb, "OnDisable", null);
+					if (mb.mAwoken) Invoke(mb, "OnDestroy", null);
+					StopAllCoroutines(mb);
+					sBehaviours.Remove(mb);
+				}
+				comp.gameObject?.mComponents.Remove(comp);
+			}
+			obj.mDestroyed = true;
+		}
+
+		// ---- cloning ----
+
+		internal static Object Clone(Object original, Transform parent)
+		{
+			if (original is GameObject go)
+			{
+				GameObject copy = CloneTree(go, parent, new Dictionary<object, object>());
+				return copy;
+			}
+			if (original is Component c)
+			{
+				var map = new Dictionary<object, object>();
+				GameObject copy = CloneTree(c.gameObject, parent, map);
+				return (Object)map[c];
+			}
+			if (original is ScriptableObject so)
+			{
+				var copy = (ScriptableObject)Activator.CreateInstance(so.GetType(), true);
+				CopyFields(so, copy, new Dictionary<object, object>());
+				copy.name = so.name + "(Clone)";
+				return copy;
+			}
+			return original;
+		}
+
+		private static GameObject CloneTree(GameObject source, Transform parent, Dictionary<object, object> map)
+		{
+			// First the objects and components, so references inside the tree point at the copies.
+			var created = new List<(Component from, Component to)>();
+			GameObject root = CopyObjects(source, parent, map, created, true);
+			foreach (var (from, to) in created) CopyFields(from, to, map);
+			var mbs = created.Select(p => p.to).OfType<MonoBehaviour>().ToList();
+			foreach (MonoBehaviour mb in mbs) sBehaviours.Add(mb);
+			foreach (MonoBehaviour mb in mbs) Awaken(mb);
+			return root;
+		}
+
+		private static GameObject CopyObjects(GameObject source, Transform parent, Dictionary<object, object> map, List<(Component, Component)> created, bool isRoot)
+		{
+			var copy = new GameObject(isRoot ? source.name + "(Clone)" : source.name);
+			copy.mActiveSelf = source.mActiveSelf;
+			copy.layer = source.layer;
+			copy.tag = source.tag;
+			map[source] = copy;
+			map[source.transform] = copy.transform;
+			copy.transform.localPosition = source.transform.localPosition;
+			copy.transform.localRotation = source.transform.localRotation;
+			copy.transform.localScale = source.transform.localScale;
+			if (parent != null) copy.transform.SetParent(parent, false);
+			foreach (Component c in source.mComponents)
+			{
+				if (c is Transform || c.mDestroyed) continue;
+				var nc = (Component)Activator.CreateInstance(c.GetType(), true);
+				nc.mGameObject = copy;
+				if (c is Behaviour b) ((Behaviour)nc).mEnabled = b.mEnabled;
+				copy.mComponents.Add(nc);
+				map[c] = nc;
+				created.Add((c, nc));
+			}
+			foreach (Transform child in source.transform.mChildren.ToArray())
+				CopyObjects(child.gameObject, copy.transform, map, created, false);
+			return copy;
+		}
+
+		private static void CopyFields(object from, object to, Dictionary<object, object> map)
+		{
+			for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsInitOnly && !IsSerialized(f) && f.FieldType.IsValueType == false && f.GetValue(to) != null) continue;
+					f.SetValue(to, CopyValue(f.GetValue(from), map, f));
+				}
+		}
+
+		private static object CopyValue(object value, Dictionary<object, object> map, FieldInfo field)
+		{
+			if (value == null) return null;
+			if (map.TryGetValue(value, out object mapped)) return mapped;
+			if (value is Object) return value;
+			Type t = value.GetType();
+			if (t.IsValueType || value is string || value is Delegate) return value;
+			if (field != null && !IsSerialized(field)) return value;
+			if (value is Array arr)
+			{
+				var copy = Array.CreateInstance(t.GetElementType(), arr.Length);
+				for (int i = 0; i < arr.Length; i++) copy.SetValue(CopyValue(arr.GetValue(i), map, null), i);
+				return copy;
+			}
+			if (value is IList list && t.IsGenericType)
+			{
+				var copy = (IList)Activator.CreateInstance(t);
+				foreach (object o in list) copy.Add(CopyValue(o, map, null));
+				return copy;
+			}
+			if (t.IsDefined(typeof(SerializableAttribute), false) && t.IsClass)
+			{
+				object copy;
+				try { copy = Activator.CreateInstance(t, true); }
+				catch (MissingMethodException) { return value; }
+				map[value] = copy;
+				CopyFields(value, copy, map);
+				return copy;
+			}
+			return value;
+		}
+
+		// ---- coroutines and Invoke ----
+
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+		{
+			if (routine == null) return null;
+			var co = new Coroutine { mRoutine = routine, mOwner = owner };
+			Step(co);
+			if (!co.mDone) sCoroutines.Add(co);
+			return co;
+		}
+
+		/// <summary>Runs a coroutine up to its next yield and records what it waits for.</summary>
+		private static void Step(Coroutine co)
+		{
+			bool more;
+			try { more = co.mRoutine.MoveNext(); }
+			catch (Exception e) { co.mDone = true; ExceptionHandler(e); return; }
+			if (!more) { co.mDone = true; return; }
+			co.mWaitingOn = null;
+			co.mWakeTime = 0f;
+			co.mEndOfFrame = false;
+			object y = co.mRoutine.Current;
+			switch (y)
+			{
+				case null: break;
+				case WaitForSeconds w: co.mWakeTime = Time.time + w.mSeconds; break;
+				case WaitForEndOfFrame _: co.mEndOfFrame = true; break;
+				case Coroutine inner: co.mWaitingOn = inner; break;
+				case IEnumerator nested: co.mWaitingOn = StartCoroutine(co.mOwner, nested); break;
+				default: break;
+			}
+		}
+
+		private static bool Ready(Coroutine co)
+		{
+			if (co.mWaitingOn != null && !co.mWaitingOn.mDone) return false;
+			if (co.mWakeTime > 0f && Time.time < co.mWakeTime) return false;
+			object y = co.mRoutine.Current;
+			if (y is AsyncOperation op && !op.isDone) return false;
+			if (y is IPendingYield p && !p.IsDone) return false;
+			return true;
+		}
+
+		private static void RunCoroutines(bool endOfFrame)
+		{
+			foreach (Coroutine co in sCoroutines.ToArray())
+			{
+				if (co.mDone) continue;
+				if (co.mOwner != null && (co.mOwner.mDestroyed || !co.mOwner.gameObject.activeInHierarchy)) { co.mDone = true; continue; }
+				if (co.mEndOfFrame != endOfFrame) continue;
+				if (Ready(co)) Step(co);
+			}
+			sCoroutines.RemoveAll(c => c.mDone);
+		}
+
+		internal static void StopCoroutine(MonoBehaviour owner, object routine)
+		{
+			foreach (Coroutine co in sCoroutines)
+				if (co.mOwner == owner && (co == routine || co.mRoutine == routine)) co.mDone = true;
+		}
+
+		internal static void StopCoroutine(MonoBehaviour owner, string methodName)
+		{
+			foreach (Coroutine co in sCoroutines)
+				if (co.mOwner == owner && co.mRoutine.GetType().Name.Contains("<" + methodName + ">")) co.mDone = true;
+		}
+
+		internal static void StopAllCoroutines(MonoBehaviour owner)
+		{
+			foreach (Coroutine co in sCoroutines) if (co.mOwner == owner) co.mDone = true;
+		}
+
+		internal static void Invoke(MonoBehaviour owner, string method, float time, float repeat)
+		{
+			sInvokes.Add(new InvokeEntry { owner = owner, method = method, time = Time.time + time, repeat = repeat });
+		}
+
+		internal static void CancelInvoke(MonoBehaviour owner, string method)
+		{
+			sInvokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
+		}
+
+		internal static bool IsInvoking(MonoBehaviour owner, string method)
+		{
+			return sInvokes.Any(i => i.owner == owner && i.method == method);
+		}
+
+		// ---- scenes and frames ----
+
+		internal static void RequestLoad(string name, bool additive) { sLoads.Add((name, additive)); }
+
+		/// <summary>Loads a scene at once (the player's first scene).</summary>
+		public static void LoadNow(string name, bool additive)
+		{
+			if (!additive)
+			{
+				foreach (GameObject root in RootObjects().ToArray())
+					if (!root.mDontDestroyOnLoad) DestroyNow(root);
+				Application.loadedLevelName = name;
+				LevelLoadTime = Time.time;
+			}
+			Application.SceneLoader?.Invoke(name, additive);
+		}
+
+		/// <summary>One frame: Start, Update, coroutines, LateUpdate, end-of-frame work, destruction and scene loads.</summary>
+		public static void Frame(float deltaTime)
+		{
+			Time.frameCount++;
+			Time.unscaledDeltaTime = deltaTime;
+			Time.unscaledTime += deltaTime;
+			Time.deltaTime = deltaTime * Time.timeScale;
+			Time.time += Time.deltaTime;
+
+			foreach (MonoBehaviour mb in Live())
+				if (!mb.mStarted) { mb.mStarted = true; Invoke(mb, "Start", null); }
+			foreach (MonoBehaviour mb in Live()) if (mb.mStarted) Invoke(mb, "Update", null);
+			foreach (InvokeEntry entry in sInvokes.ToArray())
+			{
+				if (entry.time > Time.time) continue;
+				if (entry.owner.mDestroyed) { sInvokes.Remove(entry); continue; }
+				if (entry.repeat >= 0f) entry.time += Math.Max(entry.repeat, 0.0001f); else sInvokes.Remove(entry);
+				Invoke(entry.owner, entry.method, null);
+			}
+			RunCoroutines(false);
+			foreach (MonoBehaviour mb in Live()) if (mb.mStarted) Invoke(mb, "LateUpdate", null);
+			RunCoroutines(true);
+			FrameEnded?.Invoke();
+
+			foreach (var (obj, time) in sDestroyQueue.ToArray())
+				if (time <= Time.time) { sDestroyQueue.Remove((obj, time)); DestroyNow(obj); }
+
+			while (sLoads.Count > 0)
+			{
+				var (name, additive) = sLoads[0];
+				sLoads.RemoveAt(0);
+				LoadNow(name, additive);
+			}
+		}
+
+		private static MonoBehaviour[] Live()
+		{
+			return sBehaviours.Where(mb => !mb.mDestroyed && mb.mAwoken && mb.mEnabled && mb.gameObject.activeInHierarchy).ToArray();
+		}
+
+		/// <summary>Tells every behaviour that the application pauses or resumes.</summary>
+		public static void Pause(bool paused)
+		{
+			foreach (MonoBehaviour mb in Live()) Invoke(mb, "OnApplicationPause", paused);
+		}
+
+		public static void Quit()
+		{
+			foreach (MonoBehaviour mb in Live()) Invoke(mb, "OnApplicationQuit", null);
+		}
+	}
+
+	/// <summary>Something other than an AsyncOperation that a coroutine can wait on (WWW, requests).</summary>
+	public interface IPendingYield
+	{
+		bool IsDone { get; }
+	}
+}

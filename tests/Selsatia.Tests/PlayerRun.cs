@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Selsatia.Tests
+{
+	/// <summary>Runs the player program with a script, in its own process, and returns what it printed.</summary>
+	public static class PlayerRun
+	{
+		public static string Play(string script, string scene = null, string dataDir = null)
+		{
+			string scriptFile = Path.GetTempFileName();
+			File.WriteAllText(scriptFile, script);
+			dataDir = dataDir ?? Directory.CreateTempSubdirectory("selsatia-data").FullName;
+			var psi = new ProcessStartInfo("dotnet")
+			{
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+				UseShellExecute = false,
+			};
+			psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "player.dll"));
+			if (scene != null)
+			{
+				psi.ArgumentList.Add("--scene");
+				psi.ArgumentList.Add(scene);
+			}
+			psi.ArgumentList.Add("--script");
+			psi.ArgumentList.Add(scriptFile);
+			psi.Environment["SELSATIA_DATA"] = dataDir;
+			using var p = Process.Start(psi);
+			var err = p.StandardError.ReadToEndAsync();
+			string output = p.StandardOutput.ReadToEnd();
+			if (!p.WaitForExit(300000)) p.Kill(true);
+			File.Delete(scriptFile);
+			return output + err.Result;
+		}
+	}
+}
