@@ -9,7 +9,7 @@ namespace UnityEngine
 	public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
 	public enum SystemLanguage { Japanese = 22, English = 10, Unknown = 42 }
 
-	public static class Application
+	public static partial class Application
 	{
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-	public class ScriptableObject : Object
+	public partial class ScriptableObject : Object
 	{
 		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
 
@@ -20,7 +20,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class TextAsset : Object
+	public partial class TextAsset : Object
 	{
 		private readonly byte[] mBytes;
 
@@ -37,7 +37,7 @@ namespace UnityEngine
 	/// Finds assets under Assets/Resources: a text file is a TextAsset, a ScriptableObject settings type
 	/// comes from its JSON file (field values) or, with no file, is a blank instance.
 	/// </summary>
-	public static class Resources
+	public static partial class Resources
 	{
 		public static string Root { get { return Path.Combine(Application.dataPath, "Resources"); } }
 

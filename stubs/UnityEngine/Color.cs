@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Color : IEquatable<Color>
+	public partial struct Color : IEquatable<Color>
 	{
 		public float r, g, b, a;
 

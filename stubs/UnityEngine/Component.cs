@@ -4,7 +4,7 @@ using System.Collections;
 
 namespace UnityEngine
 {
-	public class Component : Object
+	public partial class Component : Object
 	{
 		internal GameObject mGameObject;
 
@@ -42,7 +42,7 @@ namespace UnityEngine
 		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { mGameObject.BroadcastMessage(methodName, parameter, options); }
 	}
 
-	public class Behaviour : Component
+	public partial class Behaviour : Component
 	{
 		internal bool mEnabled = true;
 
@@ -61,7 +61,7 @@ namespace UnityEngine
 		public bool isActiveAndEnabled { get { return mEnabled && gameObject != null && gameObject.activeInHierarchy; } }
 	}
 
-	public class MonoBehaviour : Behaviour
+	public partial class MonoBehaviour : Behaviour
 	{
 		internal bool mAwoken;
 		internal bool mStarted;

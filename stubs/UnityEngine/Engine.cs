@@ -10,7 +10,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public static class Engine
+	public static partial class Engine
 	{
 		private static readonly List<GameObject> sObjects = new List<GameObject>();
 		private static readonly List<MonoBehaviour> sBehaviours = new List<MonoBehaviour>();

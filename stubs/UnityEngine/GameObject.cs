@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
-	public sealed class GameObject : Object
+	public sealed partial class GameObject : Object
 	{
 		internal readonly List<Component> mComponents = new List<Component>();
 		internal bool mActiveSelf = true;

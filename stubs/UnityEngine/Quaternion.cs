@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Quaternion : IEquatable<Quaternion>
+	public partial struct Quaternion : IEquatable<Quaternion>
 	{
 		public float x, y, z, w;
 

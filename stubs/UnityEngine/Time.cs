@@ -1,7 +1,7 @@
 // Stand-in for Unity's engine (UnityEngine): frame time, advanced by the player's frame loop.
 namespace UnityEngine
 {
-	public static class Time
+	public static partial class Time
 	{
 		public static float timeScale = 1f;
 		public static float time { get; internal set; }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public partial class Transform : Component, IEnumerable
 	{
 		internal Transform mParent;
 		internal readonly List<Transform> mChildren = new List<Transform>();

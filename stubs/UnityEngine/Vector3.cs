@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Vector3 : IEquatable<Vector3>
+	public partial struct Vector3 : IEquatable<Vector3>
 	{
 		public float x, y, z;
 
@@ -68,7 +68,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Vector2 : IEquatable<Vector2>
+	public partial struct Vector2 : IEquatable<Vector2>
 	{
 		public float x, y;
 
