@@ -1,28 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Wl;
-using ShiroAspect;
 using Network;
 using LitJson;
-using LordaNia.Recv;
-using LordaNia.Recv.Dev;
-using LordaNia.Recv.Mypage;
-using LordaNia.Recv.Order;
-using LordaNia.Recv.Schedule;
-using LordaNia.Recv.Match;
-using LordaNia.Recv.Draft;
-using LordaNia.Recv.Sugoroku;
-using LordaNia.Recv.Combine;
-using LordaNia.Recv.Member;
-using LordaNia.Recv.Cs;
-using LordaNia.Recv.Js;
-using LordaNia.Recv.Burst;
-using LordaNia.Recv.OB;
-using LordaNia.Recv.Cheat;
-using LordaNia.Recv.Test;
-using LordaNia.Recv.Ping;
-using LordaNia.Recv.MyPage;
 
 namespace LordaNia
 {

@@ -63,17 +63,6 @@ namespace LordaNia
             // matching recv method, not returned here.
             return send(param_);
         }
- 
-		 /// <summary>
-		 /// This is the subscriber for every reply of this kind. It is called through the Call
-		 /// extension, whatever request produced the reply.
-		 /// </summary>
-		 public System.Action<RecvNewAddBetDraftPointR> Recv_new_add_bet_draft_point_r_completed;
-		 /// <summary>
-		 /// These are one-time handlers keyed by request sequence number. The key must equal the
-		 /// engine seq current when the reply is processed.
-		 /// </summary>
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvNewAddBetDraftPointR>> mRecv_new_add_bet_draft_point_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvNewAddBetDraftPointR>>();
 		 
 		 /// <summary>
 		 /// This drops every pending one-time handler for this reply, whatever seq it was
@@ -112,9 +101,6 @@ namespace LordaNia
 		 	// This always returns true, whether or not a one-time handler existed or threw.
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvGetRoundBetDraftPointNotify> Recv_get_round_bet_draft_point_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetRoundBetDraftPointNotify>> mRecv_get_round_bet_draft_point_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetRoundBetDraftPointNotify>>();
 		 
 		 public void Clear_Recv_get_round_bet_draft_point_notify_completed_once()
 		 {
@@ -178,9 +164,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvNewGetRoundBetDraftPointR> Recv_new_get_round_bet_draft_point_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetRoundBetDraftPointR>> mRecv_new_get_round_bet_draft_point_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetRoundBetDraftPointR>>();
 		 
 		 public void Clear_Recv_new_get_round_bet_draft_point_r_completed_once()
 		 {
@@ -204,9 +187,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvDraftCharaLotteryDataNotify> Recv_draft_chara_lottery_data_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvDraftCharaLotteryDataNotify>> mRecv_draft_chara_lottery_data_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvDraftCharaLotteryDataNotify>>();
 		 
 		 public void Clear_Recv_draft_chara_lottery_data_notify_completed_once()
 		 {
@@ -271,9 +251,6 @@ namespace LordaNia
             return send(param_);
         }
 		 
-		 public System.Action<RecvNewGetDraftResultR> Recv_new_get_draft_result_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetDraftResultR>> mRecv_new_get_draft_result_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetDraftResultR>>();
-		 
 		 public void Clear_Recv_new_get_draft_result_r_completed_once()
 		 {
 		 	mRecv_new_get_draft_result_r_completed_once.Clear();
@@ -333,9 +310,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvGetPrevDraftResultR> Recv_get_prev_draft_result_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetPrevDraftResultR>> mRecv_get_prev_draft_result_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetPrevDraftResultR>>();
 		 
 		 public void Clear_Recv_get_prev_draft_result_r_completed_once()
 		 {
@@ -359,9 +333,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvIsExistPrevDraftResultNotify> Recv_is_exist_prev_draft_result_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistPrevDraftResultNotify>> mRecv_is_exist_prev_draft_result_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistPrevDraftResultNotify>>();
 		 
 		 public void Clear_Recv_is_exist_prev_draft_result_notify_completed_once()
 		 {
@@ -387,9 +358,6 @@ namespace LordaNia
 		 	return true;
 		 }
 		 
-		 public System.Action<RecvNewGetDraftResultNotify> Recv_new_get_draft_result_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetDraftResultNotify>> mRecv_new_get_draft_result_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvNewGetDraftResultNotify>>();
-		 
 		 public void Clear_Recv_new_get_draft_result_notify_completed_once()
 		 {
 		 	mRecv_new_get_draft_result_notify_completed_once.Clear();
@@ -412,9 +380,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvDraftCharaUnlockListNotify> Recv_draft_chara_unlock_list_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvDraftCharaUnlockListNotify>> mRecv_draft_chara_unlock_list_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvDraftCharaUnlockListNotify>>();
 		 
 		 public void Clear_Recv_draft_chara_unlock_list_notify_completed_once()
 		 {
@@ -480,9 +445,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvAddDraftListR> Recv_add_draft_list_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvAddDraftListR>> mRecv_add_draft_list_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvAddDraftListR>>();
 		 
 		 public void Clear_Recv_add_draft_list_r_completed_once()
 		 {
@@ -508,9 +470,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvGetDraftUpdateNotify> Recv_get_draft_update_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftUpdateNotify>> mRecv_get_draft_update_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftUpdateNotify>>();
 		 
 		 public void Clear_Recv_get_draft_update_notify_completed_once()
 		 {
@@ -570,9 +529,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvGetDraftUpdateListR> Recv_get_draft_update_list_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftUpdateListR>> mRecv_get_draft_update_list_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftUpdateListR>>();
 		 
 		 public void Clear_Recv_get_draft_update_list_r_completed_once()
 		 {
@@ -637,9 +593,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvSetDraftUpdateSeenListR> Recv_set_draft_update_seen_list_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvSetDraftUpdateSeenListR>> mRecv_set_draft_update_seen_list_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvSetDraftUpdateSeenListR>>();
 		 
 		 public void Clear_Recv_set_draft_update_seen_list_r_completed_once()
 		 {
@@ -703,9 +656,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvSetDraftSeenListR> Recv_set_draft_seen_list_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvSetDraftSeenListR>> mRecv_set_draft_seen_list_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvSetDraftSeenListR>>();
 		 
 		 public void Clear_Recv_set_draft_seen_list_r_completed_once()
 		 {
@@ -729,9 +679,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvGetDraftOwnDiscoverListNotify> Recv_get_draft_own_discover_list_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftOwnDiscoverListNotify>> mRecv_get_draft_own_discover_list_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftOwnDiscoverListNotify>>();
 		 
 		 public void Clear_Recv_get_draft_own_discover_list_notify_completed_once()
 		 {
@@ -794,9 +741,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvGetDraftOwnDiscoverListR> Recv_get_draft_own_discover_list_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftOwnDiscoverListR>> mRecv_get_draft_own_discover_list_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvGetDraftOwnDiscoverListR>>();
 		 
 		 public void Clear_Recv_get_draft_own_discover_list_r_completed_once()
 		 {
@@ -820,9 +764,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 public System.Action<RecvIsExistDraftUpdateNotify> Recv_is_exist_draft_update_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistDraftUpdateNotify>> mRecv_is_exist_draft_update_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistDraftUpdateNotify>>();
 		 
 		 public void Clear_Recv_is_exist_draft_update_notify_completed_once()
 		 {
@@ -883,9 +824,6 @@ namespace LordaNia
             }
             return send(param_);
         }
- 
-		 public System.Action<RecvIsExistDraftUpdateR> Recv_is_exist_draft_update_r_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistDraftUpdateR>> mRecv_is_exist_draft_update_r_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvIsExistDraftUpdateR>>();
 		 
 		 public void Clear_Recv_is_exist_draft_update_r_completed_once()
 		 {
@@ -911,13 +849,6 @@ namespace LordaNia
 		 	}
 		 	return true;
 		 }
-		 
-		 /// <summary>
-		 /// This is a subscriber field of the same kind as the others. Its clear method empties
-		 /// only the one-time map.
-		 /// </summary>
-		 public System.Action<RecvNewAllMemberDataNotify> Recv_new_all_member_data_notify_completed;
-		 private System.Collections.Generic.Dictionary<int,System.Action<RecvNewAllMemberDataNotify>> mRecv_new_all_member_data_notify_completed_once = new System.Collections.Generic.Dictionary<int,System.Action<RecvNewAllMemberDataNotify>>();
 		 
 		 /// <summary>
 		 /// This removes every pending one-time handler for this notification.

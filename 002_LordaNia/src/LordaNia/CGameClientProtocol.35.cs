@@ -56,7 +56,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.GET_WBC_MATCH_RESULT, false);
+				this.addSyncList((int)FUNCTIONS.GET_WBC_MATCH_RESULT, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -65,7 +65,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.GET_WBC_MATCH_RESULT;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.GET_WBC_MATCH_RESULT;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.GET_WBC_MATCH_RESULT.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -112,7 +112,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_WBC_MATCH_RESULT_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_WBC_MATCH_RESULT_R, e);
 				}
 			}
 			return true;
@@ -125,7 +125,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA, false);
+				this.addSyncList((int)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -134,7 +134,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.BET_SUMMARY_DRAFT_CHARA.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -182,7 +182,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.BET_SUMMARY_DRAFT_CHARA_R, e);
 				}
 			}
 			return true;
@@ -195,7 +195,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW, false);
+				this.addSyncList((int)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -204,7 +204,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -251,7 +251,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.SUMMARY_DRAFT_READ_IS_NEW_R, e);
 				}
 			}
 			return true;
@@ -277,7 +277,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_SUMMARY_CHARA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_SUMMARY_CHARA_NOTIFY, e);
 				}
 			}
 			return true;
@@ -301,7 +301,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.ADD_SUMMARY_CHARA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.ADD_SUMMARY_CHARA_NOTIFY, e);
 				}
 			}
 			return true;
@@ -325,7 +325,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.DELETE_SUMMARY_CHARA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.DELETE_SUMMARY_CHARA_NOTIFY, e);
 				}
 			}
 			return true;
@@ -349,7 +349,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.UPDATE_SUMMARY_CHARA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.UPDATE_SUMMARY_CHARA_NOTIFY, e);
 				}
 			}
 			return true;
@@ -361,7 +361,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.GET_PUSH_FLAG, false);
+				this.addSyncList((int)FUNCTIONS.GET_PUSH_FLAG, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -370,7 +370,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.GET_PUSH_FLAG;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.GET_PUSH_FLAG;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.GET_PUSH_FLAG.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -417,7 +417,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_PUSH_FLAG_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_PUSH_FLAG_R, e);
 				}
 			}
 			return true;
@@ -429,7 +429,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.SET_PUSH_FLAG, false);
+				this.addSyncList((int)FUNCTIONS.SET_PUSH_FLAG, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -438,7 +438,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.SET_PUSH_FLAG;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.SET_PUSH_FLAG;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.SET_PUSH_FLAG.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -486,7 +486,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.SET_PUSH_FLAG_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.SET_PUSH_FLAG_R, e);
 				}
 			}
 			return true;
@@ -511,7 +511,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_PUSH_FLAG_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_PUSH_FLAG_NOTIFY, e);
 				}
 			}
 			return true;
@@ -535,7 +535,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_PUSH_SCHEDULE_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_PUSH_SCHEDULE_NOTIFY, e);
 				}
 			}
 			return true;
@@ -560,7 +560,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GAME_EVENT_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GAME_EVENT_DATA_NOTIFY, e);
 				}
 			}
 			return true;
@@ -584,7 +584,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GAME_EVENT_SCHEDULE, e);
+					this.onExceptionRecv((int)FUNCTIONS.GAME_EVENT_SCHEDULE, e);
 				}
 			}
 			return true;
@@ -608,7 +608,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.UPDATE_GAME_EVENT_STORY_POINT_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.UPDATE_GAME_EVENT_STORY_POINT_NOTIFY, e);
 				}
 			}
 			return true;
@@ -620,7 +620,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.READ_STORY_TALK_EVENT, false);
+				this.addSyncList((int)FUNCTIONS.READ_STORY_TALK_EVENT, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -629,7 +629,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.READ_STORY_TALK_EVENT;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.READ_STORY_TALK_EVENT;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.READ_STORY_TALK_EVENT.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -678,7 +678,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.READ_STORY_TALK_EVENT_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.READ_STORY_TALK_EVENT_R, e);
 				}
 			}
 			return true;
@@ -690,7 +690,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE, false);
+				this.addSyncList((int)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -699,7 +699,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -746,7 +746,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.CHECK_GAME_EVENT_SCHEDULE_R, e);
 				}
 			}
 			return true;
@@ -758,7 +758,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE, false);
+				this.addSyncList((int)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -767,7 +767,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -815,7 +815,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.CONFIRM_CAMPAIGN_SERIAL_CODE_R, e);
 				}
 			}
 			return true;
@@ -840,7 +840,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.SERIAL_CODE_REWARD_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SERIAL_CODE_REWARD_NOTIFY, e);
 				}
 			}
 			return true;
@@ -852,7 +852,7 @@ namespace LordaNia
 		{
 			if (isSync)
 			{
-				this.addSyncList((uint)FUNCTIONS.GET_OB_DATA_LIST, false);
+				this.addSyncList((int)FUNCTIONS.GET_OB_DATA_LIST, false);
 			}
 			
 			WWWNetworkParameter param = new WWWNetworkParameter(this);
@@ -861,7 +861,7 @@ namespace LordaNia
 			{
 				param.header["Cookie"] = this.mSessionID; 
 			}
-			param.rpc = (uint)FUNCTIONS.GET_OB_DATA_LIST;	/// 送信プロトコル（C++側の定義を見る）
+			param.rpc = (int)FUNCTIONS.GET_OB_DATA_LIST;	/// 送信プロトコル（C++側の定義を見る）
 			param.rpc_str = FUNCTIONS.GET_OB_DATA_LIST.ToString();	/// 送信プロトコルの文字列（ログ用）
 			
 			param.formdata.Add("act", 1);			///は送信フォームでは使われないが、URLにて送信しているので
@@ -909,7 +909,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.GET_OB_DATA_LIST_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_OB_DATA_LIST_R, e);
 				}
 			}
 			return true;
@@ -934,7 +934,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.OB_MEMBER_LIST_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.OB_MEMBER_LIST_NOTIFY, e);
 				}
 			}
 			return true;
@@ -959,7 +959,7 @@ namespace LordaNia
 				try {
 					action(param);
 				} catch (Exception e) {
-					this.onExceptionRecv((uint)FUNCTIONS.OB_EQUIP_LIST_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.OB_EQUIP_LIST_NOTIFY, e);
 				}
 			}
 			return true;

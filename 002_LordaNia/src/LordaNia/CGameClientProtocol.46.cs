@@ -9,7 +9,7 @@ namespace LordaNia
 	{
 		#region proto
 	//testSeasonStart
-	public class RecvParamTestSeasonStartR
+	public partial class RecvParamTestSeasonStartR
 	{
 		/// <summary>
 		/// This has an empty constructor and no fields, so the message carries no payload. Only its

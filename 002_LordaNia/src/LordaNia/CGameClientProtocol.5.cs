@@ -10,39 +10,8 @@ using SydeRel;
 
 using Network;
 
-using Modules;
-
 using LitJson;
 
-using RecvGetServerStatusR = Packet.Msg_get_server_status_r;
-
-using RecvGetExistNextSeasonR = Packet.Msg_get_exist_next_season_r;
-
-using RecvMobaTransactionNotify = Packet.Msg_moba_transaction_notify;
-
-using RecvSubmitClErrorLogR = Packet.Msg_submit_cl_error_log_r;
-
-using RecvGetTeamInfoNotify = Packet.Msg_get_team_info_notify;
-
-using RecvNewGetTeamInfoNotify = Packet.Msg_new_get_team_info_notify;
-
-using RecvPrevGetTeamInfoNotify = Packet.Msg_prev_get_team_info_notify;
-
-using RecvNewGetTeamResultInfoNotify = Packet.Msg_new_get_team_result_info_notify;
-
-using RecvNewGetInterleagueTeamResultInfoNotify = Packet.Msg_new_get_interleague_team_result_info_notify;
-
-using RecvNewGetWorldInfoNotify = Packet.Msg_new_get_world_info_notify;
-
-using RecvGetPlayerInfoNotify = Packet.Msg_get_player_info_notify;
-
-using RecvGetPlayerSeasonInfoNotify = Packet.Msg_get_player_season_info_notify;
-
-using RecvGetPlayerTutorialIdNotify = Packet.Msg_get_player_tutorial_id_notify;
-
-using RecvNewGetPlayerInfoR = Packet.Msg_new_get_player_info_r;
-
-using RecvGetTeamPowerNotify = Packet.Msg_get_team_power_notify;
 #endregion
 
 

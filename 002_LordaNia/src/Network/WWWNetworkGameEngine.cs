@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using SydeRel;
+using Selsatia.Network;
 
 namespace Network
 {
@@ -47,7 +48,7 @@ namespace Network
 			}
 			else 
 			{
-				switch( current.rpc ){
+				switch( (LordaNia.FUNCTIONS)current.rpc ){
 					case LordaNia.FUNCTIONS.GET_AFTER_MATCH_DATA:
 						return SERVER_STATUS_RETRY_COUNT;
 					default:
@@ -67,7 +68,7 @@ namespace Network
 			}
 			else
 			{
-				switch( current.rpc ){
+				switch( (LordaNia.FUNCTIONS)current.rpc ){
 					case LordaNia.FUNCTIONS.GET_AFTER_MATCH_DATA:
 						return SERVER_STATUS_TIMEOUT_SEC;
 					default:
@@ -392,7 +393,7 @@ namespace Network
 				that.mStatics.inc( CStatics.STATICS_TYPE.RECV_BYTE,  (ulong)that.mWcon.text.Length );
 				that.mStatics.inc( CStatics.STATICS_TYPE.RECV_COUNT, 1 );
 
-				LordaNia.FUNCTIONS rpc = that.current.rpc;
+				LordaNia.FUNCTIONS rpc = (LordaNia.FUNCTIONS)that.current.rpc;
 
 				try
 				{
@@ -446,7 +447,7 @@ namespace Network
 			// 状態開始
 			public void begin( WWWNetworkGameEngine that )
 			{
-				LordaNia.FUNCTIONS rpc = that.current.rpc;
+				LordaNia.FUNCTIONS rpc = (LordaNia.FUNCTIONS)that.current.rpc;
 				WWW w = that.mWcon;
 
 				// リトライ回数内.
