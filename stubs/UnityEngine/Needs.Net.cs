@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine (UnityEngine): WWW and WWWForm over HttpClient (issue 9's needs, for the lead to fold in).
+// Stand-in for Unity's engine (UnityEngine): WWW and WWWForm over HttpClient, SystemInfo (issue 9's needs, for the lead to fold in).
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -127,5 +127,12 @@ namespace UnityEngine
 			}
 			return sb.ToString();
 		}
+	}
+
+	/// <summary>The device the client runs on.</summary>
+	public static partial class SystemInfo
+	{
+		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
+		public static string deviceModel { get { return Environment.MachineName; } }
 	}
 }
