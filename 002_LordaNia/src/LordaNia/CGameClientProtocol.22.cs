@@ -2,6 +2,7 @@ namespace LordaNia {
 	using UnityEngine;
 	using System;
 	using System.Collections;
+	using SydeRel;
 
 	public partial class CGameClientProtocol : Network.BaseWWWProtocol {
 

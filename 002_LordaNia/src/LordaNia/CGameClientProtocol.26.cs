@@ -14,7 +14,7 @@ namespace LordaNia
             // false, the function stays registered in the sync list.
             if (isSync)
             {
-                addSyncList(FUNCTIONS.NEW_ADD_BET_DRAFT_POINT);
+                addSyncList((int)FUNCTIONS.NEW_ADD_BET_DRAFT_POINT);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             // The Cookie header is set only when a session id exists. The first requests, before a
@@ -42,7 +42,7 @@ namespace LordaNia
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
             // The app version is sent with each request, read from ConfigManager at send time.
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamNewAddBetDraftPoint jsonParam = new CJsonSendParamNewAddBetDraftPoint();
             // Each field goes through a Serializer push matching its declared width: uint32 for
             // idx and add_point, uint64 for the unique id.
@@ -95,7 +95,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.NEW_ADD_BET_DRAFT_POINT_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.NEW_ADD_BET_DRAFT_POINT_R,ex);
 		 		}
 		 	}
 		 	// This always returns true, whether or not a one-time handler existed or threw.
@@ -121,7 +121,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_ROUND_BET_DRAFT_POINT_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_ROUND_BET_DRAFT_POINT_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -137,7 +137,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.NEW_GET_ROUND_BET_DRAFT_POINT);
+                addSyncList((int)FUNCTIONS.NEW_GET_ROUND_BET_DRAFT_POINT);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -152,7 +152,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             // The parameter object has no fields, but it is still serialized and encoded, so
             // "param" is always present in the form.
             CJsonSendParamNewGetRoundBetDraftPoint jsonParam = new CJsonSendParamNewGetRoundBetDraftPoint();
@@ -182,7 +182,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.NEW_GET_ROUND_BET_DRAFT_POINT_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.NEW_GET_ROUND_BET_DRAFT_POINT_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -207,7 +207,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.DRAFT_CHARA_LOTTERY_DATA_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.DRAFT_CHARA_LOTTERY_DATA_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -223,7 +223,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.NEW_GET_DRAFT_RESULT);
+                addSyncList((int)FUNCTIONS.NEW_GET_DRAFT_RESULT);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -238,7 +238,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             // An empty parameter object is still sent so the form layout matches requests with
             // fields.
             CJsonSendParamNewGetDraftResult jsonParam = new CJsonSendParamNewGetDraftResult();
@@ -268,7 +268,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.NEW_GET_DRAFT_RESULT_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.NEW_GET_DRAFT_RESULT_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -284,7 +284,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.GET_PREV_DRAFT_RESULT);
+                addSyncList((int)FUNCTIONS.GET_PREV_DRAFT_RESULT);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -299,7 +299,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             // This parameter object carries no fields.
             CJsonSendParamGetPrevDraftResult jsonParam = new CJsonSendParamGetPrevDraftResult();
             string jsonString = CJSONDataManager.toJSONData(jsonParam);
@@ -328,7 +328,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_PREV_DRAFT_RESULT_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_PREV_DRAFT_RESULT_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -352,7 +352,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.IS_EXIST_PREV_DRAFT_RESULT_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.IS_EXIST_PREV_DRAFT_RESULT_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -375,7 +375,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.NEW_GET_DRAFT_RESULT_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.NEW_GET_DRAFT_RESULT_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -398,7 +398,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.DRAFT_CHARA_UNLOCK_LIST_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.DRAFT_CHARA_UNLOCK_LIST_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -415,7 +415,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.ADD_DRAFT_LIST);
+                addSyncList((int)FUNCTIONS.ADD_DRAFT_LIST);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -430,7 +430,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamAddDraftList jsonParam = new CJsonSendParamAddDraftList();
             // push_array applies the delegate to each element in turn. The element serializer must
             // match the DraftCorrectionData layout the server reads.
@@ -465,7 +465,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.ADD_DRAFT_LIST_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.ADD_DRAFT_LIST_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -488,7 +488,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_DRAFT_UPDATE_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_DRAFT_UPDATE_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -504,7 +504,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.GET_DRAFT_UPDATE_LIST);
+                addSyncList((int)FUNCTIONS.GET_DRAFT_UPDATE_LIST);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -519,7 +519,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamGetDraftUpdateList jsonParam = new CJsonSendParamGetDraftUpdateList();
             string jsonString = CJSONDataManager.toJSONData(jsonParam);
             param_.formdata.Add("param", Base64Encoder.Encode(jsonString));
@@ -547,7 +547,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_DRAFT_UPDATE_LIST_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_DRAFT_UPDATE_LIST_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -563,7 +563,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.SET_DRAFT_UPDATE_SEEN_LIST);
+                addSyncList((int)FUNCTIONS.SET_DRAFT_UPDATE_SEEN_LIST);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -578,7 +578,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamSetDraftUpdateSeenList jsonParam = new CJsonSendParamSetDraftUpdateSeenList();
             // Each element goes through push_uint64, so the width matches the System.UInt64 array
             // type.
@@ -611,7 +611,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.SET_DRAFT_UPDATE_SEEN_LIST_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.SET_DRAFT_UPDATE_SEEN_LIST_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -627,7 +627,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.SET_DRAFT_SEEN_LIST);
+                addSyncList((int)FUNCTIONS.SET_DRAFT_SEEN_LIST);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -642,7 +642,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamSetDraftSeenList jsonParam = new CJsonSendParamSetDraftSeenList();
             // push_uint8 keeps each entry at the System.Byte width.
             jsonParam.idx = Serializer.push_array(idx,(System.Byte obj)=>{
@@ -674,7 +674,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.SET_DRAFT_SEEN_LIST_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.SET_DRAFT_SEEN_LIST_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -698,7 +698,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -714,7 +714,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST);
+                addSyncList((int)FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -731,7 +731,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamGetDraftOwnDiscoverList jsonParam = new CJsonSendParamGetDraftOwnDiscoverList();
             string jsonString = CJSONDataManager.toJSONData(jsonParam);
             param_.formdata.Add("param", Base64Encoder.Encode(jsonString));
@@ -759,7 +759,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.GET_DRAFT_OWN_DISCOVER_LIST_R,ex);
 		 		}
 		 	}
 		 	return true;
@@ -782,7 +782,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.IS_EXIST_DRAFT_UPDATE_NOTIFY,ex);
+		 			onExceptionRecv((int)FUNCTIONS.IS_EXIST_DRAFT_UPDATE_NOTIFY,ex);
 		 		}
 		 	}
 		 	return true;
@@ -798,7 +798,7 @@ namespace LordaNia
         {
             if (isSync)
             {
-                addSyncList(FUNCTIONS.IS_EXIST_DRAFT_UPDATE);
+                addSyncList((int)FUNCTIONS.IS_EXIST_DRAFT_UPDATE);
             }
             WWWNetworkParameter param_ = new WWWNetworkParameter(this);
             if (mSessionID != string.Empty)
@@ -814,7 +814,7 @@ namespace LordaNia
             mSeq++;
             param_.formdata.Add("ct", TimeManager.getSendServerTime());
             param_.formdata.Add("req", 0);
-            param_.formdata.Add("ver", LordaNia.ConfigManager.Instance.AppVersion);
+            param_.formdata.Add("ver", ConfigManager.Instance.AppVersion);
             CJsonSendParamIsExistDraftUpdate jsonParam = new CJsonSendParamIsExistDraftUpdate();
             string jsonString = CJSONDataManager.toJSONData(jsonParam);
             param_.formdata.Add("param", Base64Encoder.Encode(jsonString));
@@ -844,7 +844,7 @@ namespace LordaNia
 		 		}
 		 		catch(System.Exception ex)
 		 		{
-		 			onExceptionRecv(FUNCTIONS.IS_EXIST_DRAFT_UPDATE_R,ex);
+		 			onExceptionRecv((int)FUNCTIONS.IS_EXIST_DRAFT_UPDATE_R,ex);
 		 		}
 		 	}
 		 	return true;

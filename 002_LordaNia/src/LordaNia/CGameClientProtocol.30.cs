@@ -3,7 +3,6 @@ using System;
 using System.Runtime;
 using System.Collections;
 using SydeRel;
-using SydeRel.EventListener;
 
 namespace LordaNia
 {

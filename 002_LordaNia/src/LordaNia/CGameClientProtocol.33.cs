@@ -57,7 +57,7 @@ namespace LordaNia
             // fails, the entry has already been added.
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestSellEquip, false, false );
+                addSyncList( (int)FUNCTIONS.SELL_EQUIP, false, false );
             }
         //========================================
         // Content : アイテム売却
@@ -70,7 +70,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestSellEquip;
+            rpc_param.rpc = ( int )FUNCTIONS.SELL_EQUIP;
             rpc_param.rpc_str = FUNCTIONS.SELL_EQUIP.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -180,7 +180,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestGetShopList, false, false );
+                addSyncList( (int)FUNCTIONS.GET_SHOP_LIST, false, false );
             }
         //========================================
         // Content : ショップ一覧取得
@@ -193,7 +193,7 @@ namespace LordaNia
             }
             // rpc selects the server handler by number, while rpc_str carries the function name.
             // Both must name the same request.
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestGetShopList;
+            rpc_param.rpc = ( int )FUNCTIONS.GET_SHOP_LIST;
             rpc_param.rpc_str = FUNCTIONS.GET_SHOP_LIST.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -254,7 +254,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestShopBuy, false, false );
+                addSyncList( (int)FUNCTIONS.SHOP_BUY, false, false );
             }
         //========================================
         // PARAM
@@ -267,7 +267,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestShopBuy;
+            rpc_param.rpc = ( int )FUNCTIONS.SHOP_BUY;
             rpc_param.rpc_str = FUNCTIONS.SHOP_BUY.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -390,7 +390,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestSellDepotMember, false, false );
+                addSyncList( (int)FUNCTIONS.SELL_DEPOT_MEMBER, false, false );
             }
         //========================================
         // Content : 倉庫キャラクター売却
@@ -403,7 +403,7 @@ namespace LordaNia
             }
             // The sell, contract and new-flag requests all send the same depot_member_id_list
             // shape. Only rpc and rpc_str tell them apart.
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestSellDepotMember;
+            rpc_param.rpc = ( int )FUNCTIONS.SELL_DEPOT_MEMBER;
             rpc_param.rpc_str = FUNCTIONS.SELL_DEPOT_MEMBER.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -465,7 +465,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestContractDepotMember, false, false );
+                addSyncList( (int)FUNCTIONS.CONTRACT_DEPOT_MEMBER, false, false );
             }
         //========================================
         // Content : 倉庫キャラクター契約
@@ -476,7 +476,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestContractDepotMember;
+            rpc_param.rpc = ( int )FUNCTIONS.CONTRACT_DEPOT_MEMBER;
             rpc_param.rpc_str = FUNCTIONS.CONTRACT_DEPOT_MEMBER.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -538,7 +538,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestUpdateDepotMemberNewFlag, false, false );
+                addSyncList( (int)FUNCTIONS.UPDATE_DEPOT_MEMBER_NEW_FLAG, false, false );
             }
         //========================================
         // Content : 倉庫キャラクター New解除
@@ -549,7 +549,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestUpdateDepotMemberNewFlag;
+            rpc_param.rpc = ( int )FUNCTIONS.UPDATE_DEPOT_MEMBER_NEW_FLAG;
             rpc_param.rpc_str = FUNCTIONS.UPDATE_DEPOT_MEMBER_NEW_FLAG.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -687,7 +687,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestGetSwitchSeasonData, false, false );
+                addSyncList( (int)FUNCTIONS.GET_SWITCH_SEASON_DATA, false, false );
             }
         //========================================
         // Content : 切り替えシーズンデータ取得
@@ -698,7 +698,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestGetSwitchSeasonData;
+            rpc_param.rpc = ( int )FUNCTIONS.GET_SWITCH_SEASON_DATA;
             rpc_param.rpc_str = FUNCTIONS.GET_SWITCH_SEASON_DATA.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -759,7 +759,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestShowSwitchSeason, false, false );
+                addSyncList( (int)FUNCTIONS.SHOW_SWITCH_SEASON, false, false );
             }
         //========================================
         // Content : 切り替えシーズン演出表示
@@ -770,7 +770,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestShowSwitchSeason;
+            rpc_param.rpc = ( int )FUNCTIONS.SHOW_SWITCH_SEASON;
             rpc_param.rpc_str = FUNCTIONS.SHOW_SWITCH_SEASON.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -827,7 +827,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestGetSwitchSeason, false, false );
+                addSyncList( (int)FUNCTIONS.GET_SWITCH_SEASON, false, false );
             }
         //========================================
         // 切り替えイベント
@@ -838,7 +838,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestGetSwitchSeason;
+            rpc_param.rpc = ( int )FUNCTIONS.GET_SWITCH_SEASON;
             rpc_param.rpc_str = FUNCTIONS.GET_SWITCH_SEASON.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );
@@ -899,7 +899,7 @@ namespace LordaNia
         {
             if( isSync )
             {
-                addSyncList( (int)GC.RPCTBL.RequestGetSeasonReward, false, false );
+                addSyncList( (int)FUNCTIONS.GET_SEASON_REWARD, false, false );
             }
         //========================================
         // Content : シーズン報酬取得
@@ -910,7 +910,7 @@ namespace LordaNia
             {
                 rpc_param.header[ "Cookie" ] = mSessionID;
             }
-            rpc_param.rpc = ( int )GC.RPCTBL.RequestGetSeasonReward;
+            rpc_param.rpc = ( int )FUNCTIONS.GET_SEASON_REWARD;
             rpc_param.rpc_str = FUNCTIONS.GET_SEASON_REWARD.ToString();
             rpc_param.formdata.Add( "act", 1 );
             rpc_param.formdata.Add( "rpc", rpc_param.rpc );

@@ -37,7 +37,7 @@ namespace LordaNia
 				{
 					// An exception from the one-time handler is reported with this notification's
 					// function id. It is not rethrown, and the method still returns true.
-					this.onExceptionRecv((int)FUNCTIONS.RECV_SEASON_SKILL_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SEASON_SKILL_NOTIFY, e);
 				}
 			}
 			// Every receive handler in this class returns true, whether or not a one-time handler
@@ -68,7 +68,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_SEASON_RETIRE_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SEASON_RETIRE_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -93,7 +93,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_SEASON_SUPPLY_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SEASON_SUPPLY_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -118,7 +118,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_SEASON_RETIRE_MEMBER_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SEASON_RETIRE_MEMBER_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -143,7 +143,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_SWITCH_SEASON_CONFIRM_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.SWITCH_SEASON_CONFIRM_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -168,7 +168,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_PREV_SEASON_RANKING_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.PREV_SEASON_RANKING_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -268,7 +268,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_TEAM_DETAIL_INFO_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_TEAM_DETAIL_INFO_R, e);
 				}
 			}
 			return(true);
@@ -293,7 +293,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_TEAM_DETAIL_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.TEAM_DETAIL_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -318,7 +318,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_TEAM_FUTURE_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.TEAM_FUTURE_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -343,7 +343,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GROUP_TEAM_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GROUP_TEAM_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -419,7 +419,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_GROUP_TEAM_INFO_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_GROUP_TEAM_INFO_R, e);
 				}
 			}
 			return(true);
@@ -494,7 +494,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_MISSION_DATA_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_MISSION_DATA_R, e);
 				}
 			}
 			return(true);
@@ -572,7 +572,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_READ_MISSION_DATA_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.READ_MISSION_DATA_R, e);
 				}
 			}
 			return(true);
@@ -650,7 +650,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_MISSION_REWARD_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_MISSION_REWARD_R, e);
 				}
 			}
 			return(true);
@@ -679,7 +679,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_MISSION_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_MISSION_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -704,7 +704,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_ADD_MISSION_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.ADD_MISSION_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -729,7 +729,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_DELETE_MISSION_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.DELETE_MISSION_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -754,7 +754,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_UPDATE_MISSION_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.UPDATE_MISSION_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -779,7 +779,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_ROAD_TO_GM_DATA_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_ROAD_TO_GM_DATA_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -804,7 +804,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_LOGIN_BONUS_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.LOGIN_BONUS_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -880,7 +880,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_CHECK_LOGIN_BONUS_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.CHECK_LOGIN_BONUS_R, e);
 				}
 			}
 			return(true);
@@ -905,7 +905,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_WBC_ORDER_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.WBC_ORDER_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -930,7 +930,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_WBC_REWARD_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.WBC_REWARD_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -955,7 +955,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_WBC_MATCH_RESULT_NOTIFY, e);
+					this.onExceptionRecv((int)FUNCTIONS.WBC_MATCH_RESULT_NOTIFY, e);
 				}
 			}
 			return(true);
@@ -1030,7 +1030,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_WBC_ORDER_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_WBC_ORDER_R, e);
 				}
 			}
 			return(true);
@@ -1105,7 +1105,7 @@ namespace LordaNia
 				}
 				catch(Exception e)
 				{
-					this.onExceptionRecv((int)FUNCTIONS.RECV_GET_WBC_REWARD_R, e);
+					this.onExceptionRecv((int)FUNCTIONS.GET_WBC_REWARD_R, e);
 				}
 			}
 			return(true);

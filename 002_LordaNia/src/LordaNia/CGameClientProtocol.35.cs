@@ -9,8 +9,7 @@ using System;
 using System.Collections;
 using SydeRel;
 using LordaNia;
-using LordaNia.Network;
-using LordaNia.Application;
+using Network;
 /* カスタム型
  *  - 使用する型は「LordaNia.xsl」で変換を行ってください。
  */

@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using SakashoAPI.Json;
 using ICSharpCode.SharpZipLib.GZip;
 
 namespace LordaNia

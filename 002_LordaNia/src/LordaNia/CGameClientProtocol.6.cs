@@ -8,7 +8,7 @@ namespace LordaNia
 		/// handed to AddSequenceAction. The add accessor returns no handle, so a caller cannot
 		/// remove its own callback afterwards.
 		/// </summary>
-		public event global::System.Action<global::RecvGetTeamPowerR> Recv_get_team_power_r_completed_once
+		public event global::System.Action<RecvGetTeamPowerR> Recv_get_team_power_r_completed_once
 		{
 			add
 			{
@@ -29,7 +29,7 @@ namespace LordaNia
 				{
 					// Action is immutable. The combined delegate must be written back to the
 					// dictionary, or the new callback is lost.
-					global::System.Action<global::RecvGetTeamPowerR> action = this.mRecv_get_team_power_r_completed_once[seq];
+					global::System.Action<RecvGetTeamPowerR> action = this.mRecv_get_team_power_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_team_power_r_completed_once[seq] = action;
 				}
@@ -50,11 +50,11 @@ namespace LordaNia
 				// k + 1.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetTeamPowerR>> dictionary = this.mRecv_get_team_power_r_completed_once;
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetTeamPowerR>> dictionary = this.mRecv_get_team_power_r_completed_once;
 					// The field is swapped before copying. Any lookup made during the copy sees
 					// only the keys moved so far.
-					this.mRecv_get_team_power_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetTeamPowerR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetTeamPowerR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetTeamPowerR>> x)
+					this.mRecv_get_team_power_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetTeamPowerR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetTeamPowerR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetTeamPowerR>> x)
 					{
 						// The shifted key is not wrapped again, so after this it can exceed the
 						// maximum. For example, a key equal to max becomes max + 1. Each key in
@@ -75,7 +75,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme as the team power event, for the player data update reply.
 		/// </summary>
-		public event global::System.Action<global::RecvUpdatePlayerDataR> Recv_update_player_data_r_completed_once
+		public event global::System.Action<RecvUpdatePlayerDataR> Recv_update_player_data_r_completed_once
 		{
 			add
 			{
@@ -89,7 +89,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvUpdatePlayerDataR> action = this.mRecv_update_player_data_r_completed_once[seq];
+					global::System.Action<RecvUpdatePlayerDataR> action = this.mRecv_update_player_data_r_completed_once[seq];
 					action += value;
 					this.mRecv_update_player_data_r_completed_once[seq] = action;
 				}
@@ -105,9 +105,9 @@ namespace LordaNia
 				// wrapped.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvUpdatePlayerDataR>> dictionary = this.mRecv_update_player_data_r_completed_once;
-					this.mRecv_update_player_data_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvUpdatePlayerDataR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvUpdatePlayerDataR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvUpdatePlayerDataR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvUpdatePlayerDataR>> dictionary = this.mRecv_update_player_data_r_completed_once;
+					this.mRecv_update_player_data_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvUpdatePlayerDataR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvUpdatePlayerDataR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvUpdatePlayerDataR>> x)
 					{
 						this.mRecv_update_player_data_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -122,7 +122,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the season record notice.
 		/// </summary>
-		public event global::System.Action<global::RecvGetSeasonRecordNotify> Recv_get_season_record_notify_completed_once
+		public event global::System.Action<RecvGetSeasonRecordNotify> Recv_get_season_record_notify_completed_once
 		{
 			add
 			{
@@ -136,7 +136,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetSeasonRecordNotify> action = this.mRecv_get_season_record_notify_completed_once[seq];
+					global::System.Action<RecvGetSeasonRecordNotify> action = this.mRecv_get_season_record_notify_completed_once[seq];
 					action += value;
 					this.mRecv_get_season_record_notify_completed_once[seq] = action;
 				}
@@ -151,9 +151,9 @@ namespace LordaNia
 				// during enumeration.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonRecordNotify>> dictionary = this.mRecv_get_season_record_notify_completed_once;
-					this.mRecv_get_season_record_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonRecordNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonRecordNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonRecordNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonRecordNotify>> dictionary = this.mRecv_get_season_record_notify_completed_once;
+					this.mRecv_get_season_record_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonRecordNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonRecordNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonRecordNotify>> x)
 					{
 						this.mRecv_get_season_record_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -168,7 +168,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the season record reply.
 		/// </summary>
-		public event global::System.Action<global::RecvGetSeasonRecordR> Recv_get_season_record_r_completed_once
+		public event global::System.Action<RecvGetSeasonRecordR> Recv_get_season_record_r_completed_once
 		{
 			add
 			{
@@ -181,7 +181,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetSeasonRecordR> action = this.mRecv_get_season_record_r_completed_once[seq];
+					global::System.Action<RecvGetSeasonRecordR> action = this.mRecv_get_season_record_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_season_record_r_completed_once[seq] = action;
 				}
@@ -195,9 +195,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map. Keys are not wrapped.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonRecordR>> dictionary = this.mRecv_get_season_record_r_completed_once;
-					this.mRecv_get_season_record_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonRecordR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonRecordR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonRecordR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonRecordR>> dictionary = this.mRecv_get_season_record_r_completed_once;
+					this.mRecv_get_season_record_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonRecordR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonRecordR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonRecordR>> x)
 					{
 						this.mRecv_get_season_record_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -212,7 +212,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the new match schedule notice.
 		/// </summary>
-		public event global::System.Action<global::RecvNewGetMatchScheduleNotify> Recv_new_get_match_schedule_notify_completed_once
+		public event global::System.Action<RecvNewGetMatchScheduleNotify> Recv_new_get_match_schedule_notify_completed_once
 		{
 			add
 			{
@@ -225,7 +225,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvNewGetMatchScheduleNotify> action = this.mRecv_new_get_match_schedule_notify_completed_once[seq];
+					global::System.Action<RecvNewGetMatchScheduleNotify> action = this.mRecv_new_get_match_schedule_notify_completed_once[seq];
 					action += value;
 					this.mRecv_new_get_match_schedule_notify_completed_once[seq] = action;
 				}
@@ -239,9 +239,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchScheduleNotify>> dictionary = this.mRecv_new_get_match_schedule_notify_completed_once;
-					this.mRecv_new_get_match_schedule_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchScheduleNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchScheduleNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchScheduleNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchScheduleNotify>> dictionary = this.mRecv_new_get_match_schedule_notify_completed_once;
+					this.mRecv_new_get_match_schedule_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchScheduleNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchScheduleNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchScheduleNotify>> x)
 					{
 						this.mRecv_new_get_match_schedule_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -256,7 +256,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the new match draft point notice.
 		/// </summary>
-		public event global::System.Action<global::RecvNewGetMatchDraftPointNotify> Recv_new_get_match_draft_point_notify_completed_once
+		public event global::System.Action<RecvNewGetMatchDraftPointNotify> Recv_new_get_match_draft_point_notify_completed_once
 		{
 			add
 			{
@@ -269,7 +269,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvNewGetMatchDraftPointNotify> action = this.mRecv_new_get_match_draft_point_notify_completed_once[seq];
+					global::System.Action<RecvNewGetMatchDraftPointNotify> action = this.mRecv_new_get_match_draft_point_notify_completed_once[seq];
 					action += value;
 					this.mRecv_new_get_match_draft_point_notify_completed_once[seq] = action;
 				}
@@ -283,9 +283,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchDraftPointNotify>> dictionary = this.mRecv_new_get_match_draft_point_notify_completed_once;
-					this.mRecv_new_get_match_draft_point_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchDraftPointNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchDraftPointNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchDraftPointNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchDraftPointNotify>> dictionary = this.mRecv_new_get_match_draft_point_notify_completed_once;
+					this.mRecv_new_get_match_draft_point_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchDraftPointNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchDraftPointNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchDraftPointNotify>> x)
 					{
 						this.mRecv_new_get_match_draft_point_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -300,7 +300,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the new match schedule reply.
 		/// </summary>
-		public event global::System.Action<global::RecvNewGetMatchScheduleR> Recv_new_get_match_schedule_r_completed_once
+		public event global::System.Action<RecvNewGetMatchScheduleR> Recv_new_get_match_schedule_r_completed_once
 		{
 			add
 			{
@@ -313,7 +313,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvNewGetMatchScheduleR> action = this.mRecv_new_get_match_schedule_r_completed_once[seq];
+					global::System.Action<RecvNewGetMatchScheduleR> action = this.mRecv_new_get_match_schedule_r_completed_once[seq];
 					action += value;
 					this.mRecv_new_get_match_schedule_r_completed_once[seq] = action;
 				}
@@ -327,9 +327,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchScheduleR>> dictionary = this.mRecv_new_get_match_schedule_r_completed_once;
-					this.mRecv_new_get_match_schedule_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvNewGetMatchScheduleR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchScheduleR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvNewGetMatchScheduleR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchScheduleR>> dictionary = this.mRecv_new_get_match_schedule_r_completed_once;
+					this.mRecv_new_get_match_schedule_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvNewGetMatchScheduleR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchScheduleR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvNewGetMatchScheduleR>> x)
 					{
 						this.mRecv_new_get_match_schedule_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -344,7 +344,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the season boundary notice.
 		/// </summary>
-		public event global::System.Action<global::RecvGetSeasonDelimiterNotify> Recv_get_season_delimiter_notify_completed_once
+		public event global::System.Action<RecvGetSeasonDelimiterNotify> Recv_get_season_delimiter_notify_completed_once
 		{
 			add
 			{
@@ -357,7 +357,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetSeasonDelimiterNotify> action = this.mRecv_get_season_delimiter_notify_completed_once[seq];
+					global::System.Action<RecvGetSeasonDelimiterNotify> action = this.mRecv_get_season_delimiter_notify_completed_once[seq];
 					action += value;
 					this.mRecv_get_season_delimiter_notify_completed_once[seq] = action;
 				}
@@ -371,9 +371,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonDelimiterNotify>> dictionary = this.mRecv_get_season_delimiter_notify_completed_once;
-					this.mRecv_get_season_delimiter_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonDelimiterNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonDelimiterNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonDelimiterNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonDelimiterNotify>> dictionary = this.mRecv_get_season_delimiter_notify_completed_once;
+					this.mRecv_get_season_delimiter_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonDelimiterNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonDelimiterNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonDelimiterNotify>> x)
 					{
 						this.mRecv_get_season_delimiter_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -388,7 +388,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the season boundary reply.
 		/// </summary>
-		public event global::System.Action<global::RecvGetSeasonDelimiterR> Recv_get_season_delimiter_r_completed_once
+		public event global::System.Action<RecvGetSeasonDelimiterR> Recv_get_season_delimiter_r_completed_once
 		{
 			add
 			{
@@ -401,7 +401,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetSeasonDelimiterR> action = this.mRecv_get_season_delimiter_r_completed_once[seq];
+					global::System.Action<RecvGetSeasonDelimiterR> action = this.mRecv_get_season_delimiter_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_season_delimiter_r_completed_once[seq] = action;
 				}
@@ -415,9 +415,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonDelimiterR>> dictionary = this.mRecv_get_season_delimiter_r_completed_once;
-					this.mRecv_get_season_delimiter_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetSeasonDelimiterR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonDelimiterR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetSeasonDelimiterR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonDelimiterR>> dictionary = this.mRecv_get_season_delimiter_r_completed_once;
+					this.mRecv_get_season_delimiter_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetSeasonDelimiterR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonDelimiterR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetSeasonDelimiterR>> x)
 					{
 						this.mRecv_get_season_delimiter_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -432,7 +432,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the round boundary notice.
 		/// </summary>
-		public event global::System.Action<global::RecvGetRoundDelimiterNotify> Recv_get_round_delimiter_notify_completed_once
+		public event global::System.Action<RecvGetRoundDelimiterNotify> Recv_get_round_delimiter_notify_completed_once
 		{
 			add
 			{
@@ -445,7 +445,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetRoundDelimiterNotify> action = this.mRecv_get_round_delimiter_notify_completed_once[seq];
+					global::System.Action<RecvGetRoundDelimiterNotify> action = this.mRecv_get_round_delimiter_notify_completed_once[seq];
 					action += value;
 					this.mRecv_get_round_delimiter_notify_completed_once[seq] = action;
 				}
@@ -459,9 +459,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetRoundDelimiterNotify>> dictionary = this.mRecv_get_round_delimiter_notify_completed_once;
-					this.mRecv_get_round_delimiter_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetRoundDelimiterNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetRoundDelimiterNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetRoundDelimiterNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetRoundDelimiterNotify>> dictionary = this.mRecv_get_round_delimiter_notify_completed_once;
+					this.mRecv_get_round_delimiter_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetRoundDelimiterNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetRoundDelimiterNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetRoundDelimiterNotify>> x)
 					{
 						this.mRecv_get_round_delimiter_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -476,7 +476,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the round boundary reply.
 		/// </summary>
-		public event global::System.Action<global::RecvGetRoundDelimiterR> Recv_get_round_delimiter_r_completed_once
+		public event global::System.Action<RecvGetRoundDelimiterR> Recv_get_round_delimiter_r_completed_once
 		{
 			add
 			{
@@ -489,7 +489,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetRoundDelimiterR> action = this.mRecv_get_round_delimiter_r_completed_once[seq];
+					global::System.Action<RecvGetRoundDelimiterR> action = this.mRecv_get_round_delimiter_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_round_delimiter_r_completed_once[seq] = action;
 				}
@@ -503,9 +503,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetRoundDelimiterR>> dictionary = this.mRecv_get_round_delimiter_r_completed_once;
-					this.mRecv_get_round_delimiter_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetRoundDelimiterR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetRoundDelimiterR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetRoundDelimiterR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetRoundDelimiterR>> dictionary = this.mRecv_get_round_delimiter_r_completed_once;
+					this.mRecv_get_round_delimiter_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetRoundDelimiterR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetRoundDelimiterR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetRoundDelimiterR>> x)
 					{
 						this.mRecv_get_round_delimiter_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -520,7 +520,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the opponent result notice.
 		/// </summary>
-		public event global::System.Action<global::RecvGetOpponentResultNotify> Recv_get_opponent_result_notify_completed_once
+		public event global::System.Action<RecvGetOpponentResultNotify> Recv_get_opponent_result_notify_completed_once
 		{
 			add
 			{
@@ -533,7 +533,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetOpponentResultNotify> action = this.mRecv_get_opponent_result_notify_completed_once[seq];
+					global::System.Action<RecvGetOpponentResultNotify> action = this.mRecv_get_opponent_result_notify_completed_once[seq];
 					action += value;
 					this.mRecv_get_opponent_result_notify_completed_once[seq] = action;
 				}
@@ -547,9 +547,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetOpponentResultNotify>> dictionary = this.mRecv_get_opponent_result_notify_completed_once;
-					this.mRecv_get_opponent_result_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetOpponentResultNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetOpponentResultNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetOpponentResultNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetOpponentResultNotify>> dictionary = this.mRecv_get_opponent_result_notify_completed_once;
+					this.mRecv_get_opponent_result_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetOpponentResultNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetOpponentResultNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetOpponentResultNotify>> x)
 					{
 						this.mRecv_get_opponent_result_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -564,7 +564,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the opponent result reply.
 		/// </summary>
-		public event global::System.Action<global::RecvGetOpponentResultR> Recv_get_opponent_result_r_completed_once
+		public event global::System.Action<RecvGetOpponentResultR> Recv_get_opponent_result_r_completed_once
 		{
 			add
 			{
@@ -577,7 +577,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetOpponentResultR> action = this.mRecv_get_opponent_result_r_completed_once[seq];
+					global::System.Action<RecvGetOpponentResultR> action = this.mRecv_get_opponent_result_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_opponent_result_r_completed_once[seq] = action;
 				}
@@ -591,9 +591,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetOpponentResultR>> dictionary = this.mRecv_get_opponent_result_r_completed_once;
-					this.mRecv_get_opponent_result_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetOpponentResultR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetOpponentResultR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetOpponentResultR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetOpponentResultR>> dictionary = this.mRecv_get_opponent_result_r_completed_once;
+					this.mRecv_get_opponent_result_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetOpponentResultR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetOpponentResultR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetOpponentResultR>> x)
 					{
 						this.mRecv_get_opponent_result_r_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -608,7 +608,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the monthly evaluation notice.
 		/// </summary>
-		public event global::System.Action<global::RecvGetMonthlyEvaluationNotify> Recv_get_monthly_evaluation_notify_completed_once
+		public event global::System.Action<RecvGetMonthlyEvaluationNotify> Recv_get_monthly_evaluation_notify_completed_once
 		{
 			add
 			{
@@ -621,7 +621,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetMonthlyEvaluationNotify> action = this.mRecv_get_monthly_evaluation_notify_completed_once[seq];
+					global::System.Action<RecvGetMonthlyEvaluationNotify> action = this.mRecv_get_monthly_evaluation_notify_completed_once[seq];
 					action += value;
 					this.mRecv_get_monthly_evaluation_notify_completed_once[seq] = action;
 				}
@@ -635,9 +635,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetMonthlyEvaluationNotify>> dictionary = this.mRecv_get_monthly_evaluation_notify_completed_once;
-					this.mRecv_get_monthly_evaluation_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetMonthlyEvaluationNotify>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetMonthlyEvaluationNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetMonthlyEvaluationNotify>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetMonthlyEvaluationNotify>> dictionary = this.mRecv_get_monthly_evaluation_notify_completed_once;
+					this.mRecv_get_monthly_evaluation_notify_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetMonthlyEvaluationNotify>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetMonthlyEvaluationNotify>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetMonthlyEvaluationNotify>> x)
 					{
 						this.mRecv_get_monthly_evaluation_notify_completed_once.Add(x.Key + 1, x.Value);
 					});
@@ -652,7 +652,7 @@ namespace LordaNia
 		/// <summary>
 		/// Same scheme, for the monthly evaluation reply.
 		/// </summary>
-		public event global::System.Action<global::RecvGetMonthlyEvaluationR> Recv_get_monthly_evaluation_r_completed_once
+		public event global::System.Action<RecvGetMonthlyEvaluationR> Recv_get_monthly_evaluation_r_completed_once
 		{
 			add
 			{
@@ -666,7 +666,7 @@ namespace LordaNia
 				}
 				else
 				{
-					global::System.Action<global::RecvGetMonthlyEvaluationR> action = this.mRecv_get_monthly_evaluation_r_completed_once[seq];
+					global::System.Action<RecvGetMonthlyEvaluationR> action = this.mRecv_get_monthly_evaluation_r_completed_once[seq];
 					action += value;
 					this.mRecv_get_monthly_evaluation_r_completed_once[seq] = action;
 				}
@@ -680,9 +680,9 @@ namespace LordaNia
 				// Shifts all keys up by one into a new map. Keys are not wrapped.
 				global::System.Action seqAddAction = delegate
 				{
-					global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetMonthlyEvaluationR>> dictionary = this.mRecv_get_monthly_evaluation_r_completed_once;
-					this.mRecv_get_monthly_evaluation_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<global::RecvGetMonthlyEvaluationR>>();
-					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetMonthlyEvaluationR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<global::RecvGetMonthlyEvaluationR>> x)
+					global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetMonthlyEvaluationR>> dictionary = this.mRecv_get_monthly_evaluation_r_completed_once;
+					this.mRecv_get_monthly_evaluation_r_completed_once = new global::System.Collections.Generic.Dictionary<int, global::System.Action<RecvGetMonthlyEvaluationR>>();
+					global::SydeRel.IEnumerableExtensions.ForEach<global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetMonthlyEvaluationR>>>(dictionary, delegate(global::System.Collections.Generic.KeyValuePair<int, global::System.Action<RecvGetMonthlyEvaluationR>> x)
 					{
 						this.mRecv_get_monthly_evaluation_r_completed_once.Add(x.Key + 1, x.Value);
 					});
