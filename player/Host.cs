@@ -123,6 +123,12 @@ namespace Selsatia.Player
 			GameObject go = Find(name);
 			if (go == null)
 			{
+				if (GUI.Press(name)) return;
+				if (Enum.TryParse(name, false, out KeyCode key) && Enum.IsDefined(typeof(KeyCode), key) && !int.TryParse(name, out _))
+				{
+					Input.Press(key);
+					return;
+				}
 				mOut.WriteLine("tap: no active object " + name);
 				return;
 			}
@@ -158,6 +164,8 @@ namespace Selsatia.Player
 			mOut.WriteLine("screen: " + Application.loadedLevelName);
 			foreach (GameObject root in Engine.RootObjects())
 				Print(root.transform, 1);
+			foreach (string control in GUI.Controls)
+				mOut.WriteLine("  gui " + control);
 			mOut.Flush();
 		}
 

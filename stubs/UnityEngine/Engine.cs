@@ -459,6 +459,7 @@ namespace UnityEngine
 			Time.unscaledTime += deltaTime;
 			Time.deltaTime = deltaTime * Time.timeScale;
 			Time.time += Time.deltaTime;
+			Input.NextFrame();
 
 			foreach (MonoBehaviour mb in Live())
 				if (!mb.mStarted) { mb.mStarted = true; Invoke(mb, "Start", null); }
@@ -472,6 +473,7 @@ namespace UnityEngine
 			}
 			RunCoroutines(false);
 			foreach (MonoBehaviour mb in Live()) if (mb.mStarted) Invoke(mb, "LateUpdate", null);
+			GUI.Pass(Live());
 			RunCoroutines(true);
 			FrameEnded?.Invoke();
 
