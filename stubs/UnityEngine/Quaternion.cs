@@ -31,13 +31,50 @@ namespace UnityEngine
 
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
+		/// <summary>The rotation whose forward (z) is along forward and whose up (y) leans toward up.</summary>
 		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
 		{
 			if (forward.sqrMagnitude < 1e-10f) return identity;
 			Vector3 f = forward.normalized;
-			float yaw = (float)(Math.Atan2(f.x, f.z) * 180.0 / Math.PI);
-			float pitch = (float)(-Math.Asin(Mathf.Clamp(f.y, -1f, 1f)) * 180.0 / Math.PI);
-			return Euler(pitch, yaw, 0f);
+			Vector3 r = Vector3.Cross(up, f);
+			if (r.sqrMagnitude < 1e-10f) r = Vector3.Cross(Math.Abs(f.y) < 0.9f ? Vector3.up : Vector3.right, f);
+			r = r.normalized;
+			Vector3 u = Vector3.Cross(f, r);
+			// Rotation matrix with columns r, u, f, turned into a quaternion.
+			float m00 = r.x, m01 = u.x, m02 = f.x, m10 = r.y, m11 = u.y, m12 = f.y, m20 = r.z, m21 = u.z, m22 = f.z;
+			float trace = m00 + m11 + m22;
+			if (trace > 0f)
+			{
+				float s = (float)Math.Sqrt(trace + 1f) * 2f;
+				return new Quaternion((m21 - m12) / s, (m02 - m20) / s, (m10 - m01) / s, 0.25f * s);
+			}
+			if (m00 > m11 && m00 > m22)
+			{
+				float s = (float)Math.Sqrt(1f + m00 - m11 - m22) * 2f;
+				return new Quaternion(0.25f * s, (m01 + m10) / s, (m02 + m20) / s, (m21 - m12) / s);
+			}
+			if (m11 > m22)
+			{
+				float s = (float)Math.Sqrt(1f + m11 - m00 - m22) * 2f;
+				return new Quaternion((m01 + m10) / s, 0.25f * s, (m12 + m21) / s, (m02 - m20) / s);
+			}
+			float t = (float)Math.Sqrt(1f + m22 - m00 - m11) * 2f;
+			return new Quaternion((m02 + m20) / t, (m12 + m21) / t, 0.25f * t, (m10 - m01) / t);
+		}
+
+		/// <summary>The shortest rotation that turns fromDirection onto toDirection.</summary>
+		public static Quaternion FromToRotation(Vector3 fromDirection, Vector3 toDirection)
+		{
+			Vector3 a = fromDirection.normalized, b = toDirection.normalized;
+			if (a.sqrMagnitude < 1e-10f || b.sqrMagnitude < 1e-10f) return identity;
+			float dot = Mathf.Clamp(Vector3.Dot(a, b), -1f, 1f);
+			Vector3 axis = Vector3.Cross(a, b);
+			if (axis.sqrMagnitude < 1e-10f)
+			{
+				if (dot > 0f) return identity;
+				axis = Vector3.Cross(Math.Abs(a.x) < 0.9f ? Vector3.right : Vector3.up, a);
+			}
+			return AngleAxis((float)(Math.Acos(dot) * 180.0 / Math.PI), axis);
 		}
 
 		public static Quaternion Inverse(Quaternion q)

@@ -40,6 +40,19 @@ namespace UnityEngine
 		public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return LerpUnclamped(a, b, t); }
 		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
+		/// <summary>Turns a toward b along the arc between their directions; the length goes linearly.</summary>
+		public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			float la = a.magnitude, lb = b.magnitude;
+			if (la < 1e-6f || lb < 1e-6f) return Lerp(a, b, t);
+			Vector3 na = a / la, nb = b / lb;
+			float dot = Mathf.Clamp(Dot(na, nb), -1f, 1f);
+			float angle = (float)Math.Acos(dot);
+			if (angle < 1e-5f) return Lerp(a, b, t);
+			Vector3 dir = Quaternion.AngleAxis(angle * t * Mathf.Rad2Deg, Cross(na, nb).sqrMagnitude > 1e-10f ? Cross(na, nb) : Cross(Math.Abs(na.x) < 0.9f ? right : up, na)) * na;
+			return dir * (la + (lb - la) * t);
+		}
 		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
 		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
 

@@ -41,7 +41,7 @@ namespace UnityEngine
 		{
 			this.url = url;
 			mCachePath = cachePath;
-			if (File.Exists(cachePath)) Task.Run(() => Read(cachePath));
+			if (File.Exists(cachePath)) Task.Run(() => { Read(cachePath); mDone = true; });
 			else Task.Run(() => Fetch(url, null, null));
 		}
 
@@ -91,7 +91,14 @@ namespace UnityEngine
 		{
 			try { mBytes = File.ReadAllBytes(path); }
 			catch (Exception e) { mError = "Couldn't open file " + path + ": " + e.Message; }
-			mDone = true;
+		}
+
+		/// <summary>Keeps a downloaded bundle in the cache folder (LoadFromCacheOrDownload only).</summary>
+		private void KeepInCache()
+		{
+			if (mCachePath == null || mDisposed || mError != null || !AssetBundle.IsBundle(mBytes)) return;
+			Directory.CreateDirectory(Path.GetDirectoryName(mCachePath));
+			File.WriteAllBytes(mCachePath, mBytes);
 		}
 
 		private async Task Fetch(string address, byte[] postData, Dictionary<string, string> headers)
@@ -102,6 +109,8 @@ namespace UnityEngine
 				{
 					string path = address.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(address).LocalPath : address;
 					Read(path);
+					KeepInCache();
+					mDone = true;
 					return;
 				}
 				using var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, address);
@@ -130,11 +139,7 @@ namespace UnityEngine
 				mResponseHeaders = got;
 				mBytes = body;
 				if (!response.IsSuccessStatusCode) mError = (int)response.StatusCode + " " + response.ReasonPhrase;
-				else if (mCachePath != null && !mDisposed && AssetBundle.IsBundle(body))
-				{
-					Directory.CreateDirectory(Path.GetDirectoryName(mCachePath));
-					File.WriteAllBytes(mCachePath, body);
-				}
+				KeepInCache();
 			}
 			catch (Exception e)
 			{
