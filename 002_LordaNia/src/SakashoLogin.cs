@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Sakasho.JSON;
 
 /// <summary>
 /// The login, session and logout calls here are stubs. Each one reports error 604

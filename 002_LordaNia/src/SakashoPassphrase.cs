@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Sakasho.JSON;
 
 public class SakashoPassphrase : SakashoAPIBase {
 #region API_CALLS

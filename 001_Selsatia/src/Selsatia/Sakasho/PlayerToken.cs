@@ -37,7 +37,7 @@ namespace Selsatia.Sakasho
 				// The token is UTF-8 encoded and then passed through Packer.Pack. The result,
 				// joined with ",", becomes EncryptionToken, the value the remarks say goes to the
 				// game server.
-				var binary = Network.WWWNetworkGameEngine.Packer.Pack(
+				var binary = global::Network.WWWNetworkGameEngine.Packer.Pack(
 						Encoding.UTF8.GetBytes(GameLinkageToken));
 
 				EncryptionToken = binary.ConcatWith(",");

@@ -1,4 +1,3 @@
-using SakashoAPI;
 using System;
 using LitJson;
 using SydeRel;

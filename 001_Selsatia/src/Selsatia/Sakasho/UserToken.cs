@@ -1,6 +1,5 @@
 using LitJson;
 using SydeRel;
-using SakashoAPI;
 using System;
 using System.Diagnostics;
 
