@@ -37,7 +37,7 @@ public static class CheatProtocol
 
     public static void SendUpdatePlayerMoney(int gameMoney, Action onCompleted = null)
     {
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.CHANGE_GOLD, new object[]{gameMoney}, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.UPDATE_PLAYER_MONEY, new object[]{gameMoney}, onCompleted);
     }
     
     public static void SendUpdateBuildingInventoryList(ClBuildingBaseMst[] buildingList, uint level, uint count, Action onCompleted = null)
@@ -254,7 +254,7 @@ public static class CheatProtocol
         }
         
         var args = new object[] { memberData.MemberID, amount };
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.UPDATE_MEMBER_CONTRACT_PERIOD, args, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_MEMBER_CONTRACT_PERIOD, args, onCompleted);
     }
 
     public static void SendMemberTensionAll(TENSION_TYPE type, Action onCompleted = null)
@@ -268,12 +268,12 @@ public static class CheatProtocol
         // single request instead of one per member.
         var idList = MngMemberData.List.Select(c => c.MemberID.ToString()).ToArray();
         var args = new object[] { idList.toJSONData(), (int)type };
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.UPDATE_MEMBER_TENSION_TYPE, args, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.CHANGE_MEMBER_TENSION, args, onCompleted);
     }
 
     public static void SendMemberParamMax(Action onComplated = null)
     {
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.MAX_MEMBER_STATUS, new string[]{ }, onComplated);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.UPDATE_MEMBER_ALL_PARAM_MAX, new string[]{ }, onComplated);
     }
     
     public static void SendContractPowerfulDepotMemberAndParamMax(Action onCompleted = null)
@@ -372,7 +372,7 @@ public static class CheatProtocol
         LoadingManager.StartFadeOutTransition(SceneName.Title, () =>
         {
             var args = new object[] {};
-            Protocol.Sync.SendCheatCommand(CHEAT_ID.RESET_PLAYER_DATA, args, () => {
+            Protocol.Sync.SendCheatCommand(CHEAT_ID.RESET_PLAYER, args, () => {
                 CoroutineUtils.CallWaitForEndOfFrame(() =>
                 {
                     Protocol.Clear();
@@ -398,12 +398,12 @@ public static class CheatProtocol
 
     public static void SendAllClearMission(Action onCompleted = null)
     {
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.ALL_CLEAR_MISSION, new object[]{}, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.CLEAR_MISSION, new object[]{}, onCompleted);
     }
 
     public static void SendAllClearEventMission(Action onCompleted = null)
     {
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.ALL_CLEAR_EVENT_MISSION, new object[]{}, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.CLEAR_MISSION_EVENT, new object[]{}, onCompleted);
     }
 
     public static void SendAllClearAndGetMission(Action onCompleted = null)
@@ -484,7 +484,7 @@ public static class CheatProtocol
             thworChangeBall,
             defense
         };
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_EQUIP_ID, args, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_EQUIP, args, onCompleted);
     }
 
     // 装備品をプレゼントに渡す
@@ -529,7 +529,7 @@ public static class CheatProtocol
             message,
             limitTime
         };
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.GET_EQUIP_PRESENT, args, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_EQUIP_PRESENT, args, onCompleted);
     }
     
     public static void SendAddMemberSkill(ulong memberId, int skillId, Action onCompleted = null)

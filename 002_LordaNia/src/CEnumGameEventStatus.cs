@@ -1,3 +1,5 @@
+using LordaNia;
+
 /// <summary>
 /// Text conversions for GAME_EVENT_STATUS. The six members are repeated by hand in each switch and
 /// both lists, so any addition must touch all of them.

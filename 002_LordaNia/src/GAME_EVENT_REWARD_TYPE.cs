@@ -4,6 +4,16 @@
 using UnityEngine;
 using System.Collections.Generic;
 
+public enum GAME_EVENT_REWARD_TYPE
+{
+	NONE,
+	BILLING_POINT,
+	DRAFT_POINT,
+	ITEM,
+	BUILDING,
+	CHARA,
+}
+
 /// <summary>
 /// Conversions for GAME_EVENT_REWARD_TYPE. Every switch below and the List array must name the same
 /// six members, or a value converts to an empty or error string.

@@ -178,7 +178,7 @@ namespace LordaNia
 		    splitRows.ElementAtOrDefault(0).ToUIntOrDefault(),
 		    splitRows.ElementAtOrDefault(1).ToEnumOrDefault(BUILDING_RANGE_EFFECT_TYPE.NONE),
 		    splitRows.ElementAtOrDefault(2).ToUIntOrDefault(),
-		    splitRows.ElementAtOrDefault(3).ToEnumOrDefault(BUILDING_CATEGORY.nothing),
+		    splitRows.ElementAtOrDefault(3).ToEnumOrDefault(BUILDING_CATEGORY.NONE),
 		    splitRows.ElementAtOrDefault(4).ToIntOrDefault()
 		);
 	    }

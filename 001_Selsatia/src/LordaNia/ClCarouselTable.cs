@@ -93,10 +93,10 @@ public static class	ClCarouselTable
 				// than four columns gets null for each missing field.
 				var columns = rows [i].Split (new char [] {','}, StringSplitOptions.None);
 				
-				// 0 and CAROUSEL_TYPE.NONE are the fallbacks passed for an id or type column that
+				// 0 and CAROUSEL_TYPE.PICTURE are the fallbacks passed for an id or type column that
 				// cannot be converted.
 				var id = columns.ElementAtOrDefault (0).ToIntOrDefault (0);
-				CAROUSEL_TYPE carousel_type = columns.ElementAtOrDefault (1).ToEnumOrDefault <CAROUSEL_TYPE> (CAROUSEL_TYPE.NONE);
+				CAROUSEL_TYPE carousel_type = columns.ElementAtOrDefault (1).ToEnumOrDefault <CAROUSEL_TYPE> (CAROUSEL_TYPE.PICTURE);
 				var texture_path = columns.ElementAtOrDefault (2);
 				var scene = columns.ElementAtOrDefault (3);
 				

@@ -108,7 +108,7 @@ public static class ClEquipTable
 				// Columns past the end of a short line read as null and are passed to the
 				// converters with the fallbacks given here. Extra columns are ignored.
 				var equip_id = v.ElementAtOrDefault(0).ToIntOrDefault(0);
-				var equipment_type = v.ElementAtOrDefault(1).ToEnumOrDefault<EQUIPMENT_TYPE>(EQUIPMENT_TYPE.GRADE_1_WEAPON);
+				var equipment_type = v.ElementAtOrDefault(1).ToEnumOrDefault<EQUIPMENT_TYPE>(EQUIPMENT_TYPE.UNDERSHIRT);
 				var name = v.ElementAtOrDefault(2);
 				var sell_point_type = v.ElementAtOrDefault(3).ToEnumOrDefault<SELL_POINT_TYPE>(SELL_POINT_TYPE.EQUIP_WEAPON_1);
 				var sort_id = v.ElementAtOrDefault(4).ToIntOrDefault(0);

@@ -151,10 +151,10 @@ public sealed class ClGachaOrderMst
 	{
 		switch (ConsumptionType)
 		{
-		case CONSUMPTION_TYPE.BILLING_POINT:
+		case CONSUMPTION_TYPE.BILLING:
 			mCurrencyName = SYSTEM_TEXT_ID.Common_BillingPoint.ToText();
 			break;
-		case CONSUMPTION_TYPE.GAME_MONEY:
+		case CONSUMPTION_TYPE.MONEY:
 			mCurrencyName = SYSTEM_TEXT_ID.Common_GameMoney.ToText();
 			break;
 		case CONSUMPTION_TYPE.TICKET:

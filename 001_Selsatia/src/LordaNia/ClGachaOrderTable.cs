@@ -73,7 +73,7 @@ public static class ClGachaOrderTable {
 			// null.
 			var gacha_order_id = row.ElementAtOrDefault(0).ToIntOrDefault(0);
 			var gacha_lineup_id = row.ElementAtOrDefault(1).ToIntOrDefault(0);
-			var consumption_type = row.ElementAtOrDefault(2).ToEnumOrDefault(CONSUMPTION_TYPE.none);
+			var consumption_type = row.ElementAtOrDefault(2).ToEnumOrDefault(CONSUMPTION_TYPE.NONE);
 			var cost_single = row.ElementAtOrDefault(3).ToIntOrDefault(0);
 			var cost_multi = row.ElementAtOrDefault(4).ToIntOrDefault(0);
 			var count_single = row.ElementAtOrDefault(5).ToIntOrDefault(0);
@@ -81,8 +81,8 @@ public static class ClGachaOrderTable {
 			var item_id = row.ElementAtOrDefault(7).ToIntOrDefault(0);
 			var lottery_limit_single = row.ElementAtOrDefault(8).ToIntOrDefault(0);
 			var lottery_limit_multi = row.ElementAtOrDefault(9).ToIntOrDefault(0);
-			var gacha_category = row.ElementAtOrDefault(10).ToEnumOrDefault(GACHA_CATEGORY.none);
-			var position = row.ElementAtOrDefault(11).ToEnumOrDefault(DEF_POSITION.none);
+			var gacha_category = row.ElementAtOrDefault(10).ToEnumOrDefault(GACHA_CATEGORY.NONE);
+			var position = row.ElementAtOrDefault(11).ToEnumOrDefault(DEF_POSITION.NONE);
 			var name = row.ElementAtOrDefault(12);
 			var description = row.ElementAtOrDefault(13);
 			// sort_id is the only unsigned number in this table.

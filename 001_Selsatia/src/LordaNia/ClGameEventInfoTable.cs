@@ -62,7 +62,7 @@ namespace LordaNia {
 				var row = table [i].Split (new[]{ ',' });
 				// ElementAtOrDefault returns null for missing columns instead of throwing.
 				var game_event_id = row.ElementAtOrDefault (0).ToUIntOrDefault (0);
-				var game_event_category = row.ElementAtOrDefault (1).ToEnumOrDefault (GAME_EVENT_CATEGORY.none);
+				var game_event_category = row.ElementAtOrDefault (1).ToEnumOrDefault (GAME_EVENT_CATEGORY.NONE);
 				var name = row.ElementAtOrDefault (2);
 				var town_chara_id = row.ElementAtOrDefault (3).ToUIntOrDefault (0);
 				var banner_texture_name = row.ElementAtOrDefault (4);

@@ -62,9 +62,9 @@ namespace LordaNia {
         var itemName_ = args.ElementAtOrDefault( 1 );
         var itemDetail_ = args.ElementAtOrDefault( 2 );
         var itemType_ = args.ElementAtOrDefault( 3 ).ToEnumOrDefault<ITEM_TYPE>( ITEM_TYPE.MATERIAL );
-        var itemEffectType_ = args.ElementAtOrDefault( 4 ).ToEnumOrDefault<ITEM_EFFECT_TYPE>( ITEM_EFFECT_TYPE.AMOUNT );
+        var itemEffectType_ = args.ElementAtOrDefault( 4 ).ToEnumOrDefault<ITEM_EFFECT_TYPE>( ITEM_EFFECT_TYPE.NONE );
         var itemTargetType_ = args.ElementAtOrDefault( 5 ).ToEnumOrDefault<ITEM_TARGET_TYPE>( ITEM_TARGET_TYPE.ALLY );
-        var itemEffectRange_ = args.ElementAtOrDefault( 6 ).ToEnumOrDefault<ITEM_EFFECT_RANGE>( ITEM_EFFECT_RANGE.SELF );
+        var itemEffectRange_ = args.ElementAtOrDefault( 6 ).ToEnumOrDefault<ITEM_EFFECT_RANGE>( ITEM_EFFECT_RANGE.PLAYER );
         var itemEffectRangeNum_ = args.ElementAtOrDefault( 7 ).ToIntOrDefault( 0 );
         var maxStackNum_ = args.ElementAtOrDefault( 8 ).ToUIntOrDefault( 0 );
         var canStack_ = args.ElementAtOrDefault( 9 ).ToIntOrDefault( 0 );

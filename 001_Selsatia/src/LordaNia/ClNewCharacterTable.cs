@@ -1004,7 +1004,7 @@ public static class ClNewCharacterTable
 	/// <summary>
 	/// PitcherList and the position lists below filter on the Position column.
 	/// </summary>
-	public static ClNewCharacterMst[] PitcherList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.PITCHER); } }
+	public static ClNewCharacterMst[] PitcherList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_1_PITCHER); } }
 	/// <summary>
 	/// The role lists filter on PitcherProper, not on Position or the pitcher rank columns. Their
 	/// membership depends on how that property is derived, so they need not line up with
@@ -1018,15 +1018,15 @@ public static class ClNewCharacterTable
 	/// This covers every row whose Position is anything other than PITCHER, so catchers are
 	/// included alongside the other fielders.
 	/// </summary>
-	public static ClNewCharacterMst[] FielderList { get { return ItemsWithoutCom.Where(c => c.Position != DEF_POSITION.PITCHER).ToArray(); } }
-	public static ClNewCharacterMst[] CatcherList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.CATCHER); } }
-	public static ClNewCharacterMst[] FirstList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.FIRST); } }
-	public static ClNewCharacterMst[] SecondList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.SECOND); } }
-	public static ClNewCharacterMst[] ThirdList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.THIRD); } }
-	public static ClNewCharacterMst[] ShortList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.SHORT); } }
-	public static ClNewCharacterMst[] LeftList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.LEFT); } }
-	public static ClNewCharacterMst[] CenterList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.CENTER); } }
-	public static ClNewCharacterMst[] RightList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.RIGHT); } }
+	public static ClNewCharacterMst[] FielderList { get { return ItemsWithoutCom.Where(c => c.Position != DEF_POSITION.NO_1_PITCHER).ToArray(); } }
+	public static ClNewCharacterMst[] CatcherList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_2_CATCHER); } }
+	public static ClNewCharacterMst[] FirstList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_3_FIRST); } }
+	public static ClNewCharacterMst[] SecondList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_4_SECOND); } }
+	public static ClNewCharacterMst[] ThirdList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_5_THIRD); } }
+	public static ClNewCharacterMst[] ShortList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_6_SHORT); } }
+	public static ClNewCharacterMst[] LeftList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_7_LEFT); } }
+	public static ClNewCharacterMst[] CenterList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_8_CENTER); } }
+	public static ClNewCharacterMst[] RightList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_9_RIGHT); } }
 	/// <summary>
 	/// The RareN numbering belongs to this file: 1 STAR, 2 BRONZE, 3 SILVER, 4 GOLD, 5 PLATINUM, 6
 	/// RED_DIA. A card with any other RARE value appears in none of the six lists.

@@ -63,9 +63,9 @@ public static class ClTipsTable {
             var textureName = col.ElementAtOrDefault(4);
             var speakerType = col.ElementAtOrDefault(5).ToEnumOrDefault<ADV_CHARACTER_TYPE>(ADV_CHARACTER_TYPE.NONE);
             var leftCharaType = col.ElementAtOrDefault(6).ToEnumOrDefault<ADV_CHARACTER_TYPE>(ADV_CHARACTER_TYPE.NONE);
-            var leftCharaFaceType = col.ElementAtOrDefault(7).ToEnumOrDefault<ADV_FACE_TYPE>(ADV_FACE_TYPE.NORMAL);
+            var leftCharaFaceType = col.ElementAtOrDefault(7).ToEnumOrDefault<ADV_FACE_TYPE>(ADV_FACE_TYPE.normal);
             var rightCharaType = col.ElementAtOrDefault(8).ToEnumOrDefault<ADV_CHARACTER_TYPE>(ADV_CHARACTER_TYPE.NONE);
-            var rightCharaFaceType = col.ElementAtOrDefault(9).ToEnumOrDefault<ADV_FACE_TYPE>(ADV_FACE_TYPE.NORMAL);
+            var rightCharaFaceType = col.ElementAtOrDefault(9).ToEnumOrDefault<ADV_FACE_TYPE>(ADV_FACE_TYPE.normal);
 
             mTable[i] = new ClTipsMst(id, orderId, title, text, textureName, speakerType, leftCharaType, leftCharaFaceType, rightCharaType, rightCharaFaceType);
         }

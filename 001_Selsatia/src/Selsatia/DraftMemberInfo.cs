@@ -107,15 +107,15 @@ namespace Selsatia
 					// Any position not listed here shows as RANK.D.
 					switch (type)
 					{
-						case DEF_POSITION.PITCHER: return mMst.Pitcher;
-						case DEF_POSITION.CATCHER: return mMst.Catcher;
-						case DEF_POSITION.FIRST: return mMst.FirstBaseman;
-						case DEF_POSITION.SECOND: return mMst.SecondBaseman;
-						case DEF_POSITION.THIRD: return mMst.ThirdBaseman;
-						case DEF_POSITION.SHORT: return mMst.Shortstop;
-						case DEF_POSITION.LEFT: return mMst.LeftFielder;
-						case DEF_POSITION.CENTER: return mMst.CenterFielder;
-						case DEF_POSITION.RIGHT: return mMst.RightFielder;
+						case DEF_POSITION.NO_1_PITCHER: return mMst.Pitcher;
+						case DEF_POSITION.NO_2_CATCHER: return mMst.Catcher;
+						case DEF_POSITION.NO_3_FIRST: return mMst.FirstBaseman;
+						case DEF_POSITION.NO_4_SECOND: return mMst.SecondBaseman;
+						case DEF_POSITION.NO_5_THIRD: return mMst.ThirdBaseman;
+						case DEF_POSITION.NO_6_SHORT: return mMst.Shortstop;
+						case DEF_POSITION.NO_7_LEFT: return mMst.LeftFielder;
+						case DEF_POSITION.NO_8_CENTER: return mMst.CenterFielder;
+						case DEF_POSITION.NO_9_RIGHT: return mMst.RightFielder;
 						default: return RANK.D;
 					}
 				}

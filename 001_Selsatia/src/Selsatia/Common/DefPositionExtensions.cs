@@ -11,7 +11,7 @@ namespace Selsatia.Common
 		/// Every position from ListWithoutNone except PITCHER, computed once when the class is
 		/// first used.
 		/// </summary>
-		public static readonly DEF_POSITION[] FielderList = CEnumDefPosition.ListWithoutNone.Where(c => c != DEF_POSITION.PITCHER).ToArray();
+		public static readonly DEF_POSITION[] FielderList = CEnumDefPosition.ListWithoutNone.Where(c => c != DEF_POSITION.NO_1_PITCHER).ToArray();
 		/// <summary>
 		/// GetUseEquipmentList returns this array directly, so all callers share it and must not
 		/// change it.
@@ -57,7 +57,7 @@ namespace Selsatia.Common
 			return CharacterInfoUtility.GetUseParamList(self).ToArray();
 		}
 
-		public static bool IsPitcher(this DEF_POSITION self)		{ return self == DEF_POSITION.PITCHER; }
+		public static bool IsPitcher(this DEF_POSITION self)		{ return self == DEF_POSITION.NO_1_PITCHER; }
 
 
 		/// <summary>
@@ -69,15 +69,15 @@ namespace Selsatia.Common
 			switch(self)
 			{
 			case DEF_POSITION.DH:		return AtlasConst.FrontUI.draft_icon_position_dh_l;
-			case DEF_POSITION.PITCHER:	return AtlasConst.FrontUI.draft_icon_position_p_l;
-			case DEF_POSITION.CATCHER:	return AtlasConst.FrontUI.draft_icon_position_c_l;
-			case DEF_POSITION.FIRST:	return AtlasConst.FrontUI.draft_icon_position_1b_l;
-			case DEF_POSITION.SECOND:	return AtlasConst.FrontUI.draft_icon_position_2b_l;
-			case DEF_POSITION.THIRD:	return AtlasConst.FrontUI.draft_icon_position_3b_l;
-			case DEF_POSITION.SHORTSTOP:return AtlasConst.FrontUI.draft_icon_position_ss_l;
-			case DEF_POSITION.LEFT:		return AtlasConst.FrontUI.draft_icon_position_lf_l;
-			case DEF_POSITION.CENTER:	return AtlasConst.FrontUI.draft_icon_position_cf_l;
-			case DEF_POSITION.RIGHT:	return AtlasConst.FrontUI.draft_icon_position_rf_l;
+			case DEF_POSITION.NO_1_PITCHER:	return AtlasConst.FrontUI.draft_icon_position_p_l;
+			case DEF_POSITION.NO_2_CATCHER:	return AtlasConst.FrontUI.draft_icon_position_c_l;
+			case DEF_POSITION.NO_3_FIRST:	return AtlasConst.FrontUI.draft_icon_position_1b_l;
+			case DEF_POSITION.NO_4_SECOND:	return AtlasConst.FrontUI.draft_icon_position_2b_l;
+			case DEF_POSITION.NO_5_THIRD:	return AtlasConst.FrontUI.draft_icon_position_3b_l;
+			case DEF_POSITION.NO_6_SHORT:return AtlasConst.FrontUI.draft_icon_position_ss_l;
+			case DEF_POSITION.NO_7_LEFT:		return AtlasConst.FrontUI.draft_icon_position_lf_l;
+			case DEF_POSITION.NO_8_CENTER:	return AtlasConst.FrontUI.draft_icon_position_cf_l;
+			case DEF_POSITION.NO_9_RIGHT:	return AtlasConst.FrontUI.draft_icon_position_rf_l;
 			default:					return string.Empty;
 			}
 		}
@@ -91,15 +91,15 @@ namespace Selsatia.Common
 			switch(self)
 			{
 			case DEF_POSITION.DH:		return AtlasConst.FrontUI.draft_icon_position_dh_on;
-			case DEF_POSITION.PITCHER:	return AtlasConst.FrontUI.draft_icon_position_p_on;
-			case DEF_POSITION.CATCHER:	return AtlasConst.FrontUI.draft_icon_position_c_on;
-			case DEF_POSITION.FIRST:	return AtlasConst.FrontUI.draft_icon_position_1b_on;
-			case DEF_POSITION.SECOND:	return AtlasConst.FrontUI.draft_icon_position_2b_on;
-			case DEF_POSITION.THIRD:	return AtlasConst.FrontUI.draft_icon_position_3b_on;
-			case DEF_POSITION.SHORTSTOP:return AtlasConst.FrontUI.draft_icon_position_ss_on;
-			case DEF_POSITION.LEFT:		return AtlasConst.FrontUI.draft_icon_position_lf_on;
-			case DEF_POSITION.CENTER:	return AtlasConst.FrontUI.draft_icon_position_cf_on;
-			case DEF_POSITION.RIGHT:	return AtlasConst.FrontUI.draft_icon_position_rf_on;
+			case DEF_POSITION.NO_1_PITCHER:	return AtlasConst.FrontUI.draft_icon_position_p_on;
+			case DEF_POSITION.NO_2_CATCHER:	return AtlasConst.FrontUI.draft_icon_position_c_on;
+			case DEF_POSITION.NO_3_FIRST:	return AtlasConst.FrontUI.draft_icon_position_1b_on;
+			case DEF_POSITION.NO_4_SECOND:	return AtlasConst.FrontUI.draft_icon_position_2b_on;
+			case DEF_POSITION.NO_5_THIRD:	return AtlasConst.FrontUI.draft_icon_position_3b_on;
+			case DEF_POSITION.NO_6_SHORT:return AtlasConst.FrontUI.draft_icon_position_ss_on;
+			case DEF_POSITION.NO_7_LEFT:		return AtlasConst.FrontUI.draft_icon_position_lf_on;
+			case DEF_POSITION.NO_8_CENTER:	return AtlasConst.FrontUI.draft_icon_position_cf_on;
+			case DEF_POSITION.NO_9_RIGHT:	return AtlasConst.FrontUI.draft_icon_position_rf_on;
 			default:					return string.Empty;
 			}
 		}
@@ -111,15 +111,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case DEF_POSITION.PITCHER:  return SYSTEM_TEXT_ID.PersonalTitle_0021.ToText();
-			case DEF_POSITION.CATCHER:  return SYSTEM_TEXT_ID.PersonalTitle_0022.ToText();
-			case DEF_POSITION.FIRST:    return SYSTEM_TEXT_ID.PersonalTitle_0023.ToText();
-			case DEF_POSITION.SECOND:   return SYSTEM_TEXT_ID.PersonalTitle_0024.ToText();
-			case DEF_POSITION.THIRD:    return SYSTEM_TEXT_ID.PersonalTitle_0025.ToText();
-			case DEF_POSITION.SHORTSTOP:return SYSTEM_TEXT_ID.PersonalTitle_0026.ToText();
-			case DEF_POSITION.LEFT:     return SYSTEM_TEXT_ID.PersonalTitle_0027.ToText();
-			case DEF_POSITION.CENTER:   return SYSTEM_TEXT_ID.PersonalTitle_0028.ToText();
-			case DEF_POSITION.RIGHT:    return SYSTEM_TEXT_ID.PersonalTitle_0029.ToText();
+			case DEF_POSITION.NO_1_PITCHER:  return SYSTEM_TEXT_ID.PersonalTitle_0021.ToText();
+			case DEF_POSITION.NO_2_CATCHER:  return SYSTEM_TEXT_ID.PersonalTitle_0022.ToText();
+			case DEF_POSITION.NO_3_FIRST:    return SYSTEM_TEXT_ID.PersonalTitle_0023.ToText();
+			case DEF_POSITION.NO_4_SECOND:   return SYSTEM_TEXT_ID.PersonalTitle_0024.ToText();
+			case DEF_POSITION.NO_5_THIRD:    return SYSTEM_TEXT_ID.PersonalTitle_0025.ToText();
+			case DEF_POSITION.NO_6_SHORT:return SYSTEM_TEXT_ID.PersonalTitle_0026.ToText();
+			case DEF_POSITION.NO_7_LEFT:     return SYSTEM_TEXT_ID.PersonalTitle_0027.ToText();
+			case DEF_POSITION.NO_8_CENTER:   return SYSTEM_TEXT_ID.PersonalTitle_0028.ToText();
+			case DEF_POSITION.NO_9_RIGHT:    return SYSTEM_TEXT_ID.PersonalTitle_0029.ToText();
 			default:                    return string.Empty;
 			}
 		}
@@ -131,15 +131,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case DEF_POSITION.PITCHER:  return SYSTEM_TEXT_ID.TeamInfo_0004.ToText();
-			case DEF_POSITION.CATCHER:  return SYSTEM_TEXT_ID.TeamInfo_0005.ToText();
-			case DEF_POSITION.FIRST:    return SYSTEM_TEXT_ID.TeamInfo_0006.ToText();
-			case DEF_POSITION.SECOND:   return SYSTEM_TEXT_ID.TeamInfo_0007.ToText();
-			case DEF_POSITION.THIRD:    return SYSTEM_TEXT_ID.TeamInfo_0008.ToText();
-			case DEF_POSITION.SHORTSTOP:return SYSTEM_TEXT_ID.TeamInfo_0009.ToText();
-			case DEF_POSITION.LEFT:     return SYSTEM_TEXT_ID.TeamInfo_0010.ToText();
-			case DEF_POSITION.CENTER:   return SYSTEM_TEXT_ID.TeamInfo_0011.ToText();
-			case DEF_POSITION.RIGHT:    return SYSTEM_TEXT_ID.TeamInfo_0012.ToText();
+			case DEF_POSITION.NO_1_PITCHER:  return SYSTEM_TEXT_ID.TeamInfo_0004.ToText();
+			case DEF_POSITION.NO_2_CATCHER:  return SYSTEM_TEXT_ID.TeamInfo_0005.ToText();
+			case DEF_POSITION.NO_3_FIRST:    return SYSTEM_TEXT_ID.TeamInfo_0006.ToText();
+			case DEF_POSITION.NO_4_SECOND:   return SYSTEM_TEXT_ID.TeamInfo_0007.ToText();
+			case DEF_POSITION.NO_5_THIRD:    return SYSTEM_TEXT_ID.TeamInfo_0008.ToText();
+			case DEF_POSITION.NO_6_SHORT:return SYSTEM_TEXT_ID.TeamInfo_0009.ToText();
+			case DEF_POSITION.NO_7_LEFT:     return SYSTEM_TEXT_ID.TeamInfo_0010.ToText();
+			case DEF_POSITION.NO_8_CENTER:   return SYSTEM_TEXT_ID.TeamInfo_0011.ToText();
+			case DEF_POSITION.NO_9_RIGHT:    return SYSTEM_TEXT_ID.TeamInfo_0012.ToText();
 			default:                    return string.Empty;
 			}
 		}
@@ -151,15 +151,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case DEF_POSITION.PITCHER:  return AtlasConst.FrontUI.draft_icon_position_p_l;
-			case DEF_POSITION.CATCHER:  return AtlasConst.FrontUI.draft_icon_position_c_l;
-			case DEF_POSITION.FIRST:    return AtlasConst.FrontUI.draft_icon_position_1b_l;
-			case DEF_POSITION.SECOND:   return AtlasConst.FrontUI.draft_icon_position_2b_l;
-			case DEF_POSITION.THIRD:    return AtlasConst.FrontUI.draft_icon_position_3b_l;
-			case DEF_POSITION.SHORTSTOP:return AtlasConst.FrontUI.draft_icon_position_ss_l;
-			case DEF_POSITION.LEFT:     return AtlasConst.FrontUI.draft_icon_position_lf_l;
-			case DEF_POSITION.CENTER:   return AtlasConst.FrontUI.draft_icon_position_cf_l;
-			case DEF_POSITION.RIGHT:    return AtlasConst.FrontUI.draft_icon_position_rf_l;
+			case DEF_POSITION.NO_1_PITCHER:  return AtlasConst.FrontUI.draft_icon_position_p_l;
+			case DEF_POSITION.NO_2_CATCHER:  return AtlasConst.FrontUI.draft_icon_position_c_l;
+			case DEF_POSITION.NO_3_FIRST:    return AtlasConst.FrontUI.draft_icon_position_1b_l;
+			case DEF_POSITION.NO_4_SECOND:   return AtlasConst.FrontUI.draft_icon_position_2b_l;
+			case DEF_POSITION.NO_5_THIRD:    return AtlasConst.FrontUI.draft_icon_position_3b_l;
+			case DEF_POSITION.NO_6_SHORT:return AtlasConst.FrontUI.draft_icon_position_ss_l;
+			case DEF_POSITION.NO_7_LEFT:     return AtlasConst.FrontUI.draft_icon_position_lf_l;
+			case DEF_POSITION.NO_8_CENTER:   return AtlasConst.FrontUI.draft_icon_position_cf_l;
+			case DEF_POSITION.NO_9_RIGHT:    return AtlasConst.FrontUI.draft_icon_position_rf_l;
 			default:					return AtlasConst.FrontUI.draft_icon_position_secret_l;
 			}
 		}
@@ -171,15 +171,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case DEF_POSITION.PITCHER:  return AtlasConst.FrontUI.draft_icon_position_p_on;
-			case DEF_POSITION.CATCHER:  return AtlasConst.FrontUI.draft_icon_position_c_on;
-			case DEF_POSITION.FIRST:    return AtlasConst.FrontUI.draft_icon_position_1b_on;
-			case DEF_POSITION.SECOND:   return AtlasConst.FrontUI.draft_icon_position_2b_on;
-			case DEF_POSITION.THIRD:    return AtlasConst.FrontUI.draft_icon_position_3b_on;
-			case DEF_POSITION.SHORTSTOP:return AtlasConst.FrontUI.draft_icon_position_ss_on;
-			case DEF_POSITION.LEFT:     return AtlasConst.FrontUI.draft_icon_position_lf_on;
-			case DEF_POSITION.CENTER:   return AtlasConst.FrontUI.draft_icon_position_cf_on;
-			case DEF_POSITION.RIGHT:    return AtlasConst.FrontUI.draft_icon_position_rf_on;
+			case DEF_POSITION.NO_1_PITCHER:  return AtlasConst.FrontUI.draft_icon_position_p_on;
+			case DEF_POSITION.NO_2_CATCHER:  return AtlasConst.FrontUI.draft_icon_position_c_on;
+			case DEF_POSITION.NO_3_FIRST:    return AtlasConst.FrontUI.draft_icon_position_1b_on;
+			case DEF_POSITION.NO_4_SECOND:   return AtlasConst.FrontUI.draft_icon_position_2b_on;
+			case DEF_POSITION.NO_5_THIRD:    return AtlasConst.FrontUI.draft_icon_position_3b_on;
+			case DEF_POSITION.NO_6_SHORT:return AtlasConst.FrontUI.draft_icon_position_ss_on;
+			case DEF_POSITION.NO_7_LEFT:     return AtlasConst.FrontUI.draft_icon_position_lf_on;
+			case DEF_POSITION.NO_8_CENTER:   return AtlasConst.FrontUI.draft_icon_position_cf_on;
+			case DEF_POSITION.NO_9_RIGHT:    return AtlasConst.FrontUI.draft_icon_position_rf_on;
 			default:                    return AtlasConst.FrontUI.draft_icon_position_secret;
 			}
 		}
@@ -191,15 +191,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case DEF_POSITION.PITCHER:  return "投";
-			case DEF_POSITION.CATCHER:	return "捕";
-			case DEF_POSITION.FIRST:	return "一";
-			case DEF_POSITION.SECOND:	return "ニ";
-			case DEF_POSITION.THIRD:	return "三";
-			case DEF_POSITION.SHORTSTOP:return "遊";
-			case DEF_POSITION.LEFT:		return "左";
-			case DEF_POSITION.CENTER:	return "中";
-			case DEF_POSITION.RIGHT:	return "右";
+			case DEF_POSITION.NO_1_PITCHER:  return "投";
+			case DEF_POSITION.NO_2_CATCHER:	return "捕";
+			case DEF_POSITION.NO_3_FIRST:	return "一";
+			case DEF_POSITION.NO_4_SECOND:	return "ニ";
+			case DEF_POSITION.NO_5_THIRD:	return "三";
+			case DEF_POSITION.NO_6_SHORT:return "遊";
+			case DEF_POSITION.NO_7_LEFT:		return "左";
+			case DEF_POSITION.NO_8_CENTER:	return "中";
+			case DEF_POSITION.NO_9_RIGHT:	return "右";
 			default:					return string.Empty;
 			}
 		}

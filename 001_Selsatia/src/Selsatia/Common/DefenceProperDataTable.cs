@@ -60,15 +60,15 @@ namespace Selsatia.Common
 			mTable = new DefenceProperData[]
 			{
 				new DefenceProperData(DEF_POSITION.ALL, "draft_icon_position_secret"),
-				new DefenceProperData(DEF_POSITION.P, "draft_icon_position_p_{0}"),
-				new DefenceProperData(DEF_POSITION.C, "draft_icon_position_c_{0}"),
-				new DefenceProperData(DEF_POSITION.OneB, "draft_icon_position_1b_{0}"),
-				new DefenceProperData(DEF_POSITION.TwoB, "draft_icon_position_2b_{0}"),
-				new DefenceProperData(DEF_POSITION.ThreeB, "draft_icon_position_3b_{0}"),
-				new DefenceProperData(DEF_POSITION.SS, "draft_icon_position_ss_{0}"),
-				new DefenceProperData(DEF_POSITION.LF, "draft_icon_position_lf_{0}"),
-				new DefenceProperData(DEF_POSITION.CF, "draft_icon_position_cf_{0}"),
-				new DefenceProperData(DEF_POSITION.RF, "draft_icon_position_rf_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_1_PITCHER, "draft_icon_position_p_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_2_CATCHER, "draft_icon_position_c_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_3_FIRST, "draft_icon_position_1b_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_4_SECOND, "draft_icon_position_2b_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_5_THIRD, "draft_icon_position_3b_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_6_SHORT, "draft_icon_position_ss_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_7_LEFT, "draft_icon_position_lf_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_8_CENTER, "draft_icon_position_cf_{0}"),
+				new DefenceProperData(DEF_POSITION.NO_9_RIGHT, "draft_icon_position_rf_{0}"),
 			};
 		}
 		

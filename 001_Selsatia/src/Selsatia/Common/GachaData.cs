@@ -217,7 +217,7 @@ namespace Selsatia.Common
 		public GachaLotteryData(RARE rare , DEF_POSITION defPosition , Boolean isChange , Boolean isDummy) : this()
 		{
 			IsRare		= rare.IsGoldRare();
-			IsPitcher	= defPosition == DEF_POSITION.PITCHER;
+			IsPitcher	= defPosition == DEF_POSITION.NO_1_PITCHER;
 			IsDummy		= isDummy;
 			IsChange	= isChange;
 			Int32 length		= GachaSettings.LotteryPitNormalTextureList.Length;

@@ -134,12 +134,12 @@ namespace Selsatia.Common
             mBuyButtonUI.SetActiveIfNotNull(isBuy);
 
             // チケット
-            var isTicket = type == CONSUMPTION_TYPE.CONSUMPTION_TYPE_TICKET;
+            var isTicket = type == CONSUMPTION_TYPE.TICKET;
             mTicketBaseFrame.SetActiveIfNotNull(isTicket);
             if (isTicket)
             {
                 // Ticket holdings are shown only for ticket gachas.
-                mTicketHaveNum.SetText(GachaScene.ToCurrencyWithEx(CONSUMPTION_TYPE.CONSUMPTION_TYPE_TICKET, GachaScene.GetHaveCurrency(gachaData)));
+                mTicketHaveNum.SetText(GachaScene.ToCurrencyWithEx(CONSUMPTION_TYPE.TICKET, GachaScene.GetHaveCurrency(gachaData)));
             }
 
             // 終了日 + (1連) + (複数連)
@@ -192,7 +192,7 @@ namespace Selsatia.Common
             switch (type)
             {
                 case CONSUMPTION_TYPE.CONSUMPTION_TYPE_CURRENCY:
-                case CONSUMPTION_TYPE.CONSUMPTION_TYPE_TICKET:
+                case CONSUMPTION_TYPE.TICKET:
                     posSingle = GachaSettings.SingleBillingExecButtonPos;
                     posMulti = GachaSettings.MultiBillingExecButtonPos;
                     break;

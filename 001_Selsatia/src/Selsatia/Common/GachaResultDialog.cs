@@ -167,7 +167,7 @@ namespace Selsatia.Common
 		private string GetTexturePath(MemberDataWithMst memberData)
 		{
 
-			var isPitch = memberData.TopPosition == DEF_POSITION.PITCHER;
+			var isPitch = memberData.TopPosition == DEF_POSITION.NO_1_PITCHER;
 			var isRare  = memberData.IsGoldRare;
 			var resultPitTexturePath = string.Empty;
 

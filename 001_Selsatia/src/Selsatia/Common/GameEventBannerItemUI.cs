@@ -55,7 +55,7 @@ namespace Selsatia.Common
                         string htmlFileName = gameEventData.HtmlFileName;
                         WebViewDialog.OpenGameEvent(htmlFileName);
                     }
-                    else if (GameEventData.IsResult && GameEventData.GameEventCategory == GAME_EVENT_CATEGORY.GAME_EVENT_CATEGORY_STORY)
+                    else if (GameEventData.IsResult && GameEventData.GameEventCategory == GAME_EVENT_CATEGORY.STORY)
                     {
                         // The result dialog needs story event data, and the cast yields null for
                         // any other type.

@@ -120,7 +120,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtPitcher(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.PITCHER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Selsatia.Common
         {
             // Every DefPosition except PITCHER counts as a fielder, so no list of fielder
             // positions needs to be kept in step here.
-            return self.FindAll((c) => c.DefPosition != DEF_POSITION.PITCHER);
+            return self.FindAll((c) => c.DefPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtCatcher(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.CATCHER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_2_CATCHER);
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtFirst(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.FIRST);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_3_FIRST);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtSecond(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.SECOND);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_4_SECOND);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtThird(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.THIRD);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_5_THIRD);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtShort(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.SHORT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_6_SHORT);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtLeft(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.LEFT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_7_LEFT);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtCenter(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.CENTER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_8_CENTER);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtRight(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.RIGHT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_9_RIGHT);
         }
 
         #endregion // 検索範囲
@@ -298,7 +298,7 @@ namespace Selsatia.Common
         public static int CountAtPitcher(this IList<Users.MemberDataWithMst> self)
         {
             // Counting goes by TopPosition, unlike FindAllAtPitcher, which checks DefPosition.
-            return self.Count((c) => c.TopPosition == DEF_POSITION.PITCHER);
+            return self.Count((c) => c.TopPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace Selsatia.Common
         /// <returns>選手の数</returns>
         public static int CountAtFielder(this IList<Users.MemberDataWithMst> self)
         {
-            return self.Count((c) => c.TopPosition != DEF_POSITION.PITCHER);
+            return self.Count((c) => c.TopPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -721,7 +721,7 @@ namespace Selsatia.Common
         {
             // Pitchers are counted by TopPosition, while FindAllAtPitcher filters by DefPosition.
             // The two can disagree for a player whose current and top positions differ.
-            return 18 <= self.Count((c) => c.TopPosition == DEF_POSITION.PITCHER);
+            return 18 <= self.Count((c) => c.TopPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace Selsatia.Common
         {
             // The 17 fielders plus the 18 pitchers above add up to the 35-player cap in
             // IsLimitAllMember. Any TopPosition other than PITCHER counts as a fielder.
-            return 17 <= self.Count((c) => c.TopPosition != DEF_POSITION.PITCHER);
+            return 17 <= self.Count((c) => c.TopPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace Selsatia.Common
 		/// <summary>
 		/// 投手か
 		/// </summary>
-		public bool IsPitcher { get { return mMemberData != null && this.mMemberData.TopPosition == DEF_POSITION.P; } }
+		public bool IsPitcher { get { return mMemberData != null && this.mMemberData.TopPosition == DEF_POSITION.NO_1_PITCHER; } }
 		/// <summary>
 		/// 野手(投手以外)か
 		/// </summary>

@@ -348,15 +348,15 @@ namespace Selsatia.Common
             // def_card_id must hold at least 10 entries. Index 0 is not read, and 1 to 9 map PT to
             // RF in order.
             mDefPosCharaTable.Add(DEF_POSITION.NONE, null);
-            mDefPosCharaTable.Add(DEF_POSITION.PT, FindCharaMst(data.def_card_id[1]));
-            mDefPosCharaTable.Add(DEF_POSITION.C, FindCharaMst(data.def_card_id[2]));
-            mDefPosCharaTable.Add(DEF_POSITION.FS, FindCharaMst(data.def_card_id[3]));
-            mDefPosCharaTable.Add(DEF_POSITION.SB, FindCharaMst(data.def_card_id[4]));
-            mDefPosCharaTable.Add(DEF_POSITION.TB, FindCharaMst(data.def_card_id[5]));
-            mDefPosCharaTable.Add(DEF_POSITION.SS, FindCharaMst(data.def_card_id[6]));
-            mDefPosCharaTable.Add(DEF_POSITION.LF, FindCharaMst(data.def_card_id[7]));
-            mDefPosCharaTable.Add(DEF_POSITION.CF, FindCharaMst(data.def_card_id[8]));
-            mDefPosCharaTable.Add(DEF_POSITION.RF, FindCharaMst(data.def_card_id[9]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_1_PITCHER, FindCharaMst(data.def_card_id[1]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_2_CATCHER, FindCharaMst(data.def_card_id[2]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_3_FIRST, FindCharaMst(data.def_card_id[3]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_4_SECOND, FindCharaMst(data.def_card_id[4]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_5_THIRD, FindCharaMst(data.def_card_id[5]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_6_SHORT, FindCharaMst(data.def_card_id[6]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_7_LEFT, FindCharaMst(data.def_card_id[7]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_8_CENTER, FindCharaMst(data.def_card_id[8]));
+            mDefPosCharaTable.Add(DEF_POSITION.NO_9_RIGHT, FindCharaMst(data.def_card_id[9]));
 
 
             // on_base_card_id needs at least 3 entries. NONE and BATTER are stored as null, so

@@ -615,7 +615,7 @@ namespace Selsatia.Common
                 Func<DEF_POSITION, int> findStartingCardId = position =>
                     MngAllMemberInfoList.MemberList.Find(c => c.IsStarting && c.DefPosition == position).CardId;
 
-                int pitcherCardId = findStartingCardId(DEF_POSITION.PITCHER);
+                int pitcherCardId = findStartingCardId(DEF_POSITION.NO_1_PITCHER);
                 // Once the draft step has passed, the drafted player replaces the starting
                 // pitcher. That player must be owned, because a null result throws here.
                 if (Id > TUTORIAL_ID.TUTORIAL_ID_10_DRAFT)
@@ -628,14 +628,14 @@ namespace Selsatia.Common
                 return new uint[] {
                     0,
                     (uint)pitcherCardId,
-                    (uint)findStartingCardId(DEF_POSITION.CATCHER),
-                    (uint)findStartingCardId(DEF_POSITION.FIRST_BASE),
-                    (uint)findStartingCardId(DEF_POSITION.SECOND_BASE),
-                    (uint)findStartingCardId(DEF_POSITION.THIRD_BASE),
-                    (uint)findStartingCardId(DEF_POSITION.SHORT_STOP),
-                    (uint)findStartingCardId(DEF_POSITION.LEFT_FIELD),
-                    (uint)findStartingCardId(DEF_POSITION.CENTER_FIELD),
-                    (uint)findStartingCardId(DEF_POSITION.RIGHT_FIELD),
+                    (uint)findStartingCardId(DEF_POSITION.NO_2_CATCHER),
+                    (uint)findStartingCardId(DEF_POSITION.NO_3_FIRST),
+                    (uint)findStartingCardId(DEF_POSITION.NO_4_SECOND),
+                    (uint)findStartingCardId(DEF_POSITION.NO_5_THIRD),
+                    (uint)findStartingCardId(DEF_POSITION.NO_6_SHORT),
+                    (uint)findStartingCardId(DEF_POSITION.NO_7_LEFT),
+                    (uint)findStartingCardId(DEF_POSITION.NO_8_CENTER),
+                    (uint)findStartingCardId(DEF_POSITION.NO_9_RIGHT),
                 };
             }
 
@@ -645,15 +645,15 @@ namespace Selsatia.Common
 
             return new uint[] {
                 0,
-                (uint)findComCardId(DEF_POSITION.PITCHER),
-                (uint)findComCardId(DEF_POSITION.CATCHER),
-                (uint)findComCardId(DEF_POSITION.FIRST_BASE),
-                (uint)findComCardId(DEF_POSITION.SECOND_BASE),
-                (uint)findComCardId(DEF_POSITION.THIRD_BASE),
-                (uint)findComCardId(DEF_POSITION.SHORT_STOP),
-                (uint)findComCardId(DEF_POSITION.LEFT_FIELD),
-                (uint)findComCardId(DEF_POSITION.CENTER_FIELD),
-                (uint)findComCardId(DEF_POSITION.RIGHT_FIELD),
+                (uint)findComCardId(DEF_POSITION.NO_1_PITCHER),
+                (uint)findComCardId(DEF_POSITION.NO_2_CATCHER),
+                (uint)findComCardId(DEF_POSITION.NO_3_FIRST),
+                (uint)findComCardId(DEF_POSITION.NO_4_SECOND),
+                (uint)findComCardId(DEF_POSITION.NO_5_THIRD),
+                (uint)findComCardId(DEF_POSITION.NO_6_SHORT),
+                (uint)findComCardId(DEF_POSITION.NO_7_LEFT),
+                (uint)findComCardId(DEF_POSITION.NO_8_CENTER),
+                (uint)findComCardId(DEF_POSITION.NO_9_RIGHT),
             };
         }
 

@@ -15,7 +15,7 @@ namespace Selsatia.Common
     {
       // DEFAULT keeps the textures the model already has. Other colors swap the skin and body
       // textures.
-      if (type == CHARACTER_MODEL_COLOR_TYPE.DEFAULT) return;
+      if (type == CHARACTER_MODEL_COLOR_TYPE.NONE) return;
 
       SetTexture(mModelType.ToSkinMaterialName(), mModelType.ToSkinTexturePath(type));
       SetTexture(mModelType.ToBodyMaterialName(), mModelType.ToBodyTexturePath(type));

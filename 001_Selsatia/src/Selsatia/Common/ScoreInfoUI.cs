@@ -65,9 +65,9 @@ namespace Selsatia.Common
             mBottomTeamScore.SetText(!isTop ? inningData.BeforeScore : bottomTeamScore);
 
 
-            bool base1state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.Base1) != null;
-            bool base2state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.Base2) != null;
-            bool base3state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.Base3) != null;
+            bool base1state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.FIRST) != null;
+            bool base2state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.SECOND) != null;
+            bool base3state = inningData.FindAtBasePosType(DIGEST_BASE_TYPE.THIRD) != null;
 
             // Sprites 0 to 2 map to first through third base, so the list needs at least three
             // entries.

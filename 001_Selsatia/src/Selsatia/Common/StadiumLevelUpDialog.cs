@@ -128,7 +128,7 @@ namespace Selsatia.Common
 
             //スタジアム建物の画像データ
             var spriteData = ClBuildingBaseTable.Items.FindClBuildingSpriteSettingsMst(
-                BUILDING_CATEGORY.BUILDING_CATEGORY_STADIUM,
+                BUILDING_CATEGORY.STADIUM,
                 afterLevel);
 
             //データ反映

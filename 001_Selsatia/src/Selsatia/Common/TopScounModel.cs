@@ -7,7 +7,7 @@ namespace Selsatia.Common
   public class TopScounModel : TownCharacterBase
   {
     public TopScounModel(CHARACTER_MODEL_COLOR_TYPE colorType)
-      : base(CHARACTER_MODEL_TYPE.TOP_SCOUT, colorType)
+      : base(CHARACTER_MODEL_TYPE.TOPRANKING_SCOUT, colorType)
     {
 
     }
@@ -16,7 +16,7 @@ namespace Selsatia.Common
     {
       // DEFAULT keeps the textures the model already has. Other colors swap the skin and body
       // textures.
-      if (type == CHARACTER_MODEL_COLOR_TYPE.DEFAULT) return;
+      if (type == CHARACTER_MODEL_COLOR_TYPE.NONE) return;
 
       SetTexture(mModelType.ToSkinMaterialName(), mModelType.ToSkinTexturePath(type));
       SetTexture(mModelType.ToBodyMaterialName(), mModelType.ToBodyTexturePath(type));

@@ -9,7 +9,7 @@ namespace Selsatia.Common
         /// <summary>コンストラクタ</summary>
         /// <param name="colorType">カラーID</param>
         public YankeeModel(CHARACTER_MODEL_COLOR_TYPE colorType)
-            : base(CHARACTER_MODEL_TYPE.SEASON_KR_MIKO_YANKEE, colorType)
+            : base(CHARACTER_MODEL_TYPE.YANKEE, colorType)
         { }
 
         /// <summary>買わ変のカラーを指定する</summary>
@@ -18,7 +18,7 @@ namespace Selsatia.Common
         {
             // COLOR_000 keeps the model's own texture. Any other color loads this model type's
             // skin texture into the copied skin material.
-            if (type == CHARACTER_MODEL_COLOR_TYPE.COLOR_000) { return; }
+            if (type == CHARACTER_MODEL_COLOR_TYPE.NONE) { return; }
             this.SetTexture(this.mModelType.ToSkinMaterialName(), this.mModelType.ToSkinTexturePath(type));
         }
     }

@@ -400,7 +400,7 @@ namespace Selsatia.Data
             PitcherSlotList[0].SetMemberType(MATCH_MEMBER_TYPE.STARTING);  // 先発投手だけmatch_member_type変えとく
 
             // インデックス付け直し
-            PitcherSlotList.ForEach((d, index) => { d.SetPosition(DEF_POSITION.P); d.SetIndex(index); });
+            PitcherSlotList.ForEach((d, index) => { d.SetPosition(DEF_POSITION.NO_1_PITCHER); d.SetIndex(index); });
         }
 
         #endregion
@@ -513,7 +513,7 @@ namespace Selsatia.Data
             UpdatePitcherSlot(mReliefSlotList   , ReliefNum   , PITCHER_TYPE.RELIEF   , MATCH_MEMBER_TYPE.BENCH);
 
             // インデックス付け直し
-            PitcherSlotList.ForEach((d, index) => { d.SetIndex(index); d.SetPosition(DEF_POSITION.P); }); // 再インデックス
+            PitcherSlotList.ForEach((d, index) => { d.SetIndex(index); d.SetPosition(DEF_POSITION.NO_1_PITCHER); }); // 再インデックス
         }
 
         /// <summary>

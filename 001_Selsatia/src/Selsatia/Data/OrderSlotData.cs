@@ -28,7 +28,7 @@ namespace Selsatia.Data
             // the two empty states differ.
             SetPitcherType(PITCHER_TYPE.STARTERS);
 
-            SetPosition(DEF_POSITION.DEF_PITCHER);
+            SetPosition(DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>

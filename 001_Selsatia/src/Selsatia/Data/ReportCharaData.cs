@@ -122,7 +122,7 @@ namespace Selsatia.Data {
 			private MemberDataWithMst GetRecommendDraftMemberData(int memberParam, DEF_POSITION defPos) {
 				// Pitchers are compared only with pitcher candidates, and every other position
 				// with fielder candidates.
-				var draftMemberList = defPos == DEF_POSITION.pitcher ? mPitDraftMemberList : mBatDraftMemberList;
+				var draftMemberList = defPos == DEF_POSITION.NO_1_PITCHER ? mPitDraftMemberList : mBatDraftMemberList;
 				if (draftMemberList.IsNullOrEmpty()) {
 					return null;
 				}

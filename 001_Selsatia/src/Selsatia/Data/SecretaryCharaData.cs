@@ -126,7 +126,7 @@ namespace Selsatia.Data
                         base.SetTalkMessage(5, new object[0]);
                         return;
                     }
-                    GachaData[] goldGachas = MngGachaInfo.List.FindAll(c => c.ConsumptionType == CONSUMPTION_TYPE.GOLD);
+                    GachaData[] goldGachas = MngGachaInfo.List.FindAll(c => c.ConsumptionType == CONSUMPTION_TYPE.MONEY);
                     if (goldGachas.Any(c => MngGameMoney.Value >= c.SingleCost))
                     {
                         base.SetTalkMessage(6, new object[0]);

@@ -22,13 +22,13 @@ namespace Selsatia.Manager
         private static readonly Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>> mDefenceCondition = new Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>>()
         {
             {DEF_POSITION.PH, (member) => -member.PHitPower},
-            {DEF_POSITION.RF, (member) => -member.PHitPower},
-            {DEF_POSITION.LF, (member) => -member.PHitTech},
-            {DEF_POSITION.CF, (member) => -member.PHitTech},
-            {DEF_POSITION.B3, (member) => -member.PSpeed},
-            {DEF_POSITION.B1, (member) => -member.PSpeed},
-            {DEF_POSITION.SS, (member) => -member.PDefence},
-            {DEF_POSITION.B2, (member) => -member.PDefence},
+            {DEF_POSITION.NO_9_RIGHT, (member) => -member.PHitPower},
+            {DEF_POSITION.NO_7_LEFT, (member) => -member.PHitTech},
+            {DEF_POSITION.NO_8_CENTER, (member) => -member.PHitTech},
+            {DEF_POSITION.NO_5_THIRD, (member) => -member.PSpeed},
+            {DEF_POSITION.NO_3_FIRST, (member) => -member.PSpeed},
+            {DEF_POSITION.NO_6_SHORT, (member) => -member.PDefence},
+            {DEF_POSITION.NO_4_SECOND, (member) => -member.PDefence},
         };
 
         /// <summary>
@@ -733,7 +733,7 @@ namespace Selsatia.Manager
             // 守備力が適正の選手
             CEnumDefPosition.ListWithoutNone.ForEach(defPosition =>
             {
-                if (defPosition == DEF_POSITION.PITCHER) { return; }
+                if (defPosition == DEF_POSITION.NO_1_PITCHER) { return; }
 
                 var defencerMember = undecidedList.Where(c => c.TopPosition == defPosition);
                 if (defencerMember.IsNullOrEmpty()) { return; }
@@ -755,7 +755,7 @@ namespace Selsatia.Manager
                 // 守備力が適正の選手がいなかった場合、適正ではないポジションから守備力が高い選手をピックアップ。
                 CEnumDefPosition.ListWithoutNone.Where(c => !defensePosConfirm.Contains(c)).ForEach(defPosition =>
                 {
-                    if (defPosition == DEF_POSITION.PITCHER) { return; }
+                    if (defPosition == DEF_POSITION.NO_1_PITCHER) { return; }
 
                     var defencerMember = undecidedList.Where(c => c.SubPosition.Contains(defPosition));
                     if (defencerMember.IsNullOrEmpty()) { return; }
@@ -775,7 +775,7 @@ namespace Selsatia.Manager
 
                 CEnumDefPosition.ListWithoutNone.Where(c => !defensePosConfirm.Contains(c)).ForEach(defPosition =>
                 {
-                    if (defPosition == DEF_POSITION.PITCHER) { return; }
+                    if (defPosition == DEF_POSITION.NO_1_PITCHER) { return; }
 
                     // Each missing position takes the highest-rated player still undecided.
                     var targetMember = undecidedList.OrderBy(c => -c.TotalParamValue).ElementAtOrDefault(0);
@@ -899,7 +899,7 @@ namespace Selsatia.Manager
             // The i-th player picked gets mBattingOrderPriority[i]: the first pick bats 4th, the
             // second bats 1st, and so on. The pitcher always bats 9th.
             pitcherBatterMember.BatterOrder = 9;
-            pitcherBatterMember.DefPosition = DEF_POSITION.PITCHER;
+            pitcherBatterMember.DefPosition = DEF_POSITION.NO_1_PITCHER;
 
 
             var benchList = otherBenchList.Union(pinchHitterList).Union(pinchRunnerList).Union(benchDefenceList);

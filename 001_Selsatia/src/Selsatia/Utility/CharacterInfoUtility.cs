@@ -227,9 +227,9 @@ namespace Selsatia.Utility
 			int correct_val = 0;
 			
 			switch(type) {
-			case GROWTH_TYPE.GOOD: correct_val = 50; break;
+			case GROWTH_TYPE.FAST: correct_val = 50; break;
 			case GROWTH_TYPE.NORMAL: correct_val = 100; break;
-			case GROWTH_TYPE.LATER: correct_val = 200; break;
+			case GROWTH_TYPE.SLOW: correct_val = 200; break;
 			}
 			
 			return base_val * correct_val;

@@ -1241,15 +1241,15 @@ namespace Selsatia.Common.Users {
             // The bench slot always gets the default rank, as does PITCHER_TYPE.NONE below.
             mDefPositionRankList.SafeAdd(DEF_POSITION.BENCH, default(RANK));
             
-            mDefPositionRankList.SafeAdd(DEF_POSITION.PITCHER, Mst.Pitcher);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.CATCHER, Mst.Catcher);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.FIRST_BASEMAN, Mst.FirstBaseman);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.SECOND_BASEMAN, Mst.SecondBaseman);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.THIRD_BASEMAN, Mst.ThirdBaseman);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.SHORTSTOP, Mst.Shortstop);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.LEFT_FIELDER, Mst.LeftFielder);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.CENTER_FIELDER, Mst.CenterFielder);
-            mDefPositionRankList.SafeAdd(DEF_POSITION.RIGHT_FIELDER, Mst.RightFielder);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_1_PITCHER, Mst.Pitcher);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_2_CATCHER, Mst.Catcher);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_3_FIRST, Mst.FirstBaseman);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_4_SECOND, Mst.SecondBaseman);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_5_THIRD, Mst.ThirdBaseman);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_6_SHORT, Mst.Shortstop);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_7_LEFT, Mst.LeftFielder);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_8_CENTER, Mst.CenterFielder);
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NO_9_RIGHT, Mst.RightFielder);
             
             mPitcherTypeRankList.Clear();
             mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.NONE, default(RANK));

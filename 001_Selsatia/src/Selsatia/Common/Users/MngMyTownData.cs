@@ -509,7 +509,7 @@ namespace Selsatia.Common.Users
 
             Protocol.Sync.Recv_buy_building_consumption_data_notify_completed_once += (LordaNia.RecvBuyBuildingConsumptionDataNotify param) =>
             {
-                if (param.getBuyBuildingConsumptionType() == BUY_BUILDING_CONSUMPTION_TYPE.BUY)
+                if (param.getBuyBuildingConsumptionType() == BUY_BUILDING_CONSUMPTION_TYPE.DRAFT_POINT)
                 {
                     buy_cost = param.buy_cost;
                 }

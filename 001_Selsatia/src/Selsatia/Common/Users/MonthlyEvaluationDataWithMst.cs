@@ -31,7 +31,7 @@ namespace Selsatia.Common.Users
 		/// <summary>名前.</summary>
 		public string FullName { get { return mMemberData.FullName; } }
 		/// <summary>ピッチャーかどうか.</summary>
-		public bool IsPitcher { get { return mMemberData.TopPosition == DEF_POSITION.PITCHER; } }
+		public bool IsPitcher { get { return mMemberData.TopPosition == DEF_POSITION.NO_1_PITCHER; } }
 		/// <summary>ピッチャータイプ.</summary>
 		public PITCHER_TYPE PitcherType { get { return mMemberData.PitcherProper; } }
 

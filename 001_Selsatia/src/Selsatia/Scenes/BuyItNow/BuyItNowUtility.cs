@@ -43,28 +43,28 @@ namespace Selsatia.Scenes.BuyItNow
         {
             switch (pos)
             {
-                case DEF_POSITION.CATCHER:
+                case DEF_POSITION.NO_2_CATCHER:
                     return self.Catcher;
 
-                case DEF_POSITION.FIRST_BASEMAN:
+                case DEF_POSITION.NO_3_FIRST:
                     return self.FirstBaseman;
 
-                case DEF_POSITION.SECOND_BASEMAN:
+                case DEF_POSITION.NO_4_SECOND:
                     return self.SecondBaseman;
 
-                case DEF_POSITION.THIRD_BASEMAN:
+                case DEF_POSITION.NO_5_THIRD:
                     return self.ThirdBaseman;
 
-                case DEF_POSITION.SHORT_STOP:
+                case DEF_POSITION.NO_6_SHORT:
                     return self.Shortstop;
 
-                case DEF_POSITION.LEFT_FIELDER:
+                case DEF_POSITION.NO_7_LEFT:
                     return self.LeftFielder;
 
-                case DEF_POSITION.CENTER_FIELDER:
+                case DEF_POSITION.NO_8_CENTER:
                     return self.CenterFielder;
 
-                case DEF_POSITION.RIGHT_FIELDER:
+                case DEF_POSITION.NO_9_RIGHT:
                     return self.RightFielder;
 
                 default:

@@ -74,7 +74,7 @@ namespace Selsatia.Scenes.DebugMenu
             // <param name="var">引数</param>
             string[] var = { point.ToString() };
             // The handler is registered before sending so the reply cannot arrive unhandled.
-            Sync.send_cheat_command(/*cmd_id*/ (uint)ECheatCommandType.CHEAT_COMMAND_TYPE_SET_DRAFT_POINT, /*var*/ var);
+            Sync.send_cheat_command(/*cmd_id*/ (uint)CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT, /*var*/ var);
         }
     }
 }

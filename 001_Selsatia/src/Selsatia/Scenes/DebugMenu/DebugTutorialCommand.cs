@@ -32,7 +32,7 @@ namespace Selsatia.Scenes.DebugMenu
 
 		public static void SendEndTutorialB()
 		{
-			Protocol.Sync.SendCheatCommand(CHEAT_ID.MNG_PLAYER_TUTORIAL_RESET);
+			Protocol.Sync.SendCheatCommand(CHEAT_ID.RESET_TUTORIAL);
 			DebugMenuScene.Close();
 		}
 

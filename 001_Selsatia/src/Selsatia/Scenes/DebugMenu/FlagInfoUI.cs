@@ -189,7 +189,7 @@ namespace Selsatia.Scenes.DebugMenu
 			// Every member lands in exactly one of the two groups, pitcher or fielder, by
 			// TopPosition alone. The pitcher and fielder counts therefore always add up to the
 			// roster count printed above.
-			var pitcherCount = MngMemberData.List.Count(c => c.TopPosition == DEF_POSITION.PITCHER);
+			var pitcherCount = MngMemberData.List.Count(c => c.TopPosition == DEF_POSITION.NO_1_PITCHER);
 			sb.AppendLine("---------- 投手 ----------");
 			sb.AppendLine("投手数　　 = {0}", pitcherCount);
 			sb.AppendLine("投手上限数 = {0}", PITCHER_LIMIT);
@@ -201,7 +201,7 @@ namespace Selsatia.Scenes.DebugMenu
 
 			// ---------- MngMemberData (野手) ----------
 			sb.AppendLine();
-			var fielderCount = MngMemberData.List.Count(c => c.TopPosition != DEF_POSITION.PITCHER);
+			var fielderCount = MngMemberData.List.Count(c => c.TopPosition != DEF_POSITION.NO_1_PITCHER);
 			const int FIELDER_LIMIT = 17;
 			sb.AppendLine("---------- 野手 ----------");
 			sb.AppendLine("野手数　　 = {0}", fielderCount);

@@ -127,7 +127,7 @@ namespace Selsatia.Scenes.DebugMenu
                 wSB.AppendLine();
 
                 // @NOTE: ストーリーイベントの場合のみ処理する
-                if (gameEventData.GameEventCategory == GAME_EVENT_CATEGORY.Story)
+                if (gameEventData.GameEventCategory == GAME_EVENT_CATEGORY.STORY)
                 {
                     // This return leaves only the lambda for this event. The remaining events are
                     // still listed, but this event loses the blank line appended at the end of the
@@ -202,7 +202,7 @@ namespace Selsatia.Scenes.DebugMenu
 
             switch (status)
             {
-                case GAME_EVENT_STATUS.During:
+                case GAME_EVENT_STATUS.OPEN:
                     wResult = "開催中";
                     break;
 

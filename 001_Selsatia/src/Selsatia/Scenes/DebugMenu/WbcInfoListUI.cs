@@ -265,7 +265,7 @@ namespace Selsatia.Scenes.DebugMenu
             // リスト整列
             //投手を最後にしておく
             list = list
-                .OrderBy(c => c.MemberData.DefPosition == DEF_POSITION.DEF_POSITION_PITCHER)
+                .OrderBy(c => c.MemberData.DefPosition == DEF_POSITION.NO_1_PITCHER)
                 .ThenBy(c => c.MemberData.DefPosition)
                 .ThenBy(c => c.MemberData.PitcherType)
                 .ThenBy(c => c.Rank)

@@ -76,15 +76,15 @@ namespace Selsatia.Scenes.Digest
             multiTask.Add(OnEnded => that.OfsCharaManager.Create<Batter>(ATK_POSITION.BATTER, mModelParent, (Batter m) => OnEnded.Call()));
             multiTask.Add(OnEnded => that.OfsCharaManager.Create<Runner>(ATK_POSITION.RUNNER_1, mModelParent, (Runner m) => OnEnded.Call()));
 
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.PITCHER, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Catcher>(DEF_POSITION.CATCHER, mModelParent, (Catcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.FIRST, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.SECOND, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.THIRD, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.SHORT, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.LEFT, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.CENTER, mModelParent, (Pitcher m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.RIGHT, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_1_PITCHER, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Catcher>(DEF_POSITION.NO_2_CATCHER, mModelParent, (Catcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_3_FIRST, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_4_SECOND, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_5_THIRD, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_6_SHORT, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_7_LEFT, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_8_CENTER, mModelParent, (Pitcher m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_9_RIGHT, mModelParent, (Pitcher m) => OnEnded.Call()));
 
             multiTask.Add(OnEnded => that.OthCharaManager.Create<Umpire>(2, OTHER_POSITION.UMPIRE, mModelParent, (Umpire m) => OnEnded.Call()));
             multiTask.Add(OnEnded => that.OthCharaManager.Create<Umpire>(3, OTHER_POSITION.UMPIRE_MASK, mModelParent, (Umpire m) => OnEnded.Call()));

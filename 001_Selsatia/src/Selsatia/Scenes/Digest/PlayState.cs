@@ -156,7 +156,7 @@ namespace Selsatia.Scenes.Digest
                 // gives LEFT, and any other pitcher side gives RIGHT.
                 if (useHandType == USE_HAND_TYPE.SWITCH)
                 {
-                    useHandType = data.FindAtDefPosType(DEF_POSITION.PITCHER).ThrowSide == USE_HAND_TYPE.RIGHT ? USE_HAND_TYPE.LEFT : USE_HAND_TYPE.RIGHT;
+                    useHandType = data.FindAtDefPosType(DEF_POSITION.NO_1_PITCHER).ThrowSide == USE_HAND_TYPE.RIGHT ? USE_HAND_TYPE.LEFT : USE_HAND_TYPE.RIGHT;
                 }
                 that.OfsCharaManager.ChangeUseHandType(type, useHandType);
             });

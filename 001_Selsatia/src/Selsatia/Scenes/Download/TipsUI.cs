@@ -31,8 +31,8 @@ namespace Selsatia.Scenes.Download
         [SerializeField]
         private UISlideMove mRightMove = null;
 
-        private ADV_CHARACTER_TYPE mLeftCharaType = ADV_CHARACTER_TYPE.NOT;
-        private ADV_CHARACTER_TYPE mRightCharaType = ADV_CHARACTER_TYPE.NOT;
+        private ADV_CHARACTER_TYPE mLeftCharaType = ADV_CHARACTER_TYPE.NONE;
+        private ADV_CHARACTER_TYPE mRightCharaType = ADV_CHARACTER_TYPE.NONE;
 
         /// <summary>
         /// Forwards to the message box's completion callback. DownloadScene sets it to start the
@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.Download
         void SetCharaUI(TextureUI textureUI, ADV_CHARACTER_TYPE type, Action<Action<Texture>> onLoaded)
         {
             // NOT hides the slot and skips the texture load entirely.
-            bool isVisible = (type != ADV_CHARACTER_TYPE.NOT);
+            bool isVisible = (type != ADV_CHARACTER_TYPE.NONE);
             textureUI.SetActiveIfNotNull(isVisible);
             if (isVisible == false) { return; }
             // The caller's loader receives a setter that applies the texture and snaps the slot to

@@ -176,7 +176,7 @@ namespace Selsatia.Scenes.Gacha
             // The list is reloaded after a draw so the banners reflect the server's updated state.
             GachaList.Set(Selsatia.Common.MngGachaInfo.List.ToList());
 
-            if (ExecGachaData.ConsumptionType == CONSUMPTION_TYPE.BILLING_POINTS)
+            if (ExecGachaData.ConsumptionType == CONSUMPTION_TYPE.BILLING)
             {
                 // onCompleted is passed as both the success and failure callback, so the flow
                 // continues even if the point fetch fails.
@@ -279,7 +279,7 @@ namespace Selsatia.Scenes.Gacha
 
             // Game money gives as many single draws as are affordable. For example, holding 350
             // with SingleCost 100 gives 3.
-            if (gachaData.ConsumptionType == CONSUMPTION_TYPE.GAME_MONEY) { return (uint)singleCount; }
+            if (gachaData.ConsumptionType == CONSUMPTION_TYPE.MONEY) { return (uint)singleCount; }
             // Other currencies give either one single draw of SingleCount or 0.
             return (uint)(singleCount == 0 ? 0 : gachaData.SingleCount);
         }
@@ -306,8 +306,8 @@ namespace Selsatia.Scenes.Gacha
             ulong have = 0;
             switch (gachaData.ConsumptionType)
             {
-                case CONSUMPTION_TYPE.BILLING_POINTS: have = SakashoManager.BillingPoint; break;
-                case CONSUMPTION_TYPE.GAME_MONEY: have = (ulong)Selsatia.Common.Users.MngGameMoney.Value; break;
+                case CONSUMPTION_TYPE.BILLING: have = SakashoManager.BillingPoint; break;
+                case CONSUMPTION_TYPE.MONEY: have = (ulong)Selsatia.Common.Users.MngGameMoney.Value; break;
                 case CONSUMPTION_TYPE.ITEM: have = Selsatia.Common.MngItemData.GetCount(gachaData.ItemId); break;
             }
             return have;
@@ -334,9 +334,9 @@ namespace Selsatia.Scenes.Gacha
         {
             switch (type)
             {
-                case CONSUMPTION_TYPE.BILLING_POINTS:
+                case CONSUMPTION_TYPE.BILLING:
                     return SYSTEM_TEXT_ID.Gacha_CurrencyBillingExFormat.FormatWith(currency);
-                case CONSUMPTION_TYPE.GAME_MONEY:
+                case CONSUMPTION_TYPE.MONEY:
                     return SYSTEM_TEXT_ID.Gacha_CurrencyGameMoneyExFormat.FormatWith(currency);
                 case CONSUMPTION_TYPE.ITEM:
                     return SYSTEM_TEXT_ID.Gacha_CurrencyTicketExFormat.FormatWith(currency);

@@ -84,7 +84,7 @@ namespace Selsatia.Scenes.Gacha
 
 		private DEF_POSITION GetRandomPosition(float pitcherRate)
 		{
-			return (RandomUtils.Value < pitcherRate) ? DEF_POSITION.PITCHER : DEF_POSITION.BATTER;
+			return (RandomUtils.Value < pitcherRate) ? DEF_POSITION.NO_1_PITCHER : DEF_POSITION.BATTER;
 		}
 
 		protected override void OnBeginEnd()

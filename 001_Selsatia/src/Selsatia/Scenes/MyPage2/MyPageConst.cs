@@ -39,7 +39,7 @@ namespace Selsatia.Scenes.MyPage2 {
 			// Only ADD, JOIN and CHANGE have sprites. Indexing with any other DRAFT_UPDATE_TYPE
 			// throws KeyNotFoundException.
 			Dictionary<DRAFT_UPDATE_TYPE, string> dictionary = new Dictionary<DRAFT_UPDATE_TYPE, string>();
-			dictionary.Add(DRAFT_UPDATE_TYPE.ADD, AtlasConst.FrontUI.top_draftnews_icon_add);
+			dictionary.Add(DRAFT_UPDATE_TYPE.APPEND, AtlasConst.FrontUI.top_draftnews_icon_add);
 			dictionary.Add(DRAFT_UPDATE_TYPE.JOIN, AtlasConst.FrontUI.top_draftnews_icon_join);
 			dictionary.Add(DRAFT_UPDATE_TYPE.CHANGE, AtlasConst.FrontUI.top_draftnews_icon_change);
 			MyPageConst.DRAFT_NEWS_CATEGORY_SPRITE_TABLE = dictionary;

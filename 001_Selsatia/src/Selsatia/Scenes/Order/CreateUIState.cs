@@ -305,7 +305,7 @@ namespace Selsatia.Scenes.Order
 
 			//スタメン同士だったらExchangeRootを交換する
 			if (beforeData.MemberType.IsStarting() && afterData.MemberType.IsStarting() ||
-				DEF_POSITION.P.ContainsAny(beforeData.DefPosition, afterData.DefPosition)) {
+				DEF_POSITION.NO_1_PITCHER.ContainsAny(beforeData.DefPosition, afterData.DefPosition)) {
 				// This reads as (both starting) or (either at P), since && binds before ||. In
 				// those cases the whole ExchangeRoot moves instead of just MemberUI.
 				beforeTarget = beforeUI.ExchangeRoot;

@@ -133,7 +133,7 @@ namespace Selsatia.Scenes.Order
             // Assumes slot i and item i match, and that there are no more slots than items.
             mSlotList.ForEach((slot, index) =>
             {
-                if (slot.Position != DEF_POSITION.P)
+                if (slot.Position != DEF_POSITION.NO_1_PITCHER)
                 {
                     return;
                 }

@@ -53,7 +53,7 @@ namespace Selsatia.Scenes.TeamSelect
             else
             {
                 SingleTask task = new SingleTask();
-                TownCharacterBase chara = CharacterModelTypeExtensions.CreateModel(CHARACTER_MODEL_TYPE.TOWN_SLIME, CHARACTER_MODEL_COLOR_TYPE.CHARA_COLOR_1);
+                TownCharacterBase chara = CharacterModelTypeExtensions.CreateModel(CHARACTER_MODEL_TYPE.TOWN_SLIME, CHARACTER_MODEL_COLOR_TYPE.c1_yankees);
                 GameObject parent = (uniformType == MODEL_UNIFORM_TYPE.HOME) ? this.mHomeCharaParent : this.mVisitorCharaParent;
                 // Registered before loading finishes, so a second Create for the same type takes
                 // the early return.

@@ -79,7 +79,7 @@ namespace Selsatia.Scenes.Wbc
 				// to 10.
 				for (int i = 0; i < atkPosNum + benchNum; ++i)
 				{
-					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.PITCHER, PITCHER_TYPE.NONE, BENCH_TYPE.NONE);
+					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.NO_1_PITCHER, PITCHER_TYPE.NONE, BENCH_TYPE.NONE);
 					var memberInfo = new WbcMemberInfo(newMemberData, (uint)(100 - i), (byte)(i < atkPosNum ? 1 : 0), GetRandomTeamLogo(), GetRandomTeamColor(), (uint) i);
 					memberInfoCollection.Add(memberInfo);
 				}
@@ -91,7 +91,7 @@ namespace Selsatia.Scenes.Wbc
 				int atkPosNum = 9;
 				for( int i = 0; i < atkPosNum + benchNum; ++i )
 				{
-					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.PITCHER, PITCHER_TYPE.STARTER, BENCH_TYPE.NONE);
+					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.NO_1_PITCHER, PITCHER_TYPE.STARTER, BENCH_TYPE.NONE);
 					var memberInfo = new WbcMemberInfo(newMemberData, (uint) (100 - i), (byte) (i < atkPosNum ? 1 : 0), GetRandomTeamLogo(), GetRandomTeamColor(), (uint) i );
 					memberInfoCollection.Add(memberInfo);
 				}
@@ -103,7 +103,7 @@ namespace Selsatia.Scenes.Wbc
 				int atkPosNum = 2;
 				for (int i = 0; i < atkPosNum + benchNum; ++i)
 				{
-					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.PITCHER, PITCHER_TYPE.CLOSER, BENCH_TYPE.NONE);
+					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, DEF_POSITION.NO_1_PITCHER, PITCHER_TYPE.CLOSER, BENCH_TYPE.NONE);
 					var memberInfo = new WbcMemberInfo(newMemberData, (uint)(100 - i), (byte)(i < atkPosNum ? 1 : 0), GetRandomTeamLogo(), GetRandomTeamColor(), (uint) i );
 					memberInfoCollection.Add(memberInfo);
 				}
@@ -112,14 +112,14 @@ namespace Selsatia.Scenes.Wbc
 
 			#region 野手
 			int middlePosNum = 2;
-			for (int def = (int) DEF_POSITION.CATCHER; def <= (int) DEF_POSITION.RIGHT; ++def)
+			for (int def = (int) DEF_POSITION.NO_2_CATCHER; def <= (int) DEF_POSITION.NO_9_RIGHT; ++def)
 			{
 				for (int i = 0; i < middlePosNum + benchNum; ++i)
 				{
 					var newMemberData = GetNewMemberData(GetRandomCharacter(), level - i, ATK_POSITION.NONE, (DEF_POSITION)def, PITCHER_TYPE.STARTER, BENCH_TYPE.NONE);
 					var memberInfo = new WbcMemberInfo(newMemberData, (uint)(100 - i), (byte)(i < middlePosNum ? 1 : 0), GetRandomTeamLogo(), GetRandomTeamColor(), (uint) i );
 					// First base flags 3 members instead of 2.
-					if (def == (int) DEF_POSITION.FIRST)
+					if (def == (int) DEF_POSITION.NO_3_FIRST)
 					{
 						memberInfo.is_wbc_member = (byte) (i < middlePosNum + 1 ? 1 : 0);
 					}

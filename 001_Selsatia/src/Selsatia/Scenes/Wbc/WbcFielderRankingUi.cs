@@ -63,28 +63,28 @@ namespace Selsatia.Scenes.Wbc
             {
                 switch (memberData.MemberData.DefPosition)
                 {
-                    case DEF_POSITION.CATCHER:
+                    case DEF_POSITION.NO_2_CATCHER:
                         catcherMemberCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.FIRST_BASEMAN:
+                    case DEF_POSITION.NO_3_FIRST:
                         firstBasemanCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.SECOND_BASEMAN:
+                    case DEF_POSITION.NO_4_SECOND:
                         secondBasemanCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.THIRD_BASEMAN:
+                    case DEF_POSITION.NO_5_THIRD:
                         thirdBasemanCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.SHORT_STOP:
+                    case DEF_POSITION.NO_6_SHORT:
                         shortStopCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.LEFT_FIELDER:
+                    case DEF_POSITION.NO_7_LEFT:
                         leftFielderCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.CENTER_FIELDER:
+                    case DEF_POSITION.NO_8_CENTER:
                         centerFielderCollection.Add(memberData);
                         break;
-                    case DEF_POSITION.RIGHT_FIELDER:
+                    case DEF_POSITION.NO_9_RIGHT:
                         rightFielderCollection.Add(memberData);
                         break;
                 }

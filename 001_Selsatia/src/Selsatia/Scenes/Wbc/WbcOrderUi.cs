@@ -167,7 +167,7 @@ namespace Selsatia.Scenes.Wbc
                 } else {
                     // Non-hitting pitchers are left out of the bench lists. They appear only on
                     // the pitcher tab.
-                    if(data.MemberData.DefPosition == DEF_POSITION.PITCHER) {
+                    if(data.MemberData.DefPosition == DEF_POSITION.NO_1_PITCHER) {
                         return;
                     }
                     switch (data.MemberData.BenchType) {

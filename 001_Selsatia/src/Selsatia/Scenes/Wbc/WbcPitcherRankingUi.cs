@@ -50,7 +50,7 @@ namespace Selsatia.Scenes.Wbc
             {
                 // Non-pitchers are skipped before PitcherType is read. A pitcher whose PitcherType
                 // is none of the three cases is not shown.
-                if (memberData.MemberData.DefPosition != DEF_POSITION.PITCHER) return;
+                if (memberData.MemberData.DefPosition != DEF_POSITION.NO_1_PITCHER) return;
                 switch (memberData.MemberData.PitcherType)
                 {
                     case PITCHER_TYPE.STARTER:

@@ -13,15 +13,15 @@ namespace Selsatia.Scenes.DebugMenu.Results
         {
             switch (self)
             {
-                case PositionTabType.PITCHER: return DEF_POSITION.PITCHER;
-                case PositionTabType.CATCHER: return DEF_POSITION.CATCHER;
-                case PositionTabType.FIRST: return DEF_POSITION.FIRST;
-                case PositionTabType.SECOND: return DEF_POSITION.SECOND;
-                case PositionTabType.THIRD: return DEF_POSITION.THIRD;
-                case PositionTabType.SHORT: return DEF_POSITION.SHORT;
-                case PositionTabType.LEFT: return DEF_POSITION.LEFT;
-                case PositionTabType.CENTER: return DEF_POSITION.CENTER;
-                case PositionTabType.RIGHT: return DEF_POSITION.RIGHT;
+                case PositionTabType.PITCHER: return DEF_POSITION.NO_1_PITCHER;
+                case PositionTabType.CATCHER: return DEF_POSITION.NO_2_CATCHER;
+                case PositionTabType.FIRST: return DEF_POSITION.NO_3_FIRST;
+                case PositionTabType.SECOND: return DEF_POSITION.NO_4_SECOND;
+                case PositionTabType.THIRD: return DEF_POSITION.NO_5_THIRD;
+                case PositionTabType.SHORT: return DEF_POSITION.NO_6_SHORT;
+                case PositionTabType.LEFT: return DEF_POSITION.NO_7_LEFT;
+                case PositionTabType.CENTER: return DEF_POSITION.NO_8_CENTER;
+                case PositionTabType.RIGHT: return DEF_POSITION.NO_9_RIGHT;
                 default: return DEF_POSITION.BENCH;
             }
         }

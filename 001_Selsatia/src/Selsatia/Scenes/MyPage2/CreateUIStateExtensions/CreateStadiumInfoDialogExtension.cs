@@ -90,8 +90,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 
         private void OnUpgradeStadium(uint oldLevel, uint afterLevel)
         {
-            var oldSpriteMst = ClBuildingBaseTable.Items.FindClBuildingSpriteSettingsMst(BUILDING_CATEGORY.StadiumMain, oldLevel);
-            var afterSpriteMst = ClBuildingBaseTable.Items.FindClBuildingSpriteSettingsMst(BUILDING_CATEGORY.StadiumMain, afterLevel);
+            var oldSpriteMst = ClBuildingBaseTable.Items.FindClBuildingSpriteSettingsMst(BUILDING_CATEGORY.STADIUM, oldLevel);
+            var afterSpriteMst = ClBuildingBaseTable.Items.FindClBuildingSpriteSettingsMst(BUILDING_CATEGORY.STADIUM, afterLevel);
 
             // The sprite counts as changed only when both masters exist and the atlas or sprite
             // name differs. Otherwise the plain level-up effect plays without walls or smoke.

@@ -1,0 +1,37 @@
+/*----------------------------------------------------------------------------------------
+	ADV_ACT_TYPE: members in the order CEnumAdvActType.cs lists them
+----------------------------------------------------------------------------------------*/
+public enum ADV_ACT_TYPE
+{
+	NONE,
+	INIT,
+	FADE_IN,
+	FADE_IN_SKIP,
+	FADE_OUT,
+	WHITE_FADE_IN,
+	WHITE_FADE_OUT,
+	BLACK_FADE_IN,
+	BLACK_FADE_OUT,
+	CUT_IN_TAP,
+	TALK,
+	TALK_TO_CLEAR,
+	EVENT_REGISTER_TEAM,
+	EVENT_DESIGNATED_DRAFT,
+	EVENT_LOTTERY_DRAFT,
+	EVENT_GAME_RESULT,
+	EVENT_FORCES_ANALYSIS,
+	SCENE_TRANSITION,
+	SCENE_PAUSE,
+	SCENE_WAIT,
+	ARROW_SET_TOP,
+	ARROW_SET_BOTTOM,
+	LWF_ROYAL_TV_START,
+	LWF_ROYAL_TV_END,
+	WEBVIEW_NOTICE,
+	FOCUS_IN,
+	FOCUS_OUT,
+	TOWN_HIDE_UI,
+	TOWN_SHOW_UI,
+	TOWN_ZOOM_IN,
+	TOWN_ZOOM_OUT,
+}

@@ -1,0 +1,11 @@
+/*----------------------------------------------------------------------------------------
+	ATK_POSITION: members in the order EnumDef.cs lists them
+----------------------------------------------------------------------------------------*/
+public enum ATK_POSITION
+{
+	NONE,
+	BATTER,
+	DESIGNATED_HITTER,
+	PINCH_HITTER,
+	PINCH_RUNNER,
+}

@@ -1,0 +1,15 @@
+/*----------------------------------------------------------------------------------------
+	GET_FOLLOWER_TRIGGER_TYPE: members in the order CEnumGetFollowerTriggerType.cs lists them
+----------------------------------------------------------------------------------------*/
+public enum GET_FOLLOWER_TRIGGER_TYPE
+{
+	NONE,
+	WIN,
+	LOSE,
+	DRAW,
+	STRAIGHT_WIN,
+	SHUTOUT,
+	MULTI_HIT,
+	CYCLE_HIT,
+	PERFECT_GAME,
+}
