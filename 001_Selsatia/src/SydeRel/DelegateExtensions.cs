@@ -1,0 +1,21 @@
+using System;
+using System.Linq;
+
+namespace SydeRel
+{
+	/// <summary>Counting and combining the handlers of a delegate.</summary>
+	public static class DelegateExtensions
+	{
+		/// <summary>How many handlers the delegate holds (0 when null).</summary>
+		public static int GetLength(this Delegate self)
+		{
+			return self == null ? 0 : self.GetInvocationList().Length;
+		}
+
+		/// <summary>True when every handler returns true (also when there is none).</summary>
+		public static bool All(this Func<bool> self)
+		{
+			return self == null || self.GetInvocationList().Cast<Func<bool>>().All(c => c());
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SydeRel
+{
+	/// <summary>Loops and checks over sequences that may be null.</summary>
+	public static class IEnumerableExtensions
+	{
+		public static void ForEach<T>(this IEnumerable<T> self, Action<T> action)
+		{
+			foreach (T item in self)
+			{
+				action(item);
+			}
+		}
+
+		/// <summary>Also hands each item's position.</summary>
+		public static void ForEach<T>(this IEnumerable<T> self, Action<T, int> action)
+		{
+			int index = 0;
+			foreach (T item in self)
+			{
+				action(item, index++);
+			}
+		}
+
+		public static bool IsNullOrEmpty<T>(this IEnumerable<T> self)
+		{
+			return self == null || !self.Any();
+		}
+
+		public static bool IsNotNullOrEmpty<T>(this IEnumerable<T> self)
+		{
+			return !self.IsNullOrEmpty();
+		}
+
+		/// <summary>The items' texts joined with the separator.</summary>
+		public static string ConcatWith<T>(this IEnumerable<T> self, string separator)
+		{
+			return string.Join(separator, self);
+		}
+
+		/// <summary>The items that are not null.</summary>
+		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> self)
+		{
+			return self.Where(c => c != null);
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SydeRel
+{
+	/// <summary>Checks and conversions of strings used across the project.</summary>
+	public static class StringExtensions
+	{
+		private static readonly Regex UnicodeEscape = new Regex(@"\\u([0-9a-fA-F]{4})");
+
+		private static Encoding mShiftJis;
+
+		public static bool IsNullOrWhiteSpace(this string self)
+		{
+			return string.IsNullOrWhiteSpace(self);
+		}
+
+		public static bool IsNotNullOrWhiteSpace(this string self)
+		{
+			return !string.IsNullOrWhiteSpace(self);
+		}
+
+		/// <summary>string.Format with the string as the format.</summary>
+		public static string fmt(this string self, params object[] args)
+		{
+			return string.Format(self, args);
+		}
+
+		public static string RemoveNewLine(this string self)
+		{
+			return self == null ? null : self.Replace("\r", string.Empty).Replace("\n", string.Empty);
+		}
+
+		/// <summary>Turns the \uXXXX escapes a JSON writer puts in for non-ASCII characters back into the characters.</summary>
+		public static string Unescape(this string self)
+		{
+			if (self == null)
+			{
+				return null;
+			}
+			return UnicodeEscape.Replace(self, m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+		}
+
+		/// <summary>The text as Shift_JIS can hold it: characters it has no code for become '?'.</summary>
+		public static string ToShiftJis(this string self)
+		{
+			if (self == null)
+			{
+				return null;
+			}
+			if (mShiftJis == null)
+			{
+				Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+				mShiftJis = Encoding.GetEncoding("shift_jis");
+			}
+			return mShiftJis.GetString(mShiftJis.GetBytes(self));
+		}
+	}
+}
