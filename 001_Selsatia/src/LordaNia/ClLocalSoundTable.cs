@@ -9,60 +9,6 @@ using System.Linq;
 using UnityEngine;
 namespace LordaNia
 {
-    [Serializable]
-    public sealed partial class ClLocalSoundMst
-    {
-        [SerializeField] private  SOUND_TYPE _type = SOUND_TYPE.BGM;
-        [SerializeField] private  string _key;
-        [SerializeField] private  string _filename;
-        [SerializeField] private  float _volume;
-        [SerializeField] private  int _loop;
-        [SerializeField] private  int _on_memory;
-        [SerializeField] private  string _comment;
-        public ClLocalSoundMst() {}
-        public ClLocalSoundMst(SOUND_TYPE type, string key, string filename, float volume, int loop, int on_memory, string comment)
-        {
-            _type = type;
-            _key = key;
-            _filename = filename;
-            _volume = volume;
-            _loop = loop;
-            _on_memory = on_memory;
-            _comment = comment;
-        }
-        /// <summary>
-        /// 音タイプ
-        /// </summary>
-        public SOUND_TYPE Type { get { return _type; } }
-        /// <summary>
-        /// ユニークキー
-        /// </summary>
-        public string Key { get { return _key; } }
-        /// <summary>
-        /// ファイル名
-        /// </summary>
-        public string Filename { get { return _filename; } }
-        /// <summary>
-        /// 音量
-        /// </summary>
-        public float Volume { get { return _volume; } }
-        /// <summary>
-        /// ループ再生
-        /// </summary>
-        public int Loop { get { return _loop; } }
-        /// <summary>
-        /// メモリ上に保持させるかどうか
-        /// </summary>
-        public int OnMemory { get { return _on_memory; } }
-        /// <summary>
-        /// コメント
-        /// </summary>
-        public string Comment { get { return _comment; } }
-        public override string ToString()
-        {
-            return SelsatiaUtils.ToLogString(this);
-        }
-    }
     public static class ClLocalSoundTable
     {
         /// <summary>

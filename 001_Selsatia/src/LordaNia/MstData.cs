@@ -278,32 +278,4 @@ namespace LordaNia {
             return Array.Find( mTable, c => c.Id == id );
         }
     }
-    // ==============================
-    // ClMotionSoundMst
-    // ==============================
-    [Serializable]
-    public sealed class ClMotionSoundMst {
-        /// <summary>
-        /// Id here is a string, while ClMotionSetMst uses an int id. This file defines no table for
-        /// these rows.
-        /// </summary>
-        [SerializeField] private string _id;
-        [SerializeField] private string _motionName;
-        [SerializeField] private Selsatia.Common.SE_TYPE _seType;
-        [SerializeField] private int _startFrame;
-        public ClMotionSoundMst() {}
-        public ClMotionSoundMst(string id, string motion_name, Selsatia.Common.SE_TYPE se_type, int start_frame) {
-            this._id = id;
-            this._motionName = motion_name;
-            this._seType = se_type;
-            this._startFrame = start_frame;
-        }
-        public string Id { get { return _id; } }
-        public string MotionName { get { return _motionName; } }
-        public Selsatia.Common.SE_TYPE SeType { get { return _seType; } }
-        public int StartFrame { get { return _startFrame; } }
-        public override string ToString() {
-            return Selsatia.Common.SelsatiaUtils.ToLogString( this );
-        }
-    }
 }

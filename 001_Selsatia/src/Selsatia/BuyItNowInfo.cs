@@ -4,7 +4,7 @@ using System.Linq;
 using Selsatia.Scenes.BuyItNow.Main;
 using SydeRel;
 using LordaNia;
-using Protocol;
+using static Protocol;
 using UnityEngine;
 
 #region File:BuyItNowInfo.cs

@@ -12,7 +12,7 @@ using Selsatia.Scenes.TopUI;
 using Selsatia.Common.Sprite;
 using Selsatia.Systems;
 using LordaNia;
-using Protocol;
+using static Protocol;
 using Selsatia.Manager;
 using SydeRel;
 

@@ -45,7 +45,7 @@ namespace Selsatia.Common
 
 		static DefenceProperDataTable()
 		{
-			// S maps to main, A to C map to sub, and D and E map to off. The suffix fills the {0}
+			// S maps to main, A to C map to sub, and D and NONE map to off. The suffix fills the {0}
 			// slot, so P at rank A gives draft_icon_position_p_sub. A rank missing from this table
 			// throws KeyNotFoundException.
 			var rankTable = new Dictionary<RANK, string>();
@@ -54,7 +54,7 @@ namespace Selsatia.Common
 			rankTable.Add(RANK.B, "sub");
 			rankTable.Add(RANK.C, "sub");
 			rankTable.Add(RANK.D, "off");
-			rankTable.Add(RANK.E, "off");
+			rankTable.Add(RANK.NONE, "off");
 			mRankTable = rankTable;
 
 			mTable = new DefenceProperData[]

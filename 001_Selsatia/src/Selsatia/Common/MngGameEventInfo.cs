@@ -159,7 +159,7 @@ public static class MngGameEventInfo
 		Protocol.Sync.Recv_check_game_event_schedule_r_completed_once += (param) => {
 			mIsContact = false;
 		};
-		LordaNia.Protocol.Sync.send_check_game_event_schedule();
+		Protocol.Sync.send_check_game_event_schedule();
 	}
 
 	public static StoryEventDataWithMst GetStoryEventData()

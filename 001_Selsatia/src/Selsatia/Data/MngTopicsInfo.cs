@@ -6,6 +6,7 @@ using Selsatia.Scenes.Sugoroku.Data;
 using GameData;
 using SydeRel;
 using LordaNia;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Data {
 	/// <summary>

@@ -6,6 +6,7 @@ using LordaNia;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Data
 {

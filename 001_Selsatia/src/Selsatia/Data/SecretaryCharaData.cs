@@ -6,6 +6,7 @@ namespace Selsatia.Data
     using LordaNia;
     using System.Collections.Generic;
     using System.Linq;
+    using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
     /// <summary>
     /// Secretary character. UpdateMessage tries building recommendations in a fixed order

@@ -8,6 +8,7 @@ using SydeRel;
 using LordaNia;
 using Selsatia.Common;
 using Selsatia.Common.Users;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Data {
 	/// <summary>

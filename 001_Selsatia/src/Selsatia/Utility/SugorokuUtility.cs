@@ -6,6 +6,7 @@ using Selsatia.Manager;
 using Selsatia.Common;
 using SydeRel;
 using System.Linq;
+using PlayerData = Selsatia.Scenes.Sugoroku.Data.PlayerData;
 
 namespace Selsatia.Utility
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SydeRel;
 using Selsatia.Common.CutEvent;
-using Protocol;
+using static Protocol;
 using LordaNia;
 
 namespace Selsatia.Common.Users

@@ -6,7 +6,6 @@ using Selsatia.Common.CutEvent;
 using Selsatia.Scenes.MyPage2;
 using Selsatia.Common.Settings;
 using Selsatia.Manager;
-using Selsatia.Common.FrontDialogUI;
 using SydeRel;
 using UnityEngine;
 using Selsatia.Scenes.DraftResult;

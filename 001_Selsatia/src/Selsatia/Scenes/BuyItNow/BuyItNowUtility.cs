@@ -37,7 +37,7 @@ namespace Selsatia.Scenes.BuyItNow
 
         /// <summary>
         /// Returns the fielding rank for a defensive position. Any position not listed here, for
-        /// example one with no fielding column, falls back to RANK.G.
+        /// example one with no fielding column, falls back to RANK.NONE.
         /// </summary>
         public static RANK GetPositionRank(this ClNewCharacterMst self, DEF_POSITION pos)
         {
@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.BuyItNow
                     return self.RightFielder;
 
                 default:
-                    return RANK.G;
+                    return RANK.NONE;
             }
         }
 

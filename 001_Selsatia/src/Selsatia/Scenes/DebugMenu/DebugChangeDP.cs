@@ -1,4 +1,4 @@
-using Protocol;
+using static Protocol;
 using System;
 using LordaNia;
 using SydeRel;

@@ -1,7 +1,6 @@
 using Selsatia.Common;
 using SydeRel;
 using LordaNia;
-using Protocol;
 using SMPLP;
 using SubView;
 using System.Collections.Generic;

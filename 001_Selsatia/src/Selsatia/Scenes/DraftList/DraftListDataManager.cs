@@ -6,6 +6,8 @@ using Selsatia.Common.Users;
 using Selsatia.WebSocket;
 using SydeRel;
 using LordaNia;
+using RecvIsExistPrevDraftResultNotify = Selsatia.WebSocket.RecvIsExistPrevDraftResultNotify;
+using RecvLoginR = Selsatia.WebSocket.RecvLoginR;
 
 namespace Selsatia.Scenes.DraftList
 {

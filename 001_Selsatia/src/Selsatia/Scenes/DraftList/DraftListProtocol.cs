@@ -1,6 +1,5 @@
 using System;
 using SydeRel;
-using Protocol;
 using LordaNia;
 using UnityEngine;
 using Selsatia.Common.Users;

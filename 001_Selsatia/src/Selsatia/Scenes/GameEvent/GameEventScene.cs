@@ -32,9 +32,9 @@ namespace Selsatia.Scenes.GameEvent
 
             GameEventBannerUI.Create(StoryEventData.ToOneArray());
 
-            // The member plate shows the first card whose Pitcher is RANK.HONE and whose Rare is
+            // The member plate shows the first card whose Pitcher is RANK.NONE and whose Rare is
             // RARE.LR.
-            MemberDataWithMst memberData = new MemberDataWithMst(ClNewCharacterTable.Items.Find(c => c.Pitcher == RANK.HONE && c.Rare == RARE.LR).CardId);
+            MemberDataWithMst memberData = new MemberDataWithMst(ClNewCharacterTable.Items.Find(c => c.Pitcher == RANK.NONE && c.Rare == RARE.LR).CardId);
             MemberPlateUI.SetActive(true);
             MemberPlateUI.SetDisp(memberData, true);
         }

@@ -3,6 +3,7 @@ using Selsatia.Common;
 using SydeRel;
 using Selsatia.Common.Users;
 using LordaNia;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Scenes.MyPage2
 {

@@ -4,6 +4,7 @@ using Selsatia.Common.Users;
 using Selsatia.Common;
 using System;
 using LordaNia;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Scenes.MyPage2
 {

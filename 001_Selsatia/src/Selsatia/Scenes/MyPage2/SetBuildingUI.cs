@@ -8,6 +8,7 @@ using Selsatia.Common.Users;
 using Selsatia.Manager;
 using Selsatia._3D;
 using LordaNia;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Scenes.MyPage2 {
     [DisallowMultipleComponent]

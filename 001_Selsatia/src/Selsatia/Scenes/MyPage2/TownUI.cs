@@ -16,6 +16,7 @@ namespace Selsatia.Scenes.MyPage2
     using UnityEngine;
     using Selsatia.Common.Settings;
     using System.Collections;
+    using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
     /// <summary>
     /// Scene-wide holder for the town's tile, building and icon tables and the piece lists. It is

@@ -6,7 +6,6 @@ using SydeRel;
 using Selsatia;
 
 using Selsatia.Common;
-using Selsatia.Common.FrontDialogUI;
 using Selsatia.Common.Users;
 using Selsatia.Common.Front.UI;
 using FooterMenuConst = Selsatia.Common.FooterMenuConst;

@@ -3,7 +3,6 @@ using Selsatia.Common;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
 using SydeRel;
-using Protocol;
 using UnityEngine;
 
 namespace Selsatia.Scenes.Retirement

@@ -1,7 +1,7 @@
 using System;
 using Selsatia.Common;
 using LordaNia;
-using Protocol;
+using static Protocol;
 
 namespace Selsatia.Scenes.Retirement
 {

@@ -11,6 +11,7 @@ using Selsatia.Scenes.Sugoroku.UI;
 using Selsatia.Scenes.Sugoroku;
 using Selsatia.Common.Users;
 using LordaNia;
+using PlayerData = Selsatia.Scenes.Sugoroku.Data.PlayerData;
 using Selsatia._3D;
 
 namespace Selsatia.Scenes.Sugoroku

@@ -3,7 +3,6 @@ namespace Selsatia.Scenes.TeamSnap
     using Selsatia.Common;
     using Selsatia.Common.Users;
     using Selsatia.Scenes.Order;
-    using GameData.SceneData;
     using SydeRel;
     using System;
     using UnityEngine;

@@ -6,7 +6,6 @@ namespace Selsatia.Scenes.TeamSnap
     using UnityEngine;
     using Selsatia.Scenes.Order;
     using Selsatia.Common.Users;
-    using GameData.SceneData;
 
     /// <summary>
     /// TeamSnapのラインナップデータ

@@ -2,7 +2,6 @@ namespace Selsatia.Scenes.TeamSnap
 {
     using Selsatia.Common;
     using GameData;
-    using GameData.SceneData;
     using SydeRel;
     using System;
     using UnityEngine;
@@ -87,7 +86,7 @@ namespace Selsatia.Scenes.TeamSnap
             // data handler runs, for both kinds of slot.
             lineupUI.mReleased += () =>
             {
-                TeamSnapData.SetCurrentIndex(index);
+                SceneData.TeamSnapData.SetCurrentIndex(index);
             };
 
             // Indices at or beyond mCount are padding from the minimum of three; they carry no

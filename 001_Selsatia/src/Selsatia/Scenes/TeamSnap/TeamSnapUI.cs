@@ -2,7 +2,6 @@ namespace Selsatia.Scenes.TeamSnap
 {
     using Selsatia.Common;
     using GameData;
-    using GameData.SceneData;
     using SydeRel;
     using System;
     using UnityEngine;

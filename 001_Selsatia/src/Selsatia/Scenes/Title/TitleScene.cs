@@ -15,7 +15,6 @@ using Network;
 using Network.FileAccess;
 using SydeRel;
 using LordaNia;
-using Protocol = Selsatia.WebSocket.Protocol;
 using WebSocketManager = Selsatia.WebSocket.WebSocketManager;
 
 namespace Selsatia.Scenes.Title

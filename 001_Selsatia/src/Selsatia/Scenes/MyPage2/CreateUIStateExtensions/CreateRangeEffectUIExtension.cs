@@ -11,6 +11,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
     using LordaNia;
     using System.Linq;
     using UnityEngine;
+    using MyPageData = Selsatia.Data.MyPageData;
+    using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
     /// <summary>
     /// While a building is being placed, this works out the point and status values it would get

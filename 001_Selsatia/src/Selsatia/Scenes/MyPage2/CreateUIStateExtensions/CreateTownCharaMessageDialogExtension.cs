@@ -1,8 +1,7 @@
 using Selsatia.Common.Users;
 using Selsatia.Data;
-using GameData.SceneData;
 using SydeRel;
-using Protocol;
+using static Protocol;
 using System;
 using UnityEngine;
 

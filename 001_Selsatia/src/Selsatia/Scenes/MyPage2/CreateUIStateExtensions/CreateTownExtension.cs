@@ -12,6 +12,7 @@ using Selsatia.Manager;
 using Selsatia.Common.Users;
 using Selsatia.Common.Interface;
 using Selsatia.Scenes.BuildingList;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 {

@@ -15,6 +15,7 @@ using Selsatia.Scenes.Sugoroku.UI;
 using Selsatia.Utility;
 using LordaNia;
 using UnityEngine;
+using PlayerData = Selsatia.Scenes.Sugoroku.Data.PlayerData;
 
 
 namespace Selsatia.Scenes.Sugoroku.Manager

@@ -5,7 +5,6 @@ using Selsatia.Systems;
 using Selsatia.Data;
 using Selsatia.Scenes.Sugoroku.Data;
 using SydeRel;
-using Selsatia.Scenes.Sugoroku.UI.DialogItemUseConfirm;
 
 namespace Selsatia.Scenes.Sugoroku.Scene
 {
