@@ -36,14 +36,14 @@ namespace LordaNia
 		{
 			return (CJSONDataManager.ToJson<MatchParamData>(this, 4).Unescape().ToShiftJis());
 		}
-		public void setMatchParamType(LordaNia.MATCH_PARAM_TYPE _match_param_type)
+		public void setMatchParamType(MATCH_PARAM_TYPE _match_param_type)
 		{
 			match_param_type = (int) _match_param_type;
 		}
-		public LordaNia.MATCH_PARAM_TYPE getMatchParamType()
+		public MATCH_PARAM_TYPE getMatchParamType()
 		{
 			// Unchecked cast; an unknown type number is returned unchanged.
-			return (LordaNia.MATCH_PARAM_TYPE)match_param_type;
+			return (MATCH_PARAM_TYPE)match_param_type;
 		}
 	}
 

@@ -51,15 +51,15 @@ namespace LordaNia
 		{
 			return (CJSONDataManager.ToJson<WbcTeamInfo>(this, 4).Unescape().ToShiftJis());
 		}
-		public void setTeamRank(LordaNia.TEAM_RANK _team_rank)
+		public void setTeamRank(TEAM_RANK _team_rank)
 		{
 			team_rank = (int) _team_rank;
 		}
-		public LordaNia.TEAM_RANK getTeamRank()
+		public TEAM_RANK getTeamRank()
 		{
 			// Any int casts to the enum, so a stored value with no matching TEAM_RANK member comes
 			// back unchanged rather than failing.
-			return (LordaNia.TEAM_RANK)team_rank;
+			return (TEAM_RANK)team_rank;
 		}
 	}
 

@@ -225,31 +225,31 @@ namespace Selsatia.Common
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_NORMAL:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_FIRST:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_OUTFIELD:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_panel_change_1;
+					return AtlasConst.FrontUI.sugoroku_icon_panel_change_1;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_PITCHER:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_SECOND:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_EVENT:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_panel_change_2;
+					return AtlasConst.FrontUI.sugoroku_icon_panel_change_2;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_CATCHER:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_THIRD:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_PLUS_NORMAL:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_panel_change_3;
+					return AtlasConst.FrontUI.sugoroku_icon_panel_change_3;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_SHORT:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_panel_change_4;
+					return AtlasConst.FrontUI.sugoroku_icon_panel_change_4;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_FIELD_UP_PHY:
-					return Selsatia.AtlasConst.Town_Place_0001.Place_training_up_physical;
+					return AtlasConst.Town_Place_0001.Place_training_up_physical;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_MAP_OVERALL_SP:
-					return Selsatia.AtlasConst.Town_Place_0001.Place_training_event;
+					return AtlasConst.Town_Place_0001.Place_training_event;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_MINUS_NORMAL:
-					return Selsatia.AtlasConst.FrontUI.buildinglist_icon_range_effect;
+					return AtlasConst.FrontUI.buildinglist_icon_range_effect;
 				case ITEM_EFFECT_TYPE.SUGOROKU_NPC_CUMBER_GO_ESCAPE:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_chara_go_away;
+					return AtlasConst.FrontUI.sugoroku_icon_chara_go_away;
 				case ITEM_EFFECT_TYPE.SUGOROKU_NPC_CUMBER_CUST_BUILD:
-					return Selsatia.AtlasConst.FrontUI.town_icon_building_destruction;
+					return AtlasConst.FrontUI.town_icon_building_destruction;
 				case ITEM_EFFECT_TYPE.SUGOROKU_NPC_CUMBER_CHASE:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_chara_chase;
+					return AtlasConst.FrontUI.sugoroku_icon_chara_chase;
 				case ITEM_EFFECT_TYPE.SUGOROKU_NPC_CUMBER_DO_IDLE:
-					return Selsatia.AtlasConst.FrontUI.sugoroku_icon_chara_stop;
+					return AtlasConst.FrontUI.sugoroku_icon_chara_stop;
 			}
 
 			// The UP types, stamina recovery, shuffle and lane opening have no balloon and get an

@@ -86,21 +86,21 @@ namespace Selsatia.Common
 			switch (self)
 			{
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BILLINGPOINT:
-					return Text.SYSTEM_TEXT_ID.Common_BillingPoint.ToText();
+					return SYSTEM_TEXT_ID.Common_BillingPoint.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_DRAFTPOINT:
-					return Text.SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
+					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_ITEM:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleItem.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleItem.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_FOLLOWER:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleFollower.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleFollower.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BUILDING:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleBuilding.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleBuilding.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_CHARACTER:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleChara.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleChara.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_OPENBUILD:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleOpenBuilding.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleOpenBuilding.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_RELIABILITY:
-					return Text.SYSTEM_TEXT_ID.Mission_TitleReliability.ToText();
+					return SYSTEM_TEXT_ID.Mission_TitleReliability.ToText();
 				default:
 					break;
 			}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SydeRel;
 using LordaNia;
+using Selsatia.Common.Users;
 
 namespace Selsatia.Common
 {

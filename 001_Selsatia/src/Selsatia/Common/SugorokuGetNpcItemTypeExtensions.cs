@@ -83,7 +83,7 @@ namespace Selsatia.Common
 			switch (self)
 			{
 				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
-					return Text.SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
+					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_ITEM:
 					return ClItemTable.Find(id).ItemName;
 				default:

@@ -70,16 +70,16 @@ namespace Selsatia.Common
 			switch (self)
 			{
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_MONEY:
-					return Text.SYSTEM_TEXT_ID.Common_GameMoney.ToText();
+					return SYSTEM_TEXT_ID.Common_GameMoney.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_CHARACTER:
 					// A character id with no table row shows the dummy text instead of an empty
 					// name.
 					var chara = ClNewCharacterTable.Find(id);
-					return chara != null ? chara.FullName : Text.SYSTEM_TEXT_ID.Sugoroku_DraftDataDummyItem.ToText();
+					return chara != null ? chara.FullName : SYSTEM_TEXT_ID.Sugoroku_DraftDataDummyItem.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_ITEM:
 					return ClItemTable.Find(id).ItemName;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_DRAFT:
-					return Text.SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
+					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_BUILDING:
 					// id must be a key of ClBuildingBaseTable, because the name is read from the
 					// found row.

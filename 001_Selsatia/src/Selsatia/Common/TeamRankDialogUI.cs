@@ -116,10 +116,10 @@ namespace Selsatia.Common
         {
             switch (tmp)
             {
-                case Selsatia.ChangePattern.UP:
+                case Selsatia.Common.ChangePattern.UP:
                     mTitleMessageUI.SetText(SYSTEM_TEXT_ID.System_DialogTitleTeamRankUp);
                     break;
-                case Selsatia.ChangePattern.DOWN:
+                case Selsatia.Common.ChangePattern.DOWN:
                     mTitleMessageUI.SetText(SYSTEM_TEXT_ID.System_DialogTitleTeamRankDown);
                     break;
                 default:

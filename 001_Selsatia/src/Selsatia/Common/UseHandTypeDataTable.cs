@@ -1,4 +1,3 @@
-using SYSTEM_TEXT_ID = BSG.SYSTEM_TEXT_ID;
 using SydeRel;
 using LordaNia;
 

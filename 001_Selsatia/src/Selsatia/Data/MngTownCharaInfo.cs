@@ -136,7 +136,7 @@ namespace Selsatia.Data
         {
             get
             {
-                return Users.MngServerInfo.DateTimeNow.AddHours(TownCharacterSettings.CheckDefaultTimeHours);
+                return Common.Users.MngServerInfo.DateTimeNow.AddHours(TownCharacterSettings.CheckDefaultTimeHours);
             }
         }
 
@@ -340,7 +340,7 @@ namespace Selsatia.Data
         public static void CheckDateTime()
         {
             // 時間のチェック
-            if (!Users.MngServerInfo.IsOver(mCheckDateTime)) return;
+            if (!Common.Users.MngServerInfo.IsOver(mCheckDateTime)) return;
 
             // 取得通信が重なっているかチェック
             if (Protocol.Async.IsExistSendList(FUNCTIONS.check_timed_town_chara)) return;

@@ -99,7 +99,7 @@ namespace Selsatia.Data
                 }
                 // This last building fallback runs only when the empty count strictly exceeds the
                 // setting. An equal count skips it.
-                if (MngMyTownData.PlaceInfo.EmptyCount > Settings.TownCharacterSettings.SecretaryPlaceCount)
+                if (MngMyTownData.PlaceInfo.EmptyCount > Common.Settings.TownCharacterSettings.SecretaryPlaceCount)
                 {
                     buildingData = this.FindRecommendBuildingData(emptyPlaceBuildingMst);
                     if (buildingData != null)

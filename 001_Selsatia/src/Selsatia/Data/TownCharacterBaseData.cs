@@ -326,11 +326,11 @@ namespace Selsatia.Data
         {
             if (this.CharaEffectType.IsClient())
             {
-                this.SetBalloonTime(MngServerInfo.DateTimeNow.AddSeconds((double) Settings.TownCharacterSettings.AddBalloonTimeSec));
+                this.SetBalloonTime(MngServerInfo.DateTimeNow.AddSeconds((double) Common.Settings.TownCharacterSettings.AddBalloonTimeSec));
             }
             else if (MngServerInfo.IsOver(this.BalloonTime) && !this.CharaEffectType.IsClient())
             {
-                this.SetBalloonTime(MngServerInfo.DateTimeNow.AddSeconds((double) Settings.TownCharacterSettings.AddBalloonTimeSec));
+                this.SetBalloonTime(MngServerInfo.DateTimeNow.AddSeconds((double) Common.Settings.TownCharacterSettings.AddBalloonTimeSec));
             }
         }
 

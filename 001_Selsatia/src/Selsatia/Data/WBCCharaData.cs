@@ -35,7 +35,7 @@ namespace Selsatia.Data
         public override void UpdateMessage()
         {
             // サーバのWBC告知情報
-            var wbcOrderNotify = Users.WbcInfo.WbcOrderNotify;
+            var wbcOrderNotify = Common.Users.WbcInfo.WbcOrderNotify;
             // With no notice from the server, the current message is left unchanged.
             if (wbcOrderNotify == null) return;
 

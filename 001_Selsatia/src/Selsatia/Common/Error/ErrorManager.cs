@@ -397,7 +397,7 @@ namespace Selsatia.Common.Error
 		/// <summary>
 		/// エラー通知<see cref="LordaNia.RecvErrorNotify"/>エラー表示.
 		/// </summary>
-		public static void OpenFromErrorNotify(LordaNia.RESULT_CODE result)
+		public static void OpenFromErrorNotify(RESULT_CODE result)
 		{
 			if (Instance == null) return;
 			
@@ -420,7 +420,7 @@ namespace Selsatia.Common.Error
 				Instance.OpenUndefinedNotifyErrorDebug();
 				OpenFromResourceDownloadError();
 				OpenFromSessionError();
-				OpenFromErrorNotify(LordaNia.RESULT_CODE.FAIL);
+				OpenFromErrorNotify(RESULT_CODE.FAIL);
 			}
 		}
 	}

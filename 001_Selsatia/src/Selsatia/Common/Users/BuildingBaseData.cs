@@ -728,8 +728,8 @@ namespace Selsatia.Common.Users
                 // the colour follows the batter param type.
                 bool isSpChara = mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.SCEL_UP_PARAM_SP;
                 PARAM_TYPE paramType = isSpChara ? PARAM_TYPE.PT_SP : mst.BatterParamType;
-                Selsatia.Data.ParamColorType ret = isSpChara ?
-                    Selsatia.Data.ParamColorType.None : paramType.GetParamColorType();
+                Selsatia.Common.ParamColorType ret = isSpChara ?
+                    Selsatia.Common.ParamColorType.None : paramType.GetParamColorType();
                 return ret;
             }
         }

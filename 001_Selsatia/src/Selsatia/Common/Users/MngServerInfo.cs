@@ -22,7 +22,7 @@ namespace Selsatia.Common.Users
             mDateTimeNow.AddMilliseconds(0.0);
 
         private static double DeltaTime =>
-            (Time.realtimeSinceStartup - mUpdateTime);
+            (UnityEngine.Time.realtimeSinceStartup - mUpdateTime);
 
         public static void RegisterNotify()
         {
@@ -55,7 +55,7 @@ namespace Selsatia.Common.Users
             mTime = serverTime;
             mDateTimeNow = DateTime.Parse(mTime);
             // Stamps the real time of receipt so the next Update advances only from this moment.
-            mUpdateTime = Time.realtimeSinceStartup;
+            mUpdateTime = UnityEngine.Time.realtimeSinceStartup;
         }
 
         public static void Update()
@@ -67,7 +67,7 @@ namespace Selsatia.Common.Users
             // For example, 0.25 s of real time since the last call moves server time forward by
             // 0.25 s.
             mDateTimeNow = mDateTimeNow.AddSeconds(deltaTime);
-            mUpdateTime = Time.realtimeSinceStartup;
+            mUpdateTime = UnityEngine.Time.realtimeSinceStartup;
         }
 
         public static bool IsOver(DateTime targetTime) => 

@@ -1,6 +1,7 @@
 using SydeRel;
 using Selsatia.Common;
 using Selsatia.Manager;
+using Selsatia.Common.Settings;
 using UnityEngine;
 using System;
 

@@ -80,12 +80,12 @@ namespace Selsatia.Scenes.BuyItNow
         {
             label.SetLabelColorType(UILabelColor.Type.BLUE_WINDOW_FONT);
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_YELLOW);
             }
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_RED);
             }

@@ -165,12 +165,12 @@ namespace Selsatia.Scenes.DebugMenu
       MemberDataWithMst[] members = this.mMemberList.Where<MemberDataWithMst>((Func<MemberDataWithMst, bool>) (c =>
       {
         if (selectedPositionTabType != PositionTabType.NONE)
-          return c.TopPosition == MemberListUIUtils.ToDefPosition(selectedPositionTabType);
+          return c.TopPosition == Results.MemberListUIUtils.ToDefPosition(selectedPositionTabType);
         return true;
       })).Where<MemberDataWithMst>((Func<MemberDataWithMst, bool>) (c =>
       {
         if (selectedRareTabType != RareTabType.NONE)
-          return c.Rare == MemberListUIUtils.ToRare(selectedRareTabType);
+          return c.Rare == Results.MemberListUIUtils.ToRare(selectedRareTabType);
         return true;
       })).Where<MemberDataWithMst>((Func<MemberDataWithMst, bool>) (c =>
       {

@@ -174,11 +174,11 @@ namespace Selsatia.Scenes.DebugMenu
 
 			var characterMstList =
 				this.mCharacterList
-					.Where( (c) => selectedPositionTabType == PositionTabType.NONE || c.Position == MemberListUIUtils.ToDefPosition( selectedPositionTabType ) )
-					.Where( (c) => selectedRareTabType == RareTabType.NONE || c.Rare == MemberListUIUtils.ToRare( selectedRareTabType ) )
+					.Where( (c) => selectedPositionTabType == PositionTabType.NONE || c.Position == Results.MemberListUIUtils.ToDefPosition( selectedPositionTabType ) )
+					.Where( (c) => selectedRareTabType == RareTabType.NONE || c.Rare == Results.MemberListUIUtils.ToRare( selectedRareTabType ) )
 					.Where( (c) => selectedTeamTabType == TeamTabType.NONE || c.RealTeamId == (int)selectedTeamTabType )
 					.Where( (c) => selectedEvolutionTabType == EvolutionTabType.NONE || c.CanEvolve == canEvolve )
-					.Where( (c) => selectedPitcherTabType == PitcherTabType.NONE || c.PitcherProper == MemberListUIUtils.ToPitcherType( selectedPitcherTabType ) )
+					.Where( (c) => selectedPitcherTabType == PitcherTabType.NONE || c.PitcherProper == Results.MemberListUIUtils.ToPitcherType( selectedPitcherTabType ) )
 					.Where( (c) => this.mSearchFieldUI.IsMatch( c.CardId, c.FullName ) )
 					.ToArray();
 

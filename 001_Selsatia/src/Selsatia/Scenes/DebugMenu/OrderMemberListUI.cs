@@ -41,7 +41,7 @@ namespace Selsatia.Scenes.DebugMenu
         /// スクロールUI: Scroll UI.
         /// </summary>
         [Serializable]
-        public sealed class ScrollUI : MultilineScrollUI<OrderMemberListItemUI>
+        public sealed class ScrollUI : MultilineScrollUI<Results.OrderMemberListItemUI>
         {
 
         }

@@ -111,7 +111,7 @@ namespace Selsatia.Scenes.Digest
                 if (That.DigestData == null)
                 {
                     //次のダイジェストを取得できなかった場合は、一回このまま次へ進む
-                    That.CallWaitForSeconds(Settings.DigestSettings.Result_Delay, () => That.SetState(DigestState.END));
+                    That.CallWaitForSeconds(Common.Settings.DigestSettings.Result_Delay, () => That.SetState(DigestState.END));
                     return;
                 }
 

@@ -52,7 +52,7 @@ namespace Selsatia.Scenes.Digest
         {
             mScroreBordUI.SetActiveIfNotNull(true);
 
-            var pickupOffset = new Vector2(Settings.DigestSettings.Pickup_OffsetX, Settings.DigestSettings.Pickup_OffsetY);
+            var pickupOffset = new Vector2(Common.Settings.DigestSettings.Pickup_OffsetX, Common.Settings.DigestSettings.Pickup_OffsetY);
 
             if (mTopScoreList.IsPickup == true)
                 mDigestScoreBoardEffect.SetLocalPosition(mTopScoreList.PickupPosition + pickupOffset);

@@ -95,7 +95,7 @@ namespace Selsatia.Scenes.Digest
 			},
 				onComplete: () =>
 			{
-				mSceneCoroutine.Call(Settings.DigestSettings.VsTicker_Delay, () =>
+				mSceneCoroutine.Call(Common.Settings.DigestSettings.VsTicker_Delay, () =>
 				{
 					onComplated.Call();
 				});

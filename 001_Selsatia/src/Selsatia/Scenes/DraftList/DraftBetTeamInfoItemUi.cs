@@ -42,7 +42,7 @@ namespace Selsatia.Scenes.DraftList
 			/// 100, and 0 when the total is 0. Own 300 + pending 200 out of 2,000 gives 25.
 			/// </summary>
 			public UIParam(NewTeamBetData betData, UInt32 myBetValue, bool isMy, UInt32 totalBetValue)
-				: this(Users.MngGroupInfo.FindAtGroupIndex(betData.user_idx), (Int32)betData.draft_rank, 
+				: this(Common.Users.MngGroupInfo.FindAtGroupIndex(betData.user_idx), (Int32)betData.draft_rank, 
 				       ((0<totalBetValue) ? ((betData.point + (isMy ? myBetValue : 0))/(float)totalBetValue) : 0) * 100
 				       ,(Int32)(betData.point + (isMy ? myBetValue : 0)), isMy)
 			{}

@@ -1,4 +1,5 @@
 using Selsatia.Common;
+using LordaNia;
 using System;
 using SydeRel;
 using UnityEngine;

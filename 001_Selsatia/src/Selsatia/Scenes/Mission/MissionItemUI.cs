@@ -142,7 +142,7 @@ namespace Selsatia.Scenes.Mission
         {
             // Read once in Awake. Later changes to the setting don't reach items that already
             // exist.
-            mInterval = Settings.MissionSettings.RemainingTimeUpdateInterval;
+            mInterval = Common.Settings.MissionSettings.RemainingTimeUpdateInterval;
 
             mBaseUI.mReleased += () =>
             {
@@ -250,7 +250,7 @@ namespace Selsatia.Scenes.Mission
             }
 
             var remainingTime = mData.RemainingTime;
-            var limitLabelColor = Settings.MissionSettings.ToMissionRemainingTimeColor(remainingTime);
+            var limitLabelColor = Common.Settings.MissionSettings.ToMissionRemainingTimeColor(remainingTime);
             var limitLabelText = remainingTime.ToRemainingTimeText();
 
             mLimitLabelUI.SetColor(limitLabelColor);

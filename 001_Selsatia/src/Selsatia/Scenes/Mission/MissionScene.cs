@@ -201,7 +201,7 @@ namespace Selsatia.Scenes.Mission
         /// </summary>
         private void OnUpdateStadiumInfo()
         {
-            var s = Users.MngMyTownData.StadiumInfo;
+            var s = Common.Users.MngMyTownData.StadiumInfo;
 
             var oldLv = s.OldExpData.Level;
             var lv = s.ExpData.Level;

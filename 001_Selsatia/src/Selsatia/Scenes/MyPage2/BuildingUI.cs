@@ -202,10 +202,10 @@ namespace Selsatia.Scenes.MyPage2
 
 			// Size is the atlas sprite size times the town scale, cut to an int. For example, 200
 			// x 150 at scale 0.5 gives 100 x 75. The colliders are sized after this so they match.
-			mButtonUI.Width  = (int)(sprite.width  * Settings.TownBuildingSettings.Scale);
-            mButtonUI.Height = (int)(sprite.height * Settings.TownBuildingSettings.Scale);
+			mButtonUI.Width  = (int)(sprite.width  * Common.Settings.TownBuildingSettings.Scale);
+            mButtonUI.Height = (int)(sprite.height * Common.Settings.TownBuildingSettings.Scale);
 			SetBoxColliderSettings(mButtonUI.Width, mButtonUI.Height);
-            SetColliderRadius(Settings.TownBuildingSettings.DefaultColliderScale, Settings.TownBuildingSettings.DefaultColliderOfs);
+            SetColliderRadius(Common.Settings.TownBuildingSettings.DefaultColliderScale, Common.Settings.TownBuildingSettings.DefaultColliderOfs);
 			mBuilding.SetSprite(atlas, spriteName);
 		}
 
@@ -272,7 +272,7 @@ namespace Selsatia.Scenes.MyPage2
 				return;
 			}
 			mIsGrayout = isGrayout;
-			var color = mIsGrayout ? Settings.TownBuildingSettings.Collapse_Color : Color.white;
+			var color = mIsGrayout ? Common.Settings.TownBuildingSettings.Collapse_Color : Color.white;
 			// Keeps the plane's current alpha so that greying out does not undo a fade.
 			color.a = mBuilding.Alpha;
 			SetColor(color);

@@ -41,11 +41,11 @@ namespace Selsatia.Scenes.MyPage2
         public void Create(Action onCreated = null)
         {
             // Once the list holds Max coins, later calls do nothing.
-            if (mList.Count >= Settings.TownCoinSettings.Max)
+            if (mList.Count >= Common.Settings.TownCoinSettings.Max)
             {
                 return;
             }
-            var max = Settings.TownCoinSettings.Max;
+            var max = Common.Settings.TownCoinSettings.Max;
             for (var i = 0u; i < max; i++)
             {
                 mFactory.CreateDPCoin(dpCoin =>
@@ -72,9 +72,9 @@ namespace Selsatia.Scenes.MyPage2
             var sequence = mList.Where(c => !c.IsPlay).ToList();
             // At most Count idle coins are launched. For example, 10 idle coins with Count 6
             // launches 6.
-            var count = Mathf.Min(sequence.Count, Settings.TownCoinSettings.Count);
-            basePos.x += Settings.TownCoinSettings.OffsetPos.x;
-            basePos.y += Settings.TownCoinSettings.OffsetPos.y;
+            var count = Mathf.Min(sequence.Count, Common.Settings.TownCoinSettings.Count);
+            basePos.x += Common.Settings.TownCoinSettings.OffsetPos.x;
+            basePos.y += Common.Settings.TownCoinSettings.OffsetPos.y;
             for (var i = 0; i < count; i++)
             {
                 StartMove(sequence, i, basePos, targetPos, onEnded);
@@ -89,7 +89,7 @@ namespace Selsatia.Scenes.MyPage2
             // negative one, so the coins fan out to both sides.
             dirOfs.x = index == 0 ? 0 : index % 2 == 0 ? -RandomUtils.Value : RandomUtils.Value;
             // y grows with the index. For example, with DirOfsPow.y 0.1, coin 3 gets 1.3.
-            dirOfs.y += Settings.TownCoinSettings.DirOfsPow.y * index;
+            dirOfs.y += Common.Settings.TownCoinSettings.DirOfsPow.y * index;
             sequence[index].StartMove(basePos, targetPos, dirOfs, () =>
             {
                 // onEnded is tied to the first coin only, so it fires once per burst.

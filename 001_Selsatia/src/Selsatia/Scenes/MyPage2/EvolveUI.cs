@@ -4,7 +4,7 @@ using UnityEngine;
 using SydeRel;
 using Selsatia.Common;
 using Selsatia.Data;
-using Selsatia.LordaNia;
+using LordaNia;
 
 namespace Selsatia.Scenes.MyPage2
 {

@@ -50,7 +50,7 @@ namespace Selsatia.Scenes.MyPage2
             }
 
             //ビックリマークを設置する座標
-            var pos = screenPos + Settings.MyPageSettings.ExclamationMark_Ofs;
+            var pos = screenPos + Common.Settings.MyPageSettings.ExclamationMark_Ofs;
 
             //感嘆符を再生
             effectObject.Play(pos, onEnded);

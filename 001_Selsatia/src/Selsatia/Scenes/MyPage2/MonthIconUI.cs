@@ -69,8 +69,8 @@ namespace Selsatia.Scenes.MyPage2
             }
 
 
-            var time = Settings.MyPageSettings.MonthIconRotateTime;
-            var type = Settings.MyPageSettings.MonthIconRotateEaseType;
+            var time = Common.Settings.MyPageSettings.MonthIconRotateTime;
+            var type = Common.Settings.MyPageSettings.MonthIconRotateEaseType;
             Action<float> setter = (value) =>
             {
                 // value 0 to 1 maps to 0 to 360 degrees, so the spin ends at the same angle it

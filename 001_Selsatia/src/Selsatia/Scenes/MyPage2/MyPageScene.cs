@@ -293,7 +293,7 @@ namespace Selsatia.Scenes.MyPage2
             }
             // Scale arrives as a percentage: 100 gives 1.0, 150 gives 1.5.
             scale = 1f * (scale / 100f); // scaleは100をデフォルトとしている
-            float duration = Settings.TownCharacterEffectSettings.NewComer_Camera_ZoomIn_Time;
+            float duration = Common.Settings.TownCharacterEffectSettings.NewComer_Camera_ZoomIn_Time;
             mInstance.mTownCamera.StartScaling(scale, duration, null);
             // Move and scaling share one duration. Only the move reports completion, so
             // onCompleted fires when the move ends.
@@ -315,8 +315,8 @@ namespace Selsatia.Scenes.MyPage2
                 onCompleted.Call();
                 return;
             }
-            var scale = Settings.MyPageSettings.DefaultScale;
-            float duration = Settings.TownCharacterEffectSettings.NewComer_Camera_ZoomOut_Time;
+            var scale = Common.Settings.MyPageSettings.DefaultScale;
+            float duration = Common.Settings.TownCharacterEffectSettings.NewComer_Camera_ZoomOut_Time;
 
             var IsExistStadiumBuildings
                 = MngMyTownData.StadiumInfo.Data.PoolAmount > 0 &&
@@ -327,7 +327,7 @@ namespace Selsatia.Scenes.MyPage2
             // positions are the negated world position, as in ZoomIn.
             var pos = (IsExistStadiumBuildings || isForce) ?
                       -(Vector2)MngMyTownData.StadiumInfo.BuildingUI.GlobalPosition :
-                       Settings.MyPageSettings.DefaultPos;
+                       Common.Settings.MyPageSettings.DefaultPos;
             mInstance.mTownCamera.StartScaling(scale, duration, null);
             mInstance.mTownCamera.StartMove(pos, duration, onCompleted);
         }
@@ -368,7 +368,7 @@ namespace Selsatia.Scenes.MyPage2
 
             // The board-game scene is loaded additively alongside this one. The FSM then starts in
             // NETWORK.
-            LoadSceneManager.LoadLevelAdditive(Selsatia.Common.SceneName.Sugoroku, null);
+            LoadSceneManager.LoadLevelAdditive(SceneName.Sugoroku, null);
             SetState(MyPageState.NETWORK);
 
             SoundManager.PlayBgm(BGM_TYPE.COMMON);
@@ -557,8 +557,8 @@ namespace Selsatia.Scenes.MyPage2
             mTownUI.SetNewCommerEffect(mNewComerEffect);//住人加入時の演出を設定
 
 
-            mMissionButtonUI.mReleased += () => LoadingManager.StartWhiteFadeOutMoveTo(Common.SceneName.Mission);
-            mPresentBoxButtonUI.mReleased += () => LoadingManager.StartWhiteFadeOutMoveTo(Common.SceneName.PresentBox);
+            mMissionButtonUI.mReleased += () => LoadingManager.StartWhiteFadeOutMoveTo(SceneName.Mission);
+            mPresentBoxButtonUI.mReleased += () => LoadingManager.StartWhiteFadeOutMoveTo(SceneName.PresentBox);
             mNoticeButtonUI.mReleased += () => Selsatia.Common.WebViewDialog.OpenNotice(null);
         }
 
@@ -580,7 +580,7 @@ namespace Selsatia.Scenes.MyPage2
                 return;
             }
             var buildingUI = (Vector2)mTownUI.BuildingUITable.Find(placeData).GlobalPosition;
-            buildingUI += Settings.MyPageSettings.TownShoutEffect_OfsPos;
+            buildingUI += Common.Settings.MyPageSettings.TownShoutEffect_OfsPos;
             Effect.VsEffect.SetGlobalPosition(buildingUI);
         }
 
@@ -736,7 +736,7 @@ namespace Selsatia.Scenes.MyPage2
                 return;
             }
             string labelText = SYSTEM_TEXT_ID.MyPage_LabelEffect_DraftPoint_Format.FormatWith(difference);
-            mEffect.LabelEffect.Play(labelText, Settings.TownCoinSettings.LabelEffect_StartPos, UIWidget.Pivot.BottomRight);
+            mEffect.LabelEffect.Play(labelText, Common.Settings.TownCoinSettings.LabelEffect_StartPos, UIWidget.Pivot.BottomRight);
             TopUIScene.UpdateDraftPointUI(GameData.SceneData.MyPageData.DraftPoint);
             GameData.SceneData.MyPageData.SetBeforeDraftPoint(GameData.SceneData.MyPageData.DraftPoint);
         }
@@ -749,7 +749,7 @@ namespace Selsatia.Scenes.MyPage2
         {
             // Only the TV lock building opens the radar chart and keeps its process entry until
             // that dialog closes. Every lock building gets the icon end animation.
-            if (buildingData.BuildingId == Settings.BuildingIdSettings.LockBuilding_TV)
+            if (buildingData.BuildingId == Common.Settings.BuildingIdSettings.LockBuilding_TV)
             {
                 mDialogUI.DialogTownStatus.mClosedOnce += () => { mProcessTable.Remove(buildingData); };
                 mDialogUI.DialogTownStatus.OpenRaderChart();
@@ -843,7 +843,7 @@ namespace Selsatia.Scenes.MyPage2
                                         () =>
                                         {
                                             MngLoadInfo.Send(()=> LoadingManager.StartFadeOut(LoadingManager.FadeColor.WHITE, 0.5f, () => {
-                                                LoadSceneManager.LoadLevel(Common.SceneName.Title, true, null);
+                                                LoadSceneManager.LoadLevel(SceneName.Title, true, null);
                                             }));
                                         });
                     });
@@ -952,7 +952,7 @@ namespace Selsatia.Scenes.MyPage2
             IsMoveToSugoroku = false;
             MngBetUpDraftMember.Disconnect();
             MngBetUpDraftMember.Clear();
-            EventManager.RemoveTask(Common.SceneName.MyPage);
+            EventManager.RemoveTask(SceneName.MyPage);
             TouchManager.SetEnable(false);
             TouchManager.ClearEvents();
             if (mFSM != null){mFSM.Destroy();}

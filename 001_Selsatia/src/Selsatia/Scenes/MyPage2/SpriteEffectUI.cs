@@ -56,7 +56,7 @@ namespace Selsatia.Scenes.MyPage2
             {
                 uiWidget.SetLocalPosition(localPosX, 0f);
                 // Example: widths 40 and 30 with an interval of 5 place them at x = 0 and x = 45.
-                localPosX += uiWidget.Width + Settings.MyPageSettings.ComboEffect_Other_IntervelX;
+                localPosX += uiWidget.Width + Common.Settings.MyPageSettings.ComboEffect_Other_IntervelX;
             });
             var lastWidget = newList.LastOrDefault();
             // Root width is the right edge of the last active widget: 45 + 30 = 75 in that

@@ -5,7 +5,8 @@ using Selsatia._3D;
 using Selsatia.Common;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
-using Selsatia.LordaNia;
+using LordaNia;
+using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
 namespace Selsatia.Scenes.MyPage2
 {

@@ -187,7 +187,7 @@ namespace Selsatia.Scenes.PrevDraft {
 		/// Null member data marks an empty slot. Only TeamName and IsSelectExit are set, and the
 		/// rest keep their defaults, including a null Mst.
 		/// </summary>
-		public PrevDraftNominationInfoUiParameter( Users.PrevDraftMemberData memberData, string teamName ) {
+		public PrevDraftNominationInfoUiParameter( Common.Users.PrevDraftMemberData memberData, string teamName ) {
 
 			TeamName = teamName;
 			if ( memberData == null ) {

@@ -26,12 +26,12 @@ namespace Selsatia.Scenes.PrevDraftList
 		private void ChangeSettings()
 		{
 			gameObject.iTweenValueTo(
-				Settings.BetAnimationSetting.From,
-				Settings.BetAnimationSetting.To,
-				Settings.BetAnimationSetting.Time,
-				Settings.BetAnimationSetting.Delay,
-				Settings.BetAnimationSetting.EaseType,
-				Settings.BetAnimationSetting.LoopType,
+				Common.Settings.BetAnimationSetting.From,
+				Common.Settings.BetAnimationSetting.To,
+				Common.Settings.BetAnimationSetting.Time,
+				Common.Settings.BetAnimationSetting.Delay,
+				Common.Settings.BetAnimationSetting.EaseType,
+				Common.Settings.BetAnimationSetting.LoopType,
 				OnUpdateValue,
 				null);
 		}

@@ -144,8 +144,8 @@ namespace Selsatia.Scenes.Ranking
 
             // Team 2 is the first distinct group index across all of the league's stages, in list
             // order. It is then left out when picking the other two teams.
-            var centralTeamItemData2 = Users.MngGroupInfo.FindAtGroupIndex(centralGroupIndexList.GetDistinct().FirstOrDefault());
-            var pacificTeamItemData2 = Users.MngGroupInfo.FindAtGroupIndex(pacificGroupIndexList.GetDistinct().FirstOrDefault());
+            var centralTeamItemData2 = Common.Users.MngGroupInfo.FindAtGroupIndex(centralGroupIndexList.GetDistinct().FirstOrDefault());
+            var pacificTeamItemData2 = Common.Users.MngGroupInfo.FindAtGroupIndex(pacificGroupIndexList.GetDistinct().FirstOrDefault());
 
             if (centralTeamItemData2 == null || pacificTeamItemData2 == null)
             {
@@ -157,7 +157,7 @@ namespace Selsatia.Scenes.Ranking
 
             // Team 3 is the first first-stage team that is not team 2.
             var central1stGroupIndex = central1stStage.GroupIndexList.Find(c => c != centralTeamItemData2.GroupIndex);
-            var central1stTeamItemData = Users.MngGroupInfo.FindAtGroupIndex(central1stGroupIndex);
+            var central1stTeamItemData = Common.Users.MngGroupInfo.FindAtGroupIndex(central1stGroupIndex);
 
             if (central1stTeamItemData == null)
             {
@@ -166,7 +166,7 @@ namespace Selsatia.Scenes.Ranking
 
             // Team 1 is the first final-stage team that is not team 2.
             var centralFinalGroupIndex = centralFinalStage.GroupIndexList.Find(c => c != centralTeamItemData2.GroupIndex);
-            var centralTeamItemData1 = Users.MngGroupInfo.FindAtGroupIndex(centralFinalGroupIndex);
+            var centralTeamItemData1 = Common.Users.MngGroupInfo.FindAtGroupIndex(centralFinalGroupIndex);
 
             if (centralTeamItemData1 == null)
             {
@@ -174,7 +174,7 @@ namespace Selsatia.Scenes.Ranking
             }
 
             var pacific1stGroupIndex = pacific1stStage.GroupIndexList.Find(c => c != pacificTeamItemData2.GroupIndex);
-            var pacific1stTeamItemData = Users.MngGroupInfo.FindAtGroupIndex(pacific1stGroupIndex);
+            var pacific1stTeamItemData = Common.Users.MngGroupInfo.FindAtGroupIndex(pacific1stGroupIndex);
 
             if (pacific1stTeamItemData == null)
             {
@@ -182,7 +182,7 @@ namespace Selsatia.Scenes.Ranking
             }
 
             var pacificFinalGroupIndex = pacificFinalStage.GroupIndexList.Find(c => c != pacificTeamItemData2.GroupIndex);
-            var pacificTeamItemData1 = Users.MngGroupInfo.FindAtGroupIndex(pacificFinalGroupIndex);
+            var pacificTeamItemData1 = Common.Users.MngGroupInfo.FindAtGroupIndex(pacificFinalGroupIndex);
 
             if (pacificTeamItemData1 == null)
             {

@@ -47,7 +47,7 @@ namespace Selsatia.Scenes.Retirement
             // The flag is set before the tween starts, so a second Move during the slide calls its
             // onEnded immediately, not at the end of the tween.
             mIsMoved = true;
-            mCharacterUI.iTweenValueTo((float)Settings.RetirementSettings.NAVI_FROM, (float)Settings.RetirementSettings.NAVI_TO, Settings.RetirementSettings.NAVI_TIME, Settings.RetirementSettings.NAVI_EASE_TYPE, value => {
+            mCharacterUI.iTweenValueTo((float)Common.Settings.RetirementSettings.NAVI_FROM, (float)Common.Settings.RetirementSettings.NAVI_TO, Common.Settings.RetirementSettings.NAVI_TIME, Common.Settings.RetirementSettings.NAVI_EASE_TYPE, value => {
                 mCharacterUI.GameObject.SetLocalPositionX(value);
             },
             () => {
@@ -60,7 +60,7 @@ namespace Selsatia.Scenes.Retirement
         public void MoveImmediate(Action onEnded = null)
         {
             // Jumps straight to NAVI_TO and leaves mIsMoved unchanged.
-            mCharacterUI.SetLocalPositionX(Settings.RetirementSettings.NAVI_TO);
+            mCharacterUI.SetLocalPositionX(Common.Settings.RetirementSettings.NAVI_TO);
             onEnded.Call();
         }
 
@@ -73,7 +73,7 @@ namespace Selsatia.Scenes.Retirement
             }
 
             mIsMoved = false;
-            mCharacterUI.iTweenValueTo((float)Settings.RetirementSettings.NAVI_TO, (float)Settings.RetirementSettings.NAVI_FROM, Settings.RetirementSettings.NAVI_TIME, Settings.RetirementSettings.NAVI_EASE_TYPE, value => {
+            mCharacterUI.iTweenValueTo((float)Common.Settings.RetirementSettings.NAVI_TO, (float)Common.Settings.RetirementSettings.NAVI_FROM, Common.Settings.RetirementSettings.NAVI_TIME, Common.Settings.RetirementSettings.NAVI_EASE_TYPE, value => {
                 mCharacterUI.GameObject.SetLocalPositionX(value);
             },
             () => {
@@ -107,7 +107,7 @@ namespace Selsatia.Scenes.Retirement
         public void ArrowMove(Action onEnded = null)
         {
             // There is no state guard here, so each call replays the tween from NEXT_FROM.
-            mNextButtonUI.GameObject.iTweenValueTo((float)Settings.RetirementSettings.NEXT_FROM, (float)Settings.RetirementSettings.NEXT_TO, Settings.RetirementSettings.NEXT_TIME, Settings.RetirementSettings.NEXT_EASE_TYPE, value => {
+            mNextButtonUI.GameObject.iTweenValueTo((float)Common.Settings.RetirementSettings.NEXT_FROM, (float)Common.Settings.RetirementSettings.NEXT_TO, Common.Settings.RetirementSettings.NEXT_TIME, Common.Settings.RetirementSettings.NEXT_EASE_TYPE, value => {
                 mNextButtonUI.SetLocalPositionX(value);
             },
             () => {
@@ -117,7 +117,7 @@ namespace Selsatia.Scenes.Retirement
 
         public void ArrowRevert(Action onEnded = null)
         {
-            mNextButtonUI.GameObject.iTweenValueTo((float)Settings.RetirementSettings.NEXT_TO, (float)Settings.RetirementSettings.NEXT_FROM, Settings.RetirementSettings.NEXT_TIME, Settings.RetirementSettings.NEXT_EASE_TYPE, value => {
+            mNextButtonUI.GameObject.iTweenValueTo((float)Common.Settings.RetirementSettings.NEXT_TO, (float)Common.Settings.RetirementSettings.NEXT_FROM, Common.Settings.RetirementSettings.NEXT_TIME, Common.Settings.RetirementSettings.NEXT_EASE_TYPE, value => {
                 mNextButtonUI.SetLocalPositionX(value);
             },
             () => {

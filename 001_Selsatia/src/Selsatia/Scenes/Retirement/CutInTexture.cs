@@ -17,14 +17,14 @@ namespace Selsatia.Scenes.Retirement
             // The texture is activated before sliding from CUT_IN_FROM to CUT_IN_TO so the motion
             // is visible.
             mTextureUI.SetActiveIfNotNull(true);
-            mTextureUI.GameObject.iTweenValueTo(Settings.RetirementSettings.CUT_IN_FROM, Settings.RetirementSettings.CUT_IN_TO, Settings.RetirementSettings.CUT_IN_TIME, Settings.RetirementSettings.CUT_IN_EASE_TYPE, mTextureUI.SetLocalPositionX, onEnded);
+            mTextureUI.GameObject.iTweenValueTo(Common.Settings.RetirementSettings.CUT_IN_FROM, Common.Settings.RetirementSettings.CUT_IN_TO, Common.Settings.RetirementSettings.CUT_IN_TIME, Common.Settings.RetirementSettings.CUT_IN_EASE_TYPE, mTextureUI.SetLocalPositionX, onEnded);
         }
 
         public void CutOut(System.Action onEnded = null)
         {
             // Input is disabled before sliding out, so taps during the exit are ignored.
             mButtonUI.Enable = false;
-            mTextureUI.GameObject.iTweenValueTo(Settings.RetirementSettings.CUT_IN_TO, Settings.RetirementSettings.CUT_IN_FROM, Settings.RetirementSettings.CUT_IN_TIME, Settings.RetirementSettings.CUT_IN_EASE_TYPE, mTextureUI.SetLocalPositionX, () => {
+            mTextureUI.GameObject.iTweenValueTo(Common.Settings.RetirementSettings.CUT_IN_TO, Common.Settings.RetirementSettings.CUT_IN_FROM, Common.Settings.RetirementSettings.CUT_IN_TIME, Common.Settings.RetirementSettings.CUT_IN_EASE_TYPE, mTextureUI.SetLocalPositionX, () => {
                 // The texture is hidden only after it has slid back to CUT_IN_FROM.
                 mTextureUI.SetActiveIfNotNull(false);
                 onEnded.Call();

@@ -122,7 +122,7 @@ namespace Selsatia.Scenes.Schedule
 
             int index = (int)tabType;
             RoundDataWithMst[] list = MngRoundData.List.Where(data => data.mMonthIndex == index).ToArray();
-            if(Users.MngGroupInfo.IsNotMatching)
+            if(Common.Users.MngGroupInfo.IsNotMatching)
             {
                 list.Clear();//マッチングしていないときは表示しない
             }
@@ -138,13 +138,13 @@ namespace Selsatia.Scenes.Schedule
 
         void CreateFromSeriesList(IList<SeriesSeasonMatchDataWithMst> rankingList)
         {
-            byte playerIndex = Users.MngPlayerInfo.Idx;
+            byte playerIndex = Common.Users.MngPlayerInfo.Idx;
 
             SeriesSeasonMatchDataWithMst[] list = rankingList
                 .Where(c => c.TopGroupIndex == playerIndex || c.BottomGroupIndex == playerIndex)
                 .ToArray();
 
-            if(Users.MngGroupInfo.IsNotMatching)
+            if(Common.Users.MngGroupInfo.IsNotMatching)
             {
                 list.Clear();//マッチングしていないときは表示しない
             }
@@ -166,7 +166,7 @@ namespace Selsatia.Scenes.Schedule
             var teamMatchRecordData = MngRoundData.TeamMatchRecordList.Find(c => c.DelimiterType == type);
 
             // When there is no match, every total becomes 0 and both rates fall back to 0.
-            if(Users.MngGroupInfo.IsNotMatching)
+            if(Common.Users.MngGroupInfo.IsNotMatching)
             {
                 matchDataList.Clear();
                 teamMatchRecordData = null;
@@ -201,7 +201,7 @@ namespace Selsatia.Scenes.Schedule
             // so DoUpdate does nothing before then.
             task.Play(() => {
 
-                byte playerIndex = Users.MngPlayerInfo.Idx;
+                byte playerIndex = Common.Users.MngPlayerInfo.Idx;
 
                 SeriesSeasonMatchDataWithMst[] japanSeriesList = MngSeasonRankingData.JapanSeriesList
                     .SelectMany(c => c.SeriesSeasonMatchDataList)
@@ -295,7 +295,7 @@ namespace Selsatia.Scenes.Schedule
             for(int gameNum = MonthStartGameNum; gameNum < MonthEndGameNum; gameNum++)
             {
                 RoundDataWithMst roundData = MngRoundData.List[gameNum];
-                roundData.mTimeSpan = roundData.mDateTime - Users.MngServerInfo.DateTimeNow;
+                roundData.mTimeSpan = roundData.mDateTime - Common.Users.MngServerInfo.DateTimeNow;
             }
             mGameScroll.UpdateRemainTimeUI();
         }

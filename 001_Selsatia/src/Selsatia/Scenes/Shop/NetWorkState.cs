@@ -27,7 +27,7 @@ namespace Selsatia.Scenes.Shop
 
             That.CategoryScrollUI.mCanRelease = () => That.CurrentState == ShopState.TOP;
             That.CategoryScrollUI.mReleased = i => this.OnReleasedCategory(i);
-            That.CategoryScrollUI.CreateUI(Users.MngShopLineupInfo.GetCategoryCount());
+            That.CategoryScrollUI.CreateUI(Common.Users.MngShopLineupInfo.GetCategoryCount());
 
             That.LineupScrollUI.mReleased += (lineupData) =>
             {
@@ -72,7 +72,7 @@ namespace Selsatia.Scenes.Shop
         /// </summary>
         private void SetCategoryOther(Action onEnded = null)
         {
-            int index = Users.MngShopLineupInfo.GetLineupTypeIndex(That.CenterOnType);
+            int index = Common.Users.MngShopLineupInfo.GetLineupTypeIndex(That.CenterOnType);
             this.OnReleasedCategory(index);
 
             // Centring waits two frames, until after the end-of-frame scroll creation queued by
@@ -132,7 +132,7 @@ namespace Selsatia.Scenes.Shop
 
         private void OnReleasedBillingCategory(ShopData shopData)
         {
-            int lineupCount = Users.MngShopLineupInfo.GetLineupCount(shopData.CurrentCategory);
+            int lineupCount = Common.Users.MngShopLineupInfo.GetLineupCount(shopData.CurrentCategory);
             // With no lineup, the empty label gets its text and is shown. Otherwise it is hidden.
             if (lineupCount == 0)
             {
@@ -145,7 +145,7 @@ namespace Selsatia.Scenes.Shop
 
         private void OnReleasedOtherCategory(ShopData shopData)
         {
-            int lineupCount = Users.MngShopLineupInfo.GetLineupCount(shopData.CurrentCategory);
+            int lineupCount = Common.Users.MngShopLineupInfo.GetLineupCount(shopData.CurrentCategory);
             if (lineupCount == 0)
             {
                 That.NoneLabelUI.SetText(SYSTEM_TEXT_ID.Shop_NoShopLineup);
@@ -180,11 +180,11 @@ namespace Selsatia.Scenes.Shop
             // A failed product fetch does not block the shop: in either case the lineup is
             // requested, and READY follows its reply.
             SakashoManager.GetProducts(() => {
-                Users.MngShopLineupInfo.Send(() => {
+                Common.Users.MngShopLineupInfo.Send(() => {
                     That.SetState(ShopState.READY);
                 });
             }, () => {
-                Users.MngShopLineupInfo.Send(() => {
+                Common.Users.MngShopLineupInfo.Send(() => {
                     That.SetState(ShopState.READY);
                 });
             });

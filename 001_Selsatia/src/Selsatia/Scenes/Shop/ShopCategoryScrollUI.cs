@@ -49,7 +49,7 @@ namespace Selsatia.Scenes.Shop
         {
             // index must be within LineupTypeIndexList, or indexing throws
             // ArgumentOutOfRangeException.
-            var type = Users.MngShopLineupInfo.LineupTypeIndexList[index];
+            var type = Common.Users.MngShopLineupInfo.LineupTypeIndexList[index];
             var item = gameObject.GetComponent<ShopCategoryUI>();
             // A tap only centres the category. The selection happens in OnCenterOn once centring
             // reports back.

@@ -42,7 +42,7 @@ namespace Selsatia.Scenes.Shop
         {
             mButtonUI.SetSpriteName(lineupType.ToIconName());
 
-            bool active = Users.MngShopLineupInfo.LineupList
+            bool active = Common.Users.MngShopLineupInfo.LineupList
                 .Where(c => c.Key == lineupType)
                 .SelectMany(c => c.Value)
                 .Any(c => c.IsDispEnd && c.BuyLimitCount != 0 && (c.BuyLimitCount - c.BuyCount) != 0);

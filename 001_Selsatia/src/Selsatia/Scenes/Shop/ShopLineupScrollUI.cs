@@ -56,7 +56,7 @@ namespace Selsatia.Scenes.Shop
             }
 
             var ui = gameObject.GetComponent<ShopLineupUI>();
-            var data = Users.MngShopLineupInfo.GetLineupData(index);
+            var data = Common.Users.MngShopLineupInfo.GetLineupData(index);
             if (data == null)
             {
                 return;

@@ -185,7 +185,7 @@ namespace Selsatia.Scenes.Shop
             EnableBuyButton();
 
             mLineupScrollIndex = index;
-            mData = Users.MngShopLineupInfo.GetLineupData(index);
+            mData = Common.Users.MngShopLineupInfo.GetLineupData(index);
 
             mItemCardUI.SetDisp(mData);
 
@@ -203,7 +203,7 @@ namespace Selsatia.Scenes.Shop
                 errorText = SYSTEM_TEXT_ID.Shop_Error_BuyLimit.ToText();
             }
 
-            bool isNotBuyByDispEnd = mData.IsDispEnd && Users.MngServerInfo.IsOver(mData.DispEndDate);
+            bool isNotBuyByDispEnd = mData.IsDispEnd && Common.Users.MngServerInfo.IsOver(mData.DispEndDate);
             if (isNotBuyByDispEnd)
             {
                 errorText = SYSTEM_TEXT_ID.Shop_Error_DispEnd.ToText();
@@ -256,9 +256,9 @@ namespace Selsatia.Scenes.Shop
             switch (type)
             {
                 case SHOP_CONSUMPTION_TYPE.DRAFT_POINT:
-                    return Users.MngDraftPoint.Value;
+                    return Common.Users.MngDraftPoint.Value;
                 case SHOP_CONSUMPTION_TYPE.MONEY:
-                    return Users.MngGameMoney.Value;
+                    return Common.Users.MngGameMoney.Value;
                 case SHOP_CONSUMPTION_TYPE.BILLING:
                     return SakashoManager.BillingPoint;
             }
@@ -458,7 +458,7 @@ namespace Selsatia.Scenes.Shop
         /// </summary>
         public void ObserverOver()
         {
-            bool isOver = Users.MngServerInfo.IsOver(mData.DispEndDate);
+            bool isOver = Common.Users.MngServerInfo.IsOver(mData.DispEndDate);
             if (isOver)
             {
                 DisableBuyButtonWidhGrayout();

@@ -308,9 +308,9 @@ namespace Selsatia.Scenes.Shop
                 case SHOP_CONSUMPTION_TYPE.DRAFT_POINT:
                     // Any type other than draft point or game money, including both billing point
                     // types, reads the Sakasho billing point balance.
-                    return Users.MngDraftPoint.Value;
+                    return Common.Users.MngDraftPoint.Value;
                 case SHOP_CONSUMPTION_TYPE.GAME_MONEY:
-                    return Users.MngGameMoney.Value;
+                    return Common.Users.MngGameMoney.Value;
                 default:
                     return SakashoManager.BillingPoint;
             }
@@ -343,7 +343,7 @@ namespace Selsatia.Scenes.Shop
                 // request. Other currencies send an empty token.
                 SakashoManager.GetLinkagePlayerToken(() =>
                 {
-                    Users.MngItemBuyInfo.Send(this.mData.LineupId, this.mData.ConsumptionType, 1u, SakashoManager.LinkageToken,
+                    Common.Users.MngItemBuyInfo.Send(this.mData.LineupId, this.mData.ConsumptionType, 1u, SakashoManager.LinkageToken,
                         resultCode => this.OnRecvBillingPoint(resultCode, onSuccess, onOpenError));
                 }, () =>
                 {
@@ -352,7 +352,7 @@ namespace Selsatia.Scenes.Shop
             }
             else
             {
-                Users.MngItemBuyInfo.Send(this.mData.LineupId, this.mData.ConsumptionType, 1u, string.Empty,
+                Common.Users.MngItemBuyInfo.Send(this.mData.LineupId, this.mData.ConsumptionType, 1u, string.Empty,
                     resultCode => this.OnRecv(resultCode, onSuccess, onOpenError));
             }
         }

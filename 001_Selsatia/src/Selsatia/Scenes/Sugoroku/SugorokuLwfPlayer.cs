@@ -113,7 +113,7 @@ namespace Selsatia.Scenes.Sugoroku
 
         public void BuildDelete(Action deleteStart, Action onFinish)
         {
-            Vector2 offset = Settings.SugorokuSettings.Exchange_Anim_Offset;
+            Vector2 offset = Common.Settings.SugorokuSettings.Exchange_Anim_Offset;
             mBuildDeleteLwf.Play(offset, deleteStart, onFinish);
         }
 

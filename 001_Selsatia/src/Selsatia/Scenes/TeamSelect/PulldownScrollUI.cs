@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.TeamSelect
                 view.SetText(texts[index]);
                 // Rows are colored from SelectedIndex when they are built.
                 var isSelected = this.SelectedIndex == index;
-                var color = isSelected ? Settings.TeamSelectSettings.SelectTextColor : Settings.TeamSelectSettings.DefaultTextColor;
+                var color = isSelected ? Common.Settings.TeamSelectSettings.SelectTextColor : Common.Settings.TeamSelectSettings.DefaultTextColor;
                 view.SetTextColor(color);
                 // Each row asks mCanRelease at tap time.
                 view.mCanRelease = () => mCanRelease.All();
@@ -91,7 +91,7 @@ namespace Selsatia.Scenes.TeamSelect
             mScrollUI.List.ForEach(c =>
             {
                 var isSelected = c.Index == this.SelectedIndex;
-                var color = isSelected ? Settings.TeamSelectSettings.SelectTextColor : Settings.TeamSelectSettings.DefaultTextColor;
+                var color = isSelected ? Common.Settings.TeamSelectSettings.SelectTextColor : Common.Settings.TeamSelectSettings.DefaultTextColor;
                 c.SetTextColor(color);
             });
             mReleased.Call(index);

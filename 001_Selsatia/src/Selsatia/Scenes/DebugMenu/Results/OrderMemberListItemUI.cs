@@ -62,7 +62,7 @@ namespace Selsatia.Scenes.DebugMenu.Results
             mBatterOrderUI.SetText("{0}番", data.BatterOrder);
             // Shown only for starting pitchers. PitcherOrder is zero-based, so 0 is displayed as
             // "先発1".
-            mPitcherOrderUI.Active = data.IsTopPositionPitcher && data.PitcherType == Enums.PITCHER_TYPE.STARTER;
+            mPitcherOrderUI.Active = data.IsTopPositionPitcher && data.PitcherType == PITCHER_TYPE.STARTER;
             mPitcherOrderUI.SetText("先発{0}", data.PitcherOrder + 1);
             // The star count shown is the numeric value of the Rare enum.
             mRareUI.SetText("★{0}", (int)data.Rare);

@@ -54,7 +54,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
             if (IsOpen) { return; }
             IsOpen = true;
 
-            mScale.Play(Vector2.zero, Vector2.one, Settings.SugorokuSettings.Physical_BalloonAnim_Time, 0f, Settings.SugorokuSettings.Physical_BalloonAnim_EaseType, () =>
+            mScale.Play(Vector2.zero, Vector2.one, Common.Settings.SugorokuSettings.Physical_BalloonAnim_Time, 0f, Common.Settings.SugorokuSettings.Physical_BalloonAnim_EaseType, () =>
             {
             });
         }
@@ -63,7 +63,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
         {
             if (!IsOpen) { return; }
             IsOpen = false;
-            mScale.Play(Vector2.one, Vector2.zero, Settings.SugorokuSettings.Physical_BalloonAnim_Time, 0f, Settings.SugorokuSettings.Physical_BalloonAnim_EaseType, () =>
+            mScale.Play(Vector2.one, Vector2.zero, Common.Settings.SugorokuSettings.Physical_BalloonAnim_Time, 0f, Common.Settings.SugorokuSettings.Physical_BalloonAnim_EaseType, () =>
             {
                 // The root deactivates only after the shrink finishes, so the closing animation
                 // stays visible.

@@ -103,7 +103,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
         {
             // Groups points into frames: with a step of 5, points 0-4 use frame 0 and points 5-9
             // use frame 1.
-            var cellIndex = index / Settings.SugorokuSettings.PhysicalStep;
+            var cellIndex = index / Common.Settings.SugorokuSettings.PhysicalStep;
 
             var frameUI = GetFrame(cellIndex);
 
@@ -133,22 +133,22 @@ namespace Selsatia.Scenes.Sugoroku.UI
         {
             // Example: cell width 10, step 5, padding 2 gives frames 54 wide, placed at 0,
             // 54+interval, and so on.
-            var frameWidth = Settings.SugorokuSettings.PhysicalCellWidth * Settings.SugorokuSettings.PhysicalStep + Settings.SugorokuSettings.PhysicalPadding * 2;
+            var frameWidth = Common.Settings.SugorokuSettings.PhysicalCellWidth * Common.Settings.SugorokuSettings.PhysicalStep + Common.Settings.SugorokuSettings.PhysicalPadding * 2;
 
             var localX = 0;
             mFrameList.ForEach((frame) =>
             {
                 frame.Width = frameWidth;
                 frame.SetLocalPositionX(localX);
-                localX += frameWidth + Settings.SugorokuSettings.PhysicalInterval;
+                localX += frameWidth + Common.Settings.SugorokuSettings.PhysicalInterval;
             });
 
             mItemList.ForEach((item, index) =>
             {
-                var localIndex = index % Settings.SugorokuSettings.PhysicalStep;
+                var localIndex = index % Common.Settings.SugorokuSettings.PhysicalStep;
                 // Position inside its frame: with step 5, point 7 has local index 2 and sits at
                 // padding + 2 * cell width.
-                var itemX = Settings.SugorokuSettings.PhysicalPadding + Settings.SugorokuSettings.PhysicalCellWidth * localIndex;
+                var itemX = Common.Settings.SugorokuSettings.PhysicalPadding + Common.Settings.SugorokuSettings.PhysicalCellWidth * localIndex;
                 item.SetLocalPositionX(itemX);
             });
         }
@@ -213,7 +213,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
         {
             // The time left over after a tick is discarded, so each step waits at least
             // PhysicalBarSpeed.
-            if (mTimeCount < Settings.SugorokuSettings.PhysicalBarSpeed)
+            if (mTimeCount < Common.Settings.SugorokuSettings.PhysicalBarSpeed)
             {
                 mTimeCount += Time.deltaTime;
                 return;
@@ -319,8 +319,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
             // Starts from full size and alpha whatever state the last pulse ended in.
             OnUpdate(0f);
 
-            DOTween.To((value) => OnUpdate(value), 0f, 1f, Settings.SugorokuSettings.PhysicalBlinkTime)
-                .SetEase(Settings.SugorokuSettings.PhysicalBlinkEaseType)
+            DOTween.To((value) => OnUpdate(value), 0f, 1f, Common.Settings.SugorokuSettings.PhysicalBlinkTime)
+                .SetEase(Common.Settings.SugorokuSettings.PhysicalBlinkEaseType)
                 .OnComplete(() =>
                 {
                     // Forces the final scale and alpha once the tween finishes.
@@ -331,8 +331,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
 
         private void OnUpdate(float value)
         {
-            var scale = Mathf.Lerp(1, Settings.SugorokuSettings.PhysicalBlinkScale, value);
-            var alpha = Mathf.Lerp(1, Settings.SugorokuSettings.PhysicalBlinkAlpha, value);
+            var scale = Mathf.Lerp(1, Common.Settings.SugorokuSettings.PhysicalBlinkScale, value);
+            var alpha = Mathf.Lerp(1, Common.Settings.SugorokuSettings.PhysicalBlinkAlpha, value);
             mBlinkPointUI.SetLocalScaleXY(scale);
             mBlinkPointUI.SetAlphaIfNotNull(alpha);
         }

@@ -93,7 +93,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
         }
 
         /// <summary> 増減演出を開始 </summary>
-        public void StartEffect(Selsatia.Common.PARAM_TYPE paramType, int exp, int afterExp, int level, Action onComplete = null)
+        public void StartEffect(PARAM_TYPE paramType, int exp, int afterExp, int level, Action onComplete = null)
         {
             // 演出側演出中に呼ばれるアクションを登録
             mAfter.mOnLevelChange = (nextLevel) =>
