@@ -1,11 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using PlayerManagermentEnum;
 using TCPLib.Serialize;
-using ItemEnum;
-using COMMON_CONSTANT;
-using MonthlyEnum;
 
 namespace DB
 {
@@ -47,7 +43,7 @@ namespace DB
             public uint restoreNum;
 			public ITEM_TARGET_TYPE itemTarget;
             /// <summary>
-            /// Wrapped like itemType; CHARA_GRADE comes from an imported namespace.
+            /// Wrapped like itemType.
             /// </summary>
             public CSharpUtil.Enum<CHARA_GRADE> setGrade;
             public int sugorokuStamina;
