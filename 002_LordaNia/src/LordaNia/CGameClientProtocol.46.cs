@@ -1,7 +1,5 @@
 using Network;
 using LordaNia;
-using SakashoLibrary;
-using Sakasho;
 
 namespace LordaNia
 {
