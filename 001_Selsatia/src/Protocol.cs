@@ -36,11 +36,6 @@ public static class Protocol {
 	/// </summary>
 	private static readonly GameClientProtocol mAsync = new GameClientProtocol();
 	
-	/// <summary>Blocking channel (with the sync indicator).</summary>
-	public static GameClientProtocol Sync { get { return mSync; } }
-	/// <summary>Background channel.</summary>
-	public static GameClientProtocol Async { get { return mAsync; } }
-	
 	/// <summary>
 	/// Set once and never cleared, not even by Clear, so the session notice handler stays attached
 	/// for the rest of the run.
