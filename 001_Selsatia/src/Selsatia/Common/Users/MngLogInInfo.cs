@@ -2,7 +2,7 @@ namespace Selsatia.Common.Users
 {
 	using System;
 	using LordaNia;
-	using Network.FileAccess;
+	using global::Network.FileAccess;
 	using UnityEngine;
 
 	/// <summary>
