@@ -94,7 +94,8 @@ namespace LordaNia
 		/// <summary>
 		/// Builds a value of type <paramref name="to"/> from its JSON form: the Deserializer's pop_
 		/// method for that pair where there is one, 64-bit ids from their strings, enums from ints,
-		/// arrays element by element, and records field by field under the same names.
+		/// arrays element by element, and records field by field under the same names (a field the
+		/// JSON leaves out keeps the record's own default).
 		/// </summary>
 		private static object Pop(object from, Type to)
 		{
@@ -142,9 +143,10 @@ namespace LordaNia
 			foreach (FieldInfo field in to.GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
 				FieldInfo source = type.GetField(field.Name, BindingFlags.Instance | BindingFlags.Public);
-				if (source != null)
+				object value = source == null ? null : source.GetValue(from);
+				if (value != null)
 				{
-					field.SetValue(obj, Pop(source.GetValue(from), field.FieldType));
+					field.SetValue(obj, Pop(value, field.FieldType));
 				}
 			}
 			return obj;
