@@ -75,12 +75,12 @@ namespace Selsatia.Common {
 			if(0f < mFadeDelay) {
 				// The frame on which the delay crosses zero still returns, so fading begins on the
 				// next frame.
-				mFadeDelay -= Time.deltaTime;
+				mFadeDelay -= UnityEngine.Time.deltaTime;
 				return;
 			}
 			
 			//フェードボリューム処理
-			float	volume	= mVolume + ((mFadeToVolume - mFadeFromVolume) * Time.deltaTime / mFadeSec);
+			float	volume	= mVolume + ((mFadeToVolume - mFadeFromVolume) * UnityEngine.Time.deltaTime / mFadeSec);
 			float	min		= Mathf.Min(mFadeToVolume, mFadeFromVolume);
 			float	max		= Mathf.Max(mFadeToVolume, mFadeFromVolume);
 			// Clamping to the from/to range snaps the last step exactly onto the target, which

@@ -74,7 +74,7 @@ namespace Selsatia.Common {
 			if (!Scenes.DebugMenu.DebugMenuScene.IsActiveRemoteControl) {
 				// While remote debug control is active, its time scale is kept. Otherwise speed is
 				// reset to normal.
-				Time.timeScale = 1f;
+				UnityEngine.Time.timeScale = 1f;
 			}
 
 			#region カットインシーン

@@ -144,7 +144,7 @@ namespace Selsatia.Common
         {
             // Unscaled time keeps rotating when timeScale is 0. With Timer 10 and a duration of 5,
             // the next banner comes at 15.
-            if (Timer + GachaSettings.MainBannerDuration <= Time.unscaledTime)
+            if (Timer + GachaSettings.MainBannerDuration <= UnityEngine.Time.unscaledTime)
             {
                 TimerUpdate();
                 CenterOnNext(mCenterOnChild.centeredObject, false);
@@ -192,7 +192,7 @@ namespace Selsatia.Common
 
         void TimerUpdate()
         {
-            Timer = Time.unscaledTime;
+            Timer = UnityEngine.Time.unscaledTime;
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Selsatia.Common
         {
             if (mUICenterOnChildCustom != null && this.mChildList.IsNotNullOrEmpty())
             {
-                mTimeCount += Time.deltaTime;
+                mTimeCount += UnityEngine.Time.deltaTime;
                 if (mTimeCount > mTimeSpan)
                 {
                     this.MoveNextPage();
