@@ -37,38 +37,38 @@ namespace Selsatia.Scenes.BuyItNow
 
         /// <summary>
         /// Returns the fielding rank for a defensive position. Any position not listed here, for
-        /// example one with no fielding column, falls back to RANK.G.
+        /// example one with no fielding column, falls back to RANK.NONE.
         /// </summary>
         public static RANK GetPositionRank(this ClNewCharacterMst self, DEF_POSITION pos)
         {
             switch (pos)
             {
-                case DEF_POSITION.CATCHER:
+                case DEF_POSITION.NO_2_CATCHER:
                     return self.Catcher;
 
-                case DEF_POSITION.FIRST_BASEMAN:
+                case DEF_POSITION.NO_3_FIRST:
                     return self.FirstBaseman;
 
-                case DEF_POSITION.SECOND_BASEMAN:
+                case DEF_POSITION.NO_4_SECOND:
                     return self.SecondBaseman;
 
-                case DEF_POSITION.THIRD_BASEMAN:
+                case DEF_POSITION.NO_5_THIRD:
                     return self.ThirdBaseman;
 
-                case DEF_POSITION.SHORT_STOP:
+                case DEF_POSITION.NO_6_SHORT:
                     return self.Shortstop;
 
-                case DEF_POSITION.LEFT_FIELDER:
+                case DEF_POSITION.NO_7_LEFT:
                     return self.LeftFielder;
 
-                case DEF_POSITION.CENTER_FIELDER:
+                case DEF_POSITION.NO_8_CENTER:
                     return self.CenterFielder;
 
-                case DEF_POSITION.RIGHT_FIELDER:
+                case DEF_POSITION.NO_9_RIGHT:
                     return self.RightFielder;
 
                 default:
-                    return RANK.G;
+                    return RANK.NONE;
             }
         }
 
@@ -80,12 +80,12 @@ namespace Selsatia.Scenes.BuyItNow
         {
             label.SetLabelColorType(UILabelColor.Type.BLUE_WINDOW_FONT);
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_YELLOW);
             }
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_RED);
             }
