@@ -66,7 +66,7 @@ namespace UnityEngine
 
 		public AnimationState this[string name] { get { return mStates.FirstOrDefault(s => s.name == name); } }
 
-		public bool isPlaying { get { Tick(); return mPlaying != null; } }
+		public bool isPlaying { get { return mPlaying != null; } }
 
 		public AnimationClip GetClip(string name) { return this[name]?.clip; }
 
@@ -81,7 +81,7 @@ namespace UnityEngine
 
 		public void RemoveClip(string clipName) { mStates.RemoveAll(s => s.name == clipName); }
 
-		public bool IsPlaying(string name) { Tick(); return mPlaying != null && mPlaying.name == name; }
+		public bool IsPlaying(string name) { return mPlaying != null && mPlaying.name == name; }
 
 		public bool Play() { return clip != null && Play(mStates.FirstOrDefault(s => s.clip == clip)?.name); }
 
@@ -96,7 +96,6 @@ namespace UnityEngine
 			mEventsDoneUpTo = -1f;
 			Engine.FrameEnded -= Tick;
 			Engine.FrameEnded += Tick;
-			Tick();
 			return true;
 		}
 
