@@ -375,7 +375,7 @@ public sealed class UIScalingDialog : CachableMonoBehaviour
         this.mState = UIScalingDialogState.CLOSED;
         // A close finished early through CompleteClose would otherwise leave the tween running to
         // call ClosedWindow again.
-        iTween.Stop(this.gameObject);
+        iTweenObject.Remove(this.gameObject);
         this.mClosed.Call();
         this.mClosedOnce.Call();
         this.mClosedOnce = () => { };
@@ -384,7 +384,7 @@ public sealed class UIScalingDialog : CachableMonoBehaviour
     private void OnDestroy()
     {
         // Stops tweens first so no tween callback reaches this dialog after it is destroyed.
-        iTween.Stop(this.gameObject);
+        iTweenObject.Remove(this.gameObject);
         mList.Remove(this);
     }
 }

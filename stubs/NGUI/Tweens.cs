@@ -113,6 +113,8 @@ public abstract class UITweener : MonoBehaviour
 		return 7.5625f * val * val + 0.984375f;
 	}
 
+	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
+
 	public void PlayForward() { Play(true); }
 
 	public void PlayReverse() { Play(false); }

@@ -27,6 +27,8 @@ namespace UnityEngine
 		public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 
 		public static Vector4 zero { get { return new Vector4(0, 0, 0, 0); } }
+
+		public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
 	}
 
 	public partial struct Rect
@@ -78,6 +80,7 @@ namespace UnityEngine
 		public Shader shader { get; set; }
 		public Texture mainTexture { get; set; }
 		public Color color { get; set; } = Color.white;
+		public int renderQueue { get; set; } = -1;
 	}
 
 	public partial class Font : Object { }
@@ -121,5 +124,47 @@ namespace UnityEngine
 		public static implicit operator int(LayerMask mask) { return mask.mMask; }
 
 		public static implicit operator LayerMask(int mask) { return new LayerMask { mMask = mask }; }
+	}
+
+	public partial struct Matrix4x4
+	{
+		public float m00, m10, m20, m30, m01, m11, m21, m31, m02, m12, m22, m32, m03, m13, m23, m33;
+
+		/// <summary>Element at row, column.</summary>
+		public float this[int row, int column]
+		{
+			get { return this[row + column * 4]; }
+			set { this[row + column * 4] = value; }
+		}
+
+		public float this[int index]
+		{
+			get
+			{
+				switch (index)
+				{
+					case 0: return m00; case 1: return m10; case 2: return m20; case 3: return m30;
+					case 4: return m01; case 5: return m11; case 6: return m21; case 7: return m31;
+					case 8: return m02; case 9: return m12; case 10: return m22; case 11: return m32;
+					case 12: return m03; case 13: return m13; case 14: return m23; case 15: return m33;
+					default: throw new IndexOutOfRangeException("Invalid matrix index!");
+				}
+			}
+			set
+			{
+				switch (index)
+				{
+					case 0: m00 = value; break; case 1: m10 = value; break; case 2: m20 = value; break; case 3: m30 = value; break;
+					case 4: m01 = value; break; case 5: m11 = value; break; case 6: m21 = value; break; case 7: m31 = value; break;
+					case 8: m02 = value; break; case 9: m12 = value; break; case 10: m22 = value; break; case 11: m32 = value; break;
+					case 12: m03 = value; break; case 13: m13 = value; break; case 14: m23 = value; break; case 15: m33 = value; break;
+					default: throw new IndexOutOfRangeException("Invalid matrix index!");
+				}
+			}
+		}
+
+		public static Matrix4x4 identity { get { return new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f }; } }
+
+		public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
 	}
 }

@@ -5,7 +5,6 @@ namespace LordaNia
 	using System.Collections;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using Wade;
 	using SydeRel;
 	using Selsatia;
 	using Selsatia.Common;

@@ -1,4 +1,3 @@
-using Master;
 using SydeRel;
 using UnityEngine;
 using Selsatia.Common;

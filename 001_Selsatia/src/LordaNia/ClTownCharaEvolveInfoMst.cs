@@ -1,5 +1,4 @@
 using System.Linq;
-using Master;
 using SydeRel;
 using UnityEngine;
 using Selsatia.Common;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using MaterialMng.CL;
 using System.Collections.Generic.Extension;
 using SydeRel;
 

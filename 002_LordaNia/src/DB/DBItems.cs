@@ -1,11 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using PlayerManagermentEnum;
 using TCPLib.Serialize;
-using ItemEnum;
-using COMMON_CONSTANT;
-using MonthlyEnum;
 
 namespace DB
 {

@@ -6,7 +6,6 @@ using System.Security.Principal;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Core;
 using SydeRel;
-using TalvorixClientLibrary;
 using Network;
 
 namespace LordaNia {

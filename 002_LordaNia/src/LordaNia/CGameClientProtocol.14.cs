@@ -3,10 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Network;
-using Util;
 using SydeRel;
-using Master;
-using Define;
 using LordaNia;
 
 namespace LordaNia

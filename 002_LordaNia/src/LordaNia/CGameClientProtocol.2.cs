@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Wl;
-using ShiroAspect;
 using Network;
 using LitJson;
 using LordaNia.Recv;

@@ -1,4 +1,3 @@
-using SMS;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using SydeRel;
-using ArrayLoader;
 using LitJson;
 using Network;
 

@@ -10,7 +10,6 @@ using SydeRel;
 
 using Network;
 
-using Modules;
 
 using LitJson;
 

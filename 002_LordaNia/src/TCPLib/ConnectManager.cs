@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Debug = UnityEngine.Debug;
 using SakashoAPI;
-using MonthlyEnum;
 using TCPLib.Serialize;
 
 namespace TCPLib

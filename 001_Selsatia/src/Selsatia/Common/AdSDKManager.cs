@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mobage.Ad;
 using SydeRel;
 using Selsatia.Manager;
 

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Collections;
 using DG.Tweening;
 
-using TalvorixFramework;
 using SydeRel;
-using Meltelin.Protocol;
 using LordaNia;
-using Utage;
 
 using Selsatia.Scenes;
 using Selsatia.Scenes.Adventure;

@@ -1,6 +1,5 @@
 using SydeRel;
 using Selsatia.UI.Event;
-using SelsatiaSys;
 using UnityEngine;
 
 namespace Selsatia.Common

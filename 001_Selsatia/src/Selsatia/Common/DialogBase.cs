@@ -1,5 +1,4 @@
 using System;
-using LibExtensions;
 using SydeRel;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using System;
-using LibExtensions;
 using SydeRel;
-using TalvorixSystem.PictureBook.Module;
 using UnityEngine;
 
 namespace Selsatia.Common {

@@ -6,16 +6,8 @@ namespace Selsatia.Common
 	using UnityEngine.UI;
 
 	using Data;
-	using ScenesShared;
-	using ScenesShared.GachaOpen;
-	using Utils;
-	using Sounds;
-	using Battle;
-	using Shops;
-	using Temporary;
 	using Users;
 	using Common;
-	using MapEvents;
 	using Scenes.TeamInfo;
 
 	using SydeRel;

@@ -1,6 +1,5 @@
 using Selsatia.Common;
 using LWF;
-using LWF.Data;
 using SydeRel;
 using System;
 using UnityEngine;

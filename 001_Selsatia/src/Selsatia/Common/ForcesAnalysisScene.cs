@@ -7,7 +7,6 @@ using Selsatia.Scenes;
 using Selsatia.Scenes.ForcesAnalysis;
 using Selsatia.Systems;
 using Selsatia.Common.Users;
-using Const;
 using Selsatia.Utility;
 using SydeRel;
 using Debug = UnityEngine.Debug;

@@ -2,7 +2,6 @@ using SydeRel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameResource;
 using Selsatia.Common.Settings;
 using Selsatia.Manager;
 using UnityEngine;

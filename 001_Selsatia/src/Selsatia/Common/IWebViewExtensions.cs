@@ -2,7 +2,6 @@ namespace Selsatia.Common
 {
 	using UnityEngine;
 
-	using NGUILibrary;
 
 	using WebViewLibrary;
 

@@ -8,11 +8,9 @@ namespace Selsatia.Common {
 
 	using DG.Tweening;
 
-	using MobageAPISDK;
 
 	using SydeRel;
 
-	using NUGameCommon.Scripts.Common;
 
 	using LordaNia;
 

@@ -1,5 +1,4 @@
 using SydeRel;
-using TalvorixNetwork;
 using LordaNia;
 using System;
 using System.Collections.Generic;

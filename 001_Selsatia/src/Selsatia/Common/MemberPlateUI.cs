@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using SydeRel;
-using Nuts;
 using Selsatia.Common.Users;
 using LordaNia;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LordaNia;
 using SydeRel;
-using TalvorixMobage;
 using Selsatia.Common.Users;
 
 namespace Selsatia.Common

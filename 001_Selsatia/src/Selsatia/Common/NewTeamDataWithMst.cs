@@ -1,4 +1,3 @@
-using Talvorix.GameUtility;
 using LordaNia;
 using UnityEngine;
 namespace Selsatia.Common

@@ -1,7 +1,6 @@
 using System;
 using SydeRel;
 using LordaNia;
-using SkeUtility;
 using UnityEngine;
 
 namespace Selsatia.Common

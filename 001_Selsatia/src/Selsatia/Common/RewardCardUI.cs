@@ -1,4 +1,3 @@
-using LibExtensions;
 using SydeRel;
 using Selsatia.Manager;
 using Selsatia.Utility;

@@ -1,19 +1,9 @@
 using System;
-using TALVORIX.AssetManagement;
-using TALVORIX.Compat;
 using SydeRel;
-using TALVORIX.LWF;
-using TALVORIX.Native;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using BbCoreLib;
-using DynamicWebPlayer;
-using Native.Ad;
-using NativeAPIForUnity;
 using SakashoAPI;
 using UnityEngine.SceneManagement;
-using NativeAPIForUnity.types;
-using TALVORIX;
 using LitJson;
 
 namespace Selsatia.Common

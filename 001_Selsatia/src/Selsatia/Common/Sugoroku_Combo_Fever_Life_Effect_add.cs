@@ -1,7 +1,6 @@
 using LWF;
 using SydeRel;
 using System;
-using UniRx;
 using UnityEngine;
 
 namespace Selsatia.Common

@@ -1,4 +1,3 @@
-using LibExtensions;
 using UnityEngine;
 
 namespace Selsatia.Common {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Selsatia.Common.Users;
-using LibExtensions;
 using SydeRel;
-using TalvorixSystem.PictureBook.Module;
 using UnityEngine;
 
 namespace Selsatia.Common {

@@ -1,4 +1,3 @@
-using LibExtensions;
 using LordaNia;
 using UnityEngine;
 using SydeRel;

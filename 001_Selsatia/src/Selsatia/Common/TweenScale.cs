@@ -1,5 +1,4 @@
 using Selsatia.Common.Settings;
-using KaiUnity.Core.Debuging;
 using SydeRel;
 using UnityEngine;
 

@@ -6,7 +6,6 @@ using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using TalvorixMasterData.Data;
 
 namespace Selsatia.Data
 {

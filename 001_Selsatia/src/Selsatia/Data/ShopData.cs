@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using TalvorixMasterData;
-using TalvorixMasterData.Data;
 
 namespace Selsatia.Data
 {

@@ -5,7 +5,6 @@ using Selsatia.Common;
 using Selsatia.Data;
 using SydeRel;
 using Selsatia.Common.Users;
-using Module;
 
 namespace Selsatia.Manager
 {

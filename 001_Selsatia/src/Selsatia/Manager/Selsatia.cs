@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 
-using TalvorixFramework;
 using SydeRel;
-using Meltelin.Protocol;
 
 using Selsatia.Manager;
 using Selsatia.Common;

@@ -4,8 +4,6 @@ using System.Linq;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
 using Selsatia.Manager;
-using Constant;
-using KaiUnity.Core.Debuging;
 using SydeRel;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SydeRel;
-using TalvorixMobage;
 using LordaNia;
 
 namespace Selsatia.Common.Users

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using SydeRel;
-using TalvorixMobage;
 using LordaNia;
 using Selsatia.Common.Users;
 

@@ -1,7 +1,6 @@
 using System;
 using LordaNia;
 using SydeRel;
-using TalvorixUtility;
 
 namespace Selsatia.Common.Users
 {

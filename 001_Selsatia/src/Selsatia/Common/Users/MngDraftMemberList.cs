@@ -3,7 +3,6 @@ namespace Selsatia.Common.Users
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using Const;
 	using SydeRel;
 	using LordaNia;
 	using Selsatia.WebSocket;

@@ -3,7 +3,6 @@ using UnityEngine;
 using LordaNia;
 using Enums;
 using SydeRel;
-using TalvorixUtility;
 
 namespace Selsatia.Common.Users
 {

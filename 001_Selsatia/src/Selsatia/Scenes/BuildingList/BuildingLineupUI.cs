@@ -6,7 +6,6 @@ using Selsatia.Scenes.MyPage2;
 using SydeRel;
 using LordaNia;
 using System;
-using SelsatiaSys;
 using UnityEngine;
 
 namespace Selsatia.Scenes.BuildingList

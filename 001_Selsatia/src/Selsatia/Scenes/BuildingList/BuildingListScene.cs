@@ -1,4 +1,3 @@
-using Constant.Warehouse;
 using UnityEngine;
 using Selsatia.Manager;
 using Selsatia.Common;

@@ -2,8 +2,6 @@ using LordaNia;
 using Selsatia.Common;
 using UnityEngine;
 using DG.Tweening;
-using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Core;
 using System.Linq;
 
 namespace Selsatia.Scenes.BuyItNow

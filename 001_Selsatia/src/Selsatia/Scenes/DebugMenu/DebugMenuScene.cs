@@ -2,8 +2,6 @@ using Selsatia.Common;
 using SydeRel;
 using LordaNia;
 using Protocol;
-using SMPLP;
-using SubView;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

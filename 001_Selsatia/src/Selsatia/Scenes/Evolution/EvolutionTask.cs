@@ -2,7 +2,6 @@ using System.Linq;
 
 using Selsatia.Common;
 using Selsatia.Common.Users;
-using Const;
 using LordaNia;
 using SydeRel;
 

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Selsatia.Common;
 using Selsatia.Common.Users;
-using Const;
 using SydeRel;
 
 namespace Selsatia.Scenes.Evolution

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Selsatia.Common;
 using Selsatia.Common.Users;
-using Const;
 using SydeRel;
 
 namespace Selsatia.Scenes.Evolution

@@ -5,7 +5,6 @@ using UnityEngine;
 using Selsatia.Common;
 
 using LordaNia;
-using Const;
 
 namespace Selsatia.Scenes.Evolution
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 
-using Const;
 using Selsatia.Utility;
 
 namespace Selsatia.Scenes.Evolution

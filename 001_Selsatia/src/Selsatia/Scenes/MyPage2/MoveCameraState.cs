@@ -18,7 +18,6 @@ using Selsatia.Systems;
 using Selsatia.Utility;
 using Selsatia.Scenes.LoginBonusUi;
 using Selsatia.Data.Table;
-using Mst;
 using Selsatia.Common.Users;
 
 namespace Selsatia.Scenes.MyPage2

@@ -5,8 +5,6 @@ using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Data;
 using SydeRel;
-using UniRx;
-using UniRx.Triggers;
 
 
 namespace Selsatia.Scenes.Order

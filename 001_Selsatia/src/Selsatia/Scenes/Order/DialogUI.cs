@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using SydeRel;
 using Selsatia.Common;
-using UniRx;
 
 namespace Selsatia.Scenes.Order {
 	/// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Selsatia.Common;
 using SydeRel;
-using UniRx;
 
 namespace Selsatia.Scenes.Order {
 	/// <summary>

@@ -12,7 +12,6 @@ using Selsatia.Common.Front.UI;
 using FooterMenuConst = Selsatia.Common.FooterMenuConst;
 
 using Selsatia.Manager;
-using Card.Common.Manager;
 using Selsatia.Systems;
 using Selsatia.UI.Order;
 using SydeRel.Digest;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Selsatia.Common.Users;
-using Card.Common.Manager;
 using Selsatia;
 using SydeRel;
 using FooterMenuConst = Selsatia.Common.FooterMenuConst;

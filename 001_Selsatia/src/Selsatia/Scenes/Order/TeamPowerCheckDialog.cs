@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Selsatia.Common;
-using UniRx;
 
 namespace Selsatia.Scenes.Order {
 	/// <summary>

@@ -6,7 +6,6 @@ using System;
 using Selsatia.Common;
 using SydeRel;
 using UnityEngine;
-using CDR.Messages;
 
 namespace Selsatia.Scenes.TeamSnap
 {

@@ -2,7 +2,6 @@
 
 using System;
 using System.Diagnostics;
-using KaiUnity.Core.Debuging;
 using SydeRel;
 using UnityEngine;
 
@@ -228,7 +227,7 @@ namespace Selsatia.Common.Front.UI
 		{
 			// Tweens from 0 to 1 and lerps between the two Y values. For example, from 0 to 200, a
 			// value of 0.5 gives 100 before the offset is added.
-			gameObject.iTweenValueTo(0, 1, time, delay, easeType, iTween.LoopType.None, (value) =>
+			gameObject.iTweenValueTo(0, 1, time, delay, easeType, iTween.LoopType.none, (value) =>
 			{
 				var y = Mathf.Lerp(fromY, toY, value);
 				SetLocalPositionY(y);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using KaiUnity.Core.Debuging;
 using SydeRel;
 using UnityEngine;
 

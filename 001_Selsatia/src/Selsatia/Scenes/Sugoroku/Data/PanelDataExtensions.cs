@@ -1,5 +1,4 @@
 using LordaNia;
-using TalvorixParam.Common;
 using Selsatia.Utility;
 using Selsatia.Common;
 using Selsatia.Common.Settings;

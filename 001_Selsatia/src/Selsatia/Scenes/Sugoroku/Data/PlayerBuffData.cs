@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SydeRel;
-using TalvorixParam.Common;
 using Selsatia.Common;
 
 namespace Selsatia.Scenes.Sugoroku.Data

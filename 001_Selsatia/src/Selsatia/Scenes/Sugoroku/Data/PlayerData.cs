@@ -5,7 +5,6 @@ using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Sugoroku.Manager;
 using SydeRel;
-using TalvorixParam.Common;
 using Selsatia.Utility;
 using Selsatia._2D;
 using Selsatia.Scenes.Sugoroku.UI;

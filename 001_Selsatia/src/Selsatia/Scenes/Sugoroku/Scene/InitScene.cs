@@ -7,8 +7,6 @@ using Selsatia.Scenes;
 using Selsatia.Scenes.Sugoroku.Data;
 using Selsatia.Scenes.Sugoroku.Manager;
 using GameData;
-using LayoutFramework;
-using MobageAdSDK;
 using SydeRel;
 using System;
 using System.Collections.Generic;

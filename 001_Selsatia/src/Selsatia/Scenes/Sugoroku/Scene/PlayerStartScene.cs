@@ -1,4 +1,3 @@
-using LayoutFramework;
 using Selsatia.Scenes.Sugoroku.Manager;
 using UnityEngine;
 using Selsatia.Common;

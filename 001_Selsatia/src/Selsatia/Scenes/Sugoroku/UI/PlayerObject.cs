@@ -3,7 +3,6 @@ using Selsatia.Common.Users;
 using Selsatia._3D;
 using Selsatia.Scenes.Sugoroku.Data;
 using Selsatia.Scenes.Sugoroku.Manager;
-using CDR.Messages;
 using SydeRel;
 using System;
 using UnityEngine;
