@@ -43,7 +43,7 @@ namespace DB
             public uint restoreNum;
 			public ITEM_TARGET_TYPE itemTarget;
             /// <summary>
-            /// Wrapped like itemType; CHARA_GRADE comes from an imported namespace.
+            /// Wrapped like itemType.
             /// </summary>
             public CSharpUtil.Enum<CHARA_GRADE> setGrade;
             public int sugorokuStamina;

@@ -119,7 +119,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtPitcher(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.PITCHER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Selsatia.Common
         {
             // Every DefPosition except PITCHER counts as a fielder, so no list of fielder
             // positions needs to be kept in step here.
-            return self.FindAll((c) => c.DefPosition != DEF_POSITION.PITCHER);
+            return self.FindAll((c) => c.DefPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtCatcher(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.CATCHER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_2_CATCHER);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtFirst(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.FIRST);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_3_FIRST);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtSecond(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.SECOND);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_4_SECOND);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtThird(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.THIRD);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_5_THIRD);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtShort(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.SHORT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_6_SHORT);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtLeft(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.LEFT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_7_LEFT);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtCenter(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.CENTER);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_8_CENTER);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtRight(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.DefPosition == DEF_POSITION.RIGHT);
+            return self.FindAll((c) => c.DefPosition == DEF_POSITION.NO_9_RIGHT);
         }
 
         #endregion // 検索範囲
@@ -297,7 +297,7 @@ namespace Selsatia.Common
         public static int CountAtPitcher(this IList<Users.MemberDataWithMst> self)
         {
             // Counting goes by TopPosition, unlike FindAllAtPitcher, which checks DefPosition.
-            return self.Count((c) => c.TopPosition == DEF_POSITION.PITCHER);
+            return self.Count((c) => c.TopPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Selsatia.Common
         /// <returns>選手の数</returns>
         public static int CountAtFielder(this IList<Users.MemberDataWithMst> self)
         {
-            return self.Count((c) => c.TopPosition != DEF_POSITION.PITCHER);
+            return self.Count((c) => c.TopPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -720,7 +720,7 @@ namespace Selsatia.Common
         {
             // Pitchers are counted by TopPosition, while FindAllAtPitcher filters by DefPosition.
             // The two can disagree for a player whose current and top positions differ.
-            return 18 <= self.Count((c) => c.TopPosition == DEF_POSITION.PITCHER);
+            return 18 <= self.Count((c) => c.TopPosition == DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace Selsatia.Common
         {
             // The 17 fielders plus the 18 pitchers above add up to the 35-player cap in
             // IsLimitAllMember. Any TopPosition other than PITCHER counts as a fielder.
-            return 17 <= self.Count((c) => c.TopPosition != DEF_POSITION.PITCHER);
+            return 17 <= self.Count((c) => c.TopPosition != DEF_POSITION.NO_1_PITCHER);
         }
 
         /// <summary>

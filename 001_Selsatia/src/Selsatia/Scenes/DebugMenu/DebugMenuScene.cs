@@ -1,7 +1,6 @@
 using Selsatia.Common;
 using SydeRel;
 using LordaNia;
-using Protocol;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
