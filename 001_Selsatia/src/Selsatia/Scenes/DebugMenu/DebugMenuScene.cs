@@ -1,8 +1,6 @@
 using Selsatia.Common;
 using SydeRel;
 using LordaNia;
-using SMPLP;
-using SubView;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
