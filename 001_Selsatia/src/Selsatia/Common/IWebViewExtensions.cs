@@ -2,8 +2,6 @@ namespace Selsatia.Common
 {
 	using UnityEngine;
 
-	using NGUILibrary;
-
 	using WebViewLibrary;
 
 	public static class IWebViewExtensions
