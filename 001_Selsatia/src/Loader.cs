@@ -9,24 +9,24 @@ using Network.FileAccess;
 public static class Loader
 {
 	/// <summary>
-	/// Loads from Resources; onLoaded gets null when nothing is found at the path.
+	/// Loads from Resources; onLoad gets null when nothing is found at the path.
 	/// </summary>
-	public static void LoadResources<T>(string path, Action<T> onLoaded) where T : UnityEngine.Object
+	public static void LoadResources<T>(string path, Action<T> onLoad) where T : UnityEngine.Object
 	{
 		T asset = Resources.Load<T>(path);
-		if (onLoaded != null) onLoaded(asset);
+		if (onLoad != null) onLoad(asset);
 	}
 
 	/// <summary>
-	/// Loads from the asset bundles. onLoaded gets the asset; when no bundle holds the path or it
+	/// Loads from the asset bundles. onLoad gets the asset; when no bundle holds the path or it
 	/// fails to load, onError is called instead.
 	/// </summary>
-	public static void LoadAssetBundle<T>(string path, Action<T> onLoaded, Action onError = null) where T : UnityEngine.Object
+	public static void LoadAssetBundle<T>(string path, Action<T> onLoad, Action onError = null) where T : UnityEngine.Object
 	{
 		AssetBundleAccesor.Load<T>(path, asset => {
 			if (asset != null)
 			{
-				if (onLoaded != null) onLoaded(asset);
+				if (onLoad != null) onLoad(asset);
 			}
 			else if (onError != null)
 			{

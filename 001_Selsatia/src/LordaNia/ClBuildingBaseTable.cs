@@ -167,7 +167,7 @@ namespace LordaNia
 				// at that moment. No load method clears it, so it keeps the rows of the first
 				// table read through here. Reading it before any load passes a null array to
 				// Where, which throws.
-				return mListWithoutStadium ?? (mListWithoutStadium = Items.Where(c => c.BuildingType != BUILDING_TYPE.STADIUM).ToArray());
+				return mListWithoutStadium ?? (mListWithoutStadium = Items.Where(c => c.BuildingCategory != BUILDING_CATEGORY.STADIUM).ToArray());
 			}
 		}
 		/* /Overwrite block */

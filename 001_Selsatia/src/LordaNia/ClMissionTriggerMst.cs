@@ -92,12 +92,12 @@ namespace LordaNia
 		{
 			Loader.LoadAssetBundle<TextAsset>(
 				"Master/cl_mission_trigger.csv",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						// A null asset reaches LoadFromCsv as null and leaves an empty table.
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				},
-				onLoadFailed: () => {
+				onError: () => {
 					onLoaded.Call();
 				}
 			);
@@ -108,7 +108,7 @@ namespace LordaNia
 			// Only a success handler is passed here, unlike the asset bundle path.
 			Loader.LoadResources<TextAsset>(
 				"LocalData/Master/cl_mission_trigger",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}

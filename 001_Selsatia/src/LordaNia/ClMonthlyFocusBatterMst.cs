@@ -57,11 +57,11 @@ namespace LordaNia
 		{
 			Loader.LoadAssetBundle<TextAsset>(
 				"Master/cl_monthly_focus_batter.csv",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				},
-				onLoadFailed: () => {
+				onError: () => {
 					onLoaded.Call();
 				}
 			);
@@ -71,7 +71,7 @@ namespace LordaNia
 		{
 			Loader.LoadResources<TextAsset>(
 				"LocalData/Master/cl_monthly_focus_batter",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}

@@ -56,11 +56,11 @@ namespace LordaNia
 		{
 			Loader.LoadAssetBundle<TextAsset>(
 				"Master/cl_monthly_focus_param_review.csv",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				},
-				onLoadFailed: () => {
+				onError: () => {
 					onLoaded.Call();
 				}
 			);
@@ -70,7 +70,7 @@ namespace LordaNia
 		{
 			Loader.LoadResources<TextAsset>(
 				"LocalData/Master/cl_monthly_focus_param_review",
-				onLoadSuccess: text => {
+				onLoad: text => {
 						LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}

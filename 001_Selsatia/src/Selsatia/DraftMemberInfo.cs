@@ -228,7 +228,7 @@ namespace Selsatia
 						// New shows only while drafting and only for Idx above 6, so candidates
 						// with Idx up to 6 never show New. Example: Idx 7 with is_new 1 during
 						// drafting shows New.
-						var drafting = MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DRAFTING;    // ドラフト中か
+						var drafting = MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DURING;    // ドラフト中か
 						var firstCharadata = mData.idx <= 6;                                             // 開始時にいるキャラはfalseになります
 						return drafting && !firstCharadata ? mData.is_new == 1 : false;
 					}

@@ -10,8 +10,8 @@ namespace Selsatia.Common
 			// PITCHER shows the bench-defense text, not a pitcher-specific one. Unknown values
 			// return empty.
 			case BENCH_TYPE.PITCHER:     return SYSTEM_TEXT_ID.OrderSettings_BenchDefense.ToText();
-			case BENCH_TYPE.RUNNER:     return SYSTEM_TEXT_ID.OrderSettings_BenchRunner.ToText();
-			case BENCH_TYPE.BATTER:     return SYSTEM_TEXT_ID.OrderSettings_BenchBatter.ToText();
+			case BENCH_TYPE.SUBSTITUTE_RUNNER:     return SYSTEM_TEXT_ID.OrderSettings_BenchRunner.ToText();
+			case BENCH_TYPE.PINCH_HITTER:     return SYSTEM_TEXT_ID.OrderSettings_BenchBatter.ToText();
 			default:    return string.Empty;
 			}
 		}

@@ -37,7 +37,7 @@ namespace Selsatia.Common
 				return;
 			}
 
-			EffectType = BUILDING_RANGE_EFFECT_TYPE.TOWNCHARA;
+			EffectType = BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA;
 			TargetTownCharaId = mst.NextTownCharaId;
 			Priority = mst.Priority;
 			// The material building IDs of the row become the targets, so a town chara effect
@@ -128,7 +128,7 @@ namespace Selsatia.Common
 		//--------------------------------------------------------------
 		public bool IsGetBuildingDraftPointType
 		{
-			get { return EffectType == BUILDING_RANGE_EFFECT_TYPE.GET_DRAFT_POINT; }
+			get { return EffectType == BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT; }
 		}
 
 		public bool IsSugorokuStatustType

@@ -41,7 +41,7 @@ namespace Selsatia.Common
 		public BUILDING_RANGE_EFFECT_TYPE EffectType
 		{ 
 			// Town chara rows take precedence: if any exist, the other rows' type is ignored.
-			get { return 0 < mTownCharaDataList.Count ? BUILDING_RANGE_EFFECT_TYPE.TOWNCHARA : mOtherData.EffectType; }
+			get { return 0 < mTownCharaDataList.Count ? BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA : mOtherData.EffectType; }
 		}
 
 		//--------------------------------------------------------------
@@ -74,7 +74,7 @@ namespace Selsatia.Common
 			var buildingId = buildingData.BuildingId;
 			var buildingCategory = buildingData.BuildingCategory;
 
-			if (BUILDING_RANGE_EFFECT_TYPE.TOWNCHARA == EffectType)
+			if (BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA == EffectType)
 			{
 				// In town chara mode only building IDs are compared; categories are ignored.
 				return mTownCharaDataList.Any(effectData =>
@@ -101,7 +101,7 @@ namespace Selsatia.Common
 			var buildingId = buildingData.BuildingId;
 			var buildingCategory = buildingData.BuildingCategory;
 
-			if (BUILDING_RANGE_EFFECT_TYPE.TOWNCHARA == EffectType)
+			if (BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA == EffectType)
 			{
 				return mTownCharaDataList.Any(effectData =>
 					effectData.TargetBuildingIdList.Any(id => id == buildingId));

@@ -10,13 +10,13 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case CHANGE_BALL_TYPE.LEVEL0001:    return SYSTEM_TEXT_ID.ChangeBall_0001.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0002:    return SYSTEM_TEXT_ID.ChangeBall_0002.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0003:    return SYSTEM_TEXT_ID.ChangeBall_0003.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0004:    return SYSTEM_TEXT_ID.ChangeBall_0004.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0005:    return SYSTEM_TEXT_ID.ChangeBall_0005.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0006:    return SYSTEM_TEXT_ID.ChangeBall_0006.ToText();
-			case CHANGE_BALL_TYPE.LEVEL0007:    return SYSTEM_TEXT_ID.ChangeBall_0007.ToText();
+			case CHANGE_BALL_TYPE.SLIDER:    return SYSTEM_TEXT_ID.ChangeBall_0001.ToText();
+			case CHANGE_BALL_TYPE.CURVE:    return SYSTEM_TEXT_ID.ChangeBall_0002.ToText();
+			case CHANGE_BALL_TYPE.SHOOT:    return SYSTEM_TEXT_ID.ChangeBall_0003.ToText();
+			case CHANGE_BALL_TYPE.SINKER:    return SYSTEM_TEXT_ID.ChangeBall_0004.ToText();
+			case CHANGE_BALL_TYPE.FORK:    return SYSTEM_TEXT_ID.ChangeBall_0005.ToText();
+			case CHANGE_BALL_TYPE.CHANGE_UP:    return SYSTEM_TEXT_ID.ChangeBall_0006.ToText();
+			case CHANGE_BALL_TYPE.CUT_BALL:    return SYSTEM_TEXT_ID.ChangeBall_0007.ToText();
 			default:                            return string.Empty;
 			}
 		}

@@ -149,7 +149,7 @@ namespace Selsatia.Common
 				case BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS:
 					//建物影響効果・すごろくマス変更
 					return CreateUpList(data);
-				case BUILDING_RANGE_EFFECT_TYPE.GET_TOWN_CHARACTER:
+				case BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA:
 					//街キャラ変化
 					return CreateChangeTownCharaList(data);
 				default:

@@ -18,7 +18,7 @@ namespace Selsatia.Common
 		/// </summary>
 		private static readonly EQUIPMENT_TYPE[] PITCHER_EQUIPMENT_LIST = new EQUIPMENT_TYPE[]
 		{
-			EQUIPMENT_TYPE.Shoes_Fielder, EQUIPMENT_TYPE.Bag_FacePaint,EQUIPMENT_TYPE.Glove_Pitcher, EQUIPMENT_TYPE.Hat_Pitcher
+			EQUIPMENT_TYPE.SPIKE, EQUIPMENT_TYPE.BALL,EQUIPMENT_TYPE.PITCHER_GLOVE, EQUIPMENT_TYPE.CAP
 		};
 		/// <summary>
 		/// The same sharing rule as the pitcher list applies. Every non-pitcher position, DH
@@ -26,7 +26,7 @@ namespace Selsatia.Common
 		/// </summary>
 		private static readonly EQUIPMENT_TYPE[] FIELDER_EQUIPMENT_LIST = new EQUIPMENT_TYPE[]
 		{
-			EQUIPMENT_TYPE.Bat, EQUIPMENT_TYPE.Hat_Fielder,EQUIPMENT_TYPE.Glove_OtherToPitcher, EQUIPMENT_TYPE.Glove
+			EQUIPMENT_TYPE.BAT, EQUIPMENT_TYPE.HELMET,EQUIPMENT_TYPE.UNDERSHIRT, EQUIPMENT_TYPE.BATTER_GLOVE
 		};
 
 		/// <summary>

@@ -13,15 +13,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case EQUIPMENT_TYPE.Bat:				return SYSTEM_TEXT_ID.Equipment_0006.ToText();
-			case EQUIPMENT_TYPE.Hat_Fielder:		return SYSTEM_TEXT_ID.Equipment_0007.ToText();
+			case EQUIPMENT_TYPE.BAT:				return SYSTEM_TEXT_ID.Equipment_0006.ToText();
+			case EQUIPMENT_TYPE.HELMET:		return SYSTEM_TEXT_ID.Equipment_0007.ToText();
 			// Glove_Pitcher and Glove_OtherToPitcher show the same Equipment_0008 text.
-			case EQUIPMENT_TYPE.Glove_Pitcher:		return SYSTEM_TEXT_ID.Equipment_0008.ToText();
-			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return SYSTEM_TEXT_ID.Equipment_0008.ToText();
-			case EQUIPMENT_TYPE.Glove:				return SYSTEM_TEXT_ID.Equipment_0009.ToText();
-			case EQUIPMENT_TYPE.Shoes_Fielder:			return SYSTEM_TEXT_ID.Equipment_0010.ToText();
-			case EQUIPMENT_TYPE.Bag_FacePaint:			return SYSTEM_TEXT_ID.Equipment_0011.ToText();
-			case EQUIPMENT_TYPE.Hat_Pitcher:		return SYSTEM_TEXT_ID.Equipment_0012.ToText();
+			case EQUIPMENT_TYPE.PITCHER_GLOVE:		return SYSTEM_TEXT_ID.Equipment_0008.ToText();
+			case EQUIPMENT_TYPE.UNDERSHIRT:	return SYSTEM_TEXT_ID.Equipment_0008.ToText();
+			case EQUIPMENT_TYPE.BATTER_GLOVE:				return SYSTEM_TEXT_ID.Equipment_0009.ToText();
+			case EQUIPMENT_TYPE.SPIKE:			return SYSTEM_TEXT_ID.Equipment_0010.ToText();
+			case EQUIPMENT_TYPE.BALL:			return SYSTEM_TEXT_ID.Equipment_0011.ToText();
+			case EQUIPMENT_TYPE.CAP:		return SYSTEM_TEXT_ID.Equipment_0012.ToText();
 			default:							return string.Empty;
 			}
 		}
@@ -34,14 +34,14 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case EQUIPMENT_TYPE.Bat:				return CEnumEquipmentType.toLower(self);
-			case EQUIPMENT_TYPE.Hat_Fielder:		return CEnumEquipmentType.toLower(self);
-			case EQUIPMENT_TYPE.Glove_Pitcher:		return "glove";
-			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return "glove";
-			case EQUIPMENT_TYPE.Glove:				return CEnumEquipmentType.toLower(self);
-			case EQUIPMENT_TYPE.Shoes_Fielder:			return CEnumEquipmentType.toLower(self);
-			case EQUIPMENT_TYPE.Bag_FacePaint:			return CEnumEquipmentType.toLower(self);
-			case EQUIPMENT_TYPE.Hat_Pitcher:		return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.BAT:				return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.HELMET:		return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.PITCHER_GLOVE:		return "glove";
+			case EQUIPMENT_TYPE.UNDERSHIRT:	return "glove";
+			case EQUIPMENT_TYPE.BATTER_GLOVE:				return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.SPIKE:			return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.BALL:			return CEnumEquipmentType.toLower(self);
+			case EQUIPMENT_TYPE.CAP:		return CEnumEquipmentType.toLower(self);
 			default:							return string.Empty;
 			}
 		}
@@ -54,15 +54,15 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-			case EQUIPMENT_TYPE.Glove_Pitcher:		return PITCHER_LIST;
-			case EQUIPMENT_TYPE.Bag_FacePaint:		return PITCHER_LIST;
-			case EQUIPMENT_TYPE.Hat_Pitcher:		return PITCHER_LIST;
-			case EQUIPMENT_TYPE.Shoes_Fielder:			return PITCHER_LIST;
+			case EQUIPMENT_TYPE.PITCHER_GLOVE:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.BALL:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.CAP:		return PITCHER_LIST;
+			case EQUIPMENT_TYPE.SPIKE:			return PITCHER_LIST;
 
-			case EQUIPMENT_TYPE.Bat:				return BATTER_LIST;
-			case EQUIPMENT_TYPE.Hat_Fielder:		return BATTER_LIST;
-			case EQUIPMENT_TYPE.Glove:				return BATTER_LIST;
-			case EQUIPMENT_TYPE.Glove_OtherToPitcher:	return BATTER_LIST;
+			case EQUIPMENT_TYPE.BAT:				return BATTER_LIST;
+			case EQUIPMENT_TYPE.HELMET:		return BATTER_LIST;
+			case EQUIPMENT_TYPE.BATTER_GLOVE:				return BATTER_LIST;
+			case EQUIPMENT_TYPE.UNDERSHIRT:	return BATTER_LIST;
 			default:							return new PARAM_TYPE[0];
 			}
 		}

@@ -130,7 +130,7 @@ namespace Selsatia.Common
             ChangeView(gachaData, isSingle || multiCount == 0);
 
             // 購入ボタン
-            var isBuy = type == CONSUMPTION_TYPE.CONSUMPTION_TYPE_CURRENCY;
+            var isBuy = type == CONSUMPTION_TYPE.SECOND_CURRENCY;
             mBuyButtonUI.SetActiveIfNotNull(isBuy);
 
             // チケット
@@ -191,7 +191,7 @@ namespace Selsatia.Common
             // Types not listed leave both positions at zero.
             switch (type)
             {
-                case CONSUMPTION_TYPE.CONSUMPTION_TYPE_CURRENCY:
+                case CONSUMPTION_TYPE.SECOND_CURRENCY:
                 case CONSUMPTION_TYPE.TICKET:
                     posSingle = GachaSettings.SingleBillingExecButtonPos;
                     posMulti = GachaSettings.MultiBillingExecButtonPos;

@@ -75,7 +75,7 @@ namespace Selsatia.Common
 		public string   HtmlFileName		{ get{ return mGameEventMst.HtmlFileName;		} }
 
 		/// <summary> 開催中か </summary>
-		public bool IsStart					{ get{ return Status == GAME_EVENT_STATUS.START;	} }
+		public bool IsStart					{ get{ return Status == GAME_EVENT_STATUS.OPEN;	} }
 		/// <summary> 結果表示中か </summary>
 		public bool IsResult				{ get{ return Status == GAME_EVENT_STATUS.RESULT;	} }
 		/// <summary> 終了したか </summary>
@@ -92,7 +92,7 @@ namespace Selsatia.Common
 				GAME_EVENT_STATUS status = mData.getGameEventStatus();
 
 				// ステータスに対応する期間内の時だけそのステータスを返す
-				if(     status == GAME_EVENT_STATUS.START  && MngServerInfo.IsBetween(StartDateTime , ResultDateTime))  return status;
+				if(     status == GAME_EVENT_STATUS.OPEN  && MngServerInfo.IsBetween(StartDateTime , ResultDateTime))  return status;
 				else if(status == GAME_EVENT_STATUS.RESULT && MngServerInfo.IsBetween(ResultDateTime , EndDateTime))   return status;
 				else																											return GAME_EVENT_STATUS.END ;
 			}

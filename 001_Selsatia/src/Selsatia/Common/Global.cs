@@ -331,7 +331,7 @@ namespace Selsatia.Common {
 			SyncTask.Add(TaskType.GLOBAL, "ドラフト結果期間アナウンスのキャッシュをクリア", onEnded => {
 				// The draft-end announcement flag is reset to false at login, except during the
 				// result phase, when the saved value is kept.
-				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING_RESULT_PHASE) {
+				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.RESULT) {
 					GameData.CacheData.Save(CacheDataType.DRAFT_END_ANNOUNCE_SAVE_KEY, false);
 				}
 				onEnded.Call();

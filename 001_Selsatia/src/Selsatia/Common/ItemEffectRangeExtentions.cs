@@ -40,10 +40,10 @@ namespace Selsatia.Common
 			// direction value not added to this list, makes IsDirection return false.
 			var directions = new[]
 			{
-				ITEM_EFFECT_RANGE.DIRECTION_BEHIND,
-				ITEM_EFFECT_RANGE.DIRECTION_FORWARD,
-				ITEM_EFFECT_RANGE.DIRECTION_RIGHT,
-				ITEM_EFFECT_RANGE.DIRECTION_LEFT,
+				ITEM_EFFECT_RANGE.DOWN,
+				ITEM_EFFECT_RANGE.UP,
+				ITEM_EFFECT_RANGE.RIGHT,
+				ITEM_EFFECT_RANGE.LEFT,
 			};
 
 			return self.ContainsAny(directions);
@@ -56,7 +56,7 @@ namespace Selsatia.Common
 		/// <returns>true: このメソッドがサポートする型の値がプレイヤー位置、 false: プレイヤー位置でない。</returns>
 		public static bool IsPlayerPos(this ITEM_EFFECT_RANGE self)
 		{
-			return self == ITEM_EFFECT_RANGE.PLAYER_POS;
+			return self == ITEM_EFFECT_RANGE.PLAYER;
 		}
 	}
 }

@@ -42,7 +42,7 @@ namespace Selsatia.Common {
 				// OrderBy is stable, so players equal on both the statistic and the phonetic name
 				// keep their current list order. NaturalComparer orders names by natural order
 				// rather than plain character order.
-				case BATTING_RECORD_SORT_TYPE.BATTING_AVERAGE:
+				case BATTING_RECORD_SORT_TYPE.BTTING_RATE:
 					// 打率
 					sortedItems.Set(
 						self
@@ -58,7 +58,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.PLATE_APPEARANCES:
+				case BATTING_RECORD_SORT_TYPE.BOX_COUNT:
 					// 打席数
 					sortedItems.Set(
 						self
@@ -66,7 +66,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.AT_BAT:
+				case BATTING_RECORD_SORT_TYPE.BAT_COUNT:
 					// 打数
 					sortedItems.Set(
 						self
@@ -74,7 +74,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.PLUNDERING:
+				case BATTING_RECORD_SORT_TYPE.OWN_SCORE_COUNT:
 					// 得点圏打数
 					sortedItems.Set(
 						self
@@ -82,7 +82,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.HIT:
+				case BATTING_RECORD_SORT_TYPE.HIT_COUNT:
 					// 安打
 					sortedItems.Set(
 						self
@@ -90,7 +90,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.DOUBLE_BASE_HIT:
+				case BATTING_RECORD_SORT_TYPE.TWO_BASE_HIT_COUNT:
 					// 二塁打
 					sortedItems.Set(
 						self
@@ -98,7 +98,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.TRIPLE_BASE_HIT:
+				case BATTING_RECORD_SORT_TYPE.THREE_BASE_HIT_COUNT:
 					// 三塁打
 					sortedItems.Set(
 						self
@@ -106,7 +106,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.HOME_RUN:
+				case BATTING_RECORD_SORT_TYPE.HOME_RUN_COUNT:
 					// ホームラン
 					sortedItems.Set(
 						self
@@ -114,7 +114,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.SCORE:
+				case BATTING_RECORD_SORT_TYPE.SCORE_COUNT:
 					// 得点
 					sortedItems.Set(
 						self
@@ -122,7 +122,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.LONG_HIT:
+				case BATTING_RECORD_SORT_TYPE.SLUGGING_PERCENTAGE:
 					// 長打率
 					sortedItems.Set(
 						self
@@ -130,7 +130,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.STRIKE_OUT:
+				case BATTING_RECORD_SORT_TYPE.STRIKLEOUTS_COUNT:
 					// 三振
 					sortedItems.Set(
 						self
@@ -138,7 +138,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.GO_HITS:
+				case BATTING_RECORD_SORT_TYPE.FOUR_BALL_COUNT:
 					// 四死球
 					sortedItems.Set(
 						self
@@ -146,7 +146,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.STEALING:
+				case BATTING_RECORD_SORT_TYPE.STEAL_COUNT:
 					// 盗塁
 					sortedItems.Set(
 						self
@@ -154,7 +154,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case BATTING_RECORD_SORT_TYPE.OBP:
+				case BATTING_RECORD_SORT_TYPE.ON_BASE_PERCENTAGE:
 					// 出塁率
 					sortedItems.Set(
 						self

@@ -365,7 +365,7 @@ namespace Selsatia.Common
             mBasePosCharaTable.Add(DIGEST_BASE_TYPE.FIRST, FindCharaMst(data.on_base_card_id[0]));
             mBasePosCharaTable.Add(DIGEST_BASE_TYPE.SECOND, FindCharaMst(data.on_base_card_id[1]));
             mBasePosCharaTable.Add(DIGEST_BASE_TYPE.THIRD, FindCharaMst(data.on_base_card_id[2]));
-            mBasePosCharaTable.Add(DIGEST_BASE_TYPE.BATTER, null);
+            mBasePosCharaTable.Add(DIGEST_BASE_TYPE.HOME, null);
 
             AddSceneData(DigestId);
         }

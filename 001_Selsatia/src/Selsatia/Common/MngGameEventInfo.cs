@@ -85,7 +85,7 @@ public static class MngGameEventInfo
 		var eventData = param.story_event_data.Select(c => c.game_event_data).ToList();
 		// Computed before SetGameEventData merges the notice. After the merge every id would
 		// already be in mList and nothing would count as new.
-		var startEventIdList = eventData.Where(c => c.getGameEventStatus() == GAME_EVENT_STATUS.START && !mList.Any(data=> c.game_event_id == data.Id)).Select(c => c.game_event_id).ToList();
+		var startEventIdList = eventData.Where(c => c.getGameEventStatus() == GAME_EVENT_STATUS.OPEN && !mList.Any(data=> c.game_event_id == data.Id)).Select(c => c.game_event_id).ToList();
 		// Announces a result for an event first seen in RESULT, or one already known whose
 		// IsResult was false before the merge.
 		var resultEventIdList = eventData.Where(c => c.getGameEventStatus() == GAME_EVENT_STATUS.RESULT)

@@ -431,7 +431,7 @@ namespace Selsatia.Common
         private static void UpdateDraftTime()
         {
             // The draft counters and the last-spurt event run only while the draft is in progress.
-            if (DraftStatus != DRAFT_PROGRESS_STATUS.PROGRESS_DRAFT) { return; }
+            if (DraftStatus != DRAFT_PROGRESS_STATUS.DURING) { return; }
 
             // ドラフトの最終強化
             if (MngServerInfo.IsDistance(mDraftLastSpartTime))

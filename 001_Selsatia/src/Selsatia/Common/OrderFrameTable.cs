@@ -81,8 +81,8 @@ namespace Selsatia.Common
 
 			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.SELF, AtlasConst.CommonUI.order_category_reserve),
 			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.PINCH_HITTER, AtlasConst.CommonUI.order_category_pinchhitter),
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.PINCH_RUNNER, AtlasConst.CommonUI.order_category_substituterunner),
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.DEF_SUB, AtlasConst.CommonUI.order_category_defense),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.SUBSTITUTE_RUNNER, AtlasConst.CommonUI.order_category_substituterunner),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.DEFENSE_PERSONNEL, AtlasConst.CommonUI.order_category_defense),
 
 			new BattingOrderFrameData(MATCH_MEMBER_TYPE.NOT_MATCH, BENCH_TYPE.SELF, AtlasConst.CommonUI.order_category_nurture),
 		};

@@ -35,7 +35,7 @@ namespace Selsatia.Common
 			this.SeasonStatus				= SEASON_STATUS.None;
 			this.SeasonDelimiter			= SEASON_DELIMITER_TYPE.NONE;
 			this.MatchStatus				= MATCH_STATUS.NONE;
-			this.DraftStatus				= DRAFT_PROGRESS_STATUS.DEFAULT;
+			this.DraftStatus				= DRAFT_PROGRESS_STATUS.NONE;
 			this.PrevSeasonDelimiter		= SEASON_DELIMITER_TYPE.NONE;
 			this.DateTime					= DateTime.MaxValue;
 			this.ScheduleType				= SCHEDULE_TYPE.NONE;

@@ -33,7 +33,7 @@ namespace Selsatia.Data {
 			/// </summary>
 			public override void UpdateMessage() {
 
-				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.IN_PROGRESS) {
+				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING) {
 					return;
 				}
 

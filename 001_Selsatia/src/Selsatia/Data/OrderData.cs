@@ -525,8 +525,8 @@ namespace Selsatia.Data
             // remainder of 7. Example: 2 pinch hitters, 1 runner and 1 defense leave 3 untyped
             // slots.
             UpdateBatterSlot(mBatterSubPinchHitterSlotList , SubHitterNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.PINCH_HITTER);
-            UpdateBatterSlot(mBatterSubPinchRunnerSlotList , SubRunnerNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.PINCH_RUNNER);
-            UpdateBatterSlot(mBatterSubPinchDefenseSlotList, SubDefenseNum    , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.DEFENSE);
+            UpdateBatterSlot(mBatterSubPinchRunnerSlotList , SubRunnerNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.SUBSTITUTE_RUNNER);
+            UpdateBatterSlot(mBatterSubPinchDefenseSlotList, SubDefenseNum    , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.DEFENSE_PERSONNEL);
             UpdateBatterSlot(mBatterSubSlotList            , SubBenchNoneNum  , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.NONE);
 
             // インデックス付け直し

@@ -34,7 +34,7 @@ namespace Selsatia.Data {
 			/// 発言メッセージ更新
 			/// </summary>
 			public override void UpdateMessage() {
-				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.IN_PROGRESS) {
+				if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING) {
 					return;
 				}
 				var draftMemberDataList = MngBetUpDraftMember.DraftMemberDataWithList;

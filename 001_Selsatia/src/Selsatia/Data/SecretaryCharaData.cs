@@ -65,7 +65,7 @@ namespace Selsatia.Data
                     BuildingEffectDataList buildingEffectData = new BuildingEffectDataList(buildingData.BuildingId);
                     // Every effect type other than SugorokuStatus is labelled with the draft-point
                     // text.
-                    bool isType2 = buildingEffectData.EffectType == BUILDING_RANGE_EFFECT_TYPE.SugorokuStatus;
+                    bool isType2 = buildingEffectData.EffectType == BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS;
                     string effectName2 = isType2 ? SYSTEM_TEXT_ID.BuildingList_RangeEffectType_SugorokuStatus.ToText() : SYSTEM_TEXT_ID.BuildingList_RangeEffectType_GetBuildingDraftPoint.ToText();
                     base.SetRecommendBuildingData(new ClBuildingBaseMst[] { buildingData });
                     base.SetTalkMessage(1, new object[] { buildingData.BuildingName, effectName2 });
@@ -90,7 +90,7 @@ namespace Selsatia.Data
                     // so this list is non-empty. With several targeting buildings, one effect type
                     // is picked at random for the text.
                     BUILDING_RANGE_EFFECT_TYPE effectType = targetBuildingDatas.Select<BuildingBaseData, BUILDING_RANGE_EFFECT_TYPE>(c => c.EffectDataList.EffectType).ToList<BUILDING_RANGE_EFFECT_TYPE>().ElementAtRandom<BUILDING_RANGE_EFFECT_TYPE>();
-                    bool isType = effectType == BUILDING_RANGE_EFFECT_TYPE.SugorokuStatus;
+                    bool isType = effectType == BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS;
                     string effectName = isType ? SYSTEM_TEXT_ID.BuildingList_RangeEffectType_SugorokuStatus.ToText() : SYSTEM_TEXT_ID.BuildingList_RangeEffectType_GetBuildingDraftPoint.ToText();
                     base.SetRecommendBuildingData(new ClBuildingBaseMst[] { buildingData });
                     base.SetTalkMessage(2, new object[] { buildingData.BuildingName, effectName });

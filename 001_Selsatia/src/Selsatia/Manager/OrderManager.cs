@@ -614,9 +614,9 @@ namespace Selsatia.Manager
 
             // 控えにいる候補選手をリセット
             benchNone.ForEach(member => { member.BenchType = BENCH_TYPE.NONE; });
-            defense.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENCE; });
-            runner.ForEach(member => { member.BenchType = BENCH_TYPE.RUNNER; });
-            batter.ForEach(member => { member.BenchType = BENCH_TYPE.BATTER; });
+            defense.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENSE_PERSONNEL; });
+            runner.ForEach(member => { member.BenchType = BENCH_TYPE.SUBSTITUTE_RUNNER; });
+            batter.ForEach(member => { member.BenchType = BENCH_TYPE.PINCH_HITTER; });
         }
 
         /// <summary>
@@ -917,9 +917,9 @@ namespace Selsatia.Manager
 
             // 控えにいる候補選手をリセット
             otherBenchList.ForEach(member => { member.BenchType = BENCH_TYPE.NONE; });
-            pinchHitterList.ForEach(member => { member.BenchType = BENCH_TYPE.BATTER; });
-            pinchRunnerList.ForEach(member => { member.BenchType = BENCH_TYPE.RUNNER; });
-            benchDefenceList.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENCE; });
+            pinchHitterList.ForEach(member => { member.BenchType = BENCH_TYPE.PINCH_HITTER; });
+            pinchRunnerList.ForEach(member => { member.BenchType = BENCH_TYPE.SUBSTITUTE_RUNNER; });
+            benchDefenceList.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENSE_PERSONNEL; });
 
             trainingList.OrderBy(c => -c.TotalParamValue).ForEach((member, index) =>
             {

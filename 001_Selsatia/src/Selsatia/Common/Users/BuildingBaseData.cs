@@ -578,7 +578,7 @@ namespace Selsatia.Common.Users
         /// </summary>
         public bool HaveEffect
         {
-            get { return EffectDataList.EffectType != BUILDING_RANGE_EFFECT_TYPE.BRE_NONE; }
+            get { return EffectDataList.EffectType != BUILDING_RANGE_EFFECT_TYPE.NONE; }
         }
 
         /// <summary>

@@ -1184,7 +1184,7 @@ namespace Selsatia.Common.Users {
             MemberType = 0;
             DefPosition = 0;
             AtkPosition = 0;
-            BenchType =  BENCH_TYPE.DEFAULT;
+            BenchType =  BENCH_TYPE.NONE;
             BatterOrder = 0;
             PitcherType = 0;
             PitcherOrder = 0;

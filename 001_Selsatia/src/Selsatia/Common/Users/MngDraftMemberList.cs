@@ -254,7 +254,7 @@ namespace Selsatia.Common.Users
 		public static void SendDraftSeenList(bool isSync = false)
 		{
 			// Seen reports are sent only while the draft is in the START_DRAFT state.
-			if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DRAFT_PROGRESS_START_DRAFT)
+			if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING)
 			{
 				return;
 			}

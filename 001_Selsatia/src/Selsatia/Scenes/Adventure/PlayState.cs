@@ -51,22 +51,22 @@ namespace Selsatia.Scenes.Adventure
                 switch (mst.AdvTargetType)
                 {
                     case ADV_TARGET_TYPE.SCENE: AddSceneTask(mst); break;
-                    case ADV_TARGET_TYPE.BG: AddBackgroundTask(mst); break;
-                    case ADV_TARGET_TYPE.DISPLAY: AddMonitorTask(mst); break;
+                    case ADV_TARGET_TYPE.BACKGROUND: AddBackgroundTask(mst); break;
+                    case ADV_TARGET_TYPE.MONITOR: AddMonitorTask(mst); break;
                     case ADV_TARGET_TYPE.HEADER: AddHeaderTask(mst); break;
-                    case ADV_TARGET_TYPE.CHARA_LEFT: AddLeftCharaTask(mst); break;
-                    case ADV_TARGET_TYPE.CHARA_RIGHT: AddRightCharaTask(mst); break;
-                    case ADV_TARGET_TYPE.CHARA_ALL: AddLeftAndRightCharaTask(mst); break;
+                    case ADV_TARGET_TYPE.LEFT_CHARA: AddLeftCharaTask(mst); break;
+                    case ADV_TARGET_TYPE.RIGHT_CHARA: AddRightCharaTask(mst); break;
+                    case ADV_TARGET_TYPE.LEFT_AND_RIGHT_CHARA: AddLeftAndRightCharaTask(mst); break;
                     case ADV_TARGET_TYPE.ARROW: AddArrowTask(mst); break;
                     case ADV_TARGET_TYPE.LWF: AddLwfTask(mst); break;
-                    case ADV_TARGET_TYPE.WEB_VIEW: AddWebViewTask(mst); break;
+                    case ADV_TARGET_TYPE.WEBVIEW: AddWebViewTask(mst); break;
                     case ADV_TARGET_TYPE.MATCHING_INFO: AddMatchingInfoTask(mst); break;
                     case ADV_TARGET_TYPE.FOCUS: AddFocusTask(mst); break;
-                    case ADV_TARGET_TYPE.CUTIN_NEWS: AddNewsCutInTask(mst); break;
-                    case ADV_TARGET_TYPE.CUTIN_FRONT: AddFrontCutInTask(mst); break;
+                    case ADV_TARGET_TYPE.CUT_IN_NEWS: AddNewsCutInTask(mst); break;
+                    case ADV_TARGET_TYPE.CUT_IN_FRONT: AddFrontCutInTask(mst); break;
                     case ADV_TARGET_TYPE.EVENT: AddEventTask(mst); break;
                     case ADV_TARGET_TYPE.TOWN: AddTownTask(mst); break;
-                    case ADV_TARGET_TYPE.KPI: AddKPITask(mst); break;
+                    case ADV_TARGET_TYPE.KPI_LOG: AddKPITask(mst); break;
                 }
             });
             // The whole queue is built before playback starts.
@@ -154,7 +154,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 白フェードイン
-                case ADV_ACT_TYPE.WHITE_ADD_ALPHA:
+                case ADV_ACT_TYPE.FADE_IN:
                     // The four alpha cases pass Param1 to FadeUI as a float, parsed when the step
                     // runs. Unparsable text yields ToFloatOrDefault's default.
                     mTask.Add((OnEnded) =>
@@ -163,7 +163,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 白フェードアウト
-                case ADV_ACT_TYPE.WHITE_REDUCE_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add((OnEnded) =>
                     {
                         That.FadeUI.StartWhiteFadeOut(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
@@ -171,21 +171,21 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 黒フェードイン
-                case ADV_ACT_TYPE.BLACK_ADD_ALPHA:
+                case ADV_ACT_TYPE.BLACK_FADE_IN:
                     mTask.Add((OnEnded) =>
                     {
                         That.FadeUI.StartBlackFadeIn(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
                     });
                     break;
                 // 黒フェードアウト
-                case ADV_ACT_TYPE.BLACK_SUB_ALPHA:
+                case ADV_ACT_TYPE.BLACK_FADE_OUT:
                     mTask.Add((OnEnded) =>
                     {
                         That.FadeUI.StartBlackFadeOut(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
                     });
                     break;
                 // 再初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(InitScene);
                     break;
                 // シーン遷移
@@ -222,12 +222,12 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 一時停止解除
-                case ADV_ACT_TYPE.PAUSED_RELEASE:
+                case ADV_ACT_TYPE.SCENE_PAUSE:
                     // That.Pause itself is the step body and receives the completion callback.
                     mTask.Add(That.Pause);
                     break;
                 // 待機
-                case ADV_ACT_TYPE.SLEEP_TIME:
+                case ADV_ACT_TYPE.SCENE_WAIT:
                     float waitTime = mst.AdvActParam1.ToFloatOrDefault();//ステップ毎に代入しないとデリゲートが前を参照してしまう
                     mTask.Add(OnEnded => CoroutineUtils.CallWaitForSeconds(waitTime, OnEnded));
                     break;
@@ -239,7 +239,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 背景初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                        That.BackgroundUI.Init();
@@ -247,7 +247,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 背景表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         // Param1 is the texture name. The step ends when BackgroundUI finishes
@@ -263,7 +263,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // ポニキャン初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                         That.MonitorUI.Init();
@@ -271,14 +271,14 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // ポニキャン背景表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         That.MonitorUI.SetTexture(mst.AdvActParam1, OnEnded);
                     });
                     break;
                 // ポニキャン非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(OnEnded =>
                     {
                         That.MonitorUI.FadeOut(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
@@ -292,7 +292,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // ヘッダー再初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                         That.HeaderUI.Init();
@@ -301,7 +301,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // ヘッダー表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEdned =>
                     {
                         // The header show row uses ReplaceAdvActParam1 for the content and Param2
@@ -310,7 +310,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // ヘッダー非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(OnEnded =>
                     {
                         That.HeaderUI.StartFadeOut(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
@@ -324,7 +324,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 左キャラクター初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.InitLeftChara();
@@ -333,7 +333,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 左キャラクター表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartLeftCharaFadeIn(mst.ReplaceAdvActParam1, OnEnded);
@@ -341,26 +341,26 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 左キャラクター即時表示
-                case ADV_ACT_TYPE.SET_TEXTURE_IMMEDIATELY:
+                case ADV_ACT_TYPE.FADE_IN_SKIP:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartSkipLeftCharaFadeIn(mst.ReplaceAdvActParam1, OnEnded);
                     });
                     break;
                 // 左キャラクター非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartLeftCharaFadeOut(OnEnded);
                     });
                     break;
                 // 左キャラクターコメント表示
-                case ADV_ACT_TYPE.SHOW_CHARA_MESSAGE_KEEP_CLEAR:
-                case ADV_ACT_TYPE.SHOW_CHARA_MESSAGE:
+                case ADV_ACT_TYPE.TALK_TO_CLEAR:
+                case ADV_ACT_TYPE.TALK:
                     // Both act types share this body, and isClear is true only for the KEEP_CLEAR
                     // variant. It is computed once, when the row is queued. Param1 is passed raw,
                     // while Params 2 and 3 are passed in their Replace form.
-                    bool isClear = mst.AdvActType == ADV_ACT_TYPE.SHOW_CHARA_MESSAGE_KEEP_CLEAR;
+                    bool isClear = mst.AdvActType == ADV_ACT_TYPE.TALK_TO_CLEAR;
 
                     mTask.Add(OnEnded =>
                     {
@@ -375,7 +375,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 右キャラクター初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.InitRightChara();
@@ -384,7 +384,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 右キャラクター表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartRightCharaFadeIn(mst.ReplaceAdvActParam1, OnEnded);
@@ -392,24 +392,24 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 右キャラクター即時表示
-                case ADV_ACT_TYPE.SET_TEXTURE_IMMEDIATELY:
+                case ADV_ACT_TYPE.FADE_IN_SKIP:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartSkipRightCharaFadeIn(mst.ReplaceAdvActParam1, OnEnded);
                     });
                     break;
                 // 右キャラクター非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(OnEnded =>
                     {
                         TutorialUI.StartRightCharaFadeOut(OnEnded);
                     });
                     break;
                 // 右キャラクターコメント表示
-                case ADV_ACT_TYPE.SHOW_CHARA_MESSAGE_KEEP_CLEAR:
-                case ADV_ACT_TYPE.SHOW_CHARA_MESSAGE:
+                case ADV_ACT_TYPE.TALK_TO_CLEAR:
+                case ADV_ACT_TYPE.TALK:
                     // Same rule as for the left character.
-                    bool isClear = mst.AdvActType == ADV_ACT_TYPE.SHOW_CHARA_MESSAGE_KEEP_CLEAR;
+                    bool isClear = mst.AdvActType == ADV_ACT_TYPE.TALK_TO_CLEAR;
 
                     mTask.Add(OnEnded =>
                     {
@@ -429,7 +429,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 左右キャラクター初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     task
                         .Add(OnEnded =>
                         {
@@ -440,7 +440,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 左右キャラクター表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     // ReplaceAdvActParam1 goes to the left side and ReplaceAdvActParam2 to the
                     // right, here and in the immediate variant.
                     task.Add(OnEnded =>
@@ -453,7 +453,7 @@ namespace Selsatia.Scenes.Adventure
                         });
                     break;
                 // 左右キャラクター即時表示
-                case ADV_ACT_TYPE.SET_TEXTURE_IMMEDIATELY:
+                case ADV_ACT_TYPE.FADE_IN_SKIP:
                     task.Add(OnEnded =>
                         {
                             TutorialUI.StartSkipLeftCharaFadeIn(mst.ReplaceAdvActParam1, OnEnded);
@@ -464,7 +464,7 @@ namespace Selsatia.Scenes.Adventure
                         });
                     break;
                 // 左右キャラクター非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     task.Add(OnEnded =>
                         {
                             TutorialUI.StartLeftCharaFadeOut(OnEnded);
@@ -485,12 +485,12 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 矢印初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(TutorialUI.InitArrowUI);
                     break;
 
                 // 上下反転あり
-                case ADV_ACT_TYPE.ARROW_FLIP_ON:
+                case ADV_ACT_TYPE.ARROW_SET_BOTTOM:
                     mTask.Add(OnEnded =>
                     {
                         // Positions are read as ints when the step runs. Unparsable text gives
@@ -503,7 +503,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 反転なし
-                case ADV_ACT_TYPE.ARROW_FLIP_OFF:
+                case ADV_ACT_TYPE.ARROW_SET_TOP:
                     mTask.Add(OnEnded =>
                     {
                         int posX = mst.AdvActParam1.ToIntOrDefault();
@@ -525,11 +525,11 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // ロイヤルTV開始演出
-                case ADV_ACT_TYPE.ROYALTV_START:
+                case ADV_ACT_TYPE.LWF_ROYAL_TV_START:
                     mTask.Add(That.LwfFrontUI.PlayStartRoyalTv);
                     break;
                 // ロイヤルTV終了演出
-                case ADV_ACT_TYPE.ROYALTV_END:
+                case ADV_ACT_TYPE.LWF_ROYAL_TV_END:
                     mTask.Add(That.LwfFrontUI.PlayEndRoyalTv);
                     break;
             }
@@ -540,7 +540,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // お知らせ
-                case ADV_ACT_TYPE.OPEN_WEB_VIEW:
+                case ADV_ACT_TYPE.WEBVIEW_NOTICE:
                     {
                         mTask.Add(WebViewDialog.OpenNotice);
                     }
@@ -553,12 +553,12 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // マッチング情報 表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(That.MatchingInfoUI.StartFadeIn);
                     break;
 
                 // マッチング情報 非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(That.MatchingInfoUI.StartFadeOut);
                     break;
             }
@@ -569,7 +569,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // エフェクト初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(TutorialUI.InitFocusUI);
                     break;
                 // エフェクト表示
@@ -597,7 +597,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 前面カットインテクスチャ領域再初期化
-                case ADV_ACT_TYPE.REINIT:
+                case ADV_ACT_TYPE.INIT:
                     mTask.Add(OnEnded =>
                     {
                         That.FrontCutInTextureUI.Init();
@@ -605,7 +605,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 前面カットインテクスチャ領域表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         float posX = mst.AdvActParam2.ToFloatOrDefault();
@@ -617,7 +617,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 前面カットインテクスチャ領域非表示
-                case ADV_ACT_TYPE.WHITE_SUB_ALPHA:
+                case ADV_ACT_TYPE.FADE_OUT:
                     mTask.Add(OnEnded =>
                     {
                         // Here Param1 is the float passed to StartFadeOut, not a texture name.
@@ -627,7 +627,7 @@ namespace Selsatia.Scenes.Adventure
                     });
                     break;
                 // 前面カットインテクスチャタップ表示
-                case ADV_ACT_TYPE.TOUCH_POINT_TEXTURE:
+                case ADV_ACT_TYPE.CUT_IN_TAP:
                     mTask.Add(OnEnded =>
                     {
                         That.FrontCutInTextureUI.StartTap(mst.AdvActParam1.ToFloatOrDefault(), OnEnded);
@@ -641,7 +641,7 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // ニュースカットインテクスチャ領域表示
-                case ADV_ACT_TYPE.SET_TEXTURE:
+                case ADV_ACT_TYPE.FADE_IN:
                     mTask.Add(OnEnded =>
                     {
                         // Param1 is handed to CutEventNewsManager, and the step ends when the news
@@ -657,15 +657,15 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // チームを決める演出
-                case ADV_ACT_TYPE.SCENE_TEAM_SELECT:
+                case ADV_ACT_TYPE.EVENT_REGISTER_TEAM:
                     mTask.Add(TeamSelectScene.LoadLevel);
                     break;
                 // ドラフト指名
-                case ADV_ACT_TYPE.SCENE_DRAFT:
+                case ADV_ACT_TYPE.EVENT_DESIGNATED_DRAFT:
                     mTask.Add(DraftDesignatedScene.Play);
                     break;
 
-                case ADV_ACT_TYPE.SCENE_DRAFT_BONUS_POINT:
+                case ADV_ACT_TYPE.EVENT_LOTTERY_DRAFT:
                     mTask.Add(OnEnded =>
                         {
                             // With no lottery data for Param1 there is nothing to show, and the
@@ -688,7 +688,7 @@ namespace Selsatia.Scenes.Adventure
                     break;
 
                 // 前回成績表示
-                case ADV_ACT_TYPE.SCENE_PREVIOUS_RECORD:
+                case ADV_ACT_TYPE.EVENT_GAME_RESULT:
                     mTask.Add(OnEnded =>
                         {
                             // Every manager is filled from MngTutorialInfo before the score sheet
@@ -712,7 +712,7 @@ namespace Selsatia.Scenes.Adventure
                             DialogScoreSheet.Open(gameResultData, OnEnded);
                         });
                     break;
-                case ADV_ACT_TYPE.SCENE_MILITARY_POWER:
+                case ADV_ACT_TYPE.EVENT_FORCES_ANALYSIS:
                     mTask.Add(ForcesAnalysisScene.Play);
                     break;
             }
@@ -723,11 +723,11 @@ namespace Selsatia.Scenes.Adventure
             switch (mst.AdvActType)
             {
                 // 街表示
-                case ADV_ACT_TYPE.TOWN_SHOW:
+                case ADV_ACT_TYPE.TOWN_SHOW_UI:
                     mTask.Add(MyPageScene.ShowTownUI);
                     break;
                 // 街非表示
-                case ADV_ACT_TYPE.TOWN_HIDE:
+                case ADV_ACT_TYPE.TOWN_HIDE_UI:
                     mTask.Add(MyPageScene.HideTownUI);
                     break;
                 // 指定地点にズームイン

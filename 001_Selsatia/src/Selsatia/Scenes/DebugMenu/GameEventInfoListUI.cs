@@ -206,7 +206,7 @@ namespace Selsatia.Scenes.DebugMenu
                     wResult = "開催中";
                     break;
 
-                case GAME_EVENT_STATUS.AfterDuring:
+                case GAME_EVENT_STATUS.RESULT:
                     wResult = "結果期間中";
                     break;
 

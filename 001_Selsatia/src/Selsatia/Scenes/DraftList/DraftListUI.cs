@@ -113,7 +113,7 @@ namespace Selsatia.Scenes.DraftList {
 
 			var lDatas = DraftListDataManager.GetDraftMemberData(mSortType);
 			// 開催中以外はリストない。
-			if ( MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.IN_PROGRESS ) {
+			if ( MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING ) {
 				// Outside the bidding period the list is empty, so every row below gets hidden.
 				lDatas = new DraftListMemberData[] { };
 			}

@@ -12,7 +12,7 @@ namespace Selsatia.Scenes.DraftSelect {
 		private void Awake() {
 			// During the result phase, open past drafts flagged to show the current result.
 			// Otherwise open the live list.
-			if ( MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DRAFT_RESULT ) {
+			if ( MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.RESULT ) {
 				PrevDraftScene.IsShowNowDraftResultData = true;
 
 				Selsatia.Common.LoadSceneManager.LoadLevelAdditiveSync(SceneName.PrevDraftList);

@@ -51,7 +51,7 @@ namespace Selsatia.Scenes.MyPage2
             }
 
             //ドラフト終了演出再生条件を満たさない場合演出を行わない
-            if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DRAFT_PROGRESS_STATUS_END)
+            if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.OUT)
             {
                 // Plays only while the draft status is END.
                 return;

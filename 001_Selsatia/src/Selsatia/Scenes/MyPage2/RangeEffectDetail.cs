@@ -64,7 +64,7 @@ namespace Selsatia.Scenes.MyPage2
 				case BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT:
 					SetGetBuildingDraftPoint(data);
 					break;
-				case BUILDING_RANGE_EFFECT_TYPE.GET_TOWN_CHARACTER:
+				case BUILDING_RANGE_EFFECT_TYPE.CHANGE_TOWN_CHARA:
 					SetGetTownChara(data);
 					break;
 				case BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS:

@@ -207,7 +207,7 @@ namespace Selsatia.Scenes.NewDraftList
             // left alone.
             if (mCloseDialog.IsOpen || mCloseDialog.IsOpened) { return; }
 
-            string message = MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DRAFTING
+            string message = MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DURING
                 ? SYSTEM_TEXT_ID.Draft_DraftDuring.ToText()
                 : SYSTEM_TEXT_ID.Draft_DraftOut.ToText();
 

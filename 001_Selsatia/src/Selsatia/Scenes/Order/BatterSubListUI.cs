@@ -42,7 +42,7 @@ namespace Selsatia.Scenes.Order
                 slot.SetPitcherType(PITCHER_TYPE.RESP);
 
                 // 全部仮で BenchType.Non にしておく
-                slot.SetBenchType(BENCH_TYPE.NON);
+                slot.SetBenchType(BENCH_TYPE.NONE);
                 mSlotList.Add(slot);
             }
 
@@ -66,24 +66,24 @@ namespace Selsatia.Scenes.Order
             var defenseSlotList = subSlotAll.Skip(pinchHitterNum + subRunnerNum).Take(defenseNum);
 
             pinchHitterSlotList.ForEach(slot => { slot.SetBenchType(BENCH_TYPE.PINCH_HITTER); });
-            subRunnerSlotList.ForEach(slot => { slot.SetBenchType(BENCH_TYPE.SUB_RUNNER); });
-            defenseSlotList.ForEach(slot => { slot.SetBenchType(BENCH_TYPE.DEF); });
+            subRunnerSlotList.ForEach(slot => { slot.SetBenchType(BENCH_TYPE.SUBSTITUTE_RUNNER); });
+            defenseSlotList.ForEach(slot => { slot.SetBenchType(BENCH_TYPE.DEFENSE_PERSONNEL); });
         }
 
         protected override void DoSetFrameCategory()
         {
             UpdateSlotFrame(BENCH_TYPE.PINCH_HITTER);
-            UpdateSlotFrame(BENCH_TYPE.SUB_RUNNER);
-            UpdateSlotFrame(BENCH_TYPE.DEF);
-            UpdateSlotFrame(BENCH_TYPE.NON);
+            UpdateSlotFrame(BENCH_TYPE.SUBSTITUTE_RUNNER);
+            UpdateSlotFrame(BENCH_TYPE.DEFENSE_PERSONNEL);
+            UpdateSlotFrame(BENCH_TYPE.NONE);
         }
 
         protected override void DoUpdateUI(List<MemberDataWithMst> dataList)
         {
-            UpdateItemCategory(dataList, BENCH_TYPE.NON);
+            UpdateItemCategory(dataList, BENCH_TYPE.NONE);
             UpdateItemCategory(dataList, BENCH_TYPE.PINCH_HITTER);
-            UpdateItemCategory(dataList, BENCH_TYPE.SUB_RUNNER);
-            UpdateItemCategory(dataList, BENCH_TYPE.DEF);
+            UpdateItemCategory(dataList, BENCH_TYPE.SUBSTITUTE_RUNNER);
+            UpdateItemCategory(dataList, BENCH_TYPE.DEFENSE_PERSONNEL);
         }
 
         private void UpdateItemCategory(List<MemberDataWithMst> dataList, BENCH_TYPE benchType)

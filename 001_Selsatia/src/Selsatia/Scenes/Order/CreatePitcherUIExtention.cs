@@ -104,7 +104,7 @@ namespace Selsatia.Scenes.Order
 		{
 			var member = GameData.SceneData.OrderData.Regular.FindAtMemberId(memberID);
 			// Pitcher slots have no bench, so UNKNOWN is always passed.
-			BENCH_TYPE benchType = BENCH_TYPE.UNKNOWN;
+			BENCH_TYPE benchType = BENCH_TYPE.NONE;
 
 			OnReleaseMemberUI(category, type, benchType, index, member);
 		}

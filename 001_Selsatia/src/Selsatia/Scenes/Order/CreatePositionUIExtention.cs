@@ -75,7 +75,7 @@ namespace Selsatia.Scenes.Order
 			// fixed here.
 			MATCH_MEMBER_TYPE category = MATCH_MEMBER_TYPE.STARTER;
 			var pitcherType = PITCHER_TYPE.PITCHER;
-			BENCH_TYPE benchType = BENCH_TYPE.UNKNOWN;
+			BENCH_TYPE benchType = BENCH_TYPE.NONE;
 
 			OnReleaseMemberUI(category, pitcherType, benchType, index, member);
 		}

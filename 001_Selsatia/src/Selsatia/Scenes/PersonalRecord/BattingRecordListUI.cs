@@ -51,7 +51,7 @@ namespace Selsatia.Scenes.PersonalRecord
 
 			// Highlights the AVG header until a sort type is chosen. This reads the static
 			// colours, so the scene must set them before this component wakes.
-			SetType(BATTING_RECORD_SORT_TYPE.AVG);
+			SetType(BATTING_RECORD_SORT_TYPE.BTTING_RATE);
 		}
 
 		/// <summary>

@@ -1014,16 +1014,16 @@ namespace Selsatia.Scenes.Sugoroku
 		{
 			switch (mst.AdvActType)
 			{
-				case ADV_ACT_TYPE.MESSAGE:
-					Message(mst.AdvActParam1, mst.AdvActParam2, mst.AdvTargetType == ADV_TARGET_TYPE.LTEFT);
+				case ADV_ACT_TYPE.TALK:
+					Message(mst.AdvActParam1, mst.AdvActParam2, mst.AdvTargetType == ADV_TARGET_TYPE.LEFT_CHARA);
 					break;
 				
-				case ADV_ACT_TYPE.FRAMEIN:
-					FrameIn(mst.AdvActParam1, mst.AdvTargetType == ADV_TARGET_TYPE.LTEFT);
+				case ADV_ACT_TYPE.FADE_IN:
+					FrameIn(mst.AdvActParam1, mst.AdvTargetType == ADV_TARGET_TYPE.LEFT_CHARA);
 					break;
 
-				case ADV_ACT_TYPE.FRAMEOUT:
-					FrameOut(mst.AdvTargetType == ADV_TARGET_TYPE.LTEFT);
+				case ADV_ACT_TYPE.FADE_OUT:
+					FrameOut(mst.AdvTargetType == ADV_TARGET_TYPE.LEFT_CHARA);
 					break;
 
 				case ADV_ACT_TYPE.FOCUS_IN:
@@ -1039,7 +1039,7 @@ namespace Selsatia.Scenes.Sugoroku
 					FocusOut();
 					break;
 
-				case ADV_ACT_TYPE.POINTING:
+				case ADV_ACT_TYPE.ARROW_SET_TOP:
 					// A positive third parameter means the first two are screen coordinates.
 					// Otherwise they are read as row and column, and the step waits for that
 					// square to be pressed.
@@ -1059,7 +1059,7 @@ namespace Selsatia.Scenes.Sugoroku
 					}
 					break;
 
-				case ADV_ACT_TYPE.POINTING_REVERSE:
+				case ADV_ACT_TYPE.ARROW_SET_BOTTOM:
 					if(mst.AdvActParam3.ToIntOrDefault(0) > 0)
 					{
 						Pointing(new Vector2(
@@ -1079,20 +1079,20 @@ namespace Selsatia.Scenes.Sugoroku
 					}
 					break;
 
-				case ADV_ACT_TYPE.WAIT:
+				case ADV_ACT_TYPE.SCENE_WAIT:
 					Wait(mst.AdvActParam1.ToFloatOrDefault(0));
 					break;
 
-				case ADV_ACT_TYPE.PAUSE_TUTORIAL:
+				case ADV_ACT_TYPE.SCENE_PAUSE:
 					PauseTutorial();
 					break;
 
-				case ADV_ACT_TYPE.ARROW_DISABLE:
+				case ADV_ACT_TYPE.INIT:
 					if (mst.AdvTargetType == ADV_TARGET_TYPE.FOCUS)
 					{
 						DisableArrow();
 					}
-					if (mst.AdvTargetType == ADV_TARGET_TYPE.TUTORIAL_END)
+					if (mst.AdvTargetType == ADV_TARGET_TYPE.EVENT)
 					{
 						mTutorialTask.Add((onEnded) =>
 						{

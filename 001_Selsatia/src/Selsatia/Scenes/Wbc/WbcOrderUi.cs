@@ -171,13 +171,13 @@ namespace Selsatia.Scenes.Wbc
                         return;
                     }
                     switch (data.MemberData.BenchType) {
-                        case BENCH_TYPE.RUNNER:
+                        case BENCH_TYPE.SUBSTITUTE_RUNNER:
                             mSubstituteRunnerCollection.Add(data);
                             break;
                         case BENCH_TYPE.PINCH_HITTER:
                             mPinchHitterCollection.Add(data);
                             break;
-                        case BENCH_TYPE.DEFENCE:
+                        case BENCH_TYPE.DEFENSE_PERSONNEL:
                             mDefensePlayerDataCollection.Add(data);
                             break;
                         default:

@@ -83,7 +83,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             var inBuildingRectList = buildingEffectList.FindAll(buildingData => buildingData.BuildingEffectRect.Contains(buildTarget.BuildingRect));
 
             int dspRate = inBuildingRectList
-                          .FindAll(c => c.EffectDataList.EffectType == BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_POINT)
+                          .FindAll(c => c.EffectDataList.EffectType == BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT)
                           .Select(c => c.EffectDataList.OtherData.EffectNum)
                           .Sum();
 
@@ -423,7 +423,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
                             var buildingUi = buildingData.BuildingUI;
                             That.RangeEffectUI.SetActive(index, true);
 
-                            float dpRate     = buildingData.GetRecvRangeEffectRate(BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_POINT);
+                            float dpRate     = buildingData.GetRecvRangeEffectRate(BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT);
                             float statusRate = buildingData.GetRecvRangeEffectRate(BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS);
 
                             // These rates are fractions added directly to 1. For example, 100
