@@ -6,6 +6,7 @@ namespace Selsatia.Data
     using LordaNia;
     using System.Collections.Generic;
     using System.Linq;
+    using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 
     /// <summary>
     /// Secretary character. UpdateMessage tries building recommendations in a fixed order
@@ -98,7 +99,7 @@ namespace Selsatia.Data
                 }
                 // This last building fallback runs only when the empty count strictly exceeds the
                 // setting. An equal count skips it.
-                if (MngMyTownData.PlaceInfo.EmptyCount > Settings.TownCharacterSettings.SecretaryPlaceCount)
+                if (MngMyTownData.PlaceInfo.EmptyCount > Common.Settings.TownCharacterSettings.SecretaryPlaceCount)
                 {
                     buildingData = this.FindRecommendBuildingData(emptyPlaceBuildingMst);
                     if (buildingData != null)

@@ -37,7 +37,7 @@ namespace Selsatia.Scenes.BuyItNow
 
         /// <summary>
         /// Returns the fielding rank for a defensive position. Any position not listed here, for
-        /// example one with no fielding column, falls back to RANK.G.
+        /// example one with no fielding column, falls back to RANK.NONE.
         /// </summary>
         public static RANK GetPositionRank(this ClNewCharacterMst self, DEF_POSITION pos)
         {
@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.BuyItNow
                     return self.RightFielder;
 
                 default:
-                    return RANK.G;
+                    return RANK.NONE;
             }
         }
 
@@ -80,12 +80,12 @@ namespace Selsatia.Scenes.BuyItNow
         {
             label.SetLabelColorType(UILabelColor.Type.BLUE_WINDOW_FONT);
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesFirst)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_YELLOW);
             }
 
-            if (timeLeft.TotalMinutes < Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
+            if (timeLeft.TotalMinutes < Common.Settings.DraftSettings.TimeLeftPeriodMinutesSecond)
             {
                 label.SetLabelColorType(UILabelColor.Type.TIME_LEFT_RED);
             }
