@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -25,6 +27,12 @@ namespace SydeRel
 		public static string fmt(this string self, params object[] args)
 		{
 			return string.Format(self, args);
+		}
+
+		/// <summary>True when the text contains one of the given parts.</summary>
+		public static bool IncludeAny(this string self, IEnumerable<string> parts)
+		{
+			return self != null && parts != null && parts.Any(c => !string.IsNullOrEmpty(c) && self.Contains(c));
 		}
 
 		public static string RemoveNewLine(this string self)

@@ -1,0 +1,19 @@
+using System;
+
+namespace SydeRel
+{
+	public static class DateTimeExtensions
+	{
+		/// <summary>The time of day as "HH:mm:ss".</summary>
+		public static string ToLongTimePattern(this DateTime self)
+		{
+			return self.ToString("HH:mm:ss");
+		}
+
+		/// <summary>A length of time as "hh:mm:ss" (hours may exceed 23).</summary>
+		public static string ToLongTimePattern(this TimeSpan self)
+		{
+			return string.Format("{0:00}:{1:00}:{2:00}", (int)self.TotalHours, self.Minutes, self.Seconds);
+		}
+	}
+}
