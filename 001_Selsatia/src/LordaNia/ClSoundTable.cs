@@ -167,17 +167,17 @@ namespace LordaNia {
     public static SoundData GetSoundData(this BGM_TYPE self)
     {
       // None is never looked up or cached.
-      if (self == BGM_TYPE.None) return null;
+      if (self == BGM_TYPE.NONE) return null;
       return GetSoundData(self, mBgmTable, SOUND_TYPE.BGM);
     }
     public static SoundData GetSoundData(this JINGLE_TYPE self)
     {
-      if (self == JINGLE_TYPE.None) return null;
+      if (self == JINGLE_TYPE.NONE) return null;
       return GetSoundData(self, mJingleTable, SOUND_TYPE.JINGLE);
     }
     public static SoundData GetSoundData(this SE_TYPE self)
     {
-      if (self == SE_TYPE.None) return null;
+      if (self == SE_TYPE.NONE) return null;
       return GetSoundData(self, mSeTable, SOUND_TYPE.SE);
     }
 

@@ -171,7 +171,7 @@ namespace LordaNia {
         string[] values = texts[i].Split(new char[] { ',' });
         uint game_event_id_ = values.ElementAtOrDefault(0).ToUIntOrDefault(0);
         // An unreadable or missing rank becomes RELIABILITY_RANK.None.
-        RELIABILITY_RANK reliability_rank_ = values.ElementAtOrDefault(1).ToEnumOrDefault(RELIABILITY_RANK.None);
+        RELIABILITY_RANK reliability_rank_ = values.ElementAtOrDefault(1).ToEnumOrDefault(RELIABILITY_RANK.NONE);
         // Summary and colour are kept as raw strings and are null when the column is missing.
         string summary_ = values.ElementAtOrDefault(2);
         string summary_color_ = values.ElementAtOrDefault(3);

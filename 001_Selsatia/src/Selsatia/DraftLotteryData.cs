@@ -74,7 +74,7 @@ namespace Selsatia
 			public void PlayJingle()
 			{
 				// The acquired and not-acquired cases play different jingles.
-				SoundManager.PlaySe(IsAcquired ? JINGLE_TYPE.GET_LUCKYCARD : JINGLE_TYPE.NOT_GET_LUCKYCARD);
+				SoundManager.PlaySe(IsAcquired ? JINGLE_TYPE.DRAFT_SUCCESS : JINGLE_TYPE.DRAFT_FAILURE);
 			}
 		}
 	}

@@ -18,7 +18,7 @@ namespace Selsatia.Common
 			{
 				case ITEM_TYPE.ITEM_TYPE_EAT:
 					return ItemCategoryType.DRINK;
-				case ITEM_TYPE.ITEM_TYPE_SUGOROKU:
+				case ITEM_TYPE.SUGOROKU:
 					return ItemCategoryType.SUGOROKU;
 				case ITEM_TYPE.ITEM_TYPE_OPEN:
 					return ItemCategoryType.OTHER;

@@ -26,7 +26,7 @@ namespace Selsatia.Common
 		/// <returns>true: このメソッドがサポートする型の値が先発、 false: 先発でない。</returns>
 		public static bool IsStarting(this MATCH_MEMBER_TYPE self)
 		{
-			return self == MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_STARTING;
+			return self == MATCH_MEMBER_TYPE.STARTING;
 		}
 
 		/// <summary>
@@ -36,7 +36,7 @@ namespace Selsatia.Common
 		/// <returns>true: このメソッドがサポートする型の値がベンチ、 false: ベンチでない。</returns>
 		public static bool IsBench(this MATCH_MEMBER_TYPE self)
 		{
-			return self == MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_BENCH;
+			return self == MATCH_MEMBER_TYPE.BENCH;
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace Selsatia.Common
 		/// <returns>true: このメソッドがサポートする型の値が育成、 false: 育成でない。</returns>
 		public static bool IsTraining(this MATCH_MEMBER_TYPE self)
 		{
-			return self == MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_TRAINING;
+			return self == MATCH_MEMBER_TYPE.TRAINING;
 		}
 
 		/// <summary>
@@ -72,11 +72,11 @@ namespace Selsatia.Common
 			// text. Every other kind returns empty.
 			switch (self)
 			{
-				case MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_STARTING:
+				case MATCH_MEMBER_TYPE.STARTING:
 					return SYSTEM_TEXT_ID.OrderSettings_StartingMember.ToText();
-				case MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_BENCH:
+				case MATCH_MEMBER_TYPE.BENCH:
 					return SYSTEM_TEXT_ID.OrderSettings_BenchNone.ToText();
-				case MATCH_MEMBER_TYPE.MATCH_MEMBER_TYPE_TRAINING:
+				case MATCH_MEMBER_TYPE.TRAINING:
 					return SYSTEM_TEXT_ID.OrderSettings_Training.ToText();
 			}
 

@@ -19,15 +19,15 @@ namespace Selsatia.Common
 
 			switch (result)
 			{
-				case MATCH_RESULT.MATCH_RESULT_WIN:
+				case MATCH_RESULT.WIN:
 					spriteName = AtlasConst.FrontUI.ranking_icon_win;
 					break;
 
-				case MATCH_RESULT.MATCH_RESULT_LOSE:
+				case MATCH_RESULT.LOSE:
 					spriteName = AtlasConst.FrontUI.ranking_icon_lose;
 					break;
 
-				case MATCH_RESULT.MATCH_RESULT_DRAW:
+				case MATCH_RESULT.DRAW:
 					spriteName = AtlasConst.FrontUI.ranking_icon_draw;
 					break;
 			}

@@ -266,12 +266,12 @@ namespace Selsatia.Common
 			// Any rarity not listed falls back to the rarity 1 label.
 			switch (memberData.Rare)
 			{
-			case RARE.RARE6: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE6; break;
-			case RARE.RARE5: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE5; break;
-			case RARE.RARE4: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE4; break;
-			case RARE.RARE3: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE3; break;
-			case RARE.RARE2: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE2; break;
-			case RARE.RARE1: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE1; break;
+			case RARE.RARE_6: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE6; break;
+			case RARE.RARE_5: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE5; break;
+			case RARE.RARE_4: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE4; break;
+			case RARE.RARE_3: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE3; break;
+			case RARE.RARE_2: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE2; break;
+			case RARE.RARE_1: mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE1; break;
 			default:
 				mPlayLabelName = MemberAcquiredText.LABEL_EVOLUTION_RARE1;
 				break;
@@ -329,12 +329,12 @@ namespace Selsatia.Common
 
 			switch (memberData.Rare)
 			{
-			case RARE.RARE6: mPlayLabelName = MemberAcquiredText.LABEL_RARE6; break;
-			case RARE.RARE5: mPlayLabelName = MemberAcquiredText.LABEL_RARE5; break;
-			case RARE.RARE4: mPlayLabelName = MemberAcquiredText.LABEL_RARE4; break;
-			case RARE.RARE3: mPlayLabelName = MemberAcquiredText.LABEL_RARE3; break;
-			case RARE.RARE2: mPlayLabelName = MemberAcquiredText.LABEL_RARE2; break;
-			case RARE.RARE1: mPlayLabelName = MemberAcquiredText.LABEL_RARE1; break;
+			case RARE.RARE_6: mPlayLabelName = MemberAcquiredText.LABEL_RARE6; break;
+			case RARE.RARE_5: mPlayLabelName = MemberAcquiredText.LABEL_RARE5; break;
+			case RARE.RARE_4: mPlayLabelName = MemberAcquiredText.LABEL_RARE4; break;
+			case RARE.RARE_3: mPlayLabelName = MemberAcquiredText.LABEL_RARE3; break;
+			case RARE.RARE_2: mPlayLabelName = MemberAcquiredText.LABEL_RARE2; break;
+			case RARE.RARE_1: mPlayLabelName = MemberAcquiredText.LABEL_RARE1; break;
 			default:
 				mPlayLabelName = MemberAcquiredText.LABEL_RARE1;
 				break;

@@ -219,7 +219,7 @@ namespace Selsatia.Common
 		{
 			// Cleared and daily missions always count as read, so they never show as new, whatever
 			// is_read says.
-			get { return IsClear || MissionType == MISSION_TYPE.MISSION_TYPE_DAILY || mData.is_read == 1; }
+			get { return IsClear || MissionType == MISSION_TYPE.DAILY || mData.is_read == 1; }
 		}
 
 		/// <summary>

@@ -19,15 +19,15 @@ namespace Selsatia.Common
 			// become NONE, and the frame, atlas and icon lookups below then receive NONE.
 			switch (self)
 			{
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BILLINGPOINT:
+				case MISSION_REWARD_TYPE.BILLING_POINT:
 					return RewardType.BILLING_POINT;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_DRAFTPOINT:
+				case MISSION_REWARD_TYPE.DRAFT_POINT:
 					return RewardType.DRAFT_POINT;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_ITEM:
+				case MISSION_REWARD_TYPE.ITEM:
 					return RewardType.ITEM;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_FOLLOWER:
+				case MISSION_REWARD_TYPE.FOLLOWER:
 					return RewardType.FOLLOWER;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BUILDING:
+				case MISSION_REWARD_TYPE.BUILDING:
 					return RewardType.BUILDING;
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_CHARACTER:
 					return RewardType.CHARA;
@@ -85,15 +85,15 @@ namespace Selsatia.Common
 			// well as above. Billing and draft points use the shared Common_ texts.
 			switch (self)
 			{
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BILLINGPOINT:
+				case MISSION_REWARD_TYPE.BILLING_POINT:
 					return SYSTEM_TEXT_ID.Common_BillingPoint.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_DRAFTPOINT:
+				case MISSION_REWARD_TYPE.DRAFT_POINT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_ITEM:
+				case MISSION_REWARD_TYPE.ITEM:
 					return SYSTEM_TEXT_ID.Mission_TitleItem.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_FOLLOWER:
+				case MISSION_REWARD_TYPE.FOLLOWER:
 					return SYSTEM_TEXT_ID.Mission_TitleFollower.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_BUILDING:
+				case MISSION_REWARD_TYPE.BUILDING:
 					return SYSTEM_TEXT_ID.Mission_TitleBuilding.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_CHARACTER:
 					return SYSTEM_TEXT_ID.Mission_TitleChara.ToText();

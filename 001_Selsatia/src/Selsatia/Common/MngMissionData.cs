@@ -219,7 +219,7 @@ namespace Selsatia.Common
 
 			SendGetMissionReward( missionIdList, ( resultCode ) =>
 			{
-				if( resultCode == RESULT_CODE.RESULT_CODE_SUCCESS )
+				if( resultCode == RESULT_CODE.SUCCESS )
 				{
 					// Entries are marked locally only on success; on failure local state is left
 					// as it was.

@@ -149,7 +149,7 @@ namespace Selsatia.Common
         /// </summary>
         public static bool IsSeasonOff
         {
-            get { return mStatusData.SeasonDelimiter == SEASON_DELIMITER_TYPE.Season_off; }
+            get { return mStatusData.SeasonDelimiter == SEASON_DELIMITER_TYPE.SEASON_OFF; }
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace Selsatia.Common
         public static SEASON_DELIMITER_TYPE SeasonDelimiterOrNone
         {
             // During season off this reports None instead of Season_off.
-            get { return IsSeasonOff ? SEASON_DELIMITER_TYPE.None : SeasonDelimiter; }
+            get { return IsSeasonOff ? SEASON_DELIMITER_TYPE.NONE : SeasonDelimiter; }
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace Selsatia.Common
                 mDelimiterEndTimeTable.Clear();
 
                 // シーズンオフの終了時刻
-                mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.Season_off, DateTime.Parse(param.group_data.next_season_start));
+                mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.SEASON_OFF, DateTime.Parse(param.group_data.next_season_start));
 
                 // シーズンの区切り終了時刻
                 mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.Season, DateTime.Parse(param.group_data.season_end));

@@ -32,7 +32,7 @@ namespace Selsatia.Common
 		/// </summary>
 		public void Init()
 		{
-			this.SeasonStatus				= SEASON_STATUS.None;
+			this.SeasonStatus				= SEASON_STATUS.NONE;
 			this.SeasonDelimiter			= SEASON_DELIMITER_TYPE.NONE;
 			this.MatchStatus				= MATCH_STATUS.NONE;
 			this.DraftStatus				= DRAFT_PROGRESS_STATUS.DEFAULT;

@@ -15,7 +15,7 @@ namespace Selsatia.Common
 					return SYSTEM_TEXT_ID.Shop_ConsumptionDraftPoint.ToText();
 				case SHOP_CONSUMPTION_TYPE.MONEY:
 					return SYSTEM_TEXT_ID.Shop_ConsumptionMoney.ToText();
-				case SHOP_CONSUMPTION_TYPE.MOBACOIN:
+				case SHOP_CONSUMPTION_TYPE.MOBA_COIN:
 					return SYSTEM_TEXT_ID.Shop_ConsumptionMobaCoin.ToText();
 				default:
 					return string.Empty;
@@ -34,7 +34,7 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.buildingdetail_icon_withdrawal;
 				case SHOP_CONSUMPTION_TYPE.MONEY:
 					return AtlasConst.FrontUI.town_userinfo_icon_ring;
-				case SHOP_CONSUMPTION_TYPE.MOBACOIN:
+				case SHOP_CONSUMPTION_TYPE.MOBA_COIN:
 					return AtlasConst.FrontUI.town_userinfo_icon_diamond;
 				default:
 					return string.Empty;

@@ -19,15 +19,15 @@ namespace Selsatia.Common
 			// Unlisted cell kinds map to RewardType.NONE.
 			switch (self)
 			{
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_MONEY:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.MONEY:
 					return RewardType.MONEY;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_CHARACTER:
 					return RewardType.CHARA;
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_ITEM:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_DRAFT:
 					return RewardType.DRAFT_POINT;
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_BUILDING:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.BUILDING:
 					return RewardType.BUILDING;
 				default:
 					return RewardType.NONE;
@@ -69,18 +69,18 @@ namespace Selsatia.Common
 			// Money and draft ignore it.
 			switch (self)
 			{
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_MONEY:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.MONEY:
 					return SYSTEM_TEXT_ID.Common_GameMoney.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_CHARACTER:
 					// A character id with no table row shows the dummy text instead of an empty
 					// name.
 					var chara = ClNewCharacterTable.Find(id);
 					return chara != null ? chara.FullName : SYSTEM_TEXT_ID.Sugoroku_DraftDataDummyItem.ToText();
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_ITEM:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM:
 					return ClItemTable.Find(id).ItemName;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_DRAFT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_BUILDING:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.BUILDING:
 					// id must be a key of ClBuildingBaseTable, because the name is read from the
 					// found row.
 					return ClBuildingBaseTable.Find(id).BuildingName;

@@ -15,7 +15,7 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.condition_2;
 				case TENSION_TYPE.TENSION_LOW:
 					return AtlasConst.FrontUI.condition_3;
-				case TENSION_TYPE.TENSION_NORMAL:
+				case TENSION_TYPE.NORMAL:
 					return AtlasConst.FrontUI.condition_4;
 				case TENSION_TYPE.TENSION_UP:
 					return AtlasConst.FrontUI.condition_5;

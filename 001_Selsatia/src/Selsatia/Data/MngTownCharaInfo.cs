@@ -343,7 +343,7 @@ namespace Selsatia.Data
             if (!Common.Users.MngServerInfo.IsOver(mCheckDateTime)) return;
 
             // 取得通信が重なっているかチェック
-            if (Protocol.Async.IsExistSendList(FUNCTIONS.check_timed_town_chara)) return;
+            if (Protocol.Async.IsExistSendList(FUNCTIONS.CHECK_TIMED_TOWN_CHARA)) return;
 
             // 処理を高速で何度も通らないようにするための前処理
             mCheckDateTime = DefaultCheckTime;

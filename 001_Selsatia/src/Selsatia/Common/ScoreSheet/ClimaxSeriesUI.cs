@@ -90,8 +90,8 @@ namespace Selsatia.Common.ScoreSheet
 			// when the bracket data is incomplete.
 			mBaseLineList.ForEach((c) => c.Color = ScoreSheetSettings.ClimaxWinColor);
 
-			var centralList = seriesList.FindAllAtLeagueType(LEAGUE_TYPE.Central);
-			var pacificList = seriesList.FindAllAtLeagueType(LEAGUE_TYPE.Pacific);
+			var centralList = seriesList.FindAllAtLeagueType(LEAGUE_TYPE.CENTRAL);
+			var pacificList = seriesList.FindAllAtLeagueType(LEAGUE_TYPE.PACIFIC);
 
 			var centralFirst  = centralList.Find(c => c.IsFirstStage);
 			var centralFinal  = centralList.Find(c => c.IsFinalStage);

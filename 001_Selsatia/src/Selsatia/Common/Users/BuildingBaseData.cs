@@ -729,7 +729,7 @@ namespace Selsatia.Common.Users
                 bool isSpChara = mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.SCEL_UP_PARAM_SP;
                 PARAM_TYPE paramType = isSpChara ? PARAM_TYPE.PT_SP : mst.BatterParamType;
                 Selsatia.Common.ParamColorType ret = isSpChara ?
-                    Selsatia.Common.ParamColorType.None : paramType.GetParamColorType();
+                    Selsatia.Common.ParamColorType.NONE : paramType.GetParamColorType();
                 return ret;
             }
         }

@@ -107,7 +107,7 @@ namespace Selsatia.Common.Users
 
         public static LINEUP_TYPE GetLienupType(int categoryIndex)
         {
-            LINEUP_TYPE none = LINEUP_TYPE.LINEUP_TYPE_NONE;
+            LINEUP_TYPE none = LINEUP_TYPE.NONE;
             // An index past the end gives NONE. Only the upper bound is checked, so the index must
             // not be negative.
             return ((mLineupTypeIndexList.Count > categoryIndex) ? mLineupTypeIndexList[categoryIndex] : none);

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using UnityEngine;
+using Selsatia.Scenes.DebugMenu.Results;
 
 namespace Selsatia.Scenes.DebugMenu
 {

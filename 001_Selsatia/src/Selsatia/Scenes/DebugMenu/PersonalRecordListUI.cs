@@ -4,6 +4,7 @@ using System.Linq;
 using UnityEngine;
 using SydeRel;
 using Selsatia.Common;
+using Selsatia.Scenes.DebugMenu.Results;
 
 namespace Selsatia.Scenes.DebugMenu
 {

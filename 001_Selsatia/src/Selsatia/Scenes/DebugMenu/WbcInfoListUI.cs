@@ -5,6 +5,7 @@ using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
 using UnityEngine;
+using Selsatia.Scenes.DebugMenu.Results;
 
 namespace Selsatia.Scenes.DebugMenu
 {

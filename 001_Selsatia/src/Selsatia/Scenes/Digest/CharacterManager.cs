@@ -112,7 +112,7 @@ namespace Selsatia.Scenes.Digest
 		{
 			if(!mTable.ContainsKey(pos))
 			{
-				return USE_HAND_TYPE.None;
+				return USE_HAND_TYPE.NONE;
 			}
 			return mTable[pos].GetUseHandType();
 		}

@@ -94,8 +94,8 @@ namespace Selsatia.Scenes.Digest
             mLabelName = (That.DigestData.IsWin == true) ? Sugoroku_Btl_Win.LABEL_WIN_START : Sugoroku_Btl_Win.LABEL_LOSE_START;
 
             mJingleType = (That.DigestData.IsWin == true) ?
-                JINGLE_TYPE.WIN : (That.DigestData.IsDraw == true) ?
-                JINGLE_TYPE.DRAW : JINGLE_TYPE.LOSE;
+                JINGLE_TYPE.DIGEST_WIN : (That.DigestData.IsDraw == true) ?
+                JINGLE_TYPE.DIGEST_DRAW : JINGLE_TYPE.DIGEST_LOSE;
         }
 
         /// <summary>

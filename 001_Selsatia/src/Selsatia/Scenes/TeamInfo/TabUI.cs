@@ -39,7 +39,7 @@ namespace Selsatia.Scenes.TeamInfo {
         public void SetIsSelected(bool isSelected)
         {
             mFrameUI.SetActive(isSelected);
-            mLabelUI.SetLabelColorType(isSelected ? UILabelColor.Type.TAB_SELECTED : UILabelColor.Type.TAB_NON_SELECTED);
+            mLabelUI.SetLabelColorType(isSelected ? UILabelColor.Type.TAB_DESIGN_ACTIVE : UILabelColor.Type.TAB_DESIGN_INACTIVE);
         }
     }
 }

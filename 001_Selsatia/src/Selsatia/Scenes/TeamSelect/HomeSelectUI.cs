@@ -134,8 +134,8 @@ namespace Selsatia.Scenes.TeamSelect
             mWarningTextUI.SetText(string.Empty);
 
             // テーブル更新
-            mPrefixList.Set(ClTutorialRecommendTeamNameTable.FindAllAtType(ClTutorialRecommendTeamNameTable.Items, TUTORIAL_RECOMMEND_TEAM_NAME.Prefix));
-            mSubfixList.Set(ClTutorialRecommendTeamNameTable.FindAllAtType(ClTutorialRecommendTeamNameTable.Items, TUTORIAL_RECOMMEND_TEAM_NAME.Subfix));
+            mPrefixList.Set(ClTutorialRecommendTeamNameTable.FindAllAtType(ClTutorialRecommendTeamNameTable.Items, TUTORIAL_RECOMMEND_TEAM_NAME.PREFIX));
+            mSubfixList.Set(ClTutorialRecommendTeamNameTable.FindAllAtType(ClTutorialRecommendTeamNameTable.Items, TUTORIAL_RECOMMEND_TEAM_NAME.SUBFIX));
 
             mRecommendButtonUI.mReleased += OnReleasedRecommend;
 

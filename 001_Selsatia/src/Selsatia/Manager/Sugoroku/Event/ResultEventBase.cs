@@ -69,16 +69,16 @@ namespace Selsatia.Manager.Sugoroku.Event
                 case PARAM_TYPE.PARAM_HIT_POW:
                     replaceType = SugorokuData.REPLACE_HIT_POW;
                     break;
-                case PARAM_TYPE.PARAM_HIT_TECH:
+                case PARAM_TYPE.HIT_TECH:
                     replaceType = SugorokuData.REPLACE_HIT_TECH;
                     break;
-                case PARAM_TYPE.PARAM_SPEED:
+                case PARAM_TYPE.SPEED:
                     replaceType = SugorokuData.REPLACE_SPEED;
                     break;
                 case PARAM_TYPE.PARAM_THROW_POW:
                     replaceType = SugorokuData.REPLACE_THROW_POW;
                     break;
-                case PARAM_TYPE.PARAM_THROW_TECH:
+                case PARAM_TYPE.THROW_TECH:
                     replaceType = SugorokuData.REPLACE_THROW_TECH;
                     break;
                 case PARAM_TYPE.PARAM_THROW_CHANGE:

@@ -135,16 +135,16 @@ namespace Selsatia.Scenes.Sugoroku.Data
                 case PARAM_TYPE.PARAM_HIT_POW:
                     value = mParamData.param_hit_power;
                     break;
-                case PARAM_TYPE.PARAM_HIT_TECH:
+                case PARAM_TYPE.HIT_TECH:
                     value = mParamData.param_hit_tech;
                     break;
-                case PARAM_TYPE.PARAM_SPEED:
+                case PARAM_TYPE.SPEED:
                     value = mParamData.param_speed;
                     break;
                 case PARAM_TYPE.PARAM_THROW_POW:
                     value = mParamData.param_throw_power;
                     break;
-                case PARAM_TYPE.PARAM_THROW_TECH:
+                case PARAM_TYPE.THROW_TECH:
                     value = mParamData.param_throw_tech;
                     break;
                 case PARAM_TYPE.PARAM_THROW_CHANGE:

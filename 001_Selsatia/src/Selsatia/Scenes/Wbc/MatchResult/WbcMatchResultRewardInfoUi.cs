@@ -223,7 +223,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 						var totalCount = (uint)mst.Amount * rewardRecord.record_count;
 						var presentType = rewardRecord.getPresentType();
 						this.AddAmount(totalCount, presentType);
-						if (presentType == PRESENT_TYPE.PRESENT_MONEY)
+						if (presentType == PRESENT_TYPE.MONEY)
 						{
 							addMoney = true;
 						}
@@ -243,8 +243,8 @@ namespace Selsatia.Scenes.Wbc.MatchResult
                 totalRewardList.Add(new RewardParameter(
                     string.Empty
                     , SYSTEM_TEXT_ID.Wbc_RewardTotalFormat.ToText()
-                    , WbcUtility.GetAmountString(this.MoneyTotal, PRESENT_TYPE.PRESENT_MONEY)
-                    , PRESENT_TYPE.PRESENT_MONEY));
+                    , WbcUtility.GetAmountString(this.MoneyTotal, PRESENT_TYPE.MONEY)
+                    , PRESENT_TYPE.MONEY));
             }
             if (addDraft)
             {
@@ -273,7 +273,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 		{
 			switch (type)
 			{
-				case PRESENT_TYPE.PRESENT_MONEY:
+				case PRESENT_TYPE.MONEY:
 					this.MoneyTotal += value;
 					break;
 				case PRESENT_TYPE.PRESENT_DRAFT_TICKET:
