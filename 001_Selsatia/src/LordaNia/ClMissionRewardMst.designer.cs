@@ -73,7 +73,7 @@ namespace LordaNia
         return Selsatia.Common.SYSTEM_TEXT_ID.Mission_ContentFollower.FormatWith( Num);
       case MISSION_REWARD_TYPE.BUILDING: // 建物
         return Selsatia.Common.SYSTEM_TEXT_ID.Mission_ContentBuilding.FormatWith( BuildingBaseMst.BuildingName);
-      case MISSION_REWARD_TYPE.CHARACTER: // キャラクター
+      case MISSION_REWARD_TYPE.CHARA: // キャラクター
         return Selsatia.Common.SYSTEM_TEXT_ID.Mission_ContentChara.FormatWith( CharacterMst.Rare.ToStarText(), CharacterMst.FullName);
       case MISSION_REWARD_TYPE.OPEN_BUILDING: // 解放建物
         return Selsatia.Common.SYSTEM_TEXT_ID.Mission_ContentOpenBuilding.FormatWith( BuildingBaseMst.BuildingName);

@@ -160,7 +160,7 @@ namespace Selsatia
                         {
                             RESULT_CODE resultCode = UpdatePlayerDataCallback.getResult();
 
-                            if (resultCode != RESULT_CODE.API_SUCCESS)
+                            if (resultCode != RESULT_CODE.SUCCESS)
                             {
                                 string errorText = SYSTEM_TEXT_ID.TeamSelect_ProtocolErrorText.FormatWith((int)resultCode);
 

@@ -243,7 +243,7 @@ namespace Selsatia.Common
                 case (PARAM_TYPE.THROW_POWER): { return ThrowPower; }
                 case (PARAM_TYPE.THROW_TECH): { return ThrowTech; }
                 case (PARAM_TYPE.THROW_CHANGE_BALL): { return ThrowChangeBall; }
-                case (PARAM_TYPE.DEFENCE): { return Defense; }
+                case (PARAM_TYPE.DEFENSE): { return Defense; }
             }
             
             // Parameter types without an equip stat yield 0.

@@ -19,7 +19,7 @@ namespace Selsatia.Common
 		public static int GetWinCount( this IList<RoundDataWithMst> self )
 		{
 			// All three counts go over every entry in the list; an empty list gives 0.
-			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.VICTORY );
+			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.WIN );
 		}
 
 		/// <summary>
@@ -27,7 +27,7 @@ namespace Selsatia.Common
 		/// </summary>
 		public static int GetLoseCount( this IList<RoundDataWithMst> self )
 		{
-			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.DEFEATS );
+			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.LOSE );
 		}
 
 		/// <summary>

@@ -216,7 +216,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.COMPLETE_GAME:
+				case PITCHER_RECORD_SORT_TYPE.COMPLETE_GAME_COUNT:
 					// 完投試合
 					sortedItems.Set(
 						self
@@ -232,7 +232,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.NO_FOURBALL:
+				case PITCHER_RECORD_SORT_TYPE.NO_FOUR_BALL_COUNT:
 					// 無四球
 					sortedItems.Set(
 						self

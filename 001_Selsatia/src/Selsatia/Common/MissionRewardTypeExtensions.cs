@@ -29,9 +29,9 @@ namespace Selsatia.Common
 					return RewardType.FOLLOWER;
 				case MISSION_REWARD_TYPE.BUILDING:
 					return RewardType.BUILDING;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_CHARACTER:
+				case MISSION_REWARD_TYPE.CHARA:
 					return RewardType.CHARA;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_OPENBUILD:
+				case MISSION_REWARD_TYPE.OPEN_BUILDING:
 					return RewardType.OPEN_BUILDING;
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_RELIABILITY:
 					return RewardType.RELIABILITY;
@@ -95,9 +95,9 @@ namespace Selsatia.Common
 					return SYSTEM_TEXT_ID.Mission_TitleFollower.ToText();
 				case MISSION_REWARD_TYPE.BUILDING:
 					return SYSTEM_TEXT_ID.Mission_TitleBuilding.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_CHARACTER:
+				case MISSION_REWARD_TYPE.CHARA:
 					return SYSTEM_TEXT_ID.Mission_TitleChara.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_OPENBUILD:
+				case MISSION_REWARD_TYPE.OPEN_BUILDING:
 					return SYSTEM_TEXT_ID.Mission_TitleOpenBuilding.ToText();
 				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_RELIABILITY:
 					return SYSTEM_TEXT_ID.Mission_TitleReliability.ToText();

@@ -31,7 +31,7 @@ namespace Selsatia.Common
             // Every other code goes to the generic error path with the code itself.
             switch (param.ResultCode)
             {
-                case RESULT_CODE.SERVER_MAINTENANCE:
+                case RESULT_CODE.ERROR_MAINTENANCE:
                     MaintenanceDialogUI.Open();
                     break;
                 case RESULT_CODE.RESOURCEDOWNLOADERROR:

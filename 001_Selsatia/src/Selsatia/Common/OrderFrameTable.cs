@@ -96,8 +96,8 @@ namespace Selsatia.Common
 		{
 			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.FIRST, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
 			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.RELIEVER, AtlasConst.CommonUI.order_category_relief),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.SETUP, AtlasConst.CommonUI.order_category_setup),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.RELIEF, AtlasConst.CommonUI.order_category_relief),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.SETUPPER, AtlasConst.CommonUI.order_category_setup),
 			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.CLOSER, AtlasConst.CommonUI.order_category_closer),
 
 

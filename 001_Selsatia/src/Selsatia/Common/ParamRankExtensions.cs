@@ -16,19 +16,19 @@ namespace Selsatia.Common
 			// SS icons are also used by MonthlyRankType.ToSpriteName.
 			switch (self)
 			{
-				case PARAM_RANK.PARAM_RANK_RANK_NONE:
+				case PARAM_RANK.NONE:
 					return AtlasConst.FrontUI.rank_icon_0;
-				case PARAM_RANK.PARAM_RANK_RANK_F:
+				case PARAM_RANK.F:
 					return AtlasConst.FrontUI.rank_icon_00;
-				case PARAM_RANK.PARAM_RANK_RANK_E:
+				case PARAM_RANK.E:
 					return AtlasConst.FrontUI.rank_icon_2;
-				case PARAM_RANK.PARAM_RANK_RANK_D:
+				case PARAM_RANK.D:
 					return AtlasConst.FrontUI.rank_icon_5;
-				case PARAM_RANK.PARAM_RANK_RANK_C:
+				case PARAM_RANK.C:
 					return AtlasConst.FrontUI.rank_icon_8;
-				case PARAM_RANK.PARAM_RANK_RANK_B:
+				case PARAM_RANK.B:
 					return AtlasConst.FrontUI.rank_icon_11;
-				case PARAM_RANK.PARAM_RANK_RANK_A:
+				case PARAM_RANK.A:
 					return AtlasConst.FrontUI.rank_icon_14;
 				case PARAM_RANK.PARAM_RANK_RANK_SS:
 					return AtlasConst.FrontUI.rank_icon_23;

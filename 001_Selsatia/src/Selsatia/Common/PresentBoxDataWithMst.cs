@@ -144,7 +144,7 @@ namespace Selsatia.Common
 				// count as over.
 				switch( PresentType )
 				{
-				case PRESENT_TYPE.GAMEMONEY:
+				case PRESENT_TYPE.MONEY:
 					return Selsatia.Common.Users.MngGameMoney.IsOver( Amount );
 				case PRESENT_TYPE.DEPOT_MEMBER:
 					return MngDepotMemberData.IsOver( Amount );
@@ -191,7 +191,7 @@ namespace Selsatia.Common
 			// クライアント側で反映するのはゲームマネーとドラフトポイントのみ
 			switch( PresentType )
 			{
-			case PRESENT_TYPE.GAMEMONEY:
+			case PRESENT_TYPE.MONEY:
 				Selsatia.Common.Users.MngGameMoney.Modify( Amount );
 				break;
 			case PRESENT_TYPE.DEPOT_MEMBER:

@@ -84,12 +84,12 @@ namespace Selsatia.Common
             // VICTORY.
             if ((mIsMyTeamTop && mScoreData.IsWinTop) || (!mIsMyTeamTop && mScoreData.IsWinBottom))
             {// 勝利判定
-                return MATCH_RESULT.VICTORY;
+                return MATCH_RESULT.WIN;
             }
 
             if ((mIsMyTeamTop && mScoreData.IsWinBottom) || (!mIsMyTeamTop && mScoreData.IsWinTop))
             {// 敗北判定
-                return MATCH_RESULT.DEFEATS;
+                return MATCH_RESULT.LOSE;
             }
 
             // Reached only with two valid, equal scores, such as 2 to 2.

@@ -225,9 +225,9 @@ namespace Selsatia.Common
                 case SEASON_REWARD_TYPE.WorldBaseballClassicWbcWinNum:
                 case SEASON_REWARD_TYPE.AllStarGameWinNum:
                 case SEASON_REWARD_TYPE.TripleCrownH:
-                case SEASON_REWARD_TYPE.MostStolenBaseNum:
+                case SEASON_REWARD_TYPE.MOST_STOLEN_BASE:
                 case SEASON_REWARD_TYPE.MostRunNum:
-                case SEASON_REWARD_TYPE.MostHomeRunNum:
+                case SEASON_REWARD_TYPE.MOST_HOMERUN:
                     return mIntValue.ToString();
 
                 default:

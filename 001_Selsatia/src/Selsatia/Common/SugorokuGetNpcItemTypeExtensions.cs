@@ -21,7 +21,7 @@ namespace Selsatia.Common
 			{
 				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
 					return RewardType.DRAFT_POINT;
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_ITEM:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
 				default:
 					return RewardType.NONE;
@@ -40,9 +40,9 @@ namespace Selsatia.Common
 				case RewardType.DRAFT_POINT:
 					return SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT;
 				case RewardType.ITEM:
-					return SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_ITEM;
+					return SUGOROKU_GET_NPC_ITEM_TYPE.ITEM;
 				default:
-					return SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_NONE;
+					return SUGOROKU_GET_NPC_ITEM_TYPE.NONE;
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace Selsatia.Common
 			{
 				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_ITEM:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return ClItemTable.Find(id).ItemName;
 				default:
 					break;

@@ -21,7 +21,7 @@ namespace Selsatia.Common
 			{
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.MONEY:
 					return RewardType.MONEY;
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_CHARACTER:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.CHARA:
 					return RewardType.CHARA;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
@@ -71,7 +71,7 @@ namespace Selsatia.Common
 			{
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.MONEY:
 					return SYSTEM_TEXT_ID.Common_GameMoney.ToText();
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_CHARACTER:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.CHARA:
 					// A character id with no table row shows the dummy text instead of an empty
 					// name.
 					var chara = ClNewCharacterTable.Find(id);

@@ -12,13 +12,13 @@ namespace Selsatia.Common
 			{
 				case WBC_RANK_TYPE.NONE:
 					return SYSTEM_TEXT_ID.Wbc_None.ToText();
-				case WBC_RANK_TYPE.RANK_01:
+				case WBC_RANK_TYPE.RANK_1:
 					return SYSTEM_TEXT_ID.Wbc_MatchRank1.ToText();
-				case WBC_RANK_TYPE.RANK_02:
+				case WBC_RANK_TYPE.RANK_2:
 					return SYSTEM_TEXT_ID.Wbc_MatchRank2.ToText();
-				case WBC_RANK_TYPE.RANK_03:
+				case WBC_RANK_TYPE.RANK_3:
 					return SYSTEM_TEXT_ID.Wbc_MatchRank3.ToText();
-				case WBC_RANK_TYPE.RANK_04:
+				case WBC_RANK_TYPE.RANK_4:
 					return SYSTEM_TEXT_ID.Wbc_MatchRank4.ToText();
 				case WBC_RANK_TYPE.RANK_05:
 					return SYSTEM_TEXT_ID.Wbc_MatchBest8.ToText();

@@ -507,7 +507,7 @@ namespace Selsatia.Data
             // re-index below follows PitcherSlotList. Example: 5, 2 and 1 plus 2 training and 8
             // relief make 18 slots.
             UpdatePitcherSlot(mStarterSlotList  , StarterNum  , PITCHER_TYPE.STARTER  , MATCH_MEMBER_TYPE.BENCH);
-            UpdatePitcherSlot(mSetuperSlotList  , SetuperNum  , PITCHER_TYPE.SETUPER  , MATCH_MEMBER_TYPE.BENCH);
+            UpdatePitcherSlot(mSetuperSlotList  , SetuperNum  , PITCHER_TYPE.SETUPPER  , MATCH_MEMBER_TYPE.BENCH);
             UpdatePitcherSlot(mCloserSlotList   , CloserNum   , PITCHER_TYPE.CLOSER   , MATCH_MEMBER_TYPE.BENCH);
             UpdatePitcherSlot(mTrainingSlotList , 2           , PITCHER_TYPE.NONE     , MATCH_MEMBER_TYPE.TRAINING);
             UpdatePitcherSlot(mReliefSlotList   , ReliefNum   , PITCHER_TYPE.RELIEF   , MATCH_MEMBER_TYPE.BENCH);

@@ -26,7 +26,7 @@ namespace Selsatia.Data
 
             // The defaults here are STARTERS and DEF_PITCHER. Clear sets enum value 0 instead, so
             // the two empty states differ.
-            SetPitcherType(PITCHER_TYPE.STARTERS);
+            SetPitcherType(PITCHER_TYPE.STARTER);
 
             SetPosition(DEF_POSITION.DEF_PITCHER);
         }

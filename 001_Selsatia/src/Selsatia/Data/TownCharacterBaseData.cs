@@ -87,7 +87,7 @@ namespace Selsatia.Data
                 case TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP:
                     return new DraftBetUpCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.BUILDING_SALE:
+                case TOWN_CHARA_EFFECT_TYPE.TOWN_BUILDING_SALE:
                     return new BuildingSaleCharaData(areaId, data, changeType);
 
                 case TOWN_CHARA_EFFECT_TYPE.SECRETARY:

@@ -309,7 +309,7 @@ namespace Selsatia.Manager
             }
             else if (OrderData.SetuperNum > 0 && index.Inrange(16 - OrderData.CloserNum - OrderData.SetuperNum, 16 - OrderData.CloserNum))
             {
-                member.PitcherType = PITCHER_TYPE.SETUPER;
+                member.PitcherType = PITCHER_TYPE.SETUPPER;
             }
             else
             {
@@ -707,7 +707,7 @@ namespace Selsatia.Manager
             // 救援
             relief.ForEach(member => { member.PitcherType = PITCHER_TYPE.RELIEF; });
             // セットアポ
-            setupper.ForEach(member => { member.PitcherType = PITCHER_TYPE.SETUPER; });
+            setupper.ForEach(member => { member.PitcherType = PITCHER_TYPE.SETUPPER; });
             // 　クローザー
             closer.ForEach(member => { member.PitcherType = PITCHER_TYPE.CLOSER; });
 
@@ -1035,7 +1035,7 @@ namespace Selsatia.Manager
             setupper.ForEach((member) =>
             {
                 member.MemberType = MATCH_MEMBER_TYPE.BENCH;
-                member.PitcherType = PITCHER_TYPE.SETUPER;
+                member.PitcherType = PITCHER_TYPE.SETUPPER;
                 member.PitcherOrder = 0;
             });
             relief.ForEach((member) =>

@@ -54,7 +54,7 @@ namespace Selsatia.Common.ScoreSheet
             {
                 case SEASON_DELIMITER_TYPE.CS:
                     return mCsUI;
-                case SEASON_DELIMITER_TYPE.JS:
+                case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
                     return mJsUI;
                 default:
                     return mPennantScrollUI;

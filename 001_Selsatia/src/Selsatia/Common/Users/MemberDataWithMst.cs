@@ -137,37 +137,37 @@ namespace Selsatia.Common.Users {
         /// <summary>
         /// 打撃力のステータス
         /// </summary>
-        public StatusData PHitPowerData { get { return GetStatusData(PARAM_TYPE.P_HIT_POWER); } }
+        public StatusData PHitPowerData { get { return GetStatusData(PARAM_TYPE.HIT_POWER); } }
 
         /// <summary>
         /// 打撃技術のステータス
         /// </summary>
-        public StatusData PHitTechData { get { return GetStatusData(PARAM_TYPE.P_HIT_TECH); } }
+        public StatusData PHitTechData { get { return GetStatusData(PARAM_TYPE.HIT_TECH); } }
 
         /// <summary>
         /// 走力のステータス
         /// </summary>
-        public StatusData PSpeedData { get { return GetStatusData(PARAM_TYPE.P_SPEED); } }
+        public StatusData PSpeedData { get { return GetStatusData(PARAM_TYPE.SPEED); } }
 
         /// <summary>
         /// 投げる力のステータス
         /// </summary>
-        public StatusData PThrowPowerData { get { return GetStatusData(PARAM_TYPE.P_THROW_POWER); } }
+        public StatusData PThrowPowerData { get { return GetStatusData(PARAM_TYPE.THROW_POWER); } }
 
         /// <summary>
         /// 投球技術のステータス
         /// </summary>
-        public StatusData PThrowTechData { get { return GetStatusData(PARAM_TYPE.P_THROW_TECH); } }
+        public StatusData PThrowTechData { get { return GetStatusData(PARAM_TYPE.THROW_TECH); } }
 
         /// <summary>
         /// 変化球のステータス
         /// </summary>
-        public StatusData PThrowChangeBallData { get { return GetStatusData(PARAM_TYPE.P_THROW_CHANGE_BALL); } }
+        public StatusData PThrowChangeBallData { get { return GetStatusData(PARAM_TYPE.THROW_CHANGE_BALL); } }
 
         /// <summary>
         /// 技術のステータス
         /// </summary>
-        public StatusData PDefenceData { get { return GetStatusData(PARAM_TYPE.P_DEFENSE); } }
+        public StatusData PDefenceData { get { return GetStatusData(PARAM_TYPE.DEFENSE); } }
 
         /// <summary>
         /// 打撃力装備ボーナス
@@ -1256,7 +1256,7 @@ namespace Selsatia.Common.Users {
             mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.STARTER, Mst.PitcherStarter);
             mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.RELIEF, Mst.PitcherRelief);      
             mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.CLOSER, Mst.PitcherCloser);        
-            mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.SET_UP_MAN, Mst.PitcherSetupper);                            
+            mPitcherTypeRankList.SafeAdd(PITCHER_TYPE.SETUPPER, Mst.PitcherSetupper);                            
         }
         #endregion
 
@@ -1304,19 +1304,19 @@ namespace Selsatia.Common.Users {
         public int GetParamValue(PARAM_TYPE type)
         {
             switch(type){
-                case PARAM_TYPE.P_HIT_POWER:
+                case PARAM_TYPE.HIT_POWER:
                     return PHitPower;
-                case PARAM_TYPE.P_HIT_TECH:
+                case PARAM_TYPE.HIT_TECH:
                     return PHitTech;
-                case PARAM_TYPE.P_SPEED:
+                case PARAM_TYPE.SPEED:
                     return PSpeed;
-                case PARAM_TYPE.P_THROW_POWER:
+                case PARAM_TYPE.THROW_POWER:
                     return PThrowPower;
-                case PARAM_TYPE.P_THROW_TECH:
+                case PARAM_TYPE.THROW_TECH:
                     return PThrowTech;
-                case PARAM_TYPE.P_THROW_CHANGE_BALL:
+                case PARAM_TYPE.THROW_CHANGE_BALL:
                     return PThrowChangeBall;
-                case PARAM_TYPE.P_DEFENSE:
+                case PARAM_TYPE.DEFENSE:
                     return PDefence;
             }
             // Types outside the seven handled above return -1. GetParamRank passes that on
@@ -1343,19 +1343,19 @@ namespace Selsatia.Common.Users {
         public int GetEquipValue(PARAM_TYPE type)
         {
             switch(type){
-                case PARAM_TYPE.P_HIT_POWER:
+                case PARAM_TYPE.HIT_POWER:
                     return PHitPowerItem;
-                case PARAM_TYPE.P_HIT_TECH:
+                case PARAM_TYPE.HIT_TECH:
                     return PHitTechItem;
-                case PARAM_TYPE.P_SPEED:
+                case PARAM_TYPE.SPEED:
                     return PSpeedItem;
-                case PARAM_TYPE.P_THROW_POWER:
+                case PARAM_TYPE.THROW_POWER:
                     return PThrowPowerItem;
-                case PARAM_TYPE.P_THROW_TECH:
+                case PARAM_TYPE.THROW_TECH:
                     return PThrowTechItem;
-                case PARAM_TYPE.P_THROW_CHANGE_BALL:
+                case PARAM_TYPE.THROW_CHANGE_BALL:
                     return PThrowChangeBallItem;
-                case PARAM_TYPE.P_DEFENSE:
+                case PARAM_TYPE.DEFENSE:
                     return PDefenceItem;
             }
             // Types outside the seven handled above return -1.

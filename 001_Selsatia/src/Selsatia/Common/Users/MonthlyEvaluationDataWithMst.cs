@@ -69,12 +69,12 @@ namespace Selsatia.Common.Users
 			if (this.IsPitcher) {
 				paramMin = mMemberData.TotalPitcherParamMin;
 				myParam = mMemberData.PThrowPower + mMemberData.PThrowTech + mMemberData.PThrowChangeBall + mMemberData.PDefence;
-				myMaxParam = mMemberData.GetMaxValue(PARAM_TYPE.P_THROW_POWER) + mMemberData.GetMaxValue(PARAM_TYPE.P_THROW_TECH) + mMemberData.GetMaxValue(PARAM_TYPE.P_THROW_CHANGE_BALL) + mMemberData.GetMaxValue(PARAM_TYPE.P_DEFENCE);
+				myMaxParam = mMemberData.GetMaxValue(PARAM_TYPE.THROW_POWER) + mMemberData.GetMaxValue(PARAM_TYPE.THROW_TECH) + mMemberData.GetMaxValue(PARAM_TYPE.THROW_CHANGE_BALL) + mMemberData.GetMaxValue(PARAM_TYPE.DEFENSE);
 			} else {
 				// ピッチャー以外
 				paramMin = mMemberData.TotalBatterParamMin;
 				myParam = mMemberData.PHitPower + mMemberData.PHitTech + mMemberData.PSpeed + mMemberData.PDefence;
-				myMaxParam = mMemberData.GetMaxValue(PARAM_TYPE.P_HIT_POWER) + mMemberData.GetMaxValue(PARAM_TYPE.P_HIT_TECH) + mMemberData.GetMaxValue(PARAM_TYPE.P_SPEED) + mMemberData.GetMaxValue(PARAM_TYPE.P_DEFENCE);
+				myMaxParam = mMemberData.GetMaxValue(PARAM_TYPE.HIT_POWER) + mMemberData.GetMaxValue(PARAM_TYPE.HIT_TECH) + mMemberData.GetMaxValue(PARAM_TYPE.SPEED) + mMemberData.GetMaxValue(PARAM_TYPE.DEFENSE);
 			}
 			// 小数点切り捨て
 			int rate = ( int )( ( float )( myParam - paramMin ) / ( myMaxParam - paramMin ) * 100 );

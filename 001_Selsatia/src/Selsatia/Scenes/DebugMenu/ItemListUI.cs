@@ -199,7 +199,7 @@ namespace Selsatia.Scenes.DebugMenu
                 case TabType.CONSUMPTION: return ITEM_TYPE.CONSUME;
                 case TabType.SUGOROKU:    return ITEM_TYPE.SUGOROKU;
                 case TabType.OTHER:       return ITEM_TYPE.OTHER;
-                case TabType.RECOVER:     return ITEM_TYPE.RECOVERY;
+                case TabType.RECOVER:     return ITEM_TYPE.RECOVER;
                 case TabType.MATERIAL:    return ITEM_TYPE.MATERIAL;
                 default: return 0;
             }

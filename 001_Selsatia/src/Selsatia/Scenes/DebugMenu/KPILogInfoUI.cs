@@ -96,7 +96,7 @@ namespace Selsatia.Scenes.DebugMenu
                     
                 return logType + "  " + kpi1 + kpi2 + kpi3 + kpi4 + kpi5;
             }
-            if(type == LOGICOMA_LOG_TYPE.BALLOON_TAP)
+            if(type == LOGICOMA_LOG_TYPE.BALOON_TAP)
             {
                 string logType = "バルーンタップ";
                 string kpi1 = data.param1.IsNullOrWhiteSpace() ? string.Empty : data.param1;

@@ -27,7 +27,7 @@ namespace Selsatia.Scenes.DebugMenu
             object[] args = { gachaOrderId, count };
 
             //受信処理のセット
-            GameClientProtocol gcp = Protocol.Sync;
+            Common.GameClientProtocol gcp = Protocol.Sync;
             // Both handlers are added on every call, before the command is sent. Each replaces its
             // list wholesale with the reply's data.
             gcp.Recv_cheat_gacha_rare_rate_notify_completed_once += (LordaNia.RecvCheatGachaRareRateNotify param) =>

@@ -198,7 +198,7 @@ namespace Selsatia.Scenes.Digest
             if (That.SceneData.IsResultScene && That.DigestData.TopTeamScore == That.DigestData.BottomTeamScore)
             {
                 var myTeamData = That.DigestData.MyTeamData;
-                var uniformType = That.DigestData.IsTopOwn ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.AWAY;
+                var uniformType = That.DigestData.IsTopOwn ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.VISITOR;
                 that.DefCharaManager.Table.ForEach(c =>
                         MaterialManager.ChangeUniformMaterials(uniformType, myTeamData.TeamLogoId, myTeamData.TeamColorId, c.Value));
                 return;
@@ -208,8 +208,8 @@ namespace Selsatia.Scenes.Digest
             // 通常
             var ofsTeamData = That.InningData.IsTop ? That.DigestData.TopTeamData : That.DigestData.BottomTeamData;
             var defTeamData = !That.InningData.IsTop ? That.DigestData.TopTeamData : That.DigestData.BottomTeamData;
-            var topUniformType = That.InningData.IsTop ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.AWAY;
-            var bottomUniformType = !That.InningData.IsTop ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.AWAY;
+            var topUniformType = That.InningData.IsTop ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.VISITOR;
+            var bottomUniformType = !That.InningData.IsTop ? MODEL_UNIFORM_TYPE.HOME : MODEL_UNIFORM_TYPE.VISITOR;
 
             that.OfsCharaManager.Table.ForEach(c =>
                 MaterialManager.ChangeUniformMaterials(topUniformType, ofsTeamData.TeamLogoId, ofsTeamData.TeamColorId, c.Value));

@@ -57,10 +57,10 @@ namespace Selsatia.Scenes.DraftDesignated
             // Tutorial ids not listed here send the step as NONE.
             switch (MngTutorialInfo.Id)
             {
-                case TUTORIAL_ID.DRAFT_DESIGNATED_1:
+                case TUTORIAL_ID.DESIGNATED_DRAFT_1:
                     stepId = KPI_STEP_ID.DRAFT_DESIGNATED_1;
                     break;
-                case TUTORIAL_ID.DRAFT_DESIGNATED_2:
+                case TUTORIAL_ID.DESIGNATED_DRAFT_2:
                     stepId = KPI_STEP_ID.DRAFT_DESIGNATED_2;
                     break;
                 case TUTORIAL_ID.SHOP_RECRUIT_2:

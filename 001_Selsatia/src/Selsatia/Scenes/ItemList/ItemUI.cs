@@ -99,7 +99,7 @@ namespace Selsatia.Scenes.ItemList {
             // Reposition after toggling the use button so the grid closes the gap.
             mButtonGrid.Reposition();
             mDraftPointIconUI.SetActive(data.SellPointType == SELL_POINT_TYPE.DRAFT_POINT);
-            mGameMoneyIconUI.SetActive(data.SellPointType == SELL_POINT_TYPE.GAME_MONEY);
+            mGameMoneyIconUI.SetActive(data.SellPointType == SELL_POINT_TYPE.MONEY);
         }
 
         /// <summary>

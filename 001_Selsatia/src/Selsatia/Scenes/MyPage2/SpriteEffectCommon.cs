@@ -87,7 +87,7 @@ namespace Selsatia.Scenes.MyPage2
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.THROW_POWER, AtlasConst.FrontUI.exp_text_throw_power);
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.THROW_TECH, AtlasConst.FrontUI.exp_text_throw_tech);
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.BREAKING_BALL, AtlasConst.FrontUI.exp_text_breaking_ball);
-            mParamTypeSpriteNameTable.Add(PARAM_TYPE.DEFENCE, AtlasConst.FrontUI.exp_text_defence);
+            mParamTypeSpriteNameTable.Add(PARAM_TYPE.DEFENSE, AtlasConst.FrontUI.exp_text_defence);
             
         }
 		

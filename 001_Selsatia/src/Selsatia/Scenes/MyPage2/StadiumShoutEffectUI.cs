@@ -36,19 +36,19 @@ namespace Selsatia.Scenes.MyPage2 {
                 case SEASON_DELIMITER_TYPE.MONTH_04:
                     label = Mapicon_Shout.LABEL_MONTH_4_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_05:
+                case SEASON_DELIMITER_TYPE.MONTH_5:
                     label = Mapicon_Shout.LABEL_MONTH_5_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_06:
+                case SEASON_DELIMITER_TYPE.MONTH_6:
                     label = Mapicon_Shout.LABEL_MONTH_6_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_07:
+                case SEASON_DELIMITER_TYPE.MONTH_7:
                     label = Mapicon_Shout.LABEL_MONTH_7_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_08:
+                case SEASON_DELIMITER_TYPE.MONTH_8:
                     label = Mapicon_Shout.LABEL_MONTH_8_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_09:
+                case SEASON_DELIMITER_TYPE.MONTH_9:
                     label = Mapicon_Shout.LABEL_MONTH_9_START;
                     break;
                 case SEASON_DELIMITER_TYPE.MONTH_10_1:

@@ -118,7 +118,7 @@ namespace Selsatia.Scenes.Order
             {
                 var index = closerIndex + i;
                 var slot = this.mSlotList[index];
-                slot.SetPitcherType(PITCHER_TYPE.SETUP_PITCHER);
+                slot.SetPitcherType(PITCHER_TYPE.SETUPPER);
             }
         }
 
@@ -132,7 +132,7 @@ namespace Selsatia.Scenes.Order
 
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.STARTER);
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.RELIEF);
-            this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.SETUP_PITCHER);
+            this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.SETUPPER);
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.CLOSER);
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.OPTION);
 
@@ -203,7 +203,7 @@ namespace Selsatia.Scenes.Order
         protected override void UpdateCategoryFrame()
         {
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.STARTER);
-            this.UpdateCategoryFrameCommon(PITCHER_TYPE.SETUP_PITCHER);
+            this.UpdateCategoryFrameCommon(PITCHER_TYPE.SETUPPER);
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.CLOSER);
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.OPTION);
 

@@ -101,7 +101,7 @@ namespace Selsatia.Scenes.PersonalRecord
 
 			var memberData = data.MemberData;
 			mMemberPlateUI.SetDisp(memberData, false);
-			mMemberPlateUI.SetTensionType(TENSION_TYPE.NOMAL);
+			mMemberPlateUI.SetTensionType(TENSION_TYPE.NORMAL);
 			mMemberPlateUI.SetCategoryActiveIcon(false);
 			// Items are reused, so the hold callbacks are reassigned on every call and point at
 			// the current row's data.

@@ -416,13 +416,13 @@ namespace Selsatia.Scenes.Schedule
             switch(monthIndex)
             {
                 case 0: return SEASON_DELIMITER_TYPE.APRIL;
-                case 1: return SEASON_DELIMITER_TYPE.MAY;
-                case 2: return SEASON_DELIMITER_TYPE.JUNE;
-                case 3: return SEASON_DELIMITER_TYPE.JULY;
-                case 4: return SEASON_DELIMITER_TYPE.AUGUST;
+                case 1: return SEASON_DELIMITER_TYPE.MONTH_5;
+                case 2: return SEASON_DELIMITER_TYPE.MONTH_6;
+                case 3: return SEASON_DELIMITER_TYPE.MONTH_7;
+                case 4: return SEASON_DELIMITER_TYPE.MONTH_8;
                 case 5: return SEASON_DELIMITER_TYPE.SEPTEMBER;
                 case 6: return SEASON_DELIMITER_TYPE.CLIMAX;
-                case 7: return SEASON_DELIMITER_TYPE.JSERIES;
+                case 7: return SEASON_DELIMITER_TYPE.JAPAN_SERIES;
                 default: return SEASON_DELIMITER_TYPE.NONE;
             }
         }
@@ -435,13 +435,13 @@ namespace Selsatia.Scenes.Schedule
             switch(type)
             {
                 case SEASON_DELIMITER_TYPE.APRIL: return TabType.APRIL;
-                case SEASON_DELIMITER_TYPE.MAY: return TabType.MAY;
-                case SEASON_DELIMITER_TYPE.JUNE: return TabType.JUNE;
-                case SEASON_DELIMITER_TYPE.JULY: return TabType.JULY;
-                case SEASON_DELIMITER_TYPE.AUGUST: return TabType.AUGUST;
+                case SEASON_DELIMITER_TYPE.MONTH_5: return TabType.MAY;
+                case SEASON_DELIMITER_TYPE.MONTH_6: return TabType.JUNE;
+                case SEASON_DELIMITER_TYPE.MONTH_7: return TabType.JULY;
+                case SEASON_DELIMITER_TYPE.MONTH_8: return TabType.AUGUST;
                 case SEASON_DELIMITER_TYPE.SEPTEMBER: return TabType.SEPTEMBER;
                 case SEASON_DELIMITER_TYPE.CLIMAX: return TabType.CS;
-                case SEASON_DELIMITER_TYPE.JSERIES: return TabType.JS;
+                case SEASON_DELIMITER_TYPE.JAPAN_SERIES: return TabType.JS;
                 default: return TabType.APRIL;
             }
         }

@@ -309,7 +309,7 @@ namespace Selsatia.Scenes.Shop
                     // Any type other than draft point or game money, including both billing point
                     // types, reads the Sakasho billing point balance.
                     return Common.Users.MngDraftPoint.Value;
-                case SHOP_CONSUMPTION_TYPE.GAME_MONEY:
+                case SHOP_CONSUMPTION_TYPE.MONEY:
                     return Common.Users.MngGameMoney.Value;
                 default:
                     return SakashoManager.BillingPoint;

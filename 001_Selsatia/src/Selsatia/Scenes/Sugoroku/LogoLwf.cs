@@ -87,7 +87,7 @@ namespace Selsatia.Scenes.Sugoroku
         /// </summary>
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultStartList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
-            { SUGOROKU_CLEAR_RANK.FAILED, Sugoroku_Result.LABEL_FAILED },
+            { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result.LABEL_FAILED },
             { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result.LABEL_GOOD },
             { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result.LABEL_GOOD },
             { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result.LABEL_GOOD },
@@ -96,7 +96,7 @@ namespace Selsatia.Scenes.Sugoroku
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultBackStartList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
-            { SUGOROKU_CLEAR_RANK.FAILED, Sugoroku_Result_Effect.LABEL_FAILED },
+            { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result_Effect.LABEL_FAILED },
             { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result_Effect.LABEL_GOOD },
             { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result_Effect.LABEL_GOOD },
             { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result_Effect.LABEL_GOOD },
@@ -105,7 +105,7 @@ namespace Selsatia.Scenes.Sugoroku
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultCloseList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
-            { SUGOROKU_CLEAR_RANK.FAILED, Sugoroku_Result.LABEL_FAILED_CLOSE },
+            { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result.LABEL_FAILED_CLOSE },
             { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result.LABEL_GOOD_CLOSE },
             { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result.LABEL_GOOD_CLOSE },
             { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result.LABEL_GOOD_CLOSE },
@@ -114,7 +114,7 @@ namespace Selsatia.Scenes.Sugoroku
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultBackCloseList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
-            { SUGOROKU_CLEAR_RANK.FAILED, Sugoroku_Result_Effect.LABEL_FAILED_CLOSE },
+            { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result_Effect.LABEL_FAILED_CLOSE },
             { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
             { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
             { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },

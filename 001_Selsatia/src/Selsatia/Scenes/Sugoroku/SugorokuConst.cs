@@ -186,7 +186,7 @@ namespace Selsatia.Scenes.Sugoroku
                                                     { SUGOROKU_CELL_EFFECT_TYPE.DOWN_PHISICAL, AtlasConst.Town_Place_0001.Place_training_down_physical },// "Place_training_down_physical"
                                                     { SUGOROKU_CELL_EFFECT_TYPE.BATTLE_EVENT, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
                                                     { SUGOROKU_CELL_EFFECT_TYPE.AD_EVENT, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.ITEM_GET, AtlasConst.Town_Place_0001.Place_training_item },// "Place_training_item"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM, AtlasConst.Town_Place_0001.Place_training_item },// "Place_training_item"
                                                     { SUGOROKU_CELL_EFFECT_TYPE.SUGOROKU_SHUFFLE, AtlasConst.Town_Place_0001.Place_training_shuffle }// "Place_training_shuffle"
                                                 };
 

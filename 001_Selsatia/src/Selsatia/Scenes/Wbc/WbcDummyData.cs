@@ -258,10 +258,10 @@ namespace Selsatia.Scenes.Wbc
 			switch (rest)
 			{
 			case 0:
-				resultRank = Random.Range(0, 2) == 1 ? WBC_RANK_TYPE.FIRST_PLACE : WBC_RANK_TYPE.SECOND_PLACE;
-				isFirstOrder = resultRank == WBC_RANK_TYPE.FIRST_PLACE;
+				resultRank = Random.Range(0, 2) == 1 ? WBC_RANK_TYPE.RANK_1 : WBC_RANK_TYPE.RANK_2;
+				isFirstOrder = resultRank == WBC_RANK_TYPE.RANK_1;
 				break;
-			case 1: resultRank = Random.Range(0, 2) == 1 ? WBC_RANK_TYPE.THIRD_PLACE : WBC_RANK_TYPE.FOURTH_PLACE; break;
+			case 1: resultRank = Random.Range(0, 2) == 1 ? WBC_RANK_TYPE.RANK_3 : WBC_RANK_TYPE.RANK_4; break;
 			case 2: resultRank = WBC_RANK_TYPE.NEXT_RANK_1; break;
 			case 3: resultRank = WBC_RANK_TYPE.NEXT_RANK_2; break;
 			case 4: resultRank = WBC_RANK_TYPE.NEXT_RANK_3; break;
@@ -271,7 +271,7 @@ namespace Selsatia.Scenes.Wbc
 			// to allMatchCount. A rest above 5 keeps NEXT_RANK_5.
 			if (rest < 0)
 			{
-				resultRank = WBC_RANK_TYPE.FIRST_PLACE;
+				resultRank = WBC_RANK_TYPE.RANK_1;
 				isFirstOrder = true;
 				ownMatchCount = allMatchCount;
 			}

@@ -257,10 +257,10 @@ namespace Selsatia.Scenes.Wbc
                     case WBC_RANK_TYPE.WBF_LEAGE_SF: mFinalResultLwf.Label2Start(); break;
                     case WBC_RANK_TYPE.WBF_LEAGE_TOP: mFinalResultLwf.Label3Start(); break;
                     case WBC_RANK_TYPE.WBF_LEAGE_A: mFinalResultLwf.Label4Start(); break;
-                    case WBC_RANK_TYPE.THE8: mFinalResultLwf.Label8Start(); break;
-                    case WBC_RANK_TYPE.THE16: mFinalResultLwf.Label16Start(); break;
-                    case WBC_RANK_TYPE.THE32: mFinalResultLwf.Label32Start(); break;
-                    case WBC_RANK_TYPE.THE64: mFinalResultLwf.Label64Start(); break;
+                    case WBC_RANK_TYPE.BEST_8: mFinalResultLwf.Label8Start(); break;
+                    case WBC_RANK_TYPE.BEST_16: mFinalResultLwf.Label16Start(); break;
+                    case WBC_RANK_TYPE.BEST_32: mFinalResultLwf.Label32Start(); break;
+                    case WBC_RANK_TYPE.BEST_64: mFinalResultLwf.Label64Start(); break;
                     case WBC_RANK_TYPE.LOSE: mFinalResultLwf.LabelLoseStart(); break;
                     default: break;
                 }

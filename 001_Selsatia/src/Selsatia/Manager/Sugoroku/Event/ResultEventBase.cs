@@ -66,7 +66,7 @@ namespace Selsatia.Manager.Sugoroku.Event
             string replaceType = string.Empty;
             switch (type)
             {
-                case PARAM_TYPE.PARAM_HIT_POW:
+                case PARAM_TYPE.HIT_POWER:
                     replaceType = SugorokuData.REPLACE_HIT_POW;
                     break;
                 case PARAM_TYPE.HIT_TECH:
@@ -75,13 +75,13 @@ namespace Selsatia.Manager.Sugoroku.Event
                 case PARAM_TYPE.SPEED:
                     replaceType = SugorokuData.REPLACE_SPEED;
                     break;
-                case PARAM_TYPE.PARAM_THROW_POW:
+                case PARAM_TYPE.THROW_POWER:
                     replaceType = SugorokuData.REPLACE_THROW_POW;
                     break;
                 case PARAM_TYPE.THROW_TECH:
                     replaceType = SugorokuData.REPLACE_THROW_TECH;
                     break;
-                case PARAM_TYPE.PARAM_THROW_CHANGE:
+                case PARAM_TYPE.THROW_CHANGE_BALL:
                     replaceType = SugorokuData.REPLACE_THROW_CHANGE;
                     break;
                 case PARAM_TYPE.PARAM_DEF:

@@ -132,7 +132,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             int value = 0;
             switch (type)
             {
-                case PARAM_TYPE.PARAM_HIT_POW:
+                case PARAM_TYPE.HIT_POWER:
                     value = mParamData.param_hit_power;
                     break;
                 case PARAM_TYPE.HIT_TECH:
@@ -141,13 +141,13 @@ namespace Selsatia.Scenes.Sugoroku.Data
                 case PARAM_TYPE.SPEED:
                     value = mParamData.param_speed;
                     break;
-                case PARAM_TYPE.PARAM_THROW_POW:
+                case PARAM_TYPE.THROW_POWER:
                     value = mParamData.param_throw_power;
                     break;
                 case PARAM_TYPE.THROW_TECH:
                     value = mParamData.param_throw_tech;
                     break;
-                case PARAM_TYPE.PARAM_THROW_CHANGE:
+                case PARAM_TYPE.THROW_CHANGE_BALL:
                     value = mParamData.param_throw_change_ball;
                     break;
                 case PARAM_TYPE.PARAM_DEF:

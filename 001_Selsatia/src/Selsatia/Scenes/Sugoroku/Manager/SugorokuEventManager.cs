@@ -306,12 +306,12 @@ namespace Selsatia.Scenes.Sugoroku.Manager
 
             switch (type)
             {
-                case PARAM_TYPE.HIT_POW: key = CutEvent.SugorokuData.REPLACE_HIT_POW; break;
+                case PARAM_TYPE.HIT_POWER: key = CutEvent.SugorokuData.REPLACE_HIT_POW; break;
                 case PARAM_TYPE.HIT_TECH: key = CutEvent.SugorokuData.REPLACE_HIT_TECH; break;
                 case PARAM_TYPE.SPEED: key = CutEvent.SugorokuData.REPLACE_SPEED; break;
-                case PARAM_TYPE.THROW_POW: key = CutEvent.SugorokuData.REPLACE_THROW_POW; break;
+                case PARAM_TYPE.THROW_POWER: key = CutEvent.SugorokuData.REPLACE_THROW_POW; break;
                 case PARAM_TYPE.THROW_TECH: key = CutEvent.SugorokuData.REPLACE_THROW_TECH; break;
-                case PARAM_TYPE.THROW_CHANGE: key = CutEvent.SugorokuData.REPLACE_THROW_CHANGE; break;
+                case PARAM_TYPE.THROW_CHANGE_BALL: key = CutEvent.SugorokuData.REPLACE_THROW_CHANGE; break;
                 case PARAM_TYPE.DEF: key = CutEvent.SugorokuData.REPLACE_DEF; break;
                 case PARAM_TYPE.ALL: key = CutEvent.SugorokuData.REPLACE_ALL_PARAM; break;
             }

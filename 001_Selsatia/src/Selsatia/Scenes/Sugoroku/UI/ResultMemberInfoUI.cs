@@ -330,7 +330,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
                 // each position.
                 case 0: return isPitcher ? PARAM_TYPE.P_STA : PARAM_TYPE.B_BUNT;
                 case 1: return isPitcher ? PARAM_TYPE.P_PITCH : PARAM_TYPE.B_MEET;
-                case 2: return isPitcher ? PARAM_TYPE.P_SPEED : PARAM_TYPE.B_INDU;
+                case 2: return isPitcher ? PARAM_TYPE.SPEED : PARAM_TYPE.B_INDU;
                 // Slot 3 is B_POW for both pitchers and batters. Any other index falls through to
                 // U_KT.
                 case 3: return PARAM_TYPE.B_POW;
