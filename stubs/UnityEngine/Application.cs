@@ -52,6 +52,7 @@ namespace UnityEngine
 		public static bool runInBackground { get; set; }
 		public static int targetFrameRate { get; set; } = -1;
 		public static string unityVersion { get { return "5.3.4f1"; } }
+		public static string bundleIdentifier { get; set; } = string.Empty;
 		public static string version { get; set; } = "1.0.0";
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
