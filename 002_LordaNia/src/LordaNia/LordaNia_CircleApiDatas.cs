@@ -1,6 +1,5 @@
 using System;
 using SydeRel;
-using SakashoAPI;
 
 namespace LordaNia
 {

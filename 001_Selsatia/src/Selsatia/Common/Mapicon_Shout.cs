@@ -2,7 +2,6 @@ using System;
 using SydeRel;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using SakashoAPI;
 using UnityEngine.SceneManagement;
 using LitJson;
 
