@@ -2,8 +2,6 @@ using UnityEngine;
 using LitJson;
 
 using SydeRel;
-using SydeRel.StandardLib;
-using SydeRel.SAKASHO.Runtime;
 
 namespace LordaNia
 {
