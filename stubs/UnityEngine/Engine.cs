@@ -187,6 +187,7 @@ namespace UnityEngine
 				if (result is IEnumerator e && target is MonoBehaviour mb) StartCoroutine(mb, e);
 			}
 			catch (TargetInvocationException e) { ExceptionHandler(e.InnerException ?? e); }
+			catch (ArgumentException) { Debug.LogError("Failed to call function " + name + " of class " + target.GetType().Name + ": the argument does not match"); }
 			return true;
 		}
 
