@@ -5,7 +5,6 @@ using Selsatia.Common;
 using Selsatia.Data;
 using SydeRel;
 using Selsatia.Common.Users;
-using Module;
 
 namespace Selsatia.Manager
 {
@@ -309,7 +308,7 @@ namespace Selsatia.Manager
             }
             else if (OrderData.SetuperNum > 0 && index.Inrange(16 - OrderData.CloserNum - OrderData.SetuperNum, 16 - OrderData.CloserNum))
             {
-                member.PitcherType = PITCHER_TYPE.SETUPER;
+                member.PitcherType = PITCHER_TYPE.SETUPPER;
             }
             else
             {
@@ -614,9 +613,9 @@ namespace Selsatia.Manager
 
             // 控えにいる候補選手をリセット
             benchNone.ForEach(member => { member.BenchType = BENCH_TYPE.NONE; });
-            defense.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENCE; });
-            runner.ForEach(member => { member.BenchType = BENCH_TYPE.RUNNER; });
-            batter.ForEach(member => { member.BenchType = BENCH_TYPE.BATTER; });
+            defense.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENSE_PERSONNEL; });
+            runner.ForEach(member => { member.BenchType = BENCH_TYPE.SUBSTITUTE_RUNNER; });
+            batter.ForEach(member => { member.BenchType = BENCH_TYPE.PINCH_HITTER; });
         }
 
         /// <summary>
@@ -707,7 +706,7 @@ namespace Selsatia.Manager
             // 救援
             relief.ForEach(member => { member.PitcherType = PITCHER_TYPE.RELIEF; });
             // セットアポ
-            setupper.ForEach(member => { member.PitcherType = PITCHER_TYPE.SETUPER; });
+            setupper.ForEach(member => { member.PitcherType = PITCHER_TYPE.SETUPPER; });
             // 　クローザー
             closer.ForEach(member => { member.PitcherType = PITCHER_TYPE.CLOSER; });
 
@@ -917,9 +916,9 @@ namespace Selsatia.Manager
 
             // 控えにいる候補選手をリセット
             otherBenchList.ForEach(member => { member.BenchType = BENCH_TYPE.NONE; });
-            pinchHitterList.ForEach(member => { member.BenchType = BENCH_TYPE.BATTER; });
-            pinchRunnerList.ForEach(member => { member.BenchType = BENCH_TYPE.RUNNER; });
-            benchDefenceList.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENCE; });
+            pinchHitterList.ForEach(member => { member.BenchType = BENCH_TYPE.PINCH_HITTER; });
+            pinchRunnerList.ForEach(member => { member.BenchType = BENCH_TYPE.SUBSTITUTE_RUNNER; });
+            benchDefenceList.ForEach(member => { member.BenchType = BENCH_TYPE.DEFENSE_PERSONNEL; });
 
             trainingList.OrderBy(c => -c.TotalParamValue).ForEach((member, index) =>
             {
@@ -1035,7 +1034,7 @@ namespace Selsatia.Manager
             setupper.ForEach((member) =>
             {
                 member.MemberType = MATCH_MEMBER_TYPE.BENCH;
-                member.PitcherType = PITCHER_TYPE.SETUPER;
+                member.PitcherType = PITCHER_TYPE.SETUPPER;
                 member.PitcherOrder = 0;
             });
             relief.ForEach((member) =>
