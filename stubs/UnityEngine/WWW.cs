@@ -13,7 +13,7 @@ namespace UnityEngine
 {
 	public partial class WWW : IDisposable, IPendingYield
 	{
-		private static readonly HttpClient sClient = new HttpClient();
+		private static readonly HttpClient sClient = new HttpClient(new HttpClientHandler { UseCookies = false });
 
 		private volatile bool mDone;
 		private volatile float mProgress;
