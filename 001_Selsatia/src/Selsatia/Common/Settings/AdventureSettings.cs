@@ -1,6 +1,7 @@
 namespace Selsatia.Common.Settings
 {
     using UnityEngine;
+    using SydeRel;
 
     /// <summary>
     /// Read-only facade over the _AdventureSettings asset. Every property reads the asset on each

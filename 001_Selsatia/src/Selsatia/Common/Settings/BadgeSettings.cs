@@ -1,6 +1,7 @@
 namespace Selsatia.Common.Settings
 {
     using UnityEngine;
+    using SydeRel;
 
     /// <summary>
     /// From, To and Time are returned as stored. A Time of zero or less is passed through

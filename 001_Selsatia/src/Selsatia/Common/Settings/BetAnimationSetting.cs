@@ -1,6 +1,7 @@
 namespace Selsatia.Common.Settings
 {
     using UnityEngine;
+    using SydeRel;
 
     /// <summary>
     /// Loaded once on first access from "BetAnimationSetting". The singular name must match the

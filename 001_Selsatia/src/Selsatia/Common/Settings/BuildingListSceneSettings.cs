@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 /// <summary>
 /// 建築リストシーンリスト用セッティングファイル

@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 /// <summary>
 /// 共通用セッティングファイル

@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 /// <summary>
 /// カットインイベント用セッティングファイル

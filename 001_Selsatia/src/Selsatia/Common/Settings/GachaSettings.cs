@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 /// <summary>
 /// ガチャで使われる設定ファイルを扱う静的クラス.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 
 /// <summary>
 /// 勝敗キャラクリアワイプ表示時の挙動

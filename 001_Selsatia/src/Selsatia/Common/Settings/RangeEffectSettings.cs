@@ -1,5 +1,6 @@
 using Selsatia.Scenes.MyPage2;
 using UnityEngine;
+using SydeRel;
 
 namespace Selsatia.Common.Settings {
 

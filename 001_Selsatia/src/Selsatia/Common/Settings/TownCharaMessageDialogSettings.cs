@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 using DG.Tweening;
 
 namespace Selsatia.Common.Settings

@@ -1,4 +1,5 @@
 using UnityEngine;
+using SydeRel;
 namespace Selsatia.Common.Settings{public sealed class _BetAnimationSetting : ScriptableObject{[Label("初期サイズ")]
 public float From;
 [Label("最大サイズ")]

@@ -1,5 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
+using SydeRel;
 
 namespace Selsatia.Common.Settings
 {
