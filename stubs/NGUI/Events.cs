@@ -96,9 +96,8 @@ public class UICamera : MonoBehaviour
 	public static Vector2 lastTouchPosition;
 	public static int touchCount;
 
-	private static readonly HashSet<GameObject> sPressed = new HashSet<GameObject>();
-
-	public static bool IsPressed(GameObject go) { return go != null && sPressed.Contains(go); }
+	/// <summary>The player's tap presses and releases within one command, so between frames nothing is held down.</summary>
+	public static bool IsPressed(GameObject go) { return false; }
 
 	void OnEnable() { list.Add(this); }
 

@@ -12,7 +12,7 @@ public abstract class UITweener : MonoBehaviour
 
 	public Method method = Method.Linear;
 	public Style style = Style.Once;
-	public AnimationCurve animationCurve;
+	public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f, 0f, 1f), new Keyframe(1f, 1f, 1f, 0f));
 	public bool ignoreTimeScale = true;
 	public float delay;
 	public float duration = 1f;
