@@ -25,7 +25,7 @@ namespace DG.Tweening
 		InBounce, OutBounce, InOutBounce
 	}
 
-	public enum LoopType { Restart, Yoyo, Incremental }
+	public enum LoopType { Restart, Yoyo }
 
 	public abstract class Tween
 	{
@@ -39,30 +39,13 @@ namespace DG.Tweening
 		internal float mElapsed;
 		internal bool mActive = true;
 
-		public bool IsActive() { return mActive; }
+		/// <summary>Stops the tween where it is, without its completion.</summary>
+		public void Kill() { mActive = false; }
 
-		/// <summary>Stops the tween; with complete, it first jumps to its end and calls its completion.</summary>
-		public void Kill(bool complete = false)
-		{
-			if (!mActive) return;
-			if (complete)
-			{
-				Complete();
-				return;
-			}
-			mActive = false;
-		}
-
-		/// <summary>Jumps to the end value and calls the completion; an endless loop cannot complete.</summary>
-		public void Complete()
-		{
-			if (!mActive || mLoops < 0) return;
-			Apply(mLoopType == LoopType.Yoyo && mLoops % 2 == 0 ? 0f : 1f, mLoopType == LoopType.Incremental ? mLoops - 1 : 0);
-			Finish();
-		}
-
+		/// <summary>Sets the end value (the start again after an even number of yoyo loops) and calls the completion.</summary>
 		private void Finish()
 		{
+			Apply(mLoopType == LoopType.Yoyo && mLoops % 2 == 0 ? 0f : 1f);
 			mActive = false;
 			if (mOnComplete != null) mOnComplete();
 		}
@@ -74,24 +57,18 @@ namespace DG.Tweening
 			mElapsed += dt;
 			float t = mElapsed - mDelay;
 			if (t < 0f) return;
-			if (mDuration <= 0f)
+			int cycle = mDuration > 0f ? (int)(t / mDuration) : int.MaxValue;
+			if (mDuration <= 0f || mLoops >= 0 && cycle >= Math.Max(1, mLoops))
 			{
-				Apply(1f, 0);
 				Finish();
-				return;
-			}
-			int cycle = (int)(t / mDuration);
-			if (mLoops >= 0 && cycle >= Math.Max(1, mLoops))
-			{
-				Complete();
 				return;
 			}
 			float pos = (t - cycle * mDuration) / mDuration;
 			if (mLoopType == LoopType.Yoyo && cycle % 2 == 1) pos = 1f - pos;
-			Apply(pos, mLoopType == LoopType.Incremental ? cycle : 0);
+			Apply(pos);
 		}
 
-		private void Apply(float position, int cycle) { Set(Evaluate(position), cycle); }
+		private void Apply(float position) { Set(Evaluate(position)); }
 
 		internal float Evaluate(float t)
 		{
@@ -99,16 +76,16 @@ namespace DG.Tweening
 			return Eases.Evaluate(mEase, t);
 		}
 
-		internal abstract void Set(float eased, int cycle);
+		internal abstract void Set(float eased);
 	}
 
 	public class Tweener : Tween
 	{
-		private readonly Action<float, int> mSet;
+		private readonly Action<float> mSet;
 
-		internal Tweener(Action<float, int> set) { mSet = set; }
+		internal Tweener(Action<float> set) { mSet = set; }
 
-		internal override void Set(float eased, int cycle) { mSet(eased, cycle); }
+		internal override void Set(float eased) { mSet(eased); }
 	}
 
 	public static class DOTween
@@ -127,17 +104,11 @@ namespace DG.Tweening
 		/// <summary>A tween that hands values from startValue to endValue to the setter.</summary>
 		public static Tweener To(DOSetter<float> setter, float startValue, float endValue, float duration)
 		{
-			return Add(new Tweener((e, cycle) => setter(startValue + (endValue - startValue) * (e + cycle))), duration);
+			return Add(new Tweener(e => setter(startValue + (endValue - startValue) * e)), duration);
 		}
 
-		public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
-		{
-			float start = getter();
-			return Add(new Tweener((e, cycle) => setter(start + (endValue - start) * (e + cycle))), duration);
-		}
-
-		/// <summary>Shakes the value around where it was: random offsets within the strength that die down (when fadeOut) and settle back at the start.</summary>
-		public static Tweener Shake(DOGetter<Vector3> getter, DOSetter<Vector3> setter, float duration, Vector3 strength, int vibrato = 10, float randomness = 90f, bool fadeOut = true)
+		/// <summary>Shakes the value around where it was: vibrato random offsets a second within the strength, dying down and settling back at the start.</summary>
+		public static Tweener Shake(DOGetter<Vector3> getter, DOSetter<Vector3> setter, float duration, Vector3 strength, int vibrato, float randomness)
 		{
 			Vector3 start = getter();
 			var random = new System.Random();
@@ -146,7 +117,7 @@ namespace DG.Tweening
 			float spread = Mathf.Clamp(randomness, 0f, 180f) / 180f;
 			for (int i = 0; i < steps; ++i)
 			{
-				float fade = fadeOut ? 1f - (float)i / steps : 1f;
+				float fade = 1f - (float)i / steps;
 				float sx = i % 2 == 0 ? 1f : -1f;
 				offsets[i] = new Vector3(
 					strength.x * fade * sx * (1f - spread * (float)random.NextDouble()),
@@ -154,8 +125,7 @@ namespace DG.Tweening
 					strength.z * fade * sx * (1f - spread * (float)random.NextDouble()));
 			}
 			offsets[steps] = Vector3.zero;
-			Tweener tween = null;
-			tween = new Tweener((e, cycle) =>
+			var tween = new Tweener(e =>
 			{
 				float p = Mathf.Clamp01(e) * steps;
 				int i = Math.Min(steps - 1, (int)p);

@@ -22,10 +22,6 @@ public class LWFObject : MonoBehaviour
 	private readonly Dictionary<string, Func<ProgramObject, int, int, int, LWF.Renderer>> mProgramObjectConstructors = new Dictionary<string, Func<ProgramObject, int, int, int, LWF.Renderer>>();
 	private readonly Dictionary<string, LWF.Renderer> mProgramObjects = new Dictionary<string, LWF.Renderer>();
 
-	public ColorTransform colorTransform { get { return mColorTransform; } }
-
-	public bool isPlaying { get { return mPlaying && !mPaused; } }
-
 	/// <summary>Takes the animation at the path from the shared cache and calls onLoad. The data, textures and fonts are not read.</summary>
 	public bool Load(string path, string texturePrefix = "", string fontPrefix = "", float zOffset = 0, float zRate = 1, int renderQueueOffset = 0,
 		Camera camera = null, string handlerPrefix = null, bool autoUpdate = true, bool useAdditionalColor = false, Action<LWFObject> onLoadFailed = null,

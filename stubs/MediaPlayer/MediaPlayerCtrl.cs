@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class MediaPlayerCtrl : MonoBehaviour
 {
-	public enum MEDIAPLAYER_STATE { NOT_READY, READY, END, PLAYING, PAUSED, STOPPED, ERROR }
+	private enum MEDIAPLAYER_STATE { NOT_READY, READY, END, PLAYING }
 
 	public delegate void VideoReady();
 	public delegate void VideoEnd();
@@ -12,7 +12,6 @@ public class MediaPlayerCtrl : MonoBehaviour
 	/// <summary>Every movie lasts this long here (milliseconds): the files are not read.</summary>
 	private const int MOVIE_LENGTH_MS = 3000;
 
-	public string m_strFileName;
 	public VideoReady OnReady;
 	public VideoEnd OnEnd;
 
@@ -20,11 +19,8 @@ public class MediaPlayerCtrl : MonoBehaviour
 	private float mPositionMs;
 	private bool mReadySent;
 
-	public MEDIAPLAYER_STATE GetCurrentState() { return mState; }
-
 	public void Load(string strFileName)
 	{
-		m_strFileName = strFileName;
 		mPositionMs = 0f;
 		mReadySent = false;
 		mState = MEDIAPLAYER_STATE.READY;
@@ -32,17 +28,10 @@ public class MediaPlayerCtrl : MonoBehaviour
 
 	public void Play()
 	{
-		if (mState == MEDIAPLAYER_STATE.READY || mState == MEDIAPLAYER_STATE.PAUSED || mState == MEDIAPLAYER_STATE.STOPPED)
-			mState = MEDIAPLAYER_STATE.PLAYING;
+		if (mState == MEDIAPLAYER_STATE.READY) mState = MEDIAPLAYER_STATE.PLAYING;
 	}
 
-	public void Pause() { if (mState == MEDIAPLAYER_STATE.PLAYING) mState = MEDIAPLAYER_STATE.PAUSED; }
-
-	public void Stop() { if (mState == MEDIAPLAYER_STATE.PLAYING) mState = MEDIAPLAYER_STATE.STOPPED; }
-
 	public int GetDuration() { return mState == MEDIAPLAYER_STATE.NOT_READY ? 0 : MOVIE_LENGTH_MS; }
-
-	public int GetSeekPosition() { return (int)mPositionMs; }
 
 	public void SeekTo(int iSeek) { mPositionMs = Mathf.Clamp(iSeek, 0, GetDuration()); }
 

@@ -9,26 +9,14 @@ public class EventDelegate
 	public delegate void Callback();
 
 	private readonly Callback mCallback;
-	private readonly MonoBehaviour mTarget;
-	private readonly string mMethodName;
 
 	public bool oneShot;
 
 	public EventDelegate(Callback call) { mCallback = call; }
 
-	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
-
-	public bool isValid { get { return mCallback != null || (mTarget != null && !string.IsNullOrEmpty(mMethodName)); } }
-
-	public bool Execute()
+	public void Execute()
 	{
-		if (mCallback != null)
-		{
-			mCallback();
-			return true;
-		}
-		if (mTarget != null && !string.IsNullOrEmpty(mMethodName)) return Engine.Invoke(mTarget, mMethodName, null);
-		return false;
+		if (mCallback != null) mCallback();
 	}
 
 	/// <summary>Runs every delegate of the list; one-shot delegates leave the list once run.</summary>
@@ -52,13 +40,6 @@ public class EventDelegate
 		return del;
 	}
 
-	public static void Set(List<EventDelegate> list, EventDelegate del)
-	{
-		if (list == null) return;
-		list.Clear();
-		list.Add(del);
-	}
-
 	public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
 
 	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
@@ -67,21 +48,6 @@ public class EventDelegate
 		var del = new EventDelegate(callback) { oneShot = oneShot };
 		list.Add(del);
 		return del;
-	}
-
-	public static void Add(List<EventDelegate> list, EventDelegate del) { Add(list, del, del.oneShot); }
-
-	public static void Add(List<EventDelegate> list, EventDelegate del, bool oneShot)
-	{
-		if (list == null || del == null) return;
-		del.oneShot = oneShot;
-		list.Add(del);
-	}
-
-	public static bool Remove(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return false;
-		return list.RemoveAll(d => d.mCallback == callback) > 0;
 	}
 }
 
@@ -92,7 +58,6 @@ public class UICamera : MonoBehaviour
 	public LayerMask eventReceiverMask = -1;
 
 	public static GameObject selectedObject;
-	public static GameObject hoveredObject;
 	public static Vector2 lastTouchPosition;
 	public static int touchCount;
 
@@ -116,8 +81,6 @@ public class UIInput : MonoBehaviour
 	public enum KeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
 
 	public delegate char OnValidate(string text, int charIndex, char addedChar);
-
-	public static UIInput current;
 
 	public string defaultText = "";
 	public OnValidate onValidate;
@@ -152,19 +115,8 @@ public class UIInput : MonoBehaviour
 			if (mValue == value) return;
 			mValue = value;
 			if (label != null) label.text = inputType == InputType.Password ? new string('*', value.Length) : value;
-			UIInput before = current;
-			current = this;
 			EventDelegate.Execute(onChange);
-			current = before;
 		}
-	}
-
-	public void Submit()
-	{
-		UIInput before = current;
-		current = this;
-		EventDelegate.Execute(onSubmit);
-		current = before;
 	}
 }
 
@@ -172,104 +124,56 @@ public class UIProgressBar : MonoBehaviour
 {
 	public delegate void OnDragFinished();
 
-	public static UIProgressBar current;
-
 	public OnDragFinished onDragFinished;
 
 	public List<EventDelegate> onChange = new List<EventDelegate>();
-	public int numberOfSteps;
-
 	[SerializeField] protected float mValue = 1f;
 
 	/// <summary>0..1 (snapped to the steps if any); a change fires onChange.</summary>
 	public float value
 	{
-		get
-		{
-			if (numberOfSteps > 1) return Mathf.Round(mValue * (numberOfSteps - 1)) / (numberOfSteps - 1);
-			return mValue;
-		}
+		get { return mValue; }
 		set
 		{
 			float v = Mathf.Clamp01(value);
 			if (mValue == v) return;
 			mValue = v;
-			UIProgressBar before = current;
-			current = this;
 			EventDelegate.Execute(onChange);
-			current = before;
 		}
 	}
 }
 
 public class UISlider : UIProgressBar { }
 
-public class UIScrollBar : UISlider
-{
-	[SerializeField] protected float mSize = 1f;
-
-	public float barSize { get { return mSize; } set { mSize = Mathf.Clamp01(value); } }
-}
+public class UIScrollBar : UISlider { }
 
 public class UIToggle : MonoBehaviour
 {
-	public static readonly List<UIToggle> list = new List<UIToggle>();
-	public static UIToggle current;
-
-	public int group;
-	public bool startsActive;
-	public bool optionCanBeNone;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
-	private bool mIsActive;
-	private bool mStarted;
+	[SerializeField] protected bool mIsActive;
 
-	/// <summary>On or off; turning one of a group on turns the others off. A change fires onChange.</summary>
+	/// <summary>On or off; a change fires onChange.</summary>
 	public bool value
 	{
-		get { return mStarted ? mIsActive : startsActive; }
+		get { return mIsActive; }
 		set
 		{
-			if (!mStarted) startsActive = value;
-			else if (group == 0 || value || optionCanBeNone || !mIsActive) Set(value);
+			if (mIsActive == value) return;
+			mIsActive = value;
+			EventDelegate.Execute(onChange);
 		}
 	}
 
-	void OnEnable() { list.Add(this); }
-
-	void OnDisable() { list.Remove(this); }
-
-	void Start()
-	{
-		mStarted = true;
-		mIsActive = !startsActive;
-		Set(startsActive);
-	}
-
+	/// <summary>A tap flips it.</summary>
 	void OnClick()
 	{
 		if (enabled) value = !value;
-	}
-
-	private void Set(bool state)
-	{
-		if (mIsActive == state) return;
-		if (state && group != 0)
-			foreach (UIToggle t in list.ToArray())
-				if (t != this && t.group == group && t.mIsActive) t.Set(false);
-		mIsActive = state;
-		UIToggle before = current;
-		current = this;
-		EventDelegate.Execute(onChange);
-		current = before;
 	}
 }
 
 public class UIPopupList : MonoBehaviour
 {
-	public static UIPopupList current;
-
-	public List<string> items = new List<string>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
 	[SerializeField] protected string mSelectedItem;
@@ -282,14 +186,7 @@ public class UIPopupList : MonoBehaviour
 		{
 			if (mSelectedItem == value) return;
 			mSelectedItem = value;
-			UIPopupList before = current;
-			current = this;
 			EventDelegate.Execute(onChange);
-			current = before;
 		}
 	}
-
-	public void AddItem(string text) { items.Add(text); }
-
-	public void Clear() { items.Clear(); }
 }

@@ -7,7 +7,6 @@ using UnityEngine;
 public class UILabel : UIWidget
 {
 	public enum Effect { None, Shadow, Outline, Outline8 }
-	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
 
 	[SerializeField] protected string mText = "";
 	protected UIFont mFont;
@@ -16,8 +15,6 @@ public class UILabel : UIWidget
 	[SerializeField] protected Effect mEffectStyle = Effect.None;
 	[SerializeField] protected Color mEffectColor = Color.black;
 	[SerializeField] protected Vector2 mEffectDistance = Vector2.one;
-	[SerializeField] protected Overflow mOverflow = Overflow.ShrinkContent;
-	[SerializeField] protected NGUIText.Alignment mAlignment = NGUIText.Alignment.Automatic;
 	[SerializeField] protected int mSpacingX;
 	[SerializeField] protected int mSpacingY;
 	[SerializeField] protected int mMaxLineCount;
@@ -44,15 +41,9 @@ public class UILabel : UIWidget
 	public Effect effectStyle { get { return mEffectStyle; } set { mEffectStyle = value; MarkAsChanged(); } }
 	public Color effectColor { get { return mEffectColor; } set { mEffectColor = value; MarkAsChanged(); } }
 	public Vector2 effectDistance { get { return mEffectDistance; } set { mEffectDistance = value; MarkAsChanged(); } }
-	public Overflow overflowMethod { get { return mOverflow; } set { mOverflow = value; MarkAsChanged(); } }
-	public NGUIText.Alignment alignment { get { return mAlignment; } set { mAlignment = value; MarkAsChanged(); } }
-	public int spacingX { get { return mSpacingX; } set { mSpacingX = value; MarkAsChanged(); } }
-	public int spacingY { get { return mSpacingY; } set { mSpacingY = value; MarkAsChanged(); } }
-	public int maxLineCount { get { return mMaxLineCount; } set { mMaxLineCount = value; MarkAsChanged(); } }
 	public bool applyGradient { get { return mApplyGradient; } set { mApplyGradient = value; MarkAsChanged(); } }
 	public Color gradientTop { get { return mGradientTop; } set { mGradientTop = value; MarkAsChanged(); } }
 	public Color gradientBottom { get { return mGradientBottom; } set { mGradientBottom = value; MarkAsChanged(); } }
-	public bool supportEncoding { get { return mEncoding; } set { mEncoding = value; MarkAsChanged(); } }
 
 	/// <summary>The text as printed: colour and style codes taken out when encoding is on, cut to the line limit.</summary>
 	public string processedText
@@ -66,18 +57,6 @@ public class UILabel : UIWidget
 				if (lines.Length > mMaxLineCount) s = string.Join("\n", lines, 0, mMaxLineCount);
 			}
 			return s;
-		}
-	}
-
-	/// <summary>Size of the printed text in pixels.</summary>
-	public Vector2 printedSize
-	{
-		get
-		{
-			string[] lines = processedText.Split('\n');
-			int longest = 0;
-			foreach (string l in lines) longest = Mathf.Max(longest, l.Length);
-			return new Vector2(longest * (mFontSize + mSpacingX), lines.Length * (mFontSize + mSpacingY));
 		}
 	}
 
@@ -119,8 +98,6 @@ public class UILabel : UIWidget
 
 public static class NGUIText
 {
-	public enum Alignment { Automatic, Left, Center, Right, Justified }
-
 	public static UIFont bitmapFont;
 	public static int fontSize = 16;
 	public static int spacingX;

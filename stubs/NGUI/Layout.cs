@@ -6,28 +6,23 @@ using UnityEngine;
 public class UIGrid : MonoBehaviour
 {
 	public enum Arrangement { Horizontal, Vertical, CellSnap }
-	public enum Sorting { None, Alphabetic, Horizontal, Vertical, Custom }
 	public delegate void OnReposition();
 
 	public Arrangement arrangement = Arrangement.Horizontal;
-	public Sorting sorting = Sorting.None;
 	public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
 	public int maxPerLine;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
-	public bool hideInactive;
 	public OnReposition onReposition;
 
 	protected bool mReposition;
 
 	public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
 
-	public List<Transform> GetChildList()
+	private List<Transform> GetChildList()
 	{
 		var list = new List<Transform>();
-		foreach (Transform t in transform)
-			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
-		if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+		foreach (Transform t in transform) list.Add(t);
 		return list;
 	}
 
@@ -64,8 +59,6 @@ public class UITable : MonoBehaviour
 
 	public int columns;
 	public Direction direction = Direction.Down;
-	public Vector2 padding = Vector2.zero;
-	public bool hideInactive = true;
 	public OnReposition onReposition;
 
 	protected bool mReposition;
@@ -74,11 +67,11 @@ public class UITable : MonoBehaviour
 
 	public List<Transform> children { get { return GetChildList(); } }
 
-	public List<Transform> GetChildList()
+	private List<Transform> GetChildList()
 	{
 		var list = new List<Transform>();
 		foreach (Transform t in transform)
-			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
+			if (t.gameObject.activeSelf) list.Add(t);
 		return list;
 	}
 
@@ -112,10 +105,10 @@ public class UITable : MonoBehaviour
 			for (int c = 0; c < cols && r * cols + c < children.Count; ++c)
 			{
 				Transform t = children[r * cols + c];
-				t.localPosition = new Vector3(x + padding.x, direction == Direction.Down ? -(y + padding.y) : y + padding.y, t.localPosition.z);
-				x += widths[c] + padding.x * 2f;
+				t.localPosition = new Vector3(x, direction == Direction.Down ? -y : y, t.localPosition.z);
+				x += widths[c];
 			}
-			y += heights[r] + padding.y * 2f;
+			y += heights[r];
 		}
 		if (onReposition != null) onReposition();
 	}
@@ -129,13 +122,9 @@ public class UITable : MonoBehaviour
 
 public class UIWrapContent : MonoBehaviour
 {
-	public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
-
 	public int itemSize = 100;
-	public bool cullContent = true;
 	public int minIndex;
 	public int maxIndex;
-	public OnInitializeItem onInitializeItem;
 
 	protected UIScrollView mScroll;
 
@@ -147,7 +136,6 @@ public class UIWrapContent : MonoBehaviour
 		SortBasedOnScrollMovement();
 	}
 
-	[ContextMenu("Sort Based on Scroll Movement")]
 	public void SortBasedOnScrollMovement()
 	{
 		var list = new List<Transform>();
@@ -156,27 +144,15 @@ public class UIWrapContent : MonoBehaviour
 		ResetChildPositions(list);
 	}
 
-	[ContextMenu("Sort Alphabetically")]
-	public void SortAlphabetically()
-	{
-		var list = new List<Transform>();
-		foreach (Transform t in transform) if (t.gameObject.activeSelf) list.Add(t);
-		list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-		ResetChildPositions(list);
-	}
-
-	/// <summary>Lines the children up itemSize apart and hands each its index.</summary>
+	/// <summary>Lines the children up itemSize apart.</summary>
 	protected virtual void ResetChildPositions(List<Transform> list)
 	{
 		for (int i = 0; i < list.Count; ++i)
 		{
 			Transform t = list[i];
 			t.localPosition = horizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
-			if (onInitializeItem != null) onInitializeItem(t.gameObject, i, horizontal ? i : -i);
 		}
 	}
-
-	public void WrapContent() { SortBasedOnScrollMovement(); }
 }
 
 [RequireComponent(typeof(UIPanel))]
@@ -185,7 +161,6 @@ public class UIScrollView : MonoBehaviour
 	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
 	public enum DragEffect { None, Momentum, MomentumAndSpring }
 	public enum ShowCondition { Always, OnlyIfNeeded, WhenDragging }
-	public delegate void OnDragNotification();
 
 	public static readonly BetterList<UIScrollView> list = new BetterList<UIScrollView>();
 
@@ -201,16 +176,10 @@ public class UIScrollView : MonoBehaviour
 	public UIProgressBar horizontalScrollBar;
 	public UIProgressBar verticalScrollBar;
 	public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
-	public OnDragNotification onDragStarted;
-	public OnDragNotification onDragFinished;
-	public OnDragNotification onMomentumMove;
-	public OnDragNotification onStoppedMoving;
 
 	private UIPanel mPanel;
 
 	public UIPanel panel { get { if (mPanel == null) mPanel = GetComponent<UIPanel>(); return mPanel; } }
-
-	public bool isDragging { get; private set; }
 
 	public bool canMoveHorizontally { get { return movement == Movement.Horizontal || movement == Movement.Unrestricted; } }
 
@@ -259,11 +228,6 @@ public class UIScrollView : MonoBehaviour
 		panel.clipOffset = co;
 	}
 
-	public void MoveAbsolute(Vector3 absolute)
-	{
-		MoveRelative(transform.InverseTransformPoint(absolute) - transform.InverseTransformPoint(Vector3.zero));
-	}
-
 	/// <summary>Scrolls to the given fraction (0 = start, 1 = end) of the content beyond the panel.</summary>
 	public virtual void SetDragAmount(float x, float y, bool updateScrollbars)
 	{
@@ -289,10 +253,6 @@ public class UIScrollView : MonoBehaviour
 
 	public void ResetPosition() { SetDragAmount(0f, 0f, true); }
 
-	public void UpdatePosition() { }
-
-	public void InvalidateBounds() { }
-
 	public virtual void UpdateScrollbars(bool recalculateBounds)
 	{
 		Bounds b = bounds;
@@ -303,14 +263,14 @@ public class UIScrollView : MonoBehaviour
 			verticalScrollBar.value = Mathf.Clamp01((b.max.y - clip.y - clip.w * 0.5f) / (b.size.y - clip.w));
 	}
 
-	public bool RestrictWithinBounds(bool instant) { return false; }
+	/// <summary>Press or release of the content. Nothing is dragged here (the player only taps), so there is no drag to start or end.</summary>
+	public void Press(bool pressed) { }
 }
 
 public class UICenterOnChild : MonoBehaviour
 {
 	public delegate void OnCenterCallback(GameObject centeredObject);
 
-	public float springStrength = 8f;
 	public OnCenterCallback onCenter;
 
 	private UIScrollView mScrollView;

@@ -48,8 +48,6 @@ public static class NGUITools
 		if (go != null) go.SetActive(state);
 	}
 
-	public static bool GetActive(GameObject go) { return go != null && go.activeInHierarchy; }
-
 	/// <summary>Premultiplies the colour by its alpha.</summary>
 	public static Color ApplyPMA(Color c)
 	{

@@ -5,49 +5,23 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
-	public enum Style { Once, Loop, PingPong }
-
-	public static UITweener current;
-
-	public Method method = Method.Linear;
-	public Style style = Style.Once;
 	public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f, 0f, 1f), new Keyframe(1f, 1f, 1f, 0f));
-	public bool ignoreTimeScale = true;
 	public float delay;
 	public float duration = 1f;
-	public int tweenGroup;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	private bool mStarted;
 	private float mStartTime;
-	private float mDuration;
-	private float mAmountPerDelta = 1000f;
 	private float mFactor;
-
-	/// <summary>How far the factor moves per second; its sign is the direction.</summary>
-	public float amountPerDelta
-	{
-		get
-		{
-			if (duration == 0f) return 1000f;
-			if (mDuration != duration)
-			{
-				mDuration = duration;
-				mAmountPerDelta = Mathf.Abs(1f / duration) * Mathf.Sign(mAmountPerDelta);
-			}
-			return mAmountPerDelta;
-		}
-	}
-
-	public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
+	private float mDirection = 1f;
 
 	protected virtual void Start() { Update(); }
 
+	/// <summary>Moves the factor on by real time (the time scale is ignored) once the delay is over; at either end the tween stops and calls onFinished.</summary>
 	protected virtual void Update()
 	{
-		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-		float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
+		float delta = Time.unscaledDeltaTime;
+		float time = Time.unscaledTime;
 		if (!mStarted)
 		{
 			delta = 0f;
@@ -56,86 +30,37 @@ public abstract class UITweener : MonoBehaviour
 		}
 		if (time < mStartTime) return;
 
-		mFactor += duration == 0f ? 1f : amountPerDelta * delta;
-		if (style == Style.Loop)
-		{
-			if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-		}
-		else if (style == Style.PingPong)
-		{
-			if (mFactor > 1f)
-			{
-				mFactor = 1f - (mFactor - Mathf.Floor(mFactor));
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-			else if (mFactor < 0f)
-			{
-				mFactor = -mFactor;
-				mFactor -= Mathf.Floor(mFactor);
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-		}
-
-		if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
+		mFactor += duration > 0f ? mDirection * delta / duration : mDirection;
+		if (mFactor >= 1f || mFactor <= 0f && mDirection < 0f)
 		{
 			mFactor = Mathf.Clamp01(mFactor);
 			Sample(mFactor, true);
 			enabled = false;
-			UITweener before = current;
-			current = this;
 			EventDelegate.Execute(onFinished);
-			current = before;
 		}
 		else Sample(mFactor, false);
 	}
 
-	/// <summary>Applies the method or curve to the factor and hands the value on to OnUpdate.</summary>
+	/// <summary>Hands the factor, through the curve, on to OnUpdate.</summary>
 	public void Sample(float factor, bool isFinished)
 	{
 		float val = Mathf.Clamp01(factor);
-		switch (method)
-		{
-			case Method.EaseIn: val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val)); break;
-			case Method.EaseOut: val = Mathf.Sin(0.5f * Mathf.PI * val); break;
-			case Method.EaseInOut: val = val - Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI); break;
-			case Method.BounceIn: val = Bounce(val); break;
-			case Method.BounceOut: val = 1f - Bounce(1f - val); break;
-		}
 		OnUpdate(animationCurve != null ? animationCurve.Evaluate(val) : val, isFinished);
-	}
-
-	private static float Bounce(float val)
-	{
-		if (val < 0.363636f) return 7.5685f * val * val;
-		if (val < 0.727272f) { val -= 0.545454f; return 7.5625f * val * val + 0.75f; }
-		if (val < 0.90909f) { val -= 0.818181f; return 7.5625f * val * val + 0.9375f; }
-		val -= 0.9545454f;
-		return 7.5625f * val * val + 0.984375f;
 	}
 
 	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
 
 	public void PlayForward() { Play(true); }
 
-	public void PlayReverse() { Play(false); }
-
 	public virtual void Play(bool forward)
 	{
-		mAmountPerDelta = Mathf.Abs(amountPerDelta);
-		if (!forward) mAmountPerDelta = -mAmountPerDelta;
+		mDirection = forward ? 1f : -1f;
 		if (!enabled)
 		{
 			enabled = true;
 			mStarted = false;
 		}
 		Update();
-	}
-
-	public void ResetToBeginning()
-	{
-		mStarted = false;
-		mFactor = amountPerDelta < 0f ? 1f : 0f;
-		Sample(mFactor, false);
 	}
 
 	protected abstract void OnUpdate(float factor, bool isFinished);
@@ -148,8 +73,7 @@ public abstract class UITweener : MonoBehaviour
 		comp.mStarted = false;
 		comp.duration = duration;
 		comp.mFactor = 0f;
-		comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
-		comp.style = Style.Once;
+		comp.mDirection = 1f;
 		comp.enabled = true;
 		return comp;
 	}

@@ -176,17 +176,14 @@ public abstract class UIBasicSprite : UIWidget
 {
 	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
 	public enum Flip { Nothing, Horizontally, Vertically, Both }
-	public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
 
 	[SerializeField] protected Type mType = Type.Simple;
 	[SerializeField] protected Flip mFlip = Flip.Nothing;
 	[SerializeField] protected float mFillAmount = 1f;
-	[SerializeField] protected bool mInvert;
 
 	public virtual Type type { get { return mType; } set { if (mType != value) { mType = value; MarkAsChanged(); } } }
 	public Flip flip { get { return mFlip; } set { if (mFlip != value) { mFlip = value; MarkAsChanged(); } } }
 	public float fillAmount { get { return mFillAmount; } set { float v = Mathf.Clamp01(value); if (mFillAmount != v) { mFillAmount = v; MarkAsChanged(); } } }
-	public bool invert { get { return mInvert; } set { if (mInvert != value) { mInvert = value; MarkAsChanged(); } } }
 	public virtual Material material { get; set; }
 	public virtual Texture mainTexture { get { return material?.mainTexture; } set { } }
 }
@@ -239,9 +236,7 @@ public class UIFont : MonoBehaviour
 public class UISpriteData
 {
 	public string name = "Sprite";
-	public int x, y, width, height;
-	public int borderLeft, borderRight, borderTop, borderBottom;
-	public int paddingLeft, paddingRight, paddingTop, paddingBottom;
+	public int width, height;
 }
 
 public class UIAtlas : MonoBehaviour
@@ -260,13 +255,6 @@ public class UIAtlas : MonoBehaviour
 		if (string.IsNullOrEmpty(name)) return null;
 		return mSprites.Find(s => s.name == name);
 	}
-
-	public BetterList<string> GetListOfSprites()
-	{
-		var list = new BetterList<string>();
-		foreach (UISpriteData s in mSprites) list.Add(s.name);
-		return list;
-	}
 }
 
 public class UIDrawCall : MonoBehaviour
@@ -277,8 +265,6 @@ public class UIDrawCall : MonoBehaviour
 public class UIPanel : UIRect
 {
 	public delegate void OnClippingMoved(UIPanel panel);
-
-	public static readonly List<UIPanel> list = new List<UIPanel>();
 
 	[SerializeField] private float mAlpha = 1f;
 	[SerializeField] private int mDepth;
@@ -293,7 +279,6 @@ public class UIPanel : UIRect
 	public Vector2 clipSoftness { get; set; } = new Vector2(4f, 4f);
 	public bool widgetsAreStatic { get; set; }
 	public int depth { get { return mDepth; } set { mDepth = value; } }
-	public int sortingOrder { get; set; }
 	public UIDrawCall.Clipping clipping { get { return mClipping; } set { mClipping = value; } }
 	public Vector4 baseClipRegion { get { return mClipRange; } set { mClipRange = value; } }
 
@@ -328,36 +313,13 @@ public class UIPanel : UIRect
 	}
 
 	public Vector2 GetViewSize() { return new Vector2(mClipRange.z, mClipRange.w); }
-
-	public void Refresh() { }
-
-	public void SetDirty() { }
-
-	void OnEnable() { list.Add(this); }
-
-	void OnDisable() { list.Remove(this); }
 }
 
 public class UIRoot : MonoBehaviour
 {
 	public enum Scaling { Flexible, Constrained, ConstrainedOnMobiles, PixelPerfect, FixedSize, FixedSizeOnMobiles }
 
-	public static readonly List<UIRoot> list = new List<UIRoot>();
-
 	public Scaling scalingStyle = Scaling.Flexible;
-	public int manualWidth = 1280;
 	public int manualHeight = 720;
 	public int minimumHeight = 320;
-	public int maximumHeight = 1536;
-	public bool fitWidth;
-	public bool fitHeight = true;
-
-	/// <summary>The height the UI is laid out for.</summary>
-	public int activeHeight { get { return scalingStyle == Scaling.Flexible ? Mathf.Clamp(manualHeight, minimumHeight, maximumHeight) : manualHeight; } }
-
-	public void UpdateScale() { }
-
-	void OnEnable() { list.Add(this); }
-
-	void OnDisable() { list.Remove(this); }
-}
+	public int maximumHeight = 1536;}
