@@ -1,4 +1,5 @@
 using UnityEngine;
+using Mobage.Ad;
 using SydeRel;
 using Selsatia.Manager;
 
