@@ -6,7 +6,7 @@ namespace SydeRel
 	/// <summary>JSON of the protocol's data classes (public fields by name), on LitJson.</summary>
 	public static class CJSONDataManager
 	{
-		public static string toJSONData<T>(T obj)
+		public static string toJSONData<T>(this T obj)
 		{
 			return JsonMapper.ToJson(obj);
 		}
