@@ -1,5 +1,5 @@
 /*----------------------------------------------------------------------------------------
-	BUILDING_CATEGORY: members in the order CEnumBuildingCategory.cs lists them
+	BUILDING_CATEGORY: members in the order CEnumBuildingCategory.cs lists them, then BuildingCategoryExtensions.cs
 ----------------------------------------------------------------------------------------*/
 public enum BUILDING_CATEGORY
 {
@@ -11,4 +11,5 @@ public enum BUILDING_CATEGORY
 	PUBLIC,
 	BASEBALL,
 	SERVICE,
+	NONE_UNKNOW,
 }

@@ -1,5 +1,5 @@
 /*----------------------------------------------------------------------------------------
-	DEF_POSITION: members in the order EnumDef.cs lists them
+	DEF_POSITION: members in the order EnumDef.cs lists them, then DefPositionExtensions.cs
 ----------------------------------------------------------------------------------------*/
 public enum DEF_POSITION
 {

@@ -75,7 +75,7 @@ namespace Selsatia.Common
 				{
 					mTargetBuildingIdList.Add(mst.TargetBuildingId);
 				}
-				if (mst.TargetBuildingCategory != BUILDING_CATEGORY.UNKNOWN)
+				if (mst.TargetBuildingCategory != BUILDING_CATEGORY.NONE_UNKNOW)
 				{
 					mTargetBuildingCategoryList.Add(mst.TargetBuildingCategory);
 				}

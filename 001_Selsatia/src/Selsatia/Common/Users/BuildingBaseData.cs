@@ -954,7 +954,7 @@ namespace Selsatia.Common.Users
             // BuildingId or its category list holds this BuildingCategory. The BC_NOT_FOUND test
             // reads the source's own category, not this one's, so a source whose category is
             // BC_NOT_FOUND targets every in-range building once its category list has any entry.
-            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || c.BuildingCategory == BUILDING_CATEGORY.BC_NOT_FOUND));
+            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || c.BuildingCategory == BUILDING_CATEGORY.NONE_UNKNOW));
         }
 
         /// <summary>

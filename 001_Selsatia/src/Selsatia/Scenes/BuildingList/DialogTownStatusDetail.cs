@@ -37,7 +37,7 @@ namespace Selsatia.Scenes.BuildingList
             mList.Add(BUILDING_CATEGORY.EAT);
             mList.Add(BUILDING_CATEGORY.SERVICE);
             mList.Add(BUILDING_CATEGORY.SALE);
-            mList.Add(BUILDING_CATEGORY.FUN);
+            mList.Add(BUILDING_CATEGORY.AMUSEMENT);
             mScrollUI.Create(mList.Count);
             
             base.Open();

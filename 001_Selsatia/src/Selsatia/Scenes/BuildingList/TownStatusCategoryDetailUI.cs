@@ -26,7 +26,7 @@ namespace Selsatia.Scenes.BuildingList
             switch (category)
             {
                 // FUN takes the Amuzument text id, spelled as it stands.
-                case BUILDING_CATEGORY.FUN:
+                case BUILDING_CATEGORY.AMUSEMENT:
                     text = SYSTEM_TEXT_ID.BuildingList_Category_Amuzument_Description.ToText();
                     break;
                 
