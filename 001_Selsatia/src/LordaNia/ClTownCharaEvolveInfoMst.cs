@@ -44,7 +44,7 @@ namespace LordaNia
 			get {
 				// Built once from the '/'-separated text and cached, e.g. "3/7" gives {3, 7}; the
 				// raw string is not reparsed afterwards.
-				if( mNeedBuildingIdListInt == null ) mNeedBuildingIdListInt	= NeedBuildingIdList.Split("/").Select(c=>c.ToUInt()).ToArray();
+				if( mNeedBuildingIdListInt == null ) mNeedBuildingIdListInt	= NeedBuildingIdList.Split("/").Select(c=>c.ToUIntOrDefault()).ToArray();
 				return mNeedBuildingIdListInt;
 			}
 		}
