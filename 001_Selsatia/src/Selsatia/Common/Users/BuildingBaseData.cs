@@ -1080,7 +1080,7 @@ namespace Selsatia.Common.Users
 
             // ProductDraftPoint is written only for draft-point production buildings; other types
             // keep whatever value the property already had.
-            if (this.BuildingType == BUILDING_TYPE.BT_DRAFT_POINT_PRODUCT_BUILDING)
+            if (this.BuildingType == BUILDING_TYPE.PRODUCT)
             {
                 var mst = ClProductBuildingTable.Items.Find(c => c.BuildingId == this.BuildingId && c.ProductType == PRODUCT_TYPE.PRODUCT_TYPE_DRAFT);
                 ProductDraftPoint = mst == null ? 0 : (int)mst.ProductAmount;

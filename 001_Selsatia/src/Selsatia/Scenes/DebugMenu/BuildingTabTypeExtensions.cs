@@ -20,13 +20,13 @@ namespace Selsatia.Scenes.DebugMenu
             switch (self)
             {
                 case BuildingTabType.LOCK:
-                    return BUILDING_TYPE.LOCKED;
+                    return BUILDING_TYPE.LOCK;
 
                 case BuildingTabType.POOL:
-                    return BUILDING_TYPE.POCKET;
+                    return BUILDING_TYPE.POOL;
 
                 case BuildingTabType.PRODUCT:
-                    return BUILDING_TYPE.BUILDING;
+                    return BUILDING_TYPE.PRODUCT;
 
                 default:
                     return BUILDING_TYPE.NONE;

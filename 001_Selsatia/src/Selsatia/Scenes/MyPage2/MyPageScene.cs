@@ -687,7 +687,7 @@ namespace Selsatia.Scenes.MyPage2
                     SendGetProduct(buildingData);
                     break;
                 //ロック建物
-                case BUILDING_TYPE.LOCK_BUILDING:
+                case BUILDING_TYPE.LOCK:
                     OnReleasedLockBuildIcon(buildingData);
                     break;
                 default:
