@@ -59,7 +59,7 @@ namespace Selsatia.Common
 
 			mTable = new DefenceProperData[]
 			{
-				new DefenceProperData(DEF_POSITION.ALL, "draft_icon_position_secret"),
+				new DefenceProperData(DEF_POSITION.NONE, "draft_icon_position_secret"),
 				new DefenceProperData(DEF_POSITION.NO_1_PITCHER, "draft_icon_position_p_{0}"),
 				new DefenceProperData(DEF_POSITION.NO_2_CATCHER, "draft_icon_position_c_{0}"),
 				new DefenceProperData(DEF_POSITION.NO_3_FIRST, "draft_icon_position_1b_{0}"),
@@ -80,10 +80,10 @@ namespace Selsatia.Common
 		/// <returns>テクスチャの文字列を取得します</returns>
 		public static string GetTextureName(DEF_POSITION type, RANK rank)
 		{
-			// ALL has no {0} slot and ignores the rank.
-			if(type == DEF_POSITION.ALL)
+			// NONE (every position) has no {0} slot and ignores the rank.
+			if(type == DEF_POSITION.NONE)
 			{
-				return mTable.Find(c => c.PositionType == DEF_POSITION.ALL).TextureName;
+				return mTable.Find(c => c.PositionType == DEF_POSITION.NONE).TextureName;
 			}
 
 			var format = mTable.Find(c => c.PositionType == type).TextureName;
