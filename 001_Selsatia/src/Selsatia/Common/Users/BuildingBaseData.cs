@@ -954,7 +954,7 @@ namespace Selsatia.Common.Users
             // BuildingId or its category list holds this BuildingCategory. The BC_NOT_FOUND test
             // reads the source's own category, not this one's, so a source whose category is
             // BC_NOT_FOUND targets every in-range building once its category list has any entry.
-            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || c.BuildingCategory == BUILDING_CATEGORY.BC_NOT_FOUND));
+            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || c.BuildingCategory == BUILDING_CATEGORY.NONE_UNKNOW));
         }
 
         /// <summary>
@@ -1080,7 +1080,7 @@ namespace Selsatia.Common.Users
 
             // ProductDraftPoint is written only for draft-point production buildings; other types
             // keep whatever value the property already had.
-            if (this.BuildingType == BUILDING_TYPE.BT_DRAFT_POINT_PRODUCT_BUILDING)
+            if (this.BuildingType == BUILDING_TYPE.PRODUCT)
             {
                 var mst = ClProductBuildingTable.Items.Find(c => c.BuildingId == this.BuildingId && c.ProductType == PRODUCT_TYPE.PRODUCT_TYPE_DRAFT);
                 ProductDraftPoint = mst == null ? 0 : (int)mst.ProductAmount;
