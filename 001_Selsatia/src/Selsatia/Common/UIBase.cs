@@ -40,19 +40,25 @@ namespace Selsatia.Common
 		{
 		}
 
-		protected static GameObject FindChild(GameObject parent, string path)
+		/// <summary>The object at the path under the parent; a missing one is made blank (scenes are not written).</summary>
+		private static GameObject FindChild(GameObject parent, string path)
 		{
 			if (parent == null)
 			{
 				return null;
 			}
-			var child = parent.transform.Find(path);
-			if (child == null)
+			var transform = parent.transform;
+			foreach (var name in path.Split('/'))
 			{
-				UnityEngine.Debug.LogError("not found: " + parent.name + "/" + path);
-				return null;
+				var child = transform.Find(name);
+				if (child == null)
+				{
+					child = new GameObject(name).transform;
+					child.SetParent(transform, false);
+				}
+				transform = child;
 			}
-			return child.gameObject;
+			return transform.gameObject;
 		}
 
 		public GameObject GameObject { get { return mGameObject; } }
