@@ -81,5 +81,23 @@ namespace Selsatia.Common
 			}
 			self.FillAmount = fillAmount;
 		}
+
+		public static void SetGrayoutIfNotNull(this UIBase self, bool isGrayout)
+		{
+			if (IsMissing(self))
+			{
+				return;
+			}
+			self.SetGrayout(isGrayout);
+		}
+
+		public static void SetValueIfNotNull(this ReliabilityIconUI self, int value)
+		{
+			if (IsMissing(self))
+			{
+				return;
+			}
+			self.SetValue(value);
+		}
 	}
 }
