@@ -57,14 +57,14 @@ namespace Selsatia.Common
 			CharacterInfoUtility.GetTexture(cardId, SetCardTexture, onCompleted);
 		}
 
-		public void SetCharacterMst(ClNewCharacterMst mst, Action onCompleted)
+		public void SetCharacterMst(ClNewCharacterMst mst, Action onCompleted = null)
 		{
 			CharacterInfoUtility.GetTexture(mst, SetCardTexture, onCompleted);
 		}
 
-		public void SetMemberData(MemberDataWithMst data)
+		public void SetMemberData(MemberDataWithMst data, Action onCompleted = null)
 		{
-			CharacterInfoUtility.GetTexture(data, SetCardTexture);
+			CharacterInfoUtility.GetTexture(data, SetCardTexture, onCompleted);
 		}
 
 		public static void Play()
