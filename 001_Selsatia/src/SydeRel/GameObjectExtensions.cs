@@ -45,6 +45,40 @@ namespace SydeRel
 			self.transform.SetParent(parent == null ? null : parent.transform, false);
 		}
 
+		/// <summary>Puts the object under the parent (if there is one), keeping its local position, rotation and scale.</summary>
+		public static void SafeSetParent(this GameObject self, GameObject parent)
+		{
+			if (self != null && parent != null)
+			{
+				self.transform.SetParent(parent.transform, false);
+			}
+		}
+
+		public static void ToggleActive(this GameObject self, bool isActive)
+		{
+			self.SetActive(isActive);
+		}
+
+		public static void ToggleActiveIfNotNull(this GameObject self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.SetActive(isActive);
+			}
+		}
+
+		/// <summary>The child at the path below the object, with an error logged when there is none.</summary>
+		public static GameObject FindGameObjectWithLog(this GameObject self, string path)
+		{
+			Transform child = self.transform.Find(path);
+			if (child == null)
+			{
+				Debug.LogError(path + " not found under " + self.name);
+				return null;
+			}
+			return child.gameObject;
+		}
+
 		public static Vector3 GetLocalPosition(this GameObject self)
 		{
 			return self.transform.localPosition;

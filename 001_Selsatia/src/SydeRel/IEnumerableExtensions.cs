@@ -41,6 +41,28 @@ namespace SydeRel
 			return string.Join(separator, self);
 		}
 
+		/// <summary>Each item with its position (item.Value, item.Index).</summary>
+		public static IEnumerable<(T Value, int Index)> SelectWithIndex<T>(this IEnumerable<T> self)
+		{
+			return self.Select((c, i) => (c, i));
+		}
+
+		/// <summary>One of the items, chosen at random.</summary>
+		public static T ElementAtRandom<T>(this IEnumerable<T> self)
+		{
+			var list = self as IList<T> ?? self.ToList();
+			return list[RandomUtils.Range(list.Count)];
+		}
+
+		/// <summary>Adds the item unless the list holds it already.</summary>
+		public static void AddIfNotContains<T>(this IList<T> self, T item)
+		{
+			if (!self.Contains(item))
+			{
+				self.Add(item);
+			}
+		}
+
 		/// <summary>The items that are not null.</summary>
 		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> self)
 		{

@@ -35,6 +35,12 @@ namespace SydeRel
 			return self != null && parts != null && parts.Any(c => !string.IsNullOrEmpty(c) && self.Contains(c));
 		}
 
+		/// <summary>string.Format with the string as the format.</summary>
+		public static string FormatWith(this string self, params object[] args)
+		{
+			return string.Format(self, args);
+		}
+
 		public static string RemoveNewLine(this string self)
 		{
 			return self == null ? null : self.Replace("\r", string.Empty).Replace("\n", string.Empty);
