@@ -6,7 +6,6 @@ using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using TalvorixMasterData.Data;
 
 namespace Selsatia.Data
 {
@@ -507,7 +506,7 @@ namespace Selsatia.Data
             // re-index below follows PitcherSlotList. Example: 5, 2 and 1 plus 2 training and 8
             // relief make 18 slots.
             UpdatePitcherSlot(mStarterSlotList  , StarterNum  , PITCHER_TYPE.STARTER  , MATCH_MEMBER_TYPE.BENCH);
-            UpdatePitcherSlot(mSetuperSlotList  , SetuperNum  , PITCHER_TYPE.SETUPER  , MATCH_MEMBER_TYPE.BENCH);
+            UpdatePitcherSlot(mSetuperSlotList  , SetuperNum  , PITCHER_TYPE.SETUPPER  , MATCH_MEMBER_TYPE.BENCH);
             UpdatePitcherSlot(mCloserSlotList   , CloserNum   , PITCHER_TYPE.CLOSER   , MATCH_MEMBER_TYPE.BENCH);
             UpdatePitcherSlot(mTrainingSlotList , 2           , PITCHER_TYPE.NONE     , MATCH_MEMBER_TYPE.TRAINING);
             UpdatePitcherSlot(mReliefSlotList   , ReliefNum   , PITCHER_TYPE.RELIEF   , MATCH_MEMBER_TYPE.BENCH);
@@ -525,8 +524,8 @@ namespace Selsatia.Data
             // remainder of 7. Example: 2 pinch hitters, 1 runner and 1 defense leave 3 untyped
             // slots.
             UpdateBatterSlot(mBatterSubPinchHitterSlotList , SubHitterNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.PINCH_HITTER);
-            UpdateBatterSlot(mBatterSubPinchRunnerSlotList , SubRunnerNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.PINCH_RUNNER);
-            UpdateBatterSlot(mBatterSubPinchDefenseSlotList, SubDefenseNum    , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.DEFENSE);
+            UpdateBatterSlot(mBatterSubPinchRunnerSlotList , SubRunnerNum     , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.SUBSTITUTE_RUNNER);
+            UpdateBatterSlot(mBatterSubPinchDefenseSlotList, SubDefenseNum    , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.DEFENSE_PERSONNEL);
             UpdateBatterSlot(mBatterSubSlotList            , SubBenchNoneNum  , MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.NONE);
 
             // インデックス付け直し
