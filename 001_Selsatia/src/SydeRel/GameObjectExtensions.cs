@@ -79,6 +79,40 @@ namespace SydeRel
 			return child.gameObject;
 		}
 
+		/// <summary>GetComponent on an object that may be null (null then).</summary>
+		public static T SafeGetComponent<T>(this GameObject self)
+		{
+			return self == null ? default(T) : self.GetComponent<T>();
+		}
+
+		/// <summary>A copy beside the object (see GameObjectUtils.Clone).</summary>
+		public static GameObject Clone(this GameObject self)
+		{
+			return GameObjectUtils.Clone(self);
+		}
+
+		public static Transform GetParent(this GameObject self)
+		{
+			return self.transform.parent;
+		}
+
+		/// <summary>The child at the path below the object, with an error logged when there is none.</summary>
+		public static Transform FindWithLog(this GameObject self, string path)
+		{
+			GameObject child = self.FindGameObjectWithLog(path);
+			return child == null ? null : child.transform;
+		}
+
+		public static Vector3 GetPosition(this GameObject self)
+		{
+			return self.transform.position;
+		}
+
+		public static void SetPosition(this GameObject self, Vector3 position)
+		{
+			self.transform.position = position;
+		}
+
 		public static Vector3 GetLocalPosition(this GameObject self)
 		{
 			return self.transform.localPosition;

@@ -63,6 +63,30 @@ namespace SydeRel
 			}
 		}
 
+		/// <summary>Runs the action on each item the predicate accepts.</summary>
+		public static void Do<T>(this IEnumerable<T> self, Func<T, bool> predicate, Action<T> action)
+		{
+			foreach (T item in self)
+			{
+				if (predicate(item))
+				{
+					action(item);
+				}
+			}
+		}
+
+		/// <summary>Each value once, in first-seen order.</summary>
+		public static T[] GetDistinct<T>(this IEnumerable<T> self)
+		{
+			return self.Distinct().ToArray();
+		}
+
+		/// <summary>A one-item array holding the value.</summary>
+		public static T[] ToOneArray<T>(this T self)
+		{
+			return new[] { self };
+		}
+
 		/// <summary>The items that are not null.</summary>
 		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> self)
 		{

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace SydeRel
@@ -8,6 +9,39 @@ namespace SydeRel
 		public static bool Inrange(this int self, int min, int max)
 		{
 			return min <= self && self <= max;
+		}
+
+		public static void Times(this int self, Action act)
+		{
+			for (int i = 0; i < self; i++)
+			{
+				act();
+			}
+		}
+
+		public static void Times(this int self, Action<int> act)
+		{
+			for (int i = 0; i < self; i++)
+			{
+				act(i);
+			}
+		}
+
+		/// <summary>The number with leading zeros up to the digits given.</summary>
+		public static string ZeroFill(this int self, int numberOfDigits)
+		{
+			return self.ToString("D" + numberOfDigits);
+		}
+
+		/// <summary>The number with thousands separators ("1,234").</summary>
+		public static string FormatWithComma(this int self)
+		{
+			return self.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static string FormatWithComma(this long self)
+		{
+			return self.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static bool IsOdd(this int self)

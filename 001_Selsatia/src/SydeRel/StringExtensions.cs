@@ -41,6 +41,42 @@ namespace SydeRel
 			return string.Format(self, args);
 		}
 
+		public static int ToInt(this string self)
+		{
+			return int.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static long ToLong(this string self)
+		{
+			return long.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public static float ToFloat(this string self)
+		{
+			return float.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The text count times over.</summary>
+		public static string Repeat(this string self, int count)
+		{
+			return count <= 0 ? string.Empty : new StringBuilder().Insert(0, self, count).ToString();
+		}
+
+		/// <summary>How many times the part occurs in the text (without overlapping).</summary>
+		public static int CountString(this string self, string part)
+		{
+			if (string.IsNullOrEmpty(self) || string.IsNullOrEmpty(part))
+			{
+				return 0;
+			}
+			int count = 0;
+			for (int i = self.IndexOf(part, StringComparison.Ordinal); i >= 0; i = self.IndexOf(part, i + part.Length, StringComparison.Ordinal))
+			{
+				count++;
+			}
+			return count;
+		}
+
 		public static string RemoveNewLine(this string self)
 		{
 			return self == null ? null : self.Replace("\r", string.Empty).Replace("\n", string.Empty);

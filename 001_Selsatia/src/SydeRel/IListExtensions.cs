@@ -1,4 +1,7 @@
-namespace System.Collections.Generic
+using System;
+using System.Collections.Generic;
+
+namespace SydeRel
 {
 	/// <summary>
 	/// List's Find and FindAll for any IList (the master tables' arrays): the first item that
@@ -16,6 +19,13 @@ namespace System.Collections.Generic
 				}
 			}
 			return default(T);
+		}
+
+		/// <summary>Empties the list and fills it with the items.</summary>
+		public static void Set<T>(this List<T> self, IEnumerable<T> items)
+		{
+			self.Clear();
+			self.AddRange(items);
 		}
 
 		public static T[] FindAll<T>(this IList<T> self, Predicate<T> match)
