@@ -25,6 +25,59 @@ namespace SydeRel
 			self.transform.localPosition = position;
 		}
 
+		public static void SetLocalPosition(this Component self, float x, float y)
+		{
+			self.gameObject.SetLocalPosition(x, y);
+		}
+
+		public static void SetLocalPosition(this Component self, float x, float y, float z)
+		{
+			self.gameObject.SetLocalPosition(x, y, z);
+		}
+
+		public static void SetLocalPositionX(this Component self, float x)
+		{
+			self.gameObject.SetLocalPositionX(x);
+		}
+
+		public static void SetLocalPositionY(this Component self, float y)
+		{
+			self.gameObject.SetLocalPositionY(y);
+		}
+
+		public static void SetLocalPositionZ(this Component self, float z)
+		{
+			self.gameObject.SetLocalPositionZ(z);
+		}
+
+		public static void SetLocalScale(this Component self, float x, float y)
+		{
+			self.gameObject.SetLocalScale(x, y);
+		}
+
+		public static void SetLocalScaleX(this Component self, float x)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(x, s.y, s.z);
+		}
+
+		public static void SetLocalScaleY(this Component self, float y)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(s.x, y, s.z);
+		}
+
+		public static Vector3 GetPosition(this Component self)
+		{
+			return self.transform.position;
+		}
+
+		/// <summary>The child at the path below the component's object, with an error logged when there is none.</summary>
+		public static Transform FindWithLog(this Component self, string path)
+		{
+			return self.gameObject.FindWithLog(path);
+		}
+
 		public static void SetLocalScale(this Component self, Vector3 scale)
 		{
 			self.transform.localScale = scale;

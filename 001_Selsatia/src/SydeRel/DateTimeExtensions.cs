@@ -10,6 +10,12 @@ namespace SydeRel
 			return self.ToString("HH:mm:ss");
 		}
 
+		/// <summary>The date as "yyyy/MM/dd".</summary>
+		public static string ToShortDatePattern(this DateTime self)
+		{
+			return self.ToString("yyyy/MM/dd");
+		}
+
 		/// <summary>A length of time as "hh:mm:ss" (hours may exceed 23).</summary>
 		public static string ToLongTimePattern(this TimeSpan self)
 		{

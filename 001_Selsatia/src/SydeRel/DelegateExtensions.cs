@@ -12,6 +12,12 @@ namespace SydeRel
 			return self == null ? 0 : self.GetInvocationList().Length;
 		}
 
+		/// <summary>True when a handler returns true.</summary>
+		public static bool Any(this Func<bool> self)
+		{
+			return self != null && self.GetInvocationList().Cast<Func<bool>>().Any(c => c());
+		}
+
 		/// <summary>True when every handler returns true (also when there is none).</summary>
 		public static bool All(this Func<bool> self)
 		{

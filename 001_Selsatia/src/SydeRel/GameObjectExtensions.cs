@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 namespace SydeRel
@@ -174,6 +175,63 @@ namespace SydeRel
 		public static void SetLocalScale(this GameObject self, float x, float y)
 		{
 			self.transform.localScale = new Vector3(x, y, self.transform.localScale.z);
+		}
+
+		public static void SetLocalScaleX(this GameObject self, float x)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(x, s.y, s.z);
+		}
+
+		public static void SetLocalScaleY(this GameObject self, float y)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(s.x, y, s.z);
+		}
+
+		public static float GetLocalPositionX(this GameObject self)
+		{
+			return self.transform.localPosition.x;
+		}
+
+		public static float GetLocalPositionY(this GameObject self)
+		{
+			return self.transform.localPosition.y;
+		}
+
+		public static void SetActiveIfNotNull(this GameObject self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.SetActive(isActive);
+			}
+		}
+
+		/// <summary>Every object below this one (children, their children, ...); inactive ones only if asked.</summary>
+		public static GameObject[] GetChildren(this GameObject self, bool includeInactive)
+		{
+			return self.GetComponentsInChildren<Transform>(includeInactive)
+				.Where(c => c != self.transform)
+				.Select(c => c.gameObject)
+				.ToArray();
+		}
+
+		public static void DestroyAllChild(this GameObject self)
+		{
+			foreach (Transform child in self.transform)
+			{
+				Object.Destroy(child.gameObject);
+			}
+		}
+
+		/// <summary>Puts the object and everything below it on the layer.</summary>
+		public static void SetLayerRecursively(this GameObject self, int layer)
+		{
+			self.layer = layer;
+			foreach (Transform child in self.transform)
+			{
+				child.gameObject.SetLayerRecursively(layer);
+			}
 		}
 
 		public static void ResetLocalScale(this GameObject self)

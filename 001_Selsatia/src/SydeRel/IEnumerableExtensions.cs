@@ -87,6 +87,11 @@ namespace SydeRel
 			return new[] { self };
 		}
 
+		public static bool IsEmpty<T>(this ICollection<T> self)
+		{
+			return self.Count == 0;
+		}
+
 		/// <summary>The items that are not null.</summary>
 		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> self)
 		{

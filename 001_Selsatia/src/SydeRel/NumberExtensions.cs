@@ -44,6 +44,20 @@ namespace SydeRel
 			return self.ToString("N0", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>Calls act with count - 1 down to 0.</summary>
+		public static void TimesReverse(this int self, Action<int> act)
+		{
+			for (int i = self - 1; i >= 0; i--)
+			{
+				act(i);
+			}
+		}
+
+		public static bool IsFalse(this bool self)
+		{
+			return !self;
+		}
+
 		public static bool IsOdd(this int self)
 		{
 			return (self & 1) != 0;

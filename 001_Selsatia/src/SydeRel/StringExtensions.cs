@@ -46,6 +46,11 @@ namespace SydeRel
 			return int.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		public static uint ToUInt(this string self)
+		{
+			return uint.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		public static long ToLong(this string self)
 		{
 			return long.Parse(self, System.Globalization.CultureInfo.InvariantCulture);

@@ -1,4 +1,5 @@
 using System;
+using SydeRel;
 using Selsatia.Scenes;
 using Selsatia.Scenes.Digest;
 

@@ -74,7 +74,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>Time left as "h:mm:ss" (hours may exceed 23).</summary>
-		public static string ToRemainingTimeText(TimeSpan timeSpan)
+		public static string ToRemainingTimeText(this TimeSpan timeSpan)
 		{
 			if (timeSpan < TimeSpan.Zero)
 			{
@@ -84,7 +84,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>Time left as "hh:mm:ss" with two-digit hours.</summary>
-		public static string ToRemainingTimeTextOnlyHHMMSS(TimeSpan timeSpan)
+		public static string ToRemainingTimeTextOnlyHHMMSS(this TimeSpan timeSpan)
 		{
 			if (timeSpan < TimeSpan.Zero)
 			{
@@ -112,7 +112,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>The text without the double quotes a CSV cell may be wrapped in.</summary>
-		public static string TrimDoubleQuote(string self)
+		public static string TrimDoubleQuote(this string self)
 		{
 			return self == null ? null : self.Trim('"');
 		}
@@ -137,9 +137,14 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>The number a badge shows: at most MAX_BADGE_COUNT.</summary>
-		public static uint GetBadgeCount(uint count)
+		public static uint GetBadgeCount(this uint count)
 		{
 			return Math.Min(count, MAX_BADGE_COUNT);
+		}
+
+		public static int GetBadgeCount(this int count)
+		{
+			return Math.Min(count, (int)MAX_BADGE_COUNT);
 		}
 	}
 }

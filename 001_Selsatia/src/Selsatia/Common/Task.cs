@@ -1,4 +1,5 @@
 using System;
+using SydeRel;
 
 namespace Selsatia.Common
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using SydeRel;
 using System.Linq;
 using System.Collections.Generic;
 using Selsatia.Common;

@@ -1,5 +1,6 @@
 using Selsatia.Common;
 using System;
+using SydeRel;
 using System.Collections.Generic;
 using UnityEngine;
 
