@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 namespace SydeRel
@@ -43,6 +44,74 @@ namespace SydeRel
 		public static void SetParent(this GameObject self, GameObject parent)
 		{
 			self.transform.SetParent(parent == null ? null : parent.transform, false);
+		}
+
+		/// <summary>Puts the object under the parent (if there is one), keeping its local position, rotation and scale.</summary>
+		public static void SafeSetParent(this GameObject self, GameObject parent)
+		{
+			if (self != null && parent != null)
+			{
+				self.transform.SetParent(parent.transform, false);
+			}
+		}
+
+		public static void ToggleActive(this GameObject self, bool isActive)
+		{
+			self.SetActive(isActive);
+		}
+
+		public static void ToggleActiveIfNotNull(this GameObject self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.SetActive(isActive);
+			}
+		}
+
+		/// <summary>The child at the path below the object, with an error logged when there is none.</summary>
+		public static GameObject FindGameObjectWithLog(this GameObject self, string path)
+		{
+			Transform child = self.transform.Find(path);
+			if (child == null)
+			{
+				Debug.LogError(path + " not found under " + self.name);
+				return null;
+			}
+			return child.gameObject;
+		}
+
+		/// <summary>GetComponent on an object that may be null (null then).</summary>
+		public static T SafeGetComponent<T>(this GameObject self)
+		{
+			return self == null ? default(T) : self.GetComponent<T>();
+		}
+
+		/// <summary>A copy beside the object (see GameObjectUtils.Clone).</summary>
+		public static GameObject Clone(this GameObject self)
+		{
+			return GameObjectUtils.Clone(self);
+		}
+
+		public static Transform GetParent(this GameObject self)
+		{
+			return self.transform.parent;
+		}
+
+		/// <summary>The child at the path below the object, with an error logged when there is none.</summary>
+		public static Transform FindWithLog(this GameObject self, string path)
+		{
+			GameObject child = self.FindGameObjectWithLog(path);
+			return child == null ? null : child.transform;
+		}
+
+		public static Vector3 GetPosition(this GameObject self)
+		{
+			return self.transform.position;
+		}
+
+		public static void SetPosition(this GameObject self, Vector3 position)
+		{
+			self.transform.position = position;
 		}
 
 		public static Vector3 GetLocalPosition(this GameObject self)
@@ -106,6 +175,63 @@ namespace SydeRel
 		public static void SetLocalScale(this GameObject self, float x, float y)
 		{
 			self.transform.localScale = new Vector3(x, y, self.transform.localScale.z);
+		}
+
+		public static void SetLocalScaleX(this GameObject self, float x)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(x, s.y, s.z);
+		}
+
+		public static void SetLocalScaleY(this GameObject self, float y)
+		{
+			Vector3 s = self.transform.localScale;
+			self.transform.localScale = new Vector3(s.x, y, s.z);
+		}
+
+		public static float GetLocalPositionX(this GameObject self)
+		{
+			return self.transform.localPosition.x;
+		}
+
+		public static float GetLocalPositionY(this GameObject self)
+		{
+			return self.transform.localPosition.y;
+		}
+
+		public static void SetActiveIfNotNull(this GameObject self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.SetActive(isActive);
+			}
+		}
+
+		/// <summary>Every object below this one (children, their children, ...); inactive ones only if asked.</summary>
+		public static GameObject[] GetChildren(this GameObject self, bool includeInactive)
+		{
+			return self.GetComponentsInChildren<Transform>(includeInactive)
+				.Where(c => c != self.transform)
+				.Select(c => c.gameObject)
+				.ToArray();
+		}
+
+		public static void DestroyAllChild(this GameObject self)
+		{
+			foreach (Transform child in self.transform)
+			{
+				Object.Destroy(child.gameObject);
+			}
+		}
+
+		/// <summary>Puts the object and everything below it on the layer.</summary>
+		public static void SetLayerRecursively(this GameObject self, int layer)
+		{
+			self.layer = layer;
+			foreach (Transform child in self.transform)
+			{
+				child.gameObject.SetLayerRecursively(layer);
+			}
 		}
 
 		public static void ResetLocalScale(this GameObject self)

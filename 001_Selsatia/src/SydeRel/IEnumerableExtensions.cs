@@ -41,6 +41,57 @@ namespace SydeRel
 			return string.Join(separator, self);
 		}
 
+		/// <summary>Each item with its position (item.Value, item.Index).</summary>
+		public static IEnumerable<(T Value, int Index)> SelectWithIndex<T>(this IEnumerable<T> self)
+		{
+			return self.Select((c, i) => (c, i));
+		}
+
+		/// <summary>One of the items, chosen at random.</summary>
+		public static T ElementAtRandom<T>(this IEnumerable<T> self)
+		{
+			var list = self as IList<T> ?? self.ToList();
+			return list[RandomUtils.Range(list.Count)];
+		}
+
+		/// <summary>Adds the item unless the list holds it already.</summary>
+		public static void AddIfNotContains<T>(this IList<T> self, T item)
+		{
+			if (!self.Contains(item))
+			{
+				self.Add(item);
+			}
+		}
+
+		/// <summary>Runs the action on each item the predicate accepts.</summary>
+		public static void Do<T>(this IEnumerable<T> self, Func<T, bool> predicate, Action<T> action)
+		{
+			foreach (T item in self)
+			{
+				if (predicate(item))
+				{
+					action(item);
+				}
+			}
+		}
+
+		/// <summary>Each value once, in first-seen order.</summary>
+		public static T[] GetDistinct<T>(this IEnumerable<T> self)
+		{
+			return self.Distinct().ToArray();
+		}
+
+		/// <summary>A one-item array holding the value.</summary>
+		public static T[] ToOneArray<T>(this T self)
+		{
+			return new[] { self };
+		}
+
+		public static bool IsEmpty<T>(this ICollection<T> self)
+		{
+			return self.Count == 0;
+		}
+
 		/// <summary>The items that are not null.</summary>
 		public static IEnumerable<T> NotNull<T>(this IEnumerable<T> self)
 		{
