@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Debug = UnityEngine.Debug;
-using SakashoAPI;
 using TCPLib.Serialize;
 
 namespace TCPLib

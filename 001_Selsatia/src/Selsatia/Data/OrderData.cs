@@ -487,7 +487,7 @@ namespace Selsatia.Data
                 {    // マッチ時のカテゴリーによってスロットのカテゴリーも変えとく
                     case PITCHER_TYPE.STARTER:  slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);    break;
                     case PITCHER_TYPE.CLOSER:   slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);    break;
-                    case PITCHER_TYPE.SETUPER:  slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);    break;
+                    case PITCHER_TYPE.SETUPPER:  slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);    break;
                     case PITCHER_TYPE.RELIEF:   slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);    break;
                     case PITCHER_TYPE.NONE:     slot.SetMemberType(MATCH_MEMBER_TYPE.TRAINING); break;
                 }

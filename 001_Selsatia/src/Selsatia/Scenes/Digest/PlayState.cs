@@ -223,7 +223,7 @@ namespace Selsatia.Scenes.Digest
                 // the AWAY uniform.
                 if (c.Key.ContainsAny(OTHER_POSITION.ATK_COMMON1, OTHER_POSITION.ATK_COMMON2, OTHER_POSITION.ATK_COMMON3))
                 {
-                    MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.AWAY, ofsTeamData.TeamLogoId, ofsTeamData.TeamColorId, c.Value);
+                    MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.VISITOR, ofsTeamData.TeamLogoId, ofsTeamData.TeamColorId, c.Value);
                 }
             });
         }
