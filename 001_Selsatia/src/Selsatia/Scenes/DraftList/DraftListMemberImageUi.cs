@@ -79,7 +79,7 @@ namespace Selsatia.Scenes.DraftList {
 				mImageUi.SetMemberData(memberData.CharaMst);
 			}
 
-			mRarityFrame.SetSpriteName(AtlasConst.AdditiveUI.rarity_frame( (int)memberData.CharaMst.Rare ));
+			mRarityFrame.SetSpriteName(AtlasConst.AdditiveUI.get_rarity_frame( (int)memberData.CharaMst.Rare ));
 			// The static icon shows only when this user has bid points and the data is not flagged
 			// as a first bet.
 			mBetIcon.SetActive(( 0 < memberData.MyBetData.point ) && ( !memberData.IsFirstBet ));

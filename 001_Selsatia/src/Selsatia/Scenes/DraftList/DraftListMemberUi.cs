@@ -134,7 +134,7 @@ namespace Selsatia.Scenes.DraftList {
 			mPercent.SetText(SYSTEM_TEXT_ID.Common_PercentFormat.FormatWith(lMyPercent));
 			mBetIcon.SetActive(0 < lMyBet);
 
-			mRankIcon.SetSpriteName(AtlasConst.FrontUI.draft_icon_rank(memberData.MyBetData.draft_rank));
+			mRankIcon.SetSpriteName(AtlasConst.FrontUI.get_draft_icon_rank(memberData.MyBetData.draft_rank));
 			// RankDown wins over NEW, so the two icons never show together.
 			mNewIcon.SetActive(memberData.IsNew && !memberData.RankDown);
 			mUpdateIcon.SetActive(memberData.RankDown);

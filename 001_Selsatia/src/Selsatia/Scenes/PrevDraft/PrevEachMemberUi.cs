@@ -67,7 +67,7 @@ namespace Selsatia.Scenes.PrevDraft {
 
 			// The frame follows the master's rarity.
 			mMemberImage.SetCharacterMst(mst);
-			mRarityFrame.SetSpriteName(AtlasConst.AdditiveUI.rarity_frame((int)mst.Rare));
+			mRarityFrame.SetSpriteName(AtlasConst.AdditiveUI.get_rarity_frame((int)mst.Rare));
 		}
 
 	}
@@ -154,7 +154,7 @@ namespace Selsatia.Scenes.PrevDraft {
 			mMst = param.Mst;
 			mRare = param.Rare;
 
-			mBaseFrame.SetSpriteName(AtlasConst.CommonUI.draft_list_prev_base((int)param.Rare));
+			mBaseFrame.SetSpriteName(AtlasConst.CommonUI.get_draft_list_prev_base((int)param.Rare));
 			mTeamName.SetText(param.TeamName);
 			mPlayerName.SetText(param.PlayerName);
 			mRarity.SetSpriteName(param.RaritySpriteName);

@@ -62,7 +62,7 @@ namespace Selsatia.Scenes.Ranking
             var topScore = data.TopScore;
             var bottomScore = data.BottomScore;
 
-            mRoundIconUI.SetSpriteName(AtlasConst.FrontUI.ranking_japanseries_round(round));
+            mRoundIconUI.SetSpriteName(AtlasConst.FrontUI.get_ranking_japanseries_round(round));
 
             // The top team is always drawn on the central side and the bottom team on the pacific
             // side.
