@@ -33,83 +33,83 @@ namespace Selsatia.Common
 		{
 			// This stays empty when no case matches, so the caller gets an empty sprite name.
 			String ret = String.Empty;
-			// Icon numbers count up from DEFAULT = 0 in five steps per colour: blue 1-5, yellow
-			// 6-10, orange 11-15, red 16-20. White has only four steps, 21-24.
+			// Icon numbers follow the rank's value: NONE = 0, then five steps per colour: blue 1-5
+			// (E_DOWN to D_DOWN), yellow 6-10, orange 11-15, red 16-20. White has four, 21-24.
 			switch (self)
 			{
-				case TEAM_RANK.DEFAULT:
+				case TEAM_RANK.NONE:
 					ret = AtlasConst.FrontUI.rank_icon_0;
 					break;
-				case TEAM_RANK.RANK_BLUE:
+				case TEAM_RANK.E_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_1;
 					break;
-				case TEAM_RANK.RANK_BLUE_2:
+				case TEAM_RANK.E:
 					ret = AtlasConst.FrontUI.rank_icon_2;
 					break;
-				case TEAM_RANK.RANK_BLUE_3:
+				case TEAM_RANK.E_UP:
 					ret = AtlasConst.FrontUI.rank_icon_3;
 					break;
-				case TEAM_RANK.RANK_BLUE_4:
+				case TEAM_RANK.D_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_4;
 					break;
-				case TEAM_RANK.RANK_BLUE_5:
+				case TEAM_RANK.D:
 					ret = AtlasConst.FrontUI.rank_icon_5;
 					break;
-				case TEAM_RANK.RANK_YELLOW:
+				case TEAM_RANK.D_UP:
 					ret = AtlasConst.FrontUI.rank_icon_6;
 					break;
-				case TEAM_RANK.RANK_YELLOW_2:
+				case TEAM_RANK.C_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_7;
 					break;
-				case TEAM_RANK.RANK_YELLOW_3:
+				case TEAM_RANK.C:
 					ret = AtlasConst.FrontUI.rank_icon_8;
 					break;
-				case TEAM_RANK.RANK_YELLOW_4:
+				case TEAM_RANK.C_UP:
 					ret = AtlasConst.FrontUI.rank_icon_9;
 					break;
-				case TEAM_RANK.RANK_YELLOW_5:
+				case TEAM_RANK.B_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_10;
 					break;
-				case TEAM_RANK.RANK_ORANGE:
+				case TEAM_RANK.B:
 					ret = AtlasConst.FrontUI.rank_icon_11;
 					break;
-				case TEAM_RANK.RANK_ORANGE_2:
+				case TEAM_RANK.B_UP:
 					ret = AtlasConst.FrontUI.rank_icon_12;
 					break;
-				case TEAM_RANK.RANK_ORANGE_3:
+				case TEAM_RANK.A_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_13;
 					break;
-				case TEAM_RANK.RANK_ORANGE_4:
+				case TEAM_RANK.A:
 					ret = AtlasConst.FrontUI.rank_icon_14;
 					break;
-				case TEAM_RANK.RANK_ORANGE_5:
+				case TEAM_RANK.A_UP:
 					ret = AtlasConst.FrontUI.rank_icon_15;
 					break;
-				case TEAM_RANK.RANK_RED:
+				case TEAM_RANK.AA_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_16;
 					break;
-				case TEAM_RANK.RANK_RED_2:
+				case TEAM_RANK.AA:
 					ret = AtlasConst.FrontUI.rank_icon_17;
 					break;
-				case TEAM_RANK.RANK_RED_3:
+				case TEAM_RANK.AA_UP:
 					ret = AtlasConst.FrontUI.rank_icon_18;
 					break;
-				case TEAM_RANK.RANK_RED_4:
+				case TEAM_RANK.AAA_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_19;
 					break;
-				case TEAM_RANK.RANK_RED_5:
+				case TEAM_RANK.AAA:
 					ret = AtlasConst.FrontUI.rank_icon_20;
 					break;
-				case TEAM_RANK.RANK_WHITE:
+				case TEAM_RANK.AAA_UP:
 					ret = AtlasConst.FrontUI.rank_icon_21;
 					break;
-				case TEAM_RANK.RANK_WHITE_2:
+				case TEAM_RANK.S_DOWN:
 					ret = AtlasConst.FrontUI.rank_icon_22;
 					break;
-				case TEAM_RANK.RANK_WHITE_3:
+				case TEAM_RANK.S:
 					ret = AtlasConst.FrontUI.rank_icon_23;
 					break;
-				case TEAM_RANK.RANK_WHITE_4:
+				case TEAM_RANK.S_UP:
 					ret = AtlasConst.FrontUI.rank_icon_24;
 					break;
 			}

@@ -39,13 +39,13 @@ namespace Selsatia.Scenes.Wbc
 			mCupUi.SetActive(mst.RewardType == WBC_REWARD_TYPE.RANKING);
 			switch (mst.RankType)
 			{
-				case WBC_RANK_TYPE.FIRST:
+				case WBC_RANK_TYPE.RANK_1:
 					mCupUi.SetSpriteName(AtlasConst.FrontUI.wbc_ranking_icon_1);
 					break;
-				case WBC_RANK_TYPE.SECOND:
+				case WBC_RANK_TYPE.RANK_2:
 					mCupUi.SetSpriteName(AtlasConst.FrontUI.wbc_ranking_icon_2);
 					break;
-				case WBC_RANK_TYPE.THIRD:
+				case WBC_RANK_TYPE.RANK_3:
 					mCupUi.SetSpriteName(AtlasConst.FrontUI.wbc_ranking_icon_3);
 					break;
 				default:
