@@ -200,7 +200,7 @@ namespace Selsatia.Common {
 			// sortType, and ties are broken by phonetic name in ascending natural order. A new
 			// case should keep that tie-break so players with equal values stay in a fixed order.
 			switch(type) {
-				case PITCHER_RECORD_SORT_TYPE.DEFENSE_RATIO:
+				case PITCHER_RECORD_SORT_TYPE.ERA:
 					// 防御率
 					sortedItems.Set(
 						self
@@ -208,7 +208,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.MOUND_NUMBER:
+				case PITCHER_RECORD_SORT_TYPE.GAME_COUNT:
 					// 登板数
 					sortedItems.Set(
 						self
@@ -224,7 +224,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.SHUTOUT_END:
+				case PITCHER_RECORD_SORT_TYPE.SHUTOUT_COUNT:
 					// 完封試合
 					sortedItems.Set(
 						self
@@ -240,7 +240,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.WIN:
+				case PITCHER_RECORD_SORT_TYPE.WIN_COUNT:
 					// 勝
 					sortedItems.Set(
 						self
@@ -248,7 +248,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.LOSS:
+				case PITCHER_RECORD_SORT_TYPE.LOSS_COUNT:
 					// 敗
 					sortedItems.Set(
 						self
@@ -256,7 +256,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.SAVE:
+				case PITCHER_RECORD_SORT_TYPE.SAVE_COUNT:
 					// セーブ
 					sortedItems.Set(
 						self
@@ -272,7 +272,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.MOUND_RANKING_SORT_ID:
+				case PITCHER_RECORD_SORT_TYPE.INNING_COUNT:
 					// 登板機会順位
 					sortedItems.Set(
 						self
@@ -288,7 +288,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.HOME_RUN:
+				case PITCHER_RECORD_SORT_TYPE.HOME_RUN_COUNT:
 					// 被本塁打数
 					sortedItems.Set(
 						self
@@ -296,7 +296,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.STRIKE_OUT:
+				case PITCHER_RECORD_SORT_TYPE.STRIKEOUTS_COUNT:
 					// 三振
 					sortedItems.Set(
 						self
@@ -304,7 +304,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.FOURBALL:
+				case PITCHER_RECORD_SORT_TYPE.FOUR_BALL_COUNT:
 					// 四球
 					sortedItems.Set(
 						self
@@ -312,7 +312,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.DEADBALL:
+				case PITCHER_RECORD_SORT_TYPE.DEAD_BALL_COUNT:
 					// 死球
 					sortedItems.Set(
 						self
@@ -320,7 +320,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.LOST_POINT:
+				case PITCHER_RECORD_SORT_TYPE.LOST_POINT_COUNT:
 					// 失点
 					sortedItems.Set(
 						self
@@ -328,7 +328,7 @@ namespace Selsatia.Common {
 						.ThenBy(c => c.HuriganaName, new NaturalComparer())
 						);
 					break;
-				case PITCHER_RECORD_SORT_TYPE.SUCCESSFUL_EARNED_RUN:
+				case PITCHER_RECORD_SORT_TYPE.EARNED_RUN:
 					// 自責点
 					sortedItems.Set(
 						self

@@ -30,7 +30,7 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.rank_icon_11;
 				case PARAM_RANK.A:
 					return AtlasConst.FrontUI.rank_icon_14;
-				case PARAM_RANK.PARAM_RANK_RANK_SS:
+				case PARAM_RANK.S:
 					return AtlasConst.FrontUI.rank_icon_23;
 				default:
 					return string.Empty;

@@ -107,7 +107,7 @@ namespace Selsatia.Common
 			switch (townCharaData.ChangeType)
 			{
 			default: 
-			case TOWN_CHARA_CHANGE_TYPE.NORMAL: 
+			case TOWN_CHARA_CHANGE_TYPE.NONE: 
 				return GetNewComerTownCharaNameTexturePath(townCharaData);
 			
 			case TOWN_CHARA_CHANGE_TYPE.EVOLVE: 
@@ -163,7 +163,7 @@ namespace Selsatia.Common
 			switch (townCharaData.ChangeType)
 			{
 			default: 
-			case TOWN_CHARA_CHANGE_TYPE.NORMAL: 
+			case TOWN_CHARA_CHANGE_TYPE.NONE: 
 				return NEWCOMER_EX_TEXTURE_PATH_FORMAT.FormatWith(mNewComerTexNamePathTable[townCharaData.CharaNameColorType]);
 			
 			case TOWN_CHARA_CHANGE_TYPE.EVOLVE: 

@@ -10,15 +10,15 @@ namespace Selsatia.Common
 		{
 			switch (self)
 			{
-				case TOWN_STATUS_VIEW_TYPE.DEFAULT:
+				case TOWN_STATUS_VIEW_TYPE.NONE:
 					return AtlasConst.FrontUI.town_switch_icon_default;
 				case TOWN_STATUS_VIEW_TYPE.BATTER:
 					return AtlasConst.FrontUI.town_switch_icon_fielder;
 				case TOWN_STATUS_VIEW_TYPE.PITCHER:
 					return AtlasConst.FrontUI.town_switch_icon_pitcher;
-				case TOWN_STATUS_VIEW_TYPE.RANGING_STADIUM:
+				case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
 					return AtlasConst.FrontUI.town_switch_icon_range_effect_point;
-				case TOWN_STATUS_VIEW_TYPE.RANGING_TRAINING:
+				case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
 					return AtlasConst.FrontUI.town_switch_icon_range_effect_training;
 			}
 			return string.Empty;

@@ -231,7 +231,7 @@ namespace Selsatia.Scenes.DebugMenu
 			var topArray = PlayerData.MemberData.UseParamListAtTopPosition.Take(count);
 			topArray.ForEach(paramType => {
 				// Every queued rank-up goes from C to A.
-				SugorokuManager.AddRankUpData(paramType, PARAM_RANK.RANK_C, PARAM_RANK.RANK_A, isUpdateUI: false);
+				SugorokuManager.AddRankUpData(paramType, PARAM_RANK.C, PARAM_RANK.A, isUpdateUI: false);
 			});
 			SugorokuManager.OpenParamUp(onCompleted: null);
 			Close();

@@ -124,11 +124,11 @@ namespace Selsatia.Scenes.MyPage2
             // parts.
             mSlideUIList.Init();
             // Each button's slide target comes from (int)type, not from the order of these calls.
-            mSlideUIList.Add(mSlideGameObject1, TOWN_STATUS_VIEW_TYPE.NORMAL);
-            mSlideUIList.Add(mSlideGameObject2, TOWN_STATUS_VIEW_TYPE.STARTING);
-            mSlideUIList.Add(mSlideGameObject3, TOWN_STATUS_VIEW_TYPE.SEASON_POINT);
-            mSlideUIList.Add(mSlideGameObject4, TOWN_STATUS_VIEW_TYPE.BONUS_POINT);
-            mSlideUIList.Add(mSlideGameObject5, TOWN_STATUS_VIEW_TYPE.BONUS_TABLE);
+            mSlideUIList.Add(mSlideGameObject1, TOWN_STATUS_VIEW_TYPE.NONE);
+            mSlideUIList.Add(mSlideGameObject2, TOWN_STATUS_VIEW_TYPE.BATTER);
+            mSlideUIList.Add(mSlideGameObject3, TOWN_STATUS_VIEW_TYPE.PITCHER);
+            mSlideUIList.Add(mSlideGameObject4, TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP);
+            mSlideUIList.Add(mSlideGameObject5, TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU);
             
             // Choosing a slide button changes the view but does not close the slide here.
             mSlideUIList.mReleased += (townStatusViewType) =>
@@ -184,7 +184,7 @@ namespace Selsatia.Scenes.MyPage2
             switch (TownStatusViewType)
             {
                 //野手
-                case TOWN_STATUS_VIEW_TYPE.STARTING:
+                case TOWN_STATUS_VIEW_TYPE.BATTER:
 
                     mPlaneInfoSpriteUI.SetSpriteName(AtlasConst.FrontUI.sugoroku_correspondence_fielder);
                     // MakePixelPerfect must follow SetSpriteName so the size matches the new
@@ -195,7 +195,7 @@ namespace Selsatia.Scenes.MyPage2
                     break;
 
                 //投手
-                case TOWN_STATUS_VIEW_TYPE.SEASON_POINT:
+                case TOWN_STATUS_VIEW_TYPE.PITCHER:
                     mPlaneInfoSpriteUI.SetSpriteName(AtlasConst.FrontUI.sugoroku_correspondence_pitcher);
                     mPlaneInfoSpriteUI.MakePixelPerfect();
                     mPlaneInfoSpriteUI.Active = true;
@@ -203,7 +203,7 @@ namespace Selsatia.Scenes.MyPage2
                     break;
 
                 //ブースト時ボーナスポイント
-                case TOWN_STATUS_VIEW_TYPE.BONUS_POINT:
+                case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
                     // The bonus views show only the main info sprite; the defence sprite stays
                     // hidden.
                     mPlaneInfoSpriteUI.SetSpriteName(ChangeTownViewSettings.BoostListSpriteName);
@@ -212,7 +212,7 @@ namespace Selsatia.Scenes.MyPage2
                     break;
 
                 //割合
-                case TOWN_STATUS_VIEW_TYPE.BONUS_TABLE:
+                case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
                     mPlaneInfoSpriteUI.SetSpriteName(ChangeTownViewSettings.BoostListSpriteName);
                     mPlaneInfoSpriteUI.MakePixelPerfect();
                     mPlaneInfoSpriteUI.Active = true;
@@ -231,7 +231,7 @@ namespace Selsatia.Scenes.MyPage2
         public void InitViewStatus()
         {
             //初期画面のセット（スタメン）
-            TownStatusViewType = TOWN_STATUS_VIEW_TYPE.NORMAL;
+            TownStatusViewType = TOWN_STATUS_VIEW_TYPE.NONE;
 
             //（初期画面のスプライトをセットする）
             mChangeTownViewSpriteUI.SetSpriteName(TownStatusViewType.ToSpriteName());

@@ -37,7 +37,7 @@ namespace Selsatia.Scenes.MyPage2
 				return;
 			}
 			MngTownCharaInfo.CheckDateTime();
-			if (That.ChangeTownViewButtonUI.TownStatusViewType == TOWN_STATUS_VIEW_TYPE.DEFAULT)
+			if (That.ChangeTownViewButtonUI.TownStatusViewType == TOWN_STATUS_VIEW_TYPE.NONE)
 			{
 				if (MngTownCharaInfo.ExistRemoveChara)
 				{

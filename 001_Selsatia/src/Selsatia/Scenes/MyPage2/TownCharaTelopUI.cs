@@ -70,10 +70,10 @@ namespace Selsatia.Scenes.MyPage2
 
 				switch (townCharaData.ChangeType)
 				{
-					case TOWN_CHARA_CHANGE_TYPE.NORMAL:
+					case TOWN_CHARA_CHANGE_TYPE.NONE:
 						mLwf.LabelWelcomeStart();
 						break;
-					case TOWN_CHARA_CHANGE_TYPE.CHANGE:
+					case TOWN_CHARA_CHANGE_TYPE.EVOLVE:
 						mLwf.LabelChangeStart();
 						break;
 					case TOWN_CHARA_CHANGE_TYPE.REGRESS:
@@ -94,10 +94,10 @@ namespace Selsatia.Scenes.MyPage2
 
 			switch (townCharaData.ChangeType)
 			{
-				case TOWN_CHARA_CHANGE_TYPE.NORMAL:
+				case TOWN_CHARA_CHANGE_TYPE.NONE:
 					mLwf.LabelWelcomeEnd();
 					break;
-				case TOWN_CHARA_CHANGE_TYPE.CHANGE:
+				case TOWN_CHARA_CHANGE_TYPE.EVOLVE:
 					mLwf.LabelChangeEnd();
 					break;
 				case TOWN_CHARA_CHANGE_TYPE.REGRESS:

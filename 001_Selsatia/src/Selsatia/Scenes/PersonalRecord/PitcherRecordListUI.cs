@@ -53,7 +53,7 @@ namespace Selsatia.Scenes.PersonalRecord
 
 			// Highlights the BOUGYO_RITSU header until a sort type is chosen, using the scene's
 			// static colours.
-			SetType(PITCHER_RECORD_SORT_TYPE.BOUGYO_RITSU);
+			SetType(PITCHER_RECORD_SORT_TYPE.ERA);
 		}
 
 		/// <summary>

@@ -44,7 +44,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             var isBuild = MngMyTownData.IsBuild(SceneData.MyPageData.BuildTarget, placeData);
             // The tint changes only in the normal town view. The build button grayout follows
             // isBuild in every view.
-            var isNormalView = That.ChangeTownViewButtonUI.TownStatusViewType == TOWN_STATUS_VIEW_TYPE.NORMAL;
+            var isNormalView = That.ChangeTownViewButtonUI.TownStatusViewType == TOWN_STATUS_VIEW_TYPE.NONE;
 
             if (isNormalView)
             {

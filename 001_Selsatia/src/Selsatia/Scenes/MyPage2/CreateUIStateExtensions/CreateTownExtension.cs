@@ -35,10 +35,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 			That.ChangeTownViewButtonUI.mReleased += ChangeTownView;
 			
 			// Each of these states resets the view type to BASE when entered.
-			That.FSM.AddChangedAct(MyPageState.MOVE_CAMERA, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.BASE) });
-			That.FSM.AddChangedAct(MyPageState.EVENT, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.BASE) });
-			That.FSM.AddChangedAct(MyPageState.BUILD, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.BASE) });
-			That.FSM.AddChangedAct(MyPageState.SUGOROKU, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.BASE) });
+			That.FSM.AddChangedAct(MyPageState.MOVE_CAMERA, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.NONE) });
+			That.FSM.AddChangedAct(MyPageState.EVENT, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.NONE) });
+			That.FSM.AddChangedAct(MyPageState.BUILD, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.NONE) });
+			That.FSM.AddChangedAct(MyPageState.SUGOROKU, new Action[]{ () => ChangeTownView(TOWN_STATUS_VIEW_TYPE.NONE) });
 			
 			That.FSM.AddChangedAct(MyPageState.EVENT, new Action[]{ That.SugorokuTransitionIn });
 			That.InitTransition();

@@ -63,35 +63,35 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 		protected void ChangeTownView(TOWN_STATUS_VIEW_TYPE viewType)
 		{
 			//タウンキャラの表示設定
-			var isActive = (That.IsMoveCameraState || That.IsEventState || MyPageScene.IsTopState) && viewType == TOWN_STATUS_VIEW_TYPE.DEFAULT;
+			var isActive = (That.IsMoveCameraState || That.IsEventState || MyPageScene.IsTopState) && viewType == TOWN_STATUS_VIEW_TYPE.NONE;
 			That.TownUI.TownCharacterList.SetActiveAll(isActive);
 			That.TownUI.LeaveTownCharacterList.SetActiveAll(isActive);
 			That.TownUI.ChangeTownCharacterList.SetActiveAll(isActive);
 			if (That.IsEventState || MyPageScene.IsTopState)
 			{
-				var visible = viewType == TOWN_STATUS_VIEW_TYPE.DEFAULT;
+				var visible = viewType == TOWN_STATUS_VIEW_TYPE.NONE;
 				That.TownUI.TownCharacterList.SetVisibilityBalloonAll(visible);
 			}
 
 			//雲の表示設定
-			var isCloudActive = (That.IsMoveCameraState || That.IsEventState || MyPageScene.IsTopState) && viewType == TOWN_STATUS_VIEW_TYPE.DEFAULT;
+			var isCloudActive = (That.IsMoveCameraState || That.IsEventState || MyPageScene.IsTopState) && viewType == TOWN_STATUS_VIEW_TYPE.NONE;
 			That.TownUI.CloudUIList.SetActiveAll(isCloudActive);
 
 			switch(viewType)
 			{
-			case TOWN_STATUS_VIEW_TYPE.DEFAULT:
+			case TOWN_STATUS_VIEW_TYPE.NONE:
 				ChangeDefaultTownView();
 				break;
-			case TOWN_STATUS_VIEW_TYPE.BATTER_SUGOROKU:
+			case TOWN_STATUS_VIEW_TYPE.BATTER:
 				ChangeSugorokuTownView(MngSugorokuInfo.BatterCellDataList, false);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.PITCHER_SUGOROKU:
+			case TOWN_STATUS_VIEW_TYPE.PITCHER:
 				ChangeSugorokuTownView(MngSugorokuInfo.PitcherCellDataList, true);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.BATTER_RANGE_EFFECT:
+			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
 				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.BATTER_RANGE_NUM);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.PITCHER_RANGE_EFFECT:
+			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
 				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.PITCHER_RANGE_NUM);
 				break;
 			}
@@ -104,19 +104,19 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 		protected void ChangeTownView(){
 			switch(That.ChangeTownViewButtonUI.TownStatusViewType)
 			{
-			case TOWN_STATUS_VIEW_TYPE.DEFAULT:
+			case TOWN_STATUS_VIEW_TYPE.NONE:
 				ChangeDefaultTownView();
 				break;
-			case TOWN_STATUS_VIEW_TYPE.BATTER_SUGOROKU:
+			case TOWN_STATUS_VIEW_TYPE.BATTER:
 				ChangeSugorokuTownView(MngSugorokuInfo.BatterCellDataList, false);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.PITCHER_SUGOROKU:
+			case TOWN_STATUS_VIEW_TYPE.PITCHER:
 				ChangeSugorokuTownView(MngSugorokuInfo.PitcherCellDataList, true);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.BATTER_RANGE_EFFECT:
+			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
 				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.BATTER_RANGE_NUM);
 				break;
-			case TOWN_STATUS_VIEW_TYPE.PITCHER_RANGE_EFFECT:
+			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
 				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.PITCHER_RANGE_NUM);
 				break;
 			}

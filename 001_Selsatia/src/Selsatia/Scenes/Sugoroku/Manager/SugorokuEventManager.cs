@@ -560,12 +560,12 @@ namespace Selsatia.Scenes.Sugoroku.Manager
 
             switch (type)
             {
-                case SUGOROKU_NPC_CUMBER_TYPE.STAMINA:
+                case SUGOROKU_NPC_CUMBER_TYPE.STAMINA_LOST:
                     ReplaceStaminaText(num);
                     AddTask((onEnded) => SugorokuManager.ModifyLife(num, onEnded));
                     break;
 
-                case SUGOROKU_NPC_CUMBER_TYPE.WIND:
+                case SUGOROKU_NPC_CUMBER_TYPE.BLOW:
                     // Keeps the NPC's own direction if it can move that way from its position.
                     // Otherwise a random allowed direction is used.
                     var enableList = SugorokuManager.EnableMoveDirection(enemy.Pos);
@@ -576,7 +576,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                     AddTask(onEnded => SugorokuManager.BlowPlayer(useDir, num, onEnded));
                     break;
 
-                case SUGOROKU_NPC_CUMBER_TYPE.HOWL:
+                case SUGOROKU_NPC_CUMBER_TYPE.EJECT_NPC:
                     var tmp = enemy;
 
                     ReplaceStaminaText(num);
