@@ -3,7 +3,6 @@ namespace Selsatia.Common.Users
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using Const;
 	using SydeRel;
 	using LordaNia;
 	using Selsatia.WebSocket;
@@ -254,7 +253,7 @@ namespace Selsatia.Common.Users
 		public static void SendDraftSeenList(bool isSync = false)
 		{
 			// Seen reports are sent only while the draft is in the START_DRAFT state.
-			if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DRAFT_PROGRESS_START_DRAFT)
+			if (MngSeasonTimer.DraftStatus != DRAFT_PROGRESS_STATUS.DURING)
 			{
 				return;
 			}
