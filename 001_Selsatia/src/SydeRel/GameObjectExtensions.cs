@@ -114,6 +114,36 @@ namespace SydeRel
 			self.transform.position = position;
 		}
 
+		public static void SetPositionX(this GameObject self, float x)
+		{
+			Vector3 p = self.transform.position;
+			self.transform.position = new Vector3(x, p.y, p.z);
+		}
+
+		public static void SetPositionY(this GameObject self, float y)
+		{
+			Vector3 p = self.transform.position;
+			self.transform.position = new Vector3(p.x, y, p.z);
+		}
+
+		public static void SetLocalEulerAngle(this GameObject self, Vector3 angles)
+		{
+			self.transform.localEulerAngles = angles;
+		}
+
+		public static void SetLocalEulerAngleZ(this GameObject self, float z)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, a.y, z);
+		}
+
+		/// <summary>The first object named so anywhere below this one (inactive ones too); null when there is none.</summary>
+		public static GameObject FindDeep(this GameObject self, string name)
+		{
+			var found = self.GetComponentsInChildren<Transform>(true).FirstOrDefault(c => c != self.transform && c.name == name);
+			return found == null ? null : found.gameObject;
+		}
+
 		public static Vector3 GetLocalPosition(this GameObject self)
 		{
 			return self.transform.localPosition;

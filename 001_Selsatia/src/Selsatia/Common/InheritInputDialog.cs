@@ -1,3 +1,4 @@
+using SydeRel;
 using UnityEngine;
 
 namespace Selsatia.Common

@@ -1,4 +1,5 @@
 using Selsatia.Common;
+using SydeRel;
 using UnityEngine;
 
 namespace Selsatia.Common.StadiumDialog
