@@ -92,8 +92,38 @@ namespace UnityEngine
 
 		private static readonly Stack<Type> sFilling = new Stack<Type>();
 
+		/// <summary>
+		/// Where the objects made for a set of fields go. A component's fields each get a child of the
+		/// component's object, named after the field. A plain serializable object stands for one object
+		/// of the scene, named after the field that holds it: its GameObject and component fields all
+		/// point at that one object, made when first needed.
+		/// </summary>
+		private sealed class Host
+		{
+			public GameObject Parent;
+			public Host ParentHost;
+			public string Name;
+			private GameObject mOwn;
+
+			public bool IsOwn { get { return Name != null; } }
+
+			public GameObject Own
+			{
+				get
+				{
+					if (mOwn == null) mOwn = Child(ParentHost != null ? ParentHost.Own : Parent, Name);
+					return mOwn;
+				}
+			}
+		}
+
 		/// <summary>Fills the empty serialized fields of a component, settings asset or plain serializable object.</summary>
 		public static void FillFields(object target, GameObject host)
+		{
+			Fill(target, host == null ? null : new Host { Parent = host });
+		}
+
+		private static void Fill(object target, Host host)
 		{
 			Type type = target.GetType();
 			if (sFilling.Count > 12 || sFilling.Count(t => t == type) > 1) return;
@@ -104,10 +134,10 @@ namespace UnityEngine
 				{
 					object value = f.GetValue(target);
 					Type ft = f.FieldType;
-					if (value != null && !(value is Object uo && !uo)) 
+					if (value != null && !(value is Object uo && !uo))
 					{
 						if (value is Array || !IsPlainSerializable(ft)) continue;
-						FillFields(value, host);
+						Fill(value, Inner(host, f.Name));
 						continue;
 					}
 					object made = MakeValue(ft, f.Name, host);
@@ -117,37 +147,44 @@ namespace UnityEngine
 			finally { sFilling.Pop(); }
 		}
 
+		private static Host Inner(Host host, string fieldName)
+		{
+			if (host == null) return null;
+			return host.IsOwn ? new Host { ParentHost = host, Name = fieldName } : new Host { Parent = host.Parent, Name = fieldName };
+		}
+
 		private static bool IsPlainSerializable(Type t)
 		{
 			return t.IsClass && !t.IsAbstract && !typeof(Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false)
 				&& !typeof(Delegate).IsAssignableFrom(t) && t != typeof(string) && !t.IsGenericTypeDefinition;
 		}
 
-		private static object MakeValue(Type ft, string fieldName, GameObject host)
+		private static object MakeValue(Type ft, string fieldName, Host host)
 		{
 			if (ft == typeof(string)) return "";
 			if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
-			if (host == null) return IsPlainSerializable(ft) ? Instantiate(ft, host) : null;
-			if (ft == typeof(GameObject)) return Child(host, fieldName);
+			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
+			if (host == null) return null;
+			if (ft == typeof(GameObject)) return host.IsOwn ? host.Own : Child(host.Parent, fieldName);
 			if (typeof(Component).IsAssignableFrom(ft))
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
 				if (sFilling.Count(t => t == ft) > 0) return null;
-				GameObject child = Child(host, fieldName);
-				return ft == typeof(Transform) ? child.transform : AddComponent(child, ft);
+				GameObject go = host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+				if (ft == typeof(Transform)) return go.transform;
+				return go.GetComponent(ft) ?? AddComponent(go, ft);
 			}
-			if (IsPlainSerializable(ft)) return Instantiate(ft, host);
 			return null;
 		}
 
-		private static object Instantiate(Type ft, GameObject host)
+		private static object Instantiate(Type ft, Host host)
 		{
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
 			try { o = Activator.CreateInstance(ft, true); }
 			catch (MissingMethodException) { return null; }
-			FillFields(o, host);
+			Fill(o, host);
 			return o;
 		}
 
