@@ -1,0 +1,36 @@
+// Stand-in for the game server: the values of a frame taken from the player's state. A frame type's
+// fields are set by their type and name: the player's data, the server time, the app version.
+using System;
+using System.IO;
+using System.Reflection;
+using LordaNia;
+
+namespace GameServer
+{
+	public static class Values
+	{
+		public static string AppVersion = ReadAppVersion();
+
+		public static void Fill(Player player, object param)
+		{
+			foreach (FieldInfo f in param.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (f.FieldType == typeof(PlayerData)) f.SetValue(param, player.Data);
+				else if (f.FieldType == typeof(GameVersion)) f.SetValue(param, new GameVersion { version = AppVersion });
+				else if (f.Name == "server_time" && f.FieldType == typeof(string)) f.SetValue(param, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+				else if (f.Name == "session_id" && f.FieldType == typeof(string)) f.SetValue(param, "connect.sid=s%3A" + player.SessionId + ".stand-in");
+			}
+		}
+
+		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>
+		private static string ReadAppVersion()
+		{
+			string assets = Path.GetDirectoryName(Assets.FindDownloads());
+			string file = Path.Combine(assets, "Resources", "ServerConfig.txt");
+			if (!File.Exists(file)) return string.Empty;
+			foreach (string line in File.ReadAllLines(file))
+				if (line.StartsWith("AppVersion=")) return line.Substring("AppVersion=".Length).Trim();
+			return string.Empty;
+		}
+	}
+}
