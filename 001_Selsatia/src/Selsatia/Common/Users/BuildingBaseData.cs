@@ -578,7 +578,7 @@ namespace Selsatia.Common.Users
         /// </summary>
         public bool HaveEffect
         {
-            get { return EffectDataList.EffectType != BUILDING_RANGE_EFFECT_TYPE.BRE_NONE; }
+            get { return EffectDataList.EffectType != BUILDING_RANGE_EFFECT_TYPE.NONE; }
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace Selsatia.Common.Users
                 bool isSpChara = mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.SCEL_UP_PARAM_SP;
                 PARAM_TYPE paramType = isSpChara ? PARAM_TYPE.PT_SP : mst.BatterParamType;
                 Selsatia.Common.ParamColorType ret = isSpChara ?
-                    Selsatia.Common.ParamColorType.None : paramType.GetParamColorType();
+                    Selsatia.Common.ParamColorType.NONE : paramType.GetParamColorType();
                 return ret;
             }
         }
