@@ -1,0 +1,72 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using LordaNia;
+using Xunit;
+
+namespace Selsatia.Tests
+{
+	/// <summary>The game server stand-in, spoken to through the client's own generated protocol.</summary>
+	public class ServerTests
+	{
+		/// <summary>Keeps the session as the client's Protocol does: the connect.sid piece of Set-Cookie.</summary>
+		private sealed class Client : CGameClientProtocol
+		{
+			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
+		}
+
+		private static void Run(CGameClientProtocol protocol, Func<bool> until)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(20);
+			while (!until() && DateTime.UtcNow < end)
+			{
+				protocol.Heartbeat();
+				Thread.Sleep(5);
+			}
+			Assert.True(until());
+		}
+
+		[Fact]
+		public void LoginThenLoadBringsThePlayerAndKeepsTheTutorialStep()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				var client = new Client();
+				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+				client.getEngine().setSeqMax(1000);
+				RecvLoginR login = null;
+				RecvGetSessionNotify session = null;
+				PlayerData player = null;
+				int loads = 0;
+				client.Recv_login_r_completed += r => login = r;
+				client.Recv_get_session_notify_completed += n => session = n;
+				client.Recv_get_player_info_notify_completed += n => player = n.player_data;
+				client.Recv_load_r_completed += r => loads++;
+				client.send_login(new Authentication("platform-1", "test", "test"));
+				Run(client, () => login != null && session != null);
+				Assert.Equal(0, login.result);
+				Assert.StartsWith("connect.sid=", session.session_id);
+				client.send_load();
+				Run(client, () => loads == 1 && player != null);
+				Assert.Equal(1u, player.level);
+				uint userId = player.user_id;
+				client.send_update_tutorial_id(new[] { "7" });
+				client.send_load();
+				Run(client, () => loads == 2);
+				Assert.Equal(userId, player.user_id);
+				Assert.Equal(7, player.tutorial_id);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
