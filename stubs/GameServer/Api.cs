@@ -20,8 +20,13 @@ namespace GameServer
 			public string Cookie;
 		}
 
-		public readonly Players Players = new Players();
+		public readonly Players Players;
 		private readonly object mLock = new object();
+
+		public Api(string downloads)
+		{
+			Players = new Players(downloads);
+		}
 
 		public Reply Handle(byte[] body, string cookie)
 		{
@@ -59,8 +64,7 @@ namespace GameServer
 	/// </summary>
 	public partial class Handlers : CGameClientProtocol
 	{
-		private readonly StringBuilder mOut = new StringBuilder();
-		private readonly HashSet<string> mSent = new HashSet<string>();
+		private readonly List<KeyValuePair<string, string>> mFrames = new List<KeyValuePair<string, string>>();
 		private readonly Players mPlayers;
 		private Player mPlayer;
 
@@ -74,25 +78,41 @@ namespace GameServer
 
 		protected override bool mock_send(string frame)
 		{
-			mOut.Append(frame);
-			mSent.Add(((FUNCTIONS)int.Parse(frame.Substring(0, frame.IndexOf(';')))).ToString().ToLowerInvariant());
+			mFrames.Add(new KeyValuePair<string, string>(((FUNCTIONS)int.Parse(frame.Substring(0, frame.IndexOf(';')))).ToString().ToLowerInvariant(), frame));
 			return true;
 		}
 
 		/// <summary>
-		/// The answer to one request: its handler's frames; the reply (result 0) and the notifies that
-		/// the client waits for with this request, where the handler sent none, come from the state.
+		/// The answer to one request: its handler's frames; the notifies that the client waits for with
+		/// this request and the reply (result 0), where the handler sent none, come from the state.
+		/// Notifies go before the reply: the client acts on the reply once they are in. A request
+		/// answered with error_notify gets nothing more.
 		/// </summary>
 		public string Answer(int rpc, string base64Param)
 		{
 			string name = ((FUNCTIONS)rpc).ToString().ToLowerInvariant();
 			mock_dispatch("rpc=" + rpc + "&param=" + base64Param.Replace("=", "%3d"));
-			if (!mSent.Contains(name + "_r")) Send(name + "_r");
-			string[] notifies;
-			if (Notifies.Map.TryGetValue(name, out notifies))
-				foreach (string notify in notifies)
-					if (!mSent.Contains(notify)) Send(notify);
-			return mOut.ToString();
+			if (!Sent("error_notify"))
+			{
+				string[] notifies;
+				if (Notifies.Map.TryGetValue(name, out notifies))
+					foreach (string notify in notifies)
+						if (!Sent(notify)) Send(notify);
+				if (!Sent(name + "_r")) Send(name + "_r");
+				int at = mFrames.FindIndex(f => f.Key == name + "_r");
+				if (at >= 0)
+				{
+					KeyValuePair<string, string> reply = mFrames[at];
+					mFrames.RemoveAt(at);
+					mFrames.Add(reply);
+				}
+			}
+			return string.Concat(mFrames.Select(f => f.Value));
+		}
+
+		private bool Sent(string name)
+		{
+			return mFrames.Any(f => f.Key == name);
 		}
 
 		/// <summary>Sends the named frame with the values the player's state gives its type (else the type's defaults).</summary>

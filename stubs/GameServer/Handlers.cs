@@ -1,4 +1,5 @@
 // Stand-in for the game server: the requests that read or change the player's state.
+using System.Linq;
 using LordaNia;
 
 namespace GameServer
@@ -35,6 +36,70 @@ namespace GameServer
 		public override bool mock_recv_end_tutorial(CJsonMockRecvParamEndTutorial param)
 		{
 			if (mPlayer != null) mPlayer.EndTutorial = true;
+			return true;
+		}
+
+		/// <summary>Places one building of the player's stock; its inventory row goes back with the reply.</summary>
+		public override bool mock_recv_set_building(CJsonMockRecvParamSetBuilding param)
+		{
+			if (mPlayer == null) return true;
+			BuildingInventoryData stock = mPlayer.Inventory.FirstOrDefault(b => b.building_id == param.building_id);
+			var reply = new CJsonMockSendParamSetBuildingR();
+			if (stock == null || stock.stack_num == 0)
+			{
+				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				return mock_send_set_building_r(reply);
+			}
+			stock.stack_num--;
+			mPlayer.Placed[mPlayer.NextUniqueId++] = param.building_id;
+			mock_send_set_building_r(reply);
+			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
+		}
+
+		/// <summary>Takes a placed building back into the player's stock; an unknown one is answered with error_notify, as the client waits for.</summary>
+		public override bool mock_recv_remove_building(CJsonMockRecvParamRemoveBuilding param)
+		{
+			if (mPlayer == null) return true;
+			uint building;
+			if (!mPlayer.Placed.TryGetValue(param.building_unique_id, out building))
+			{
+				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
+			}
+			mPlayer.Placed.Remove(param.building_unique_id);
+			mPlayer.Stock(building).stack_num++;
+			return mock_send_remove_building_r(new CJsonMockSendParamRemoveBuildingR());
+		}
+
+		public override bool mock_recv_sell_member(CJsonMockRecvParamSellMember param)
+		{
+			if (mPlayer != null) mPlayer.Members.RemoveAll(m => param.member_id.Contains(m.member_id));
+			return true;
+		}
+
+		public override bool mock_recv_set_order_info(CJsonMockRecvParamSetOrderInfo param)
+		{
+			if (mPlayer != null) mPlayer.Order = param.order_info;
+			return true;
+		}
+
+		public override bool mock_recv_new_set_order_member_data(CJsonMockRecvParamNewSetOrderMemberData param)
+		{
+			if (mPlayer == null) return true;
+			mPlayer.Starting = param.starting_order_member_data;
+			mPlayer.Bench = param.bench_order_member_data;
+			mPlayer.Training = param.training_order_member_data;
+			return true;
+		}
+
+		public override bool mock_recv_accept_present(CJsonMockRecvParamAcceptPresent param)
+		{
+			if (mPlayer != null) mPlayer.PresentsTaken.Add(param.present_id);
+			return true;
+		}
+
+		public override bool mock_recv_accept_present_list(CJsonMockRecvParamAcceptPresentList param)
+		{
+			if (mPlayer != null) mPlayer.PresentsTaken.UnionWith(param.present_id);
 			return true;
 		}
 	}

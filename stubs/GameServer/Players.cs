@@ -2,6 +2,7 @@
 // by each request. Kept in memory while the server runs.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -13,12 +14,50 @@ namespace GameServer
 		public string SessionId;
 		public readonly PlayerData Data = new PlayerData();
 		public bool EndTutorial;
+		/// <summary>Buildings not yet placed, by building id.</summary>
+		public readonly List<BuildingInventoryData> Inventory = new List<BuildingInventoryData>();
+		/// <summary>Buildings placed in the town, by their unique id.</summary>
+		public readonly Dictionary<ulong, uint> Placed = new Dictionary<ulong, uint>();
+		public ulong NextUniqueId = 1;
+		public readonly List<NewMemberData> Members = new List<NewMemberData>();
+		public OrderInfo Order = new OrderInfo();
+		public NewSettingOrderMemberData[] Starting = new NewSettingOrderMemberData[0];
+		public NewSettingOrderMemberData[] Bench = new NewSettingOrderMemberData[0];
+		public NewSettingOrderMemberData[] Training = new NewSettingOrderMemberData[0];
+		public readonly HashSet<ulong> PresentsTaken = new HashSet<ulong>();
+
+		/// <summary>The inventory row of a building id, made when first needed.</summary>
+		public BuildingInventoryData Stock(uint buildingId)
+		{
+			BuildingInventoryData row = Inventory.FirstOrDefault(b => b.building_id == buildingId);
+			if (row == null)
+			{
+				row = new BuildingInventoryData(Data.user_id, buildingId, 0);
+				Inventory.Add(row);
+			}
+			return row;
+		}
 	}
 
 	public sealed class Players
 	{
 		private readonly Dictionary<string, Player> mByPlatform = new Dictionary<string, Player>();
 		private uint mNextUserId = 1;
+		private readonly string mMaster;
+
+		/// <summary>The players of one server; a new player's buildings and members are the ids of the master data under downloads.</summary>
+		public Players(string downloads)
+		{
+			mMaster = Path.Combine(downloads, "Master");
+		}
+
+		/// <summary>The ids (first column) of a master table.</summary>
+		private IEnumerable<uint> MasterIds(string table)
+		{
+			string file = Path.Combine(mMaster, table + ".csv");
+			if (!File.Exists(file)) return Enumerable.Empty<uint>();
+			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => uint.Parse(l.Split(',')[0]));
+		}
 
 		/// <summary>The player of a platform id; a new one starts with the values a new team has.</summary>
 		public Player Login(string platformId)
@@ -34,6 +73,9 @@ namespace GameServer
 				player.Data.stamina = 10;
 				player.Data.stamina_max = 10;
 				player.Data.stadium_level = 1;
+				foreach (uint building in MasterIds("cl_building_base")) player.Stock(building).stack_num = 1;
+				foreach (uint card in MasterIds("cl_new_character"))
+					player.Members.Add(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = card, level = 1 });
 				mByPlatform[platformId] = player;
 			}
 			player.SessionId = Guid.NewGuid().ToString("N");

@@ -26,7 +26,7 @@ namespace GameServer
 	public sealed class Server
 	{
 		private readonly HttpListener mListener = new HttpListener();
-		private readonly Api mApi = new Api();
+		private readonly Api mApi;
 		private readonly Assets mAssets;
 		private readonly Draft mDraft;
 		private Task mLoop;
@@ -34,6 +34,7 @@ namespace GameServer
 		public Server(int port, string downloads)
 		{
 			mListener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			mApi = new Api(downloads);
 			mAssets = new Assets(downloads);
 			mDraft = new Draft(mApi.Players);
 		}

@@ -1,5 +1,6 @@
 // Stand-in for the game server: the values of a frame taken from the player's state. A frame type's
-// fields are set by their type and name: the player's data, the server time, the app version.
+// fields are set by their type and name: the player's data, buildings, members and order, the server time,
+// the app version.
 using System;
 using System.IO;
 using System.Reflection;
@@ -18,6 +19,11 @@ namespace GameServer
 				if (f.FieldType == typeof(PlayerData)) f.SetValue(param, player.Data);
 				else if (f.FieldType == typeof(GameVersion)) f.SetValue(param, new GameVersion { version = AppVersion });
 				else if (f.Name == "server_time" && f.FieldType == typeof(string)) f.SetValue(param, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+				else if (f.Name == "member_data" && f.FieldType == typeof(NewMemberData[])) f.SetValue(param, player.Members.ToArray());
+				else if (f.Name == "building_inventory_data_list" && f.FieldType == typeof(BuildingInventoryData[])) f.SetValue(param, player.Inventory.ToArray());
+				else if (f.FieldType == typeof(OrderInfo)) f.SetValue(param, player.Order);
+				else if (f.Name.EndsWith("order_member_data") && f.FieldType == typeof(NewSettingOrderMemberData[]))
+					f.SetValue(param, f.Name.StartsWith("starting") ? player.Starting : f.Name.StartsWith("bench") ? player.Bench : player.Training);
 				else if (f.Name == "session_id" && f.FieldType == typeof(string)) f.SetValue(param, "connect.sid=s%3A" + player.SessionId + ".stand-in");
 			}
 		}
