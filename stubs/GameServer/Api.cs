@@ -21,7 +21,6 @@ namespace GameServer
 		}
 
 		public readonly Players Players;
-		private readonly object mLock = new object();
 
 		public Api(string downloads)
 		{
@@ -36,7 +35,7 @@ namespace GameServer
 			string param = fields.TryGetValue("param", out string p) ? p : string.Empty;
 			string text;
 			string setCookie;
-			lock (mLock)
+			lock (Players)
 			{
 				var protocol = new Handlers(Players, Players.BySession(Players.SessionOf(cookie)));
 				text = protocol.Answer(rpc, param);

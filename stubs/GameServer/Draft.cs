@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using LitJson;
+using LordaNia;
 
 namespace GameServer
 {
@@ -17,7 +18,11 @@ namespace GameServer
 		private readonly Players mPlayers;
 		private readonly List<WebSocket> mSockets = new List<WebSocket>();
 
-		public Draft(Players players) { mPlayers = players; }
+		public Draft(Players players)
+		{
+			mPlayers = players;
+			mPlayers.BetsChanged += NotifyBets;
+		}
 
 		public async Task Serve(HttpListenerContext context)
 		{
@@ -57,16 +62,16 @@ namespace GameServer
 					return "2#{}";
 				case 101:
 					string session = json["param"]["session_id"].ToString();
-					int result = mPlayers.BySession(session) != null ? 0 : 1;
-					return "102#{\"result_code\":" + result + ",\"draft_chara_bet_data_list\":[],\"draft_chara_data_list\":[]}";
+					lock (mPlayers) return "102#{\"result_code\":" + (mPlayers.BySession(session) != null ? 0 : 1) + ",\"draft_chara_bet_data_list\":" + JsonMapper.ToJson(mPlayers.Bets()) + ",\"draft_chara_data_list\":[]}";
 				default:
 					return null;
 			}
 		}
 
 		/// <summary>Tells every connected client of the bets now standing.</summary>
-		public void NotifyBets(string betDataListJson)
+		private void NotifyBets(JsonNewDraftCharaBetData[] bets)
 		{
+			string betDataListJson = JsonMapper.ToJson(bets);
 			WebSocket[] sockets;
 			lock (mSockets) sockets = mSockets.ToArray();
 			foreach (WebSocket s in sockets)

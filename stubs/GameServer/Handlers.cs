@@ -102,5 +102,12 @@ namespace GameServer
 			if (mPlayer != null) mPlayer.PresentsTaken.UnionWith(param.present_id);
 			return true;
 		}
+
+		/// <summary>A draft bet: added to the bets standing, which the draft WebSocket tells every client.</summary>
+		public override bool mock_recv_new_add_bet_draft_point(CJsonMockRecvParamNewAddBetDraftPoint param)
+		{
+			if (mPlayer != null) mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
+			return true;
+		}
 	}
 }

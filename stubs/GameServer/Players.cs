@@ -67,6 +67,7 @@ namespace GameServer
 			{
 				player = new Player { PlatformId = platformId };
 				player.Data.user_id = mNextUserId++;
+				player.Data.idx = (byte)player.Data.user_id;
 				player.Data.level = 1;
 				player.Data.money = 10000;
 				player.Data.year = 1;
@@ -80,6 +81,31 @@ namespace GameServer
 			}
 			player.SessionId = Guid.NewGuid().ToString("N");
 			return player;
+		}
+
+		/// <summary>The draft bets standing, by draft chara idx, then by the betting player's idx.</summary>
+		private readonly SortedDictionary<byte, SortedDictionary<byte, uint>> mBets = new SortedDictionary<byte, SortedDictionary<byte, uint>>();
+
+		/// <summary>Raised with the bets standing whenever a bet is added (the draft WebSocket tells them on).</summary>
+		public event Action<JsonNewDraftCharaBetData[]> BetsChanged = bets => { };
+
+		public void AddBet(Player player, byte charaIdx, uint point)
+		{
+			SortedDictionary<byte, uint> teams;
+			if (!mBets.TryGetValue(charaIdx, out teams)) mBets[charaIdx] = teams = new SortedDictionary<byte, uint>();
+			uint before;
+			teams.TryGetValue(player.Data.idx, out before);
+			teams[player.Data.idx] = before + point;
+			BetsChanged(Bets());
+		}
+
+		public JsonNewDraftCharaBetData[] Bets()
+		{
+			return mBets.Select(c => new JsonNewDraftCharaBetData
+			{
+				idx = c.Key,
+				team_bet_data = c.Value.Select(t => new JsonNewTeamBetData { user_idx = t.Key, point = t.Value }).ToArray()
+			}).ToArray();
 		}
 
 		public Player BySession(string sessionId)
