@@ -66,6 +66,8 @@ namespace GameServer
 		private readonly List<KeyValuePair<string, string>> mFrames = new List<KeyValuePair<string, string>>();
 		private readonly Players mPlayers;
 		private Player mPlayer;
+		/// <summary>Set by a handler that refused the request: its reply goes out alone.</summary>
+		private bool mRefused;
 
 		public string SetCookie { get; private set; }
 
@@ -85,13 +87,13 @@ namespace GameServer
 		/// The answer to one request: its handler's frames; the notifies that the client waits for with
 		/// this request and the reply (result 0), where the handler sent none, come from the state.
 		/// Notifies go before the reply: the client acts on the reply once they are in. A request
-		/// answered with error_notify gets nothing more.
+		/// answered with error_notify, or refused, gets nothing more.
 		/// </summary>
 		public string Answer(int rpc, string base64Param)
 		{
 			string name = ((FUNCTIONS)rpc).ToString().ToLowerInvariant();
 			mock_dispatch("rpc=" + rpc + "&param=" + base64Param.Replace("=", "%3d"));
-			if (!Sent("error_notify"))
+			if (!mRefused && !Sent("error_notify"))
 			{
 				string[] notifies;
 				if (Notifies.Map.TryGetValue(name, out notifies))

@@ -48,6 +48,7 @@ namespace GameServer
 			if (stock == null || stock.stack_num == 0)
 			{
 				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
 				return mock_send_set_building_r(reply);
 			}
 			stock.stack_num--;
@@ -107,6 +108,43 @@ namespace GameServer
 		public override bool mock_recv_new_add_bet_draft_point(CJsonMockRecvParamNewAddBetDraftPoint param)
 		{
 			if (mPlayer != null) mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
+			return true;
+		}
+
+		/// <summary>The stand-in offers no shop lineup (get_shop_list tells none), so no buy goes through.</summary>
+		public override bool mock_recv_shop_buy(CJsonMockRecvParamShopBuy param)
+		{
+			var reply = new CJsonMockSendParamShopBuyR();
+			reply.setResult(RESULT_CODE.ERROR_GENERIC);
+			mRefused = true;
+			return mock_send_shop_buy_r(reply);
+		}
+
+		/// <summary>The stand-in offers no gacha (get_gacha_order_list tells none), so no lottery goes through.</summary>
+		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
+		{
+			var reply = new CJsonMockSendParamGachaLotteryR();
+			reply.setResult(RESULT_CODE.ERROR_GENERIC);
+			mRefused = true;
+			return mock_send_gacha_lottery_r(reply);
+		}
+
+		public override bool mock_recv_sell_item(CJsonMockRecvParamSellItem param)
+		{
+			if (mPlayer != null)
+				foreach (SellItemData sold in param.item_data) mPlayer.TakeItem(sold.item_unique_id, sold.sell_num);
+			return true;
+		}
+
+		public override bool mock_recv_use_item_player(CJsonMockRecvParamUseItemPlayer param)
+		{
+			if (mPlayer != null) mPlayer.TakeItem(param.item_unique_id, param.use_num);
+			return true;
+		}
+
+		public override bool mock_recv_use_item_member(CJsonMockRecvParamUseItemMember param)
+		{
+			if (mPlayer != null) mPlayer.TakeItem(param.item_unique_id, param.use_num);
 			return true;
 		}
 	}

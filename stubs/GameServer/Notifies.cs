@@ -1,5 +1,6 @@
 // Stand-in for the game server: which notifies come with each request, read off the client: the
-// notifies it waits for around each of its sends (MngLoadInfo for load).
+// notifies it waits for around each of its sends (MngLoadInfo for load), and item_inventory_notify, which
+// ItemData keeps a standing handler for, with get_item_inventory.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -18,6 +19,7 @@ namespace GameServer
 			["get_js_one_digest"] = new[] { "get_digest_data_notify", "get_match_result_notify" },
 			["get_match_result"] = new[] { "get_match_result_notify" },
 			["get_match_result_scene_data"] = new[] { "get_match_result_notify" },
+			["get_item_inventory"] = new[] { "item_inventory_notify" },
 			["get_mission_data"] = new[] { "get_mission_data_notify" },
 			["get_next_schedule_info"] = new[] { "get_next_schedule_info_notify" },
 			["get_one_digest"] = new[] { "get_digest_data_notify", "get_match_result_notify" },

@@ -25,6 +25,16 @@ namespace GameServer
 		public NewSettingOrderMemberData[] Bench = new NewSettingOrderMemberData[0];
 		public NewSettingOrderMemberData[] Training = new NewSettingOrderMemberData[0];
 		public readonly HashSet<ulong> PresentsTaken = new HashSet<ulong>();
+		public readonly List<ItemData> Items = new List<ItemData>();
+
+		/// <summary>Takes num of an item stack, where it holds that many; a stack used up is gone.</summary>
+		public void TakeItem(ulong uniqueId, uint num)
+		{
+			ItemData item = Items.FirstOrDefault(i => i.item_unique_id == uniqueId);
+			if (item == null || item.stack_num < num) return;
+			item.stack_num -= num;
+			if (item.stack_num == 0) Items.Remove(item);
+		}
 
 		/// <summary>The inventory row of a building id, made when first needed.</summary>
 		public BuildingInventoryData Stock(uint buildingId)
@@ -75,6 +85,7 @@ namespace GameServer
 				player.Data.stamina_max = 10;
 				player.Data.stadium_level = 1;
 				foreach (uint building in MasterIds("cl_building_base")) player.Stock(building).stack_num = 1;
+				foreach (uint item in MasterIds("cl_item")) player.Items.Add(new ItemData(player.NextUniqueId++, item, 1));
 				foreach (uint card in MasterIds("cl_new_character"))
 					player.Members.Add(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = card, level = 1 });
 				mByPlatform[platformId] = player;

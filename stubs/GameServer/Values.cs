@@ -1,5 +1,5 @@
 // Stand-in for the game server: the values of a frame taken from the player's state. A frame type's
-// fields are set by their type and name: the player's data, buildings, members and order, the server time,
+// fields are set by their type and name: the player's data, buildings, items, members and order, the server time,
 // the app version.
 using System;
 using System.IO;
@@ -21,6 +21,7 @@ namespace GameServer
 				else if (f.Name == "server_time" && f.FieldType == typeof(string)) f.SetValue(param, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
 				else if (f.Name == "member_data" && f.FieldType == typeof(NewMemberData[])) f.SetValue(param, player.Members.ToArray());
 				else if (f.Name == "building_inventory_data_list" && f.FieldType == typeof(BuildingInventoryData[])) f.SetValue(param, player.Inventory.ToArray());
+				else if (f.Name == "item_data" && f.FieldType == typeof(ItemData[])) f.SetValue(param, player.Items.ToArray());
 				else if (f.FieldType == typeof(OrderInfo)) f.SetValue(param, player.Order);
 				else if (f.Name.EndsWith("order_member_data") && f.FieldType == typeof(NewSettingOrderMemberData[]))
 					f.SetValue(param, f.Name.StartsWith("starting") ? player.Starting : f.Name.StartsWith("bench") ? player.Bench : player.Training);
