@@ -1,4 +1,5 @@
 // Stand-in for the game server: the requests that read or change the player's state.
+using System.Collections.Generic;
 using System.Linq;
 using LordaNia;
 
@@ -129,10 +130,20 @@ namespace GameServer
 			return mock_send_gacha_lottery_r(reply);
 		}
 
+		/// <summary>Sold items bring what the item master gives for them, in money or draft points.</summary>
 		public override bool mock_recv_sell_item(CJsonMockRecvParamSellItem param)
 		{
-			if (mPlayer != null)
-				foreach (SellItemData sold in param.item_data) mPlayer.TakeItem(sold.item_unique_id, sold.sell_num);
+			if (mPlayer == null) return true;
+			Dictionary<uint, KeyValuePair<string, uint>> prices = mPlayers.ItemPrices();
+			foreach (SellItemData sold in param.item_data)
+			{
+				ItemData item = mPlayer.Items.FirstOrDefault(i => i.item_unique_id == sold.item_unique_id);
+				KeyValuePair<string, uint> price;
+				if (item == null || item.stack_num < sold.sell_num || !prices.TryGetValue(item.item_id, out price)) continue;
+				mPlayer.TakeItem(sold.item_unique_id, sold.sell_num);
+				if (price.Key == "MONEY") mPlayer.Data.money += price.Value * sold.sell_num;
+				else if (price.Key == "DRAFT_POINT") mPlayer.Data.draft_point += price.Value * sold.sell_num;
+			}
 			return true;
 		}
 

@@ -61,6 +61,15 @@ namespace GameServer
 			mMaster = Path.Combine(downloads, "Master");
 		}
 
+		/// <summary>What selling one of an item brings (cl_item: sell_point_type, sell_num), by item id.</summary>
+		public Dictionary<uint, KeyValuePair<string, uint>> ItemPrices()
+		{
+			string file = Path.Combine(mMaster, "cl_item.csv");
+			if (!File.Exists(file)) return new Dictionary<uint, KeyValuePair<string, uint>>();
+			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','))
+				.ToDictionary(c => uint.Parse(c[0]), c => new KeyValuePair<string, uint>(c[13], uint.Parse(c[14])));
+		}
+
 		/// <summary>The ids (first column) of a master table.</summary>
 		private IEnumerable<uint> MasterIds(string table)
 		{
