@@ -1,0 +1,162 @@
+// Stand-in for the game server: the requests that read or change the player's state.
+using System.Collections.Generic;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public partial class Handlers
+	{
+		public override bool mock_recv_login(CJsonMockRecvParamLogin param)
+		{
+			mPlayer = mPlayers.Login(param.auth.platform_id);
+			SetCookie = "connect.sid=s%3A" + mPlayer.SessionId + ".stand-in; Path=/";
+			return true;
+		}
+
+		public override bool mock_recv_update_tutorial_id(CJsonMockRecvParamUpdateTutorialId param)
+		{
+			int id;
+			if (mPlayer != null && param.args.Length > 0 && int.TryParse(param.args[0], out id)) mPlayer.Data.tutorial_id = id;
+			return true;
+		}
+
+		public override bool mock_recv_update_player_data(CJsonMockRecvParamUpdatePlayerData param)
+		{
+			if (mPlayer == null) return true;
+			mPlayer.Data.user_name = param.user_name;
+			mPlayer.Data.team_name = param.team_name;
+			mPlayer.Data.team_id = param.target_team_id;
+			mPlayer.Data.team_home_id = param.team_home_id;
+			mPlayer.Data.team_home_id_2 = param.team_home_id_2;
+			mPlayer.Data.team_color_id = param.team_color_id;
+			mPlayer.Data.team_logo_id = param.team_logo_id;
+			return true;
+		}
+
+		public override bool mock_recv_end_tutorial(CJsonMockRecvParamEndTutorial param)
+		{
+			if (mPlayer != null) mPlayer.EndTutorial = true;
+			return true;
+		}
+
+		/// <summary>Places one building of the player's stock; its inventory row goes back with the reply.</summary>
+		public override bool mock_recv_set_building(CJsonMockRecvParamSetBuilding param)
+		{
+			if (mPlayer == null) return true;
+			BuildingInventoryData stock = mPlayer.Inventory.FirstOrDefault(b => b.building_id == param.building_id);
+			var reply = new CJsonMockSendParamSetBuildingR();
+			if (stock == null || stock.stack_num == 0)
+			{
+				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
+				return mock_send_set_building_r(reply);
+			}
+			stock.stack_num--;
+			mPlayer.Placed[mPlayer.NextUniqueId++] = param.building_id;
+			mock_send_set_building_r(reply);
+			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
+		}
+
+		/// <summary>Takes a placed building back into the player's stock; an unknown one is answered with error_notify, as the client waits for.</summary>
+		public override bool mock_recv_remove_building(CJsonMockRecvParamRemoveBuilding param)
+		{
+			if (mPlayer == null) return true;
+			uint building;
+			if (!mPlayer.Placed.TryGetValue(param.building_unique_id, out building))
+			{
+				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
+			}
+			mPlayer.Placed.Remove(param.building_unique_id);
+			mPlayer.Stock(building).stack_num++;
+			return mock_send_remove_building_r(new CJsonMockSendParamRemoveBuildingR());
+		}
+
+		public override bool mock_recv_sell_member(CJsonMockRecvParamSellMember param)
+		{
+			if (mPlayer != null) mPlayer.Members.RemoveAll(m => param.member_id.Contains(m.member_id));
+			return true;
+		}
+
+		public override bool mock_recv_set_order_info(CJsonMockRecvParamSetOrderInfo param)
+		{
+			if (mPlayer != null) mPlayer.Order = param.order_info;
+			return true;
+		}
+
+		public override bool mock_recv_new_set_order_member_data(CJsonMockRecvParamNewSetOrderMemberData param)
+		{
+			if (mPlayer == null) return true;
+			mPlayer.Starting = param.starting_order_member_data;
+			mPlayer.Bench = param.bench_order_member_data;
+			mPlayer.Training = param.training_order_member_data;
+			return true;
+		}
+
+		public override bool mock_recv_accept_present(CJsonMockRecvParamAcceptPresent param)
+		{
+			if (mPlayer != null) mPlayer.PresentsTaken.Add(param.present_id);
+			return true;
+		}
+
+		public override bool mock_recv_accept_present_list(CJsonMockRecvParamAcceptPresentList param)
+		{
+			if (mPlayer != null) mPlayer.PresentsTaken.UnionWith(param.present_id);
+			return true;
+		}
+
+		/// <summary>A draft bet: added to the bets standing, which the draft WebSocket tells every client.</summary>
+		public override bool mock_recv_new_add_bet_draft_point(CJsonMockRecvParamNewAddBetDraftPoint param)
+		{
+			if (mPlayer != null) mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
+			return true;
+		}
+
+		/// <summary>The stand-in offers no shop lineup (get_shop_list tells none), so no buy goes through.</summary>
+		public override bool mock_recv_shop_buy(CJsonMockRecvParamShopBuy param)
+		{
+			var reply = new CJsonMockSendParamShopBuyR();
+			reply.setResult(RESULT_CODE.ERROR_GENERIC);
+			mRefused = true;
+			return mock_send_shop_buy_r(reply);
+		}
+
+		/// <summary>The stand-in offers no gacha (get_gacha_order_list tells none), so no lottery goes through.</summary>
+		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
+		{
+			var reply = new CJsonMockSendParamGachaLotteryR();
+			reply.setResult(RESULT_CODE.ERROR_GENERIC);
+			mRefused = true;
+			return mock_send_gacha_lottery_r(reply);
+		}
+
+		/// <summary>Sold items bring what the item master gives for them, in money or draft points.</summary>
+		public override bool mock_recv_sell_item(CJsonMockRecvParamSellItem param)
+		{
+			if (mPlayer == null) return true;
+			Dictionary<uint, KeyValuePair<string, uint>> prices = mPlayers.ItemPrices();
+			foreach (SellItemData sold in param.item_data)
+			{
+				ItemData item = mPlayer.Items.FirstOrDefault(i => i.item_unique_id == sold.item_unique_id);
+				KeyValuePair<string, uint> price;
+				if (item == null || item.stack_num < sold.sell_num || !prices.TryGetValue(item.item_id, out price)) continue;
+				mPlayer.TakeItem(sold.item_unique_id, sold.sell_num);
+				if (price.Key == "MONEY") mPlayer.Data.money += price.Value * sold.sell_num;
+				else if (price.Key == "DRAFT_POINT") mPlayer.Data.draft_point += price.Value * sold.sell_num;
+			}
+			return true;
+		}
+
+		public override bool mock_recv_use_item_player(CJsonMockRecvParamUseItemPlayer param)
+		{
+			if (mPlayer != null) mPlayer.TakeItem(param.item_unique_id, param.use_num);
+			return true;
+		}
+
+		public override bool mock_recv_use_item_member(CJsonMockRecvParamUseItemMember param)
+		{
+			if (mPlayer != null) mPlayer.TakeItem(param.item_unique_id, param.use_num);
+			return true;
+		}
+	}
+}
