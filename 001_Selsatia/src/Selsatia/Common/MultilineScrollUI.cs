@@ -105,7 +105,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>Destroys every row.</summary>
-		public void Clear(Action onEnded)
+		public void Clear(Action onEnded = null)
 		{
 			foreach (var item in mList)
 			{
@@ -122,7 +122,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>Makes the rows still missing up to the limit.</summary>
-		public void Create(Action onEnded)
+		public void Create(Action onEnded = null)
 		{
 			if (mPrefab != null && mPrefab.gameObject.activeSelf)
 			{

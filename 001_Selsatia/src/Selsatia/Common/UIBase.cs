@@ -281,6 +281,16 @@ namespace Selsatia.Common
 			mGameObject.transform.SetParent(parent == null ? null : parent.transform, false);
 		}
 
+		/// <summary>SetParent that does nothing while either object is missing.</summary>
+		public void SafeSetParent(GameObject parent)
+		{
+			if (mGameObject == null || parent == null)
+			{
+				return;
+			}
+			SetParent(parent);
+		}
+
 		public bool IsGrayout { get { return mIsGrayout; } }
 
 		/// <summary>Greys the widget out (its colour halved), or gives it back the colour it had.</summary>
