@@ -1,13 +1,14 @@
 using System.IO;
 using GameData;
 using Selsatia.Common;
+using Selsatia.Sakasho;
 using Talvorix.Application.Cache;
 using UnityEngine;
 using Xunit;
 
 namespace Selsatia.Tests
 {
-	/// <summary>The local cache and billing, through the project's own CacheData and SakashoManager.</summary>
+	/// <summary>The local cache and billing, through the project's own CacheData and Sakasho wrappers.</summary>
 	public class SdkTests
 	{
 		[Fact]
@@ -25,6 +26,23 @@ namespace Selsatia.Tests
 
 			Assert.True(loaded);
 			Assert.True(CacheData.LoadToBool(CacheDataType.PLAY_OPENING));
+		}
+
+		[Fact]
+		public void UnpaidPurchaseLeavesBalancesUnchanged()
+		{
+			Application.persistentDataPath = Directory.CreateTempSubdirectory("selsatia-sakasho").FullName;
+			new UserToken().CreatePlayer();
+			var payment = new Payment();
+			payment.GetBillingPoint();
+			uint before = payment.BillingData.Value;
+
+			string result = null;
+			payment.Purchase(1, () => result = "paid", () => result = "cancelled", code => result = code);
+			payment.GetBillingPoint();
+
+			Assert.Equal("PAYMENT_NOT_COMPLETED", result);
+			Assert.Equal(before, payment.BillingData.Value);
 		}
 	}
 }
