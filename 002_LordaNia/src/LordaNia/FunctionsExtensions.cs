@@ -13,6 +13,17 @@ namespace LordaNia
 		}
 
 		/**
+		 * コメント: 向き([送信]/[応答]/[通知])と名前
+		 */
+		public static string ToComment( this FUNCTIONS self )
+		{
+			string name = self.ToString();
+			if( name.EndsWith( "_NOTIFY" ) ) return "[通知]" + name;
+			if( name.EndsWith( "_R" ) ) return "[応答]" + name;
+			return "[送信]" + name;
+		}
+
+		/**
 		 * NotifyTypeに変換
 		 */
 		public static T ToNotifyType<T>( this FUNCTIONS self ) where T : struct

@@ -39,7 +39,7 @@ namespace Selsatia.Scenes
             mTask.Add(onEnded =>
             {
                 SyncUI.ForcePlay();
-                Network.FileAccess.AssetBundleAccesor.Init(onEnded);
+                global::Network.FileAccess.AssetBundleAccesor.Init(onEnded);
             });
 
             mTask.Add(onEnded =>
@@ -60,12 +60,12 @@ namespace Selsatia.Scenes
                 mMediaPlayer.Play();
                 // Queues a download of every bundle tagged with the tutorial tag. The download
                 // task's own completion is ignored.
-                var write = Network.FileAccess.AssetBundleAccesor.FindAll(c => c.mGroup.Contains(SelsatiaUtils.TUTORIAL_RESOURCES_TAG));
+                var write = global::Network.FileAccess.AssetBundleAccesor.FindAll(c => c.mGroup.Contains(SelsatiaUtils.TUTORIAL_RESOURCES_TAG));
                 write.ForEach(c =>
                 {
                     mDownloadTask.Add(onLoaded =>
                     {
-                        Network.FileAccess.AssetBundleAccesor.DownLoad(c.mAssetBundleName, true, onLoaded);
+                        global::Network.FileAccess.AssetBundleAccesor.DownLoad(c.mAssetBundleName, true, onLoaded);
                     });
                 });
 
@@ -96,7 +96,7 @@ namespace Selsatia.Scenes
         void OnComplete()
         {
             mSkipButtonUI.SetActive(false);
-            Network.FileAccess.AssetBundleAccesor.Cancel();
+            global::Network.FileAccess.AssetBundleAccesor.Cancel();
             mDownloadTask.Clear();
             GameData.CacheData.Save(CacheDataType.PLAY_OPENING, true);
             LoadSceneManager.LoadLevelSync(SceneName.Title);
@@ -115,7 +115,7 @@ namespace Selsatia.Scenes
 
         protected override void DoUpdate()
         {
-            Network.FileAccess.AssetBundleAccesor.Update();
+            global::Network.FileAccess.AssetBundleAccesor.Update();
         }
 
         /// <summary>

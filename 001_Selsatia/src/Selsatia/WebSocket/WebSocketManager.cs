@@ -154,7 +154,7 @@ namespace Selsatia.WebSocket
 
         //デバックオンリー
         [System.Diagnostics.Conditional("DEBUG_LOG")]
-        void Log(WebSocketSharp.Opcode type, string debugText)
+        void Log(WebSocketSharp.MessageEventArgs e, string debugText)
         {
             debugText.SubstringAtCount(3000).ForEach((str) =>
             {
@@ -168,22 +168,10 @@ namespace Selsatia.WebSocket
             var recvData = e.Data.Replace("{", "{{").Replace("}", "}}");
 
             // WebSocketのメッセージの型
-            switch (e.Type)
+            if (e.IsText)
             {
-                case WebSocketSharp.Opcode.Binary:
-                    break;
-                case WebSocketSharp.Opcode.Text:
-                    // Only text frames are queued; binary and control frames are dropped here.
-                    mRecvDataList.Add(e.Data);
-                    break;
-                case WebSocketSharp.Opcode.Ping:
-                    break;
-                case WebSocketSharp.Opcode.Pong:
-                    break;
-                case WebSocketSharp.Opcode.Cont:
-                    break;
-                case WebSocketSharp.Opcode.Close:
-                    break;
+                // Only text frames are queued; binary and control frames are dropped here.
+                mRecvDataList.Add(e.Data);
             }
 
 

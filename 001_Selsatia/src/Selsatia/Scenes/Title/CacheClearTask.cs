@@ -5,7 +5,7 @@ namespace Selsatia.Scenes.Title
     using UnityEngine;
 
     using Selsatia.Common;
-    using Network.FileAccess;
+    using global::Network.FileAccess;
 
     /// <summary>
     /// CacheClearTask

@@ -6,7 +6,7 @@ namespace Selsatia.Scenes.Title
 
     using Selsatia.Common;
     using Selsatia.Manager;
-    using Network.FileAccess;
+    using global::Network.FileAccess;
     using SydeRel;
 
     /// <summary>

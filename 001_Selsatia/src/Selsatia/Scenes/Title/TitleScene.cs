@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using Selsatia.Common;
-using Selsatia.Common.Networks;
 using Selsatia.Common.Users;
 using Selsatia.Manager;
 using Selsatia.Scenes.Download;
@@ -248,6 +247,21 @@ namespace Selsatia.Scenes.Title
 			mCleanCacheButtonUI.Enable     = isEnable;
 			mInheritInputButtonUI.Enable   = isEnable;
 			mInheritViewButtonUI.Enable    = isEnable;
+		}
+
+		protected override void DoStart()
+		{
+			mNextButtonUI.mReleased += OnTouchStart;
+			mNextButtonUI.mCanRelease += mFSMContainStart;
+			mCleanCacheButtonUI.mReleased += OnTouchCleanCache;
+			mInheritInputButtonUI.mReleased += OnTouchInheritInput;
+			mInheritViewButtonUI.mReleased += OnTouchInheritView;
+
+			var task = new SingleTask();
+			InitTitle(task);
+			InitSceneData(task);
+			InitFSM(task);
+			task.Play(() => mTitleEffect.Load(StartTitleEffect));
 		}
 
 		protected override void DoOnDestroy()
