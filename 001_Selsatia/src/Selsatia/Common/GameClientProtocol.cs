@@ -68,8 +68,8 @@ namespace Selsatia.Common
 		{
 			get
 			{
-				// Entries for ERR_R do not count, so a list holding only those reads as empty.
-				return mSendList.IsEmpty() || mSendList.All( c => c == (int)FUNCTIONS.ERR_R );
+				// Client error reports do not count, so a list holding only those reads as empty.
+				return mSendList.IsEmpty() || mSendList.All( c => c == (int)FUNCTIONS.DEV_CLIENT_ERROR );
 			}
 		}
 		
@@ -155,8 +155,8 @@ namespace Selsatia.Common
 
 		public bool IsToken(int rpc)
 		{
-			return rpc == (int)FUNCTIONS.udId_r 
-				|| rpc == (int)FUNCTIONS.update_noauth_secretdata_r;
+			return rpc == (int)FUNCTIONS.REQUEST_TEMPORARY_CREDENTIAL_R 
+				|| rpc == (int)FUNCTIONS.REQUEST_TOKEN_CREDENTIAL_R;
 		}
 		
 		public override void onRetryWait(int rpc, string message)
