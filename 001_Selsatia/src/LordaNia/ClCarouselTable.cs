@@ -7,8 +7,6 @@ using System.Linq;
 using UnityEngine;
 using Selsatia;
 using Selsatia.Common;
-using Selsatia.SimulateMatchCore;
-using Selsatia.Strategy;
 using SydeRel;
 
 /// <summary>

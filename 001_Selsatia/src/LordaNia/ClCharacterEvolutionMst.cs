@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using UnityEngine;
-using Selsatia.SimulateMatchCore;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using System.Text;

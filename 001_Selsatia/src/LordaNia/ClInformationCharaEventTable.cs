@@ -8,7 +8,6 @@ namespace LordaNia
 	using SydeRel;
 	using Selsatia;
 	using Selsatia.Common;
-	using Selsatia.Common.Text;
 	
 	/// <summary>
 	/// Holds the town character event rows loaded from CSV, with lookups by each column. A load

@@ -8,9 +8,6 @@ namespace LordaNia
   using UnityEngine;
   using LitJson;
   using SydeRel;
-  using SydeRel.Attribute;
-  using SydeRel.Extensions;
-  using SydeRel.Collections.Generic;
 
   
   /// <summary>

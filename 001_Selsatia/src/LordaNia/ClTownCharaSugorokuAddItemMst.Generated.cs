@@ -5,9 +5,6 @@ namespace LordaNia
   using UnityEngine;
   using LitJson;
   using SydeRel;
-  using SydeRel.Attribute;
-  using SydeRel.Extensions;
-  using SydeRel.Collections.Generic;
   using System.Xml.Serialization;
 
   /// <summary>

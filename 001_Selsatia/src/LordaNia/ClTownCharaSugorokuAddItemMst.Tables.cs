@@ -8,9 +8,6 @@ namespace LordaNia
   using UnityEngine;
   using LitJson;
   using SydeRel;
-  using SydeRel.Attribute;
-  using SydeRel.Extensions;
-  using SydeRel.Collections.Generic;
 
   /// <summary>
   /// cl_town_chara_sugoroku_add_item.csv からコード自動生成

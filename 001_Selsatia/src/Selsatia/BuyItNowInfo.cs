@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selsatia.Scenes.BuyItNow.Main;
 using SydeRel;
 using LordaNia;
 using static Protocol;

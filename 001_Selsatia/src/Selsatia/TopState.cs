@@ -1,7 +1,5 @@
 using Selsatia;
 using Selsatia.Common;
-using Selsatia.Common.Sound;
-using Selsatia.Common.Users.Param;
 using Selsatia.Systems;
 using DG.Tweening;
 using Selsatia.Manager;

@@ -7,11 +7,8 @@ using System.Runtime.InteropServices;
 
 using SydeRel;
 
-using Selsatia.Data.Item;
 using Selsatia.Scenes.Sugoroku;
-using Selsatia.TableBinder;
 using Selsatia.Data;
-using Selsatia.Data.Town;
 
 using Selsatia.Common.Users;
 

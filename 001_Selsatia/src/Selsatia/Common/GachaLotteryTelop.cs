@@ -1,5 +1,4 @@
 using SydeRel;
-using SydeRel.LWF;
 using System;
 using UnityEngine;
 

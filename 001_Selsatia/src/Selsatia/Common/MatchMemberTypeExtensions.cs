@@ -1,4 +1,3 @@
-using Selsatia.Text;
 
 namespace Selsatia.Common
 {

@@ -1,4 +1,3 @@
-using LordaNia.Debugger.Parameter;
 using System.Collections.Generic;
 using Selsatia.Common.Users;
 using System;

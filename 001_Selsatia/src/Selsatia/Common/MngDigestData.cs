@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Selsatia.Common.Environment;
 using Selsatia.Common.Settings;
 using Selsatia.Scenes.Digest;
 using SydeRel;

@@ -4,7 +4,6 @@ using System.Linq;
 using LordaNia;
 using UnityEngine;
 using SydeRel;
-using touch = SydeRel.FremeInput.touch;
 
 namespace Selsatia.Common
 {

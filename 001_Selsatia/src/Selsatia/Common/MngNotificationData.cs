@@ -2,7 +2,6 @@ using System;
 using LordaNia;
 using UnityEngine;
 using SydeRel;
-using touch = SydeRel.FremeInput.touch;
 
 namespace Selsatia.Common
 {

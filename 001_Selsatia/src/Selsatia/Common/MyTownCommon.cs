@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SydeRel;
 using Selsatia.Data;
-using Selsatia.Processing;
 using Selsatia.Common.Users;
 using Selsatia.Common.Settings;
 using Selsatia.Manager;

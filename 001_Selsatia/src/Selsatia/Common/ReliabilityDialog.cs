@@ -5,7 +5,6 @@ using Selsatia.Data;
 using Selsatia.Manager;
 using Selsatia.Scenes.Mission;
 using SydeRel;
-using SydeRel.Command;
 using LordaNia;
 using System;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Selsatia.UI;
 using SydeRel;
-using SydeRel.Command;
 using LordaNia;
 using System.Collections.ObjectModel;
 using UnityEngine;

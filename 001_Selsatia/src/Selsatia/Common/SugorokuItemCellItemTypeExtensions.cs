@@ -1,4 +1,3 @@
-using Selsatia.Text;
 using LordaNia;
 
 namespace Selsatia.Common

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Selsatia.Scenes.Sugoroku.Data;
 using SydeRel;
-using Selsatia.Enums;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Sugoroku;

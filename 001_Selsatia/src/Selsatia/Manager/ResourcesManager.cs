@@ -1,6 +1,5 @@
 using UnityEngine;
 using SydeRel;
-using SydeRel.Components;
 using Selsatia.Common;
 using LitJson;
 using Network.FileAccess;

@@ -1,7 +1,6 @@
 using SydeRel;
 using LordaNia;
 using Selsatia.Common;
-using Selsatia.Common.Enums;
 using UnityEngine;
 using Selsatia.Scenes;
 using Selsatia.Scenes.FirstStarting;

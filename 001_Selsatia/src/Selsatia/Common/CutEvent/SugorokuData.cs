@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Selsatia.Common.Master;
 using SydeRel;
 using LordaNia;
 

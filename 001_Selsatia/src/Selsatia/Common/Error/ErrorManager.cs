@@ -9,12 +9,10 @@ using Network;
 using Network.FileAccess;
 
 using Selsatia.Common;
-using Selsatia.Common.Popup;
 using Selsatia.Common.Users;
 using Selsatia.Manager;
 
 using LordaNia;
-using Selsatia.Data.Item;
 
 using Single = System.Single;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Selsatia.Data;
-using Selsatia.MasterUtils.Extensions;
 using Selsatia.Scenes.MyPage2;
 using SydeRel;
 using LordaNia;

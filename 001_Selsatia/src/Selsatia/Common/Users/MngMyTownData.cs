@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using SydeRel;
 using LordaNia;
-using Selsatia.SakashoAPI;
 using System.Text;
 
 namespace Selsatia.Common.Users

@@ -1,7 +1,6 @@
 using SydeRel;
 using LordaNia;
 using System;
-using Selsatia.Common.Gadget;
 
 namespace Selsatia.Common.Users
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LordaNia;
 using SydeRel;
-using Selsatia.Scenes.Sugoroku.Manager.Effect;
 using Selsatia.Scenes.Sugoroku.Data;
 using Selsatia.Scenes.TopUI;
 using GameData;

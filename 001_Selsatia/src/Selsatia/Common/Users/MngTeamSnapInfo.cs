@@ -1,7 +1,6 @@
 using UnityEngine;
 using Selsatia.Scenes.Sugoroku.Manager;
 using LordaNia;
-using LordaNia.DB;
 using SydeRel;
 using Selsatia.Data;
 using Selsatia.Scenes.Sugoroku.Data;

@@ -1,6 +1,5 @@
 using SydeRel;
 using LordaNia;
-using Selsatia.Scenes.Battle;
 using UnityEngine;
 
 namespace Selsatia.Common.Users

@@ -1,4 +1,3 @@
-using Selsatia.Class;
 using Selsatia.Common;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;

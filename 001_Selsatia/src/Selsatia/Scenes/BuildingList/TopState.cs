@@ -1,5 +1,4 @@
 using Selsatia.Common;
-using Selsatia.Common.BizCommands;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
 using Selsatia.Systems;

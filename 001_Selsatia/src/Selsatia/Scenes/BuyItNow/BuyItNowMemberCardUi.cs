@@ -1,10 +1,7 @@
 using UnityEngine;
 using Selsatia.Common;
-using Selsatia.Common.Utility;
 using Selsatia.Common.Users;
-using Selsatia.Common.UserDataUtility;
 using Selsatia.Common.Settings;
-using Selsatia.Common.Element;
 
 namespace Selsatia.Scenes.BuyItNow
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
 using Selsatia.Common;
-using Selsatia.Tutorial;
 using Selsatia.Common.Users;
 using Selsatia.Common.Front.UI;
-using Selsatia.Common.ToolTip;
 using Selsatia.Manager;
 using Talvorix;
 using SydeRel;

@@ -1,10 +1,8 @@
 using System;
 using LordaNia;
-using Selsatia.Server.Communication;
 using Selsatia.Common.Users;
 using Selsatia.Common;
 using UnityEngine;
-using Selsatia.Common.Overlays;
 using SelsatiaUtil = Selsatia.Common.SelsatiaUtils;
 
 namespace Selsatia.Scenes.BuyItNow

@@ -2,7 +2,6 @@ using System;
 using Selsatia.Common;
 using SydeRel;
 using UnityEngine;
-using Selsatia.Manager.AssetManagement;
 
 namespace Selsatia.Scenes.CommonTapEffect
 {

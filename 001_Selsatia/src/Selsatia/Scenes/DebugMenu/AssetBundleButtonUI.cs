@@ -1,5 +1,4 @@
 using Selsatia.Common;
-using Selsatia.Common.UI;
 using SydeRel;
 using System;
 using UnityEngine;

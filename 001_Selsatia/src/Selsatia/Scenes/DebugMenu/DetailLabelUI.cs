@@ -1,4 +1,3 @@
-using Selsatia.Enums;
 using Selsatia.Scenes.DebugMenu.Results;
 using Selsatia.Scenes.Title;
 using System;

@@ -1,4 +1,3 @@
-using Selsatia.Enums;
 using SydeRel;
 using UnityEngine;
 using Selsatia.Scenes.DebugMenu.Results;

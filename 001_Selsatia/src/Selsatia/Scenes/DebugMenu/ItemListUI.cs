@@ -4,7 +4,6 @@ using System.Linq;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using SydeRel.UI;
 using LordaNia;
 using UnityEngine;
 using Color = UnityEngine.Color;

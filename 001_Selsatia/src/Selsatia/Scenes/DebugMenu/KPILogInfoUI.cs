@@ -2,7 +2,6 @@ using System;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using SydeRel.UI;
 using LordaNia;
 using System.Text;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Selsatia.Common;
 using SydeRel;
-using SydeRel.UI;
 using LordaNia;
 using UnityEngine;
 using Color = UnityEngine.Color;

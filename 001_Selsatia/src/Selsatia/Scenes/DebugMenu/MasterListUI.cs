@@ -5,7 +5,6 @@ using System.Reflection;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using SydeRel;
-using SydeRel.UI;
 using LordaNia;
 using UnityEngine;
 using Color = UnityEngine.Color;

@@ -5,7 +5,6 @@ using UnityEngine;
 using Selsatia;
 using Selsatia.Systems;
 using Selsatia.Common;
-using Selsatia.Common.MST;
 using Selsatia.Common.Settings;
 using Selsatia.Scenes.TopUI;
 using Selsatia.Utility;

@@ -5,11 +5,8 @@ using UnityEngine;
 using Selsatia;
 using Selsatia.Systems;
 using Selsatia.Common;
-using Selsatia.Common.MST;
 using SydeRel;
-using Selsatia.Common.Extensions;
 using Selsatia.Utility;
-using Selsatia.TextIf;
 using Selsatia.Common.Settings;
 using LordaNia;
 

@@ -14,7 +14,6 @@ using SydeRel;
 
 #region using Selsatia
 
-using Selsatia.Defines;
 using Selsatia.Common;
 
 #endregion using Selsatia

@@ -4,7 +4,6 @@ using SydeRel;
 
 #region using Selsatia
 
-using Selsatia.Defines;
 using Selsatia.Common;
 using Selsatia.Systems;
 

@@ -12,7 +12,6 @@ using LordaNia;
 
 #region using Selsatia
 
-using Selsatia.Defines;
 using Selsatia.Common;
 using Selsatia.Systems;
 

@@ -1,6 +1,5 @@
 using Selsatia.Common;
 using LordaNia;
-using LordaNia.NetApi;
 using System;
 
 namespace Selsatia.Scenes.LoginBonusUi

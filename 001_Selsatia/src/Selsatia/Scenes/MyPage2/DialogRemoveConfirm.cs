@@ -3,7 +3,6 @@ using Selsatia.Common;
 using System;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
-using Selsatia.Common.Utility;
 using SydeRel;
 
 

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using Selsatia.Common;
-using Selsatia.Scenes.Colosseum;
 using Selsatia.Scenes.Sugoroku;
 using SydeRel;
 using LordaNia;

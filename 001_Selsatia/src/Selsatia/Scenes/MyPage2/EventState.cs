@@ -10,8 +10,6 @@ using Selsatia.Systems;
 using Selsatia.Manager;
 using Selsatia.Scenes.Adventure;
 using Selsatia.Scenes.LoginBonusUi;
-using Selsatia.Scenes.SeasonUI;
-using Selsatia.Scenes.Ui;
 using Selsatia.Sakasho;
 
 namespace Selsatia.Scenes.MyPage2

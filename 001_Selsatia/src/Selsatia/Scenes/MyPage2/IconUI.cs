@@ -3,7 +3,6 @@ using SydeRel;
 using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Settings;
-using Selsatia.LordaNia;
 
 namespace Selsatia.Scenes.MyPage2
 {

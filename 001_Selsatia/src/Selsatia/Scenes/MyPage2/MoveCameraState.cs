@@ -2,22 +2,13 @@ using System.Text;
 using UnityEngine;
 using SydeRel;
 using Selsatia.Common;
-using Selsatia.Controller;
 using Selsatia.Data;
 using Selsatia.Manager;
-using Selsatia.Scenes.Character;
-using Selsatia.Scenes.MyPage1;
-using Selsatia.Scenes.MyPage1.TutorialState;
 using Selsatia.Scenes.MyPage2;
-using Selsatia.Scenes.Opening;
-using Selsatia.Scenes.TutorialRetry;
 using Selsatia.Scenes.Sugoroku;
-using Selsatia.Scenes.Ui;
-using Selsatia.Scenes.RoadToGmCommentResult;
 using Selsatia.Systems;
 using Selsatia.Utility;
 using Selsatia.Scenes.LoginBonusUi;
-using Selsatia.Data.Table;
 using Selsatia.Common.Users;
 
 namespace Selsatia.Scenes.MyPage2

@@ -8,7 +8,6 @@ using Selsatia.Network;
 using Selsatia.Scenes.TopUI;
 using Selsatia.Scenes.Sugoroku.Manager;
 using Selsatia.Scenes.BuildingList;
-using Selsatia.Effect;
 using Selsatia.Manager;
 using Selsatia.Common.Users;
 using Selsatia._3D;

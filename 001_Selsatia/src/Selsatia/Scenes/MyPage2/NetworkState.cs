@@ -1,8 +1,6 @@
 using Selsatia.Common;
 using Selsatia.Common.Users;
-using Selsatia.Scenes.BetUpAlert;
 using Selsatia.Scenes.Sugoroku;
-using Selsatia.Scenes.Ui;
 using Selsatia.Systems;
 
 namespace Selsatia.Scenes.MyPage2

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Selsatia.Common.Utility;
 using Selsatia.Common.Settings;
 using Selsatia.Common;
 using SydeRel;

@@ -2,7 +2,6 @@ using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Common.Settings;
-using Selsatia.Common.Utility;
 
 
 namespace Selsatia.Scenes.MyPage2

@@ -1,9 +1,7 @@
 using SydeRel;
 using Selsatia.Common;
 using Selsatia.Data;
-using Selsatia.Scenes.Character;
 using Selsatia.Scenes.MyPage2;
-using Selsatia.Scenes.TutorialRetry;
 using Selsatia.Systems;
 using Selsatia.Common.Users;
 

@@ -8,7 +8,6 @@ using Selsatia.Systems;
 using Selsatia.Common.Debugs;
 #endif
 #if !PUBLISH
-using Selsatia.Common.Debugs;
 #endif
 
 namespace Selsatia.Scenes.MyPage2

@@ -4,10 +4,7 @@ namespace Selsatia.Scenes.MyPage2
     using Selsatia.Common.Users;
     using Selsatia.Data;
     using Selsatia.Manager;
-    using Selsatia.Widget;
     using Selsatia._3D;
-    using Selsatia._3D.Animation;
-    using Selsatia.Scenes.Services;
     using SydeRel;
     using LordaNia;
     using System;

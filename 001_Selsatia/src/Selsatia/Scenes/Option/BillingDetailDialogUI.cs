@@ -6,7 +6,6 @@ using Selsatia.Common;
 using Selsatia.Common.Debugs;
 #endif
 #if !PUBLISH
-using Selsatia.Common.Debugs;
 #endif
 
 namespace Selsatia.Scenes.Option

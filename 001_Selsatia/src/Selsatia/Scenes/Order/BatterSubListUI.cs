@@ -3,7 +3,6 @@ namespace Selsatia.Scenes.Order
     using Selsatia.Common;
     using Selsatia.Common.Users;
     using Selsatia.Data;
-    using Selsatia.Mypage;
     using SydeRel;
     using System.Collections.Generic;
     using System.Linq;

@@ -2,7 +2,6 @@ namespace Selsatia.Scenes.Order
 {
 	using Selsatia.Common.Users;
 	using Selsatia.Data;
-	using Selsatia.Mypage;
 	using SydeRel;
 	using LordaNia;
 	using System;

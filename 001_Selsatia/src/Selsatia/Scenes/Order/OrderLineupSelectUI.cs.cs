@@ -2,10 +2,7 @@ namespace Selsatia.Scenes.Order
 {
 	using Selsatia.Common;
 	using Selsatia.Common.Users;
-	using Selsatia.Constant;
 	using Selsatia.Data;
-	using Selsatia.Mypage;
-	using Selsatia.SimpleMatch;
 	using SydeRel;
 	using System;
 	using System.Collections.Generic;

@@ -13,8 +13,6 @@ using FooterMenuConst = Selsatia.Common.FooterMenuConst;
 using Selsatia.Manager;
 using Selsatia.Systems;
 using Selsatia.UI.Order;
-using SydeRel.Digest;
-using DigestConst = SydeRel.Digest.DigestConst;
 
 
 namespace Selsatia.Scenes.Order

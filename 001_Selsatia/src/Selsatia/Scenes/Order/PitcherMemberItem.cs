@@ -1,7 +1,6 @@
 using Selsatia.Common;
 using JetBrains.Annotations;
 using SydeRel;
-using SydeRel.DefinitionExtensions;
 using System;
 using UnityEngine;
 

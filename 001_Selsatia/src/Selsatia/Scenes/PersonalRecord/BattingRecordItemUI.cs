@@ -1,6 +1,5 @@
 using SydeRel;
 using Selsatia.Common;
-using Selsatia.MstData;
 using UnityEngine;
 
 namespace Selsatia.Scenes.PersonalRecord

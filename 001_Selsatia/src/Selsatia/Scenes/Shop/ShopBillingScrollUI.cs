@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Selsatia.Common;
 using Selsatia.Common.Settings;
-using Selsatia.Common.ShopLineUp;
 using SydeRel;
 using UnityEngine;
 

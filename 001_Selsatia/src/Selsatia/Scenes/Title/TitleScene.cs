@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using Selsatia.Common;
-using Selsatia.Common.Networks;
 using Selsatia.Common.Users;
 using Selsatia.Manager;
 using Selsatia.Scenes.Download;

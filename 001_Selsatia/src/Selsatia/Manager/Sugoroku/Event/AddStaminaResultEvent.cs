@@ -4,7 +4,6 @@ using LordaNia;
 using Selsatia.Manager;
 using Selsatia.Scenes.Sugoroku.Manager;
 using Selsatia.Scenes.Sugoroku.Data;
-using Selsatia.Common.DebugSetting;
 
 namespace Selsatia.Manager.Sugoroku.Event
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using Selsatia.Common;
 using SydeRel;
 using Selsatia.Scenes.DebugMenu.ProtocolDataList;
-using Selsatia.Library;
 
 namespace Selsatia.Scenes.DebugMenu.ProtocolDataList
 {

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Selsatia.Common;
-using Selsatia.Library;
 using SydeRel;
 using LordaNia;
 

@@ -1,4 +1,3 @@
-using Selsatia.Enums;
 using SydeRel;
 
 namespace Selsatia.Scenes.DebugMenu.Results

@@ -1,5 +1,4 @@
 using Selsatia.Common;
-using Selsatia.Common.Extentions;
 using Selsatia.Common.Users;
 using UnityEngine;
 

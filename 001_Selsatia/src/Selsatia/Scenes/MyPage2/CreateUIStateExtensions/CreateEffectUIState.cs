@@ -4,7 +4,6 @@ using System;
 namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 {
     using Selsatia.Common;
-    using Selsatia.Common.Interfaces;
     using Selsatia.Common.Settings;
     using Selsatia.Common.Users;
     using UnityEngine;

@@ -4,7 +4,6 @@ using SydeRel;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Data;
-using Selsatia.Scenes.MyPage2.StateExtensions;
 using Selsatia.Scenes.MyPage2.SugorokuDialog;
 using Selsatia.Scenes.Shop;
 

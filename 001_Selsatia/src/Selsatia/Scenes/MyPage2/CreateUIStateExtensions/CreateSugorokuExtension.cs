@@ -1,5 +1,4 @@
 using Selsatia.Common;
-using Selsatia.Scenes.MyPage2.StateExtensions;
 using Selsatia.Scenes.Sugoroku;
 using Selsatia.Scenes.Sugoroku.Manager;
 

@@ -1,6 +1,5 @@
 using Selsatia.Common;
 using Selsatia.Common.Users;
-using Selsatia.Scenes.MyPage2.StateExtensions;
 
 namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 {

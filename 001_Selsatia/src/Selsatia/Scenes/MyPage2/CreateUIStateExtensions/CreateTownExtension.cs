@@ -10,7 +10,6 @@ using Selsatia.Common.Settings;
 using Selsatia.Data;
 using Selsatia.Manager;
 using Selsatia.Common.Users;
-using Selsatia.Common.Interface;
 using Selsatia.Scenes.BuildingList;
 using BuildingBaseData = Selsatia.Common.Users.BuildingBaseData;
 

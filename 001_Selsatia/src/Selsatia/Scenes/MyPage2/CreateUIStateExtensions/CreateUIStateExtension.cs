@@ -5,7 +5,6 @@ using SydeRel;
 using Selsatia.Common;
 using Selsatia.Common.Settings;
 using Selsatia.Common.Users;
-using Selsatia.Controller;
 using Selsatia.Data;
 using Selsatia.Scenes.BuildingList;
 using Selsatia.Utility;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selsatia.Common;
-using Selsatia.Common.InstanceData.Item;
 using SydeRel;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LordaNia;
 using SydeRel;
-using Selsatia.Common.Event;
 using Selsatia.Common;
 using Selsatia.Utility;
 using Selsatia.Common.Users;

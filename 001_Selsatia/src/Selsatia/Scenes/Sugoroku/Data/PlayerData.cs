@@ -6,7 +6,6 @@ using Selsatia.Common.Users;
 using Selsatia.Scenes.Sugoroku.Manager;
 using SydeRel;
 using Selsatia.Utility;
-using Selsatia._2D;
 using Selsatia.Scenes.Sugoroku.UI;
 using Selsatia._3D;
 

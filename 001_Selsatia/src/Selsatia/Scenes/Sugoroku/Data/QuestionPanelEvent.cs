@@ -1,5 +1,4 @@
 using System;
-using Selsatia.Common.Islet;
 using SydeRel;
 using Selsatia.Scenes.Sugoroku.Manager;
 

@@ -2,7 +2,6 @@ using System;
 
 using Selsatia.Common;
 using Selsatia.Scenes.Sugoroku.Manager;
-using Selsatia.Scenes.Sugoroku.Controller;
 
 namespace Selsatia.Scenes.Sugoroku.Data
 {

@@ -7,7 +7,6 @@ using Selsatia.Scenes.Sugoroku.Data;
 using Selsatia.Scenes.Sugoroku.UI;
 using Selsatia.Utility;
 using SydeRel;
-using SydeRel.CacheSystem;
 using LordaNia;
 using UnityEngine;
 

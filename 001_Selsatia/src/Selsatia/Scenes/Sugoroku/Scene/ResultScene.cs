@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 using SydeRel;
-using Selsatia.Base.Splendid;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Sugoroku.Data;

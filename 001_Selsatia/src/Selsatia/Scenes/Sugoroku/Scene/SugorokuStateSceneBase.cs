@@ -1,4 +1,3 @@
-using Selsatia.Scenes.Sugoroku.Controller;
 using Selsatia.Systems;
 
 namespace Selsatia.Scenes.Sugoroku.Scene {

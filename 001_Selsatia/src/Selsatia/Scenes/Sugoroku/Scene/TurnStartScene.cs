@@ -3,7 +3,6 @@ using UnityEngine;
 using Selsatia.Common;
 using SydeRel;
 using Selsatia.Scenes.Sugoroku.Data;
-using Selsatia.Scenes.Sugoroku.Controller;
 using Selsatia.Scenes.Sugoroku.Manager;
 
 namespace Selsatia.Scenes.Sugoroku.Scene {
