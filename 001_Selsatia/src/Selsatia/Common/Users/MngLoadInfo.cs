@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using LordaNia;
-using Enums;
 using SydeRel;
 
 namespace Selsatia.Common.Users
