@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using System.Collections.Generic.Extension;
 using SydeRel;
 
 namespace LordaNia

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using System.Collections.Generic.Extension;
 using SydeRel;
 
 namespace LordaNia
