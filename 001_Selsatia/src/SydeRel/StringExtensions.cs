@@ -111,5 +111,16 @@ namespace SydeRel
 			}
 			return mShiftJis.GetString(mShiftJis.GetBytes(self));
 		}
+
+		/// <summary>The string in order, in pieces of at most count characters.</summary>
+		public static List<string> SubstringAtCount(this string self, int count)
+		{
+			var list = new List<string>();
+			for (int i = 0; i < self.Length; i += count)
+			{
+				list.Add(self.Substring(i, Math.Min(count, self.Length - i)));
+			}
+			return list;
+		}
 	}
 }
