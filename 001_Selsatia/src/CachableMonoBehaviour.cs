@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using Selsatia.Common;
 using UnityEngine;
 
 /// <summary>
@@ -43,45 +43,21 @@ public abstract class CachableMonoBehaviour : MonoBehaviour
 
 	public Coroutine CallWaitForSeconds(float seconds, Action action)
 	{
-		return StartCoroutine(WaitThen(new WaitForSeconds(seconds), 1, action));
+		return StartCoroutine(CoroutineUtils.Wait(new WaitForSeconds(seconds), 1, action));
 	}
 
 	public Coroutine CallWaitForEndOfFrame(Action action)
 	{
-		return StartCoroutine(WaitThen(new WaitForEndOfFrame(), 1, action));
+		return StartCoroutine(CoroutineUtils.Wait(new WaitForEndOfFrame(), 1, action));
 	}
 
 	public Coroutine CallWaitForSecondFrame(Action action)
 	{
-		return StartCoroutine(WaitThen(null, 2, action));
+		return StartCoroutine(CoroutineUtils.Wait(null, 2, action));
 	}
 
 	public Coroutine CallWaitForCondition(Func<bool> condition, Action action)
 	{
-		return StartCoroutine(WaitUntilThen(condition, action));
-	}
-
-	private static IEnumerator WaitThen(object wait, int times, Action action)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			yield return wait;
-		}
-		if (action != null)
-		{
-			action();
-		}
-	}
-
-	private static IEnumerator WaitUntilThen(Func<bool> condition, Action action)
-	{
-		while (!condition())
-		{
-			yield return null;
-		}
-		if (action != null)
-		{
-			action();
-		}
+		return StartCoroutine(CoroutineUtils.WaitUntil(condition, action));
 	}
 }

@@ -84,7 +84,8 @@ namespace Selsatia.Common
 			};
 		}
 
-		private static IEnumerator Wait(object wait, int times, Action action)
+		/// <summary>Waits for the given yield the given number of times, then calls action.</summary>
+		internal static IEnumerator Wait(object wait, int times, Action action)
 		{
 			for (int i = 0; i < times; i++)
 			{
@@ -96,7 +97,8 @@ namespace Selsatia.Common
 			}
 		}
 
-		private static IEnumerator WaitUntil(Func<bool> condition, Action action)
+		/// <summary>Waits frame by frame until the condition holds, then calls action.</summary>
+		internal static IEnumerator WaitUntil(Func<bool> condition, Action action)
 		{
 			while (!condition())
 			{
