@@ -8,7 +8,7 @@ using LordaNia;
 
 namespace GameServer
 {
-	public sealed class Player
+	public sealed partial class Player
 	{
 		public string PlatformId;
 		public string SessionId;
