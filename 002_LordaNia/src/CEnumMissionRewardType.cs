@@ -39,6 +39,7 @@ public static class CEnumMissionRewardType
 		case "OPEN_BUILDING": return MISSION_REWARD_TYPE.OPEN_BUILDING;
 		case "GAME_EVENT_POINT": return MISSION_REWARD_TYPE.GAME_EVENT_POINT;
 		case "EQUIP": return MISSION_REWARD_TYPE.EQUIP;
+		case "RELIABILITY": return MISSION_REWARD_TYPE.RELIABILITY;
 		}
 
 		return (MISSION_REWARD_TYPE)_ERR_PARSE;
@@ -67,6 +68,7 @@ public static class CEnumMissionRewardType
 		case MISSION_REWARD_TYPE.OPEN_BUILDING: return "OpenBuilding";
 		case MISSION_REWARD_TYPE.GAME_EVENT_POINT: return "GameEventPoint";
 		case MISSION_REWARD_TYPE.EQUIP: return "Equip";
+		case MISSION_REWARD_TYPE.RELIABILITY: return "Reliability";
 		}
 
 		return string.Empty;
@@ -91,6 +93,7 @@ public static class CEnumMissionRewardType
 		case MISSION_REWARD_TYPE.OPEN_BUILDING: return "openBuilding";
 		case MISSION_REWARD_TYPE.GAME_EVENT_POINT: return "gameEventPoint";
 		case MISSION_REWARD_TYPE.EQUIP: return "equip";
+		case MISSION_REWARD_TYPE.RELIABILITY: return "reliability";
 		}
 
 		return string.Empty;
@@ -119,6 +122,7 @@ public static class CEnumMissionRewardType
 		case MISSION_REWARD_TYPE.OPEN_BUILDING: return "OPEN_BUILDING";
 		case MISSION_REWARD_TYPE.GAME_EVENT_POINT: return "GAME_EVENT_POINT";
 		case MISSION_REWARD_TYPE.EQUIP: return "EQUIP";
+		case MISSION_REWARD_TYPE.RELIABILITY: return "RELIABILITY";
 		}
 
         return string.Empty;
@@ -147,6 +151,7 @@ public static class CEnumMissionRewardType
 		case MISSION_REWARD_TYPE.OPEN_BUILDING: return "open_building";
 		case MISSION_REWARD_TYPE.GAME_EVENT_POINT: return "game_event_point";
 		case MISSION_REWARD_TYPE.EQUIP: return "equip";
+		case MISSION_REWARD_TYPE.RELIABILITY: return "reliability";
 		}
 
         return "_ERROR";
@@ -174,6 +179,7 @@ public static class CEnumMissionRewardType
 		case MISSION_REWARD_TYPE.OPEN_BUILDING: return "施設開放";
 		case MISSION_REWARD_TYPE.GAME_EVENT_POINT: return "イベントポイント";
 		case MISSION_REWARD_TYPE.EQUIP: return "装備品";
+		case MISSION_REWARD_TYPE.RELIABILITY: return "信頼度";
 		}
 
 		return string.Empty;
@@ -199,6 +205,7 @@ public static class CEnumMissionRewardType
 					MISSION_REWARD_TYPE.OPEN_BUILDING,
 					MISSION_REWARD_TYPE.GAME_EVENT_POINT,
 					MISSION_REWARD_TYPE.EQUIP,
+					MISSION_REWARD_TYPE.RELIABILITY,
 				};
 			}
 			// The shared cached array is returned, so writing into it changes what every later
@@ -228,6 +235,7 @@ public static class CEnumMissionRewardType
 					MISSION_REWARD_TYPE.OPEN_BUILDING,
 					MISSION_REWARD_TYPE.GAME_EVENT_POINT,
 					MISSION_REWARD_TYPE.EQUIP,
+					MISSION_REWARD_TYPE.RELIABILITY,
 				};
 			}
 			return mListWithoutNone;

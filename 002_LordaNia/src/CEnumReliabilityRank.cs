@@ -1,5 +1,5 @@
 /// <summary>
-/// Text conversions for RELIABILITY_RANK. The letter ranks S and A to F, plus NONE, appear by hand
+/// Text conversions for RELIABILITY_RANK. The letter ranks S and A to F, SS and NONE appear by hand
 /// in every switch and in both lists.
 /// </summary>
 public static class CEnumReliabilityRank
@@ -21,6 +21,7 @@ public static class CEnumReliabilityRank
 		case "D": return RELIABILITY_RANK.D;
 		case "E": return RELIABILITY_RANK.E;
 		case "F": return RELIABILITY_RANK.F;
+		case "SS": return RELIABILITY_RANK.SS;
 		default: return (RELIABILITY_RANK)CEnumReliabilityRank._ERR_PARSE;
 		}
 	}
@@ -39,6 +40,7 @@ public static class CEnumReliabilityRank
 		case RELIABILITY_RANK.D: return "D";
 		case RELIABILITY_RANK.E: return "E";
 		case RELIABILITY_RANK.F: return "F";
+		case RELIABILITY_RANK.SS: return "SS";
 		default: return string.Empty;
 		}
 	}
@@ -60,6 +62,7 @@ public static class CEnumReliabilityRank
 		case RELIABILITY_RANK.D: return "dD";
 		case RELIABILITY_RANK.E: return "eE";
 		case RELIABILITY_RANK.F: return "fF";
+		case RELIABILITY_RANK.SS: return "sS";
 		default: return string.Empty;
 		}
 	}
@@ -77,6 +80,7 @@ public static class CEnumReliabilityRank
 		case RELIABILITY_RANK.D: return "D";
 		case RELIABILITY_RANK.E: return "E";
 		case RELIABILITY_RANK.F: return "F";
+		case RELIABILITY_RANK.SS: return "SS";
 		default: return string.Empty;
 		}
 	}
@@ -97,6 +101,7 @@ public static class CEnumReliabilityRank
 		case RELIABILITY_RANK.D: return "d";
 		case RELIABILITY_RANK.E: return "e";
 		case RELIABILITY_RANK.F: return "f";
+		case RELIABILITY_RANK.SS: return "ss";
 		default: return "_ERROR";
 		}
 	}
@@ -114,13 +119,14 @@ public static class CEnumReliabilityRank
 		case RELIABILITY_RANK.D: return "Dランク";
 		case RELIABILITY_RANK.E: return "Eランク";
 		case RELIABILITY_RANK.F: return "Fランク";
+		case RELIABILITY_RANK.SS: return "SSランク";
 		default: return string.Empty;
 		}
 	}
 
 	private static RELIABILITY_RANK[] mList = null;
 	/// <summary>
-	/// The order is NONE, then S, then A through F. The array is built once and the same instance
+	/// The order is NONE, then S, then A through F, then SS. The array is built once and the same instance
 	/// is shared by all callers.
 	/// </summary>
 	public static RELIABILITY_RANK[] List {
@@ -135,6 +141,7 @@ public static class CEnumReliabilityRank
 					RELIABILITY_RANK.D,
 					RELIABILITY_RANK.E,
 					RELIABILITY_RANK.F,
+					RELIABILITY_RANK.SS,
 				};
 			}
 			return mList;
@@ -156,6 +163,7 @@ public static class CEnumReliabilityRank
 					RELIABILITY_RANK.D,
 					RELIABILITY_RANK.E,
 					RELIABILITY_RANK.F,
+					RELIABILITY_RANK.SS,
 				};
 			}
 			return mListWithoutNone;

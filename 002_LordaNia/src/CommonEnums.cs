@@ -258,6 +258,7 @@ public enum MISSION_REWARD_TYPE : int
 	OPEN_BUILDING = 7,
 	GAME_EVENT_POINT = 8,
 	EQUIP = 9,
+	RELIABILITY = 10,
 }
 
 public enum MISSION_TRIGGER_TYPE : int
@@ -610,6 +611,7 @@ public enum RELIABILITY_RANK : int
 	D = 5,
 	E = 6,
 	F = 7,
+	SS = 8,
 }
 
 /// <summary>

@@ -32,7 +32,7 @@ namespace LordaNia
         [SerializeField] int _teamId1;              //!< 進化素材：チームID1
         /// <summary>
         /// When a row is too short to reach a slot's columns, the loader passes DEF_POSITION.NULL
-        /// and RARE.NULL as the fallback for that slot.
+        /// and RARE.NONE as the fallback for that slot.
         /// </summary>
         [SerializeField] DEF_POSITION _defPosition1;//!< 進化素材：ポジション1
         [SerializeField] RARE _rare1;               //!< 進化素材：レアリティ1

@@ -106,15 +106,15 @@ namespace LordaNia
                 // is column 20, the last one read.
                 int teamId1              = column.ElementAtOrDefault( 9).ToIntOrDefault();
                 DEF_POSITION defPosition1 = column.ElementAtOrDefault(10).ToEnumOrDefault(DEF_POSITION.NONE);
-                RARE         rare1        = column.ElementAtOrDefault(11).ToEnumOrDefault(RARE.NULL);
+                RARE         rare1        = column.ElementAtOrDefault(11).ToEnumOrDefault(RARE.NONE);
                 int needCount1           = column.ElementAtOrDefault(12).ToIntOrDefault();
                 int teamId2              = column.ElementAtOrDefault(13).ToIntOrDefault();
                 DEF_POSITION defPosition2 = column.ElementAtOrDefault(14).ToEnumOrDefault(DEF_POSITION.NONE);
-                RARE         rare2        = column.ElementAtOrDefault(15).ToEnumOrDefault(RARE.NULL);
+                RARE         rare2        = column.ElementAtOrDefault(15).ToEnumOrDefault(RARE.NONE);
                 int needCount2           = column.ElementAtOrDefault(16).ToIntOrDefault();
                 int teamId3              = column.ElementAtOrDefault(17).ToIntOrDefault();
                 DEF_POSITION defPosition3 = column.ElementAtOrDefault(18).ToEnumOrDefault(DEF_POSITION.NONE);
-                RARE         rare3        = column.ElementAtOrDefault(19).ToEnumOrDefault(RARE.NULL);
+                RARE         rare3        = column.ElementAtOrDefault(19).ToEnumOrDefault(RARE.NONE);
                 int needCount3           = column.ElementAtOrDefault(20).ToIntOrDefault();
 
                 // Arguments must stay in the constructor's parameter order.

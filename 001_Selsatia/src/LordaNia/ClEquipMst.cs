@@ -110,7 +110,7 @@ public static class ClEquipTable
 				var equip_id = v.ElementAtOrDefault(0).ToIntOrDefault(0);
 				var equipment_type = v.ElementAtOrDefault(1).ToEnumOrDefault<EQUIPMENT_TYPE>(EQUIPMENT_TYPE.UNDERSHIRT);
 				var name = v.ElementAtOrDefault(2);
-				var sell_point_type = v.ElementAtOrDefault(3).ToEnumOrDefault<SELL_POINT_TYPE>(SELL_POINT_TYPE.EQUIP_WEAPON_1);
+				var sell_point_type = v.ElementAtOrDefault(3).ToEnumOrDefault<SELL_POINT_TYPE>(SELL_POINT_TYPE.NONE);
 				var sort_id = v.ElementAtOrDefault(4).ToIntOrDefault(0);
 				mTable[i] = new ClEquipMst(equip_id, equipment_type, name, sell_point_type, sort_id);
 			}

@@ -63,7 +63,7 @@ namespace LordaNia {
         var itemDetail_ = args.ElementAtOrDefault( 2 );
         var itemType_ = args.ElementAtOrDefault( 3 ).ToEnumOrDefault<ITEM_TYPE>( ITEM_TYPE.MATERIAL );
         var itemEffectType_ = args.ElementAtOrDefault( 4 ).ToEnumOrDefault<ITEM_EFFECT_TYPE>( ITEM_EFFECT_TYPE.NONE );
-        var itemTargetType_ = args.ElementAtOrDefault( 5 ).ToEnumOrDefault<ITEM_TARGET_TYPE>( ITEM_TARGET_TYPE.ALLY );
+        var itemTargetType_ = args.ElementAtOrDefault( 5 ).ToEnumOrDefault<ITEM_TARGET_TYPE>( ITEM_TARGET_TYPE.NONE );
         var itemEffectRange_ = args.ElementAtOrDefault( 6 ).ToEnumOrDefault<ITEM_EFFECT_RANGE>( ITEM_EFFECT_RANGE.PLAYER );
         var itemEffectRangeNum_ = args.ElementAtOrDefault( 7 ).ToIntOrDefault( 0 );
         var maxStackNum_ = args.ElementAtOrDefault( 8 ).ToUIntOrDefault( 0 );
@@ -71,7 +71,7 @@ namespace LordaNia {
         var canUseList_ = args.ElementAtOrDefault( 10 ).ToIntOrDefault( 0 );
         var canSell_ = args.ElementAtOrDefault( 11 ).ToIntOrDefault( 0 );
         var canUseMulti_ = args.ElementAtOrDefault( 12 ).ToIntOrDefault( 0 );
-        var sellPointType_ = args.ElementAtOrDefault( 13 ).ToEnumOrDefault<SELL_POINT_TYPE>( SELL_POINT_TYPE.GOLD );
+        var sellPointType_ = args.ElementAtOrDefault( 13 ).ToEnumOrDefault<SELL_POINT_TYPE>( SELL_POINT_TYPE.MONEY );
         var sellNum_ = args.ElementAtOrDefault( 14 ).ToUIntOrDefault( 0 );
         var effectMax_ = args.ElementAtOrDefault( 15 ).ToUIntOrDefault( 0 );
         var effectMin_ = args.ElementAtOrDefault( 16 ).ToUIntOrDefault( 0 );

@@ -1028,15 +1028,14 @@ public static class ClNewCharacterTable
 	public static ClNewCharacterMst[] CenterList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_8_CENTER); } }
 	public static ClNewCharacterMst[] RightList { get { return ItemsWithoutCom.FindAllAtPosition(DEF_POSITION.NO_9_RIGHT); } }
 	/// <summary>
-	/// The RareN numbering belongs to this file: 1 STAR, 2 BRONZE, 3 SILVER, 4 GOLD, 5 PLATINUM, 6
-	/// RED_DIA. A card with any other RARE value appears in none of the six lists.
+	/// RareN lists the cards of RARE_N. A card with any other RARE value appears in none of the six lists.
 	/// </summary>
-	public static ClNewCharacterMst[] Rare1List { get { return ItemsWithoutCom.FindAllAtRare(RARE.STAR); } }
-	public static ClNewCharacterMst[] Rare2List { get { return ItemsWithoutCom.FindAllAtRare(RARE.BRONZE); } }
-	public static ClNewCharacterMst[] Rare3List { get { return ItemsWithoutCom.FindAllAtRare(RARE.SILVER); } }
-	public static ClNewCharacterMst[] Rare4List { get { return ItemsWithoutCom.FindAllAtRare(RARE.GOLD); } }
-	public static ClNewCharacterMst[] Rare5List { get { return ItemsWithoutCom.FindAllAtRare(RARE.PLATINUM); } }
-	public static ClNewCharacterMst[] Rare6List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RED_DIA); } }
+	public static ClNewCharacterMst[] Rare1List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_1); } }
+	public static ClNewCharacterMst[] Rare2List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_2); } }
+	public static ClNewCharacterMst[] Rare3List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_3); } }
+	public static ClNewCharacterMst[] Rare4List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_4); } }
+	public static ClNewCharacterMst[] Rare5List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_5); } }
+	public static ClNewCharacterMst[] Rare6List { get { return ItemsWithoutCom.FindAllAtRare(RARE.RARE_6); } }
 	/// <summary>
 	/// Team ids are fixed at 1 through 12. A card whose real_team_id is 0, negative or above 12
 	/// appears in none of these lists.

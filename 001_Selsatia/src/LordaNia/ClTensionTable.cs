@@ -55,7 +55,7 @@ public static class ClTensionTable {
 
             // Cells past the row's end come back as null from ElementAtOrDefault. A two-column row
             // hands null to columns 2 to 5, which then take the given fallbacks.
-            var tensionChangeType = col.ElementAtOrDefault(0).ToEnumOrDefault<TENSION_CHANGE_TYPE>(TENSION_CHANGE_TYPE.SUPPORTE_ACTION_USE);
+            var tensionChangeType = col.ElementAtOrDefault(0).ToEnumOrDefault<TENSION_CHANGE_TYPE>(TENSION_CHANGE_TYPE.NONE);
             var slump = col.ElementAtOrDefault(1).ToIntOrDefault(0);
             var slumpRelease = col.ElementAtOrDefault(2).ToIntOrDefault(0);
             var slumpReleaseAdjust = col.ElementAtOrDefault(3).ToIntOrDefault(0);

@@ -65,7 +65,7 @@ namespace LordaNia
             {
                 // Both conditions are required: the effect type alone is not enough without a
                 // model colour.
-                return this.TownCharaEffectType == TOWN_CHARA_EFFECT_TYPE.REAL_TEAM_STATUS &&
+                return this.TownCharaEffectType == TOWN_CHARA_EFFECT_TYPE.NONE_OB &&
                        this.CharacterModelColorType != CHARACTER_MODEL_COLOR_TYPE.NONE;
             }
         }
@@ -129,9 +129,9 @@ namespace LordaNia
         {
             switch ( this.TownCharaEffectType )
             {
-                case TOWN_CHARA_EFFECT_TYPE.INCREASE_GAINED_EXP:    // GET_EXP 、経験値増加
-                case TOWN_CHARA_EFFECT_TYPE.INCREASE_GAINED_MONEY:  // GET_MONEY 、所持金増加
-                case TOWN_CHARA_EFFECT_TYPE.EXP_INCREASE_UNTIL_NEXT_LEVEL_UP: // RISING_EXP 、次レベル取得経験値量増加
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_ITEM:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DRAFT_CHARA:
                 {
                     var mst = ClTownCharaSugorokuAddItemTable.FindAtTownCharaId( ClTownCharaSugorokuAddItemTable.Items, this.TownCharaId );
                     // For each effect type the amount comes from a different table. A missing row
@@ -139,30 +139,30 @@ namespace LordaNia
                     return mst == null ? 0 : mst.Num;
                 }
 
-                case TOWN_CHARA_EFFECT_TYPE.INCREASE_STATUS:    // STATUS_INCREASE 、ステータス増加
-                case TOWN_CHARA_EFFECT_TYPE.INCREASE_MAX_STATUS:    // MAX_STATUS_INCREASE 、最大ステータス増加
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_TENSION_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_LIFE_RECOVER:
                 {
                     var mst = ClTownCharaSugorokuUpdateStatusTable.FindAtTownCharaId( ClTownCharaSugorokuUpdateStatusTable.Items, this.TownCharaId );
                     return mst == null ? 0 : (float)mst.EffectNum;
                 }
 
-                case TOWN_CHARA_EFFECT_TYPE.BATTER_UNIQUE_AT_BAT_STATUS:    // BAT_UNIQUE_UP 、打者用ユニーク打席内容変化
-                case TOWN_CHARA_EFFECT_TYPE.PITCHER_UNIQUE_AT_BAT_STATUS:    // PITCH_UNIQUE_UP 、投手用ユニーク打席内容変化
-                case TOWN_CHARA_EFFECT_TYPE.NUMBER_TWO_UNIQUE_STATUS:   // SECOND_UNIQUE_UP 、ナンバー２ユニークステータス上昇
-                case TOWN_CHARA_EFFECT_TYPE.EXCLUSIVE_NUMBER_ONE_STATUS:    // NUM_ONLY_STATUS_UP 、背番号１用ステータス専業
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_BATTER_PARAM_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PITCHER_PARAM_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PARAM_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PARAM_UP_ODDS:
                 {
                     var mst = ClTownCharaSugorokuParamUpTable.FindAtTownCharaId( ClTownCharaSugorokuParamUpTable.Items, this.TownCharaId );
                     // Parameter-up effects use ParamHitPower as their amount.
                     return mst == null ? 0 : mst.ParamHitPower;
                 }
 
-                case TOWN_CHARA_EFFECT_TYPE.ADD_BETTING_CHIP_AMOUNT:    // DRAFT_CHIP_UP 、ドラフトチップ追加量増加
+                case TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP:
                 {
                     var mst = ClTownCharaDraftBetUpTable.FindAtTownCharaId( ClTownCharaDraftBetUpTable.Items, this.TownCharaId );
                     return mst == null ? 0 : (float)mst.EffectNum;
                 }
 
-                case TOWN_CHARA_EFFECT_TYPE.REDUCE_POSSESSED_ASSET:  // ITEM_DOWN 、所有資産量減少
+                case TOWN_CHARA_EFFECT_TYPE.TOWN_BUILDING_SALE:
                 {
                     var mst = ClTownCharaTownBuildingSaleTable.FindAtTownCharaId( ClTownCharaTownBuildingSaleTable.Items, this.TownCharaId );
                     // The sale table's value is subtracted from 100, for example 30 gives 70 and

@@ -6,8 +6,8 @@ namespace Selsatia.Common
 		/// Both lists hold four entries, and BATTER_LIST fills its first slot with None. Both
 		/// arrays are shared with every caller.
 		/// </summary>
-		private static readonly PARAM_TYPE[] PITCHER_LIST = new PARAM_TYPE[]{PARAM_TYPE.SPEED, PARAM_TYPE.Control , PARAM_TYPE.Stamina,PARAM_TYPE.DEFENSE};
-		private static readonly PARAM_TYPE[] BATTER_LIST = new PARAM_TYPE[]{PARAM_TYPE.NONE , PARAM_TYPE.Power, PARAM_TYPE.Run    , PARAM_TYPE.DEFENSE};
+		private static readonly PARAM_TYPE[] PITCHER_LIST = new PARAM_TYPE[]{PARAM_TYPE.SPEED, PARAM_TYPE.THROW_TECH , PARAM_TYPE.THROW_CHANGE_BALL,PARAM_TYPE.DEFENSE};
+		private static readonly PARAM_TYPE[] BATTER_LIST = new PARAM_TYPE[]{PARAM_TYPE.NONE , PARAM_TYPE.HIT_POWER, PARAM_TYPE.SPEED    , PARAM_TYPE.DEFENSE};
 
 		public static string ToName(this EQUIPMENT_TYPE self)
 		{

@@ -168,42 +168,42 @@ namespace Selsatia.Common
 		public static PARAM_TYPE GetParamTypeCell(this ITEM_EFFECT_TYPE self, DEF_POSITION defPosition)
 		{
 			// The MOVE and UP values pair up onto one training type. The last three MOVE values
-			// depend on position: a pitcher gets fielding, event or promotion, and any other
-			// position gets fixed, quick or hit.
+			// depend on position: a pitcher gets a throw parameter, and any other
+			// position a hit or speed parameter.
 			switch (self)
 			{
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_NORMAL:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_FIXED:
-					return PARAM_TYPE.TRAINING_FIXED;
+					return PARAM_TYPE.HIT_POWER;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_PITCHER:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_QUIK:
-					return PARAM_TYPE.TRAINING_QUICK;
+					return PARAM_TYPE.HIT_TECH;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_CATCHER:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_HIT:
-					return PARAM_TYPE.TRAINING_HIT;
+					return PARAM_TYPE.SPEED;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_FIRST:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_FIELDING:
-					return PARAM_TYPE.TRAINING_FIELDING;
+					return PARAM_TYPE.THROW_POWER;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_SECOND:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_EVENT:
-					return PARAM_TYPE.TRAINING_EVENT;
+					return PARAM_TYPE.THROW_TECH;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_THIRD:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_PROMOTION:
-					return PARAM_TYPE.TRAINING_PROMOTION;
+					return PARAM_TYPE.THROW_CHANGE_BALL;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_SHORT:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_PHYSICAL:
-					return PARAM_TYPE.TRAINING_PHYSICAL;
+					return PARAM_TYPE.DEFENSE;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_MINUS_NORMAL:
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_UP_FIELD:
-					return PARAM_TYPE.CELL_FIELD;
+					return PARAM_TYPE.NONE;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_OUTFIELD:
-					// For example, SUGOROKU_CELL_MOVE_OUTFIELD gives TRAINING_FIELDING for a
-					// pitcher and TRAINING_FIXED for anyone else.
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_FIELDING : PARAM_TYPE.TRAINING_FIXED;
+					// For example, SUGOROKU_CELL_MOVE_OUTFIELD gives THROW_POWER for a
+					// pitcher and HIT_POWER for anyone else.
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_POWER : PARAM_TYPE.HIT_POWER;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_EVENT:
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_EVENT : PARAM_TYPE.TRAINING_QUICK;
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_TECH : PARAM_TYPE.HIT_TECH;
 				case ITEM_EFFECT_TYPE.SUGOROKU_CELL_MOVE_PLUS_NORMAL:
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_PROMOTION : PARAM_TYPE.TRAINING_HIT;
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_CHANGE_BALL : PARAM_TYPE.SPEED;
 				// MAX is returned for FIELD_UP_PHY, MAP_OVERALL_SP, and every NPC, stamina,
 				// shuffle and open-line effect.
 				default:

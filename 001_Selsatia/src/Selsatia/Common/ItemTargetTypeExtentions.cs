@@ -17,9 +17,9 @@ namespace Selsatia.Common
 		{
 			return self.ContainsAny(new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_MEMBER_COMMON,
-				ITEM_TARGET_TYPE.TARGET_MEMBER_BATTER,
-				ITEM_TARGET_TYPE.TARGET_MEMBER_PITCHER,
+				ITEM_TARGET_TYPE.MEMBER,
+				ITEM_TARGET_TYPE.BATTER,
+				ITEM_TARGET_TYPE.PITCHER,
 			});
 		}
 
@@ -37,21 +37,21 @@ namespace Selsatia.Common
 				return true;
 			}
 
-			// TARGET_MEMBER_COMMON applies to everyone. PITCHER applies only when the position is
+			// MEMBER applies to everyone. PITCHER applies only when the position is
 			// a pitcher, and BATTER applies to every other position.
 			if (self.IsTargetMember())
 			{
-				if (self == ITEM_TARGET_TYPE.TARGET_MEMBER_COMMON)
+				if (self == ITEM_TARGET_TYPE.MEMBER)
 				{
 					return true;
 				}
 
 				if (position.IsPitcher())
 				{
-					return self == ITEM_TARGET_TYPE.TARGET_MEMBER_PITCHER;
+					return self == ITEM_TARGET_TYPE.PITCHER;
 				}
 
-				return self == ITEM_TARGET_TYPE.TARGET_MEMBER_BATTER;
+				return self == ITEM_TARGET_TYPE.BATTER;
 			}
 
 			// Common cells skip the position check. Other cell targets apply only if their mapped
@@ -63,7 +63,7 @@ namespace Selsatia.Common
 					return true;
 				}
 
-				// This resolves to the ITEM_TARGET_TYPE overload below. The PITCHER_* targets map
+				// This resolves to the ITEM_TARGET_TYPE overload below. The RED, YELLOW and BLUE cell targets map
 				// differently per position, so they can match pitchers and batters alike.
 				var paramTypeCell = GetParamTypeCell(self, position);
 				return paramTypeCell.ContainsAny(CharacterInfoUtility.GetUseParamList(position));
@@ -80,14 +80,14 @@ namespace Selsatia.Common
 		/// <returns>true: この列挙体が投手のみ対象、 false: 投手のみ対象にしない。</returns>
 		public static bool IsTargetOnlyPitcher(this ITEM_TARGET_TYPE self)
 		{
-			// The PITCHER_FIXED, PITCHER_QUICK and PITCHER_HIT targets are in neither this list
+			// The RED, YELLOW and BLUE cell targets are in neither this list
 			// nor the batter-only list.
 			var areaPitchers = new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_MEMBER_PITCHER,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELDING,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PROMOTION,
+				ITEM_TARGET_TYPE.PITCHER,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_POW,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_TECH,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_CHANGE_BALL,
 			};
 
 			return self.ContainsAny(areaPitchers);
@@ -102,10 +102,10 @@ namespace Selsatia.Common
 		{
 			var areaPitchers = new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_MEMBER_BATTER,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIXED,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_QUICK,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_HIT,
+				ITEM_TARGET_TYPE.BATTER,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_POW,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_TECH,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_SPEED,
 			};
 
 			return self.ContainsAny(areaPitchers);
@@ -122,21 +122,21 @@ namespace Selsatia.Common
 			// reaches its common-cell check.
 			var cellTargets = new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_OVERALL,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PHYSICAL,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIXED,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_QUICK,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_MINUS,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELD,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT_CELL,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_HIT,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_STAMINA,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PROMOTION,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELDING,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_FIXED,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_QUICK,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_HIT,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_ALL,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_DEFENSE,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_POW,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_TECH,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_MINUS,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_PLUS,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_QUESTION,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_SPEED,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_STAMINA,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_CHANGE_BALL,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_POW,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_TECH,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_RED,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_YELLOW,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_BLUE,
 			};
 
 			return self.ContainsAny(cellTargets);
@@ -153,12 +153,12 @@ namespace Selsatia.Common
 			// parameter check.
 			var cellTargets = new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_STAMINA,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT_CELL,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_MINUS,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELD,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_PHYSICAL,
-				ITEM_TARGET_TYPE.TARGET_SUGOROKU_OVERALL,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_STAMINA,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_QUESTION,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_MINUS,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_PLUS,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_DEFENSE,
+				ITEM_TARGET_TYPE.SUGOROKU_CELL_ALL,
 			};
 
 			return self.ContainsAny(cellTargets);
@@ -173,10 +173,10 @@ namespace Selsatia.Common
 		{
 			var cellTargets = new[]
 			{
-				ITEM_TARGET_TYPE.TARGET_TOWN_NPC,
-				ITEM_TARGET_TYPE.TARGET_CUMBER_NPC,
-				ITEM_TARGET_TYPE.TARGET_SCOUT_NPC,
-				ITEM_TARGET_TYPE.TARGET_DRAFT_NPC,
+				ITEM_TARGET_TYPE.SUGOROKU_NPC,
+				ITEM_TARGET_TYPE.SUGOROKU_NPC_CUMBER,
+				ITEM_TARGET_TYPE.SUGOROKU_NPC_SCOUT,
+				ITEM_TARGET_TYPE.DRAFT_CHARA,
 			};
 
 			return self.ContainsAny(cellTargets);
@@ -190,7 +190,7 @@ namespace Selsatia.Common
 		public static bool IsTargetTownNpc(this ITEM_TARGET_TYPE self)
 		{
 			return self.IsTargetSugorokuNpc() &&
-					self.ContainsAny(new[] { ITEM_TARGET_TYPE.TARGET_TOWN_NPC });
+					self.ContainsAny(new[] { ITEM_TARGET_TYPE.SUGOROKU_NPC });
 		}
 
 		/// <summary>
@@ -201,7 +201,7 @@ namespace Selsatia.Common
 		public static bool IsTargetScoutNpc(this ITEM_TARGET_TYPE self)
 		{
 			return self.IsTargetSugorokuNpc() &&
-					self.ContainsAny(new[] { ITEM_TARGET_TYPE.TARGET_SCOUT_NPC });
+					self.ContainsAny(new[] { ITEM_TARGET_TYPE.SUGOROKU_NPC_SCOUT });
 		}
 
 		/// <summary>
@@ -212,7 +212,7 @@ namespace Selsatia.Common
 		public static bool IsTargetCumberNpc(this ITEM_TARGET_TYPE self)
 		{
 			return self.IsTargetSugorokuNpc() &&
-					self.ContainsAny(new[] { ITEM_TARGET_TYPE.TARGET_CUMBER_NPC });
+					self.ContainsAny(new[] { ITEM_TARGET_TYPE.SUGOROKU_NPC_CUMBER });
 		}
 
 		/// <summary>
@@ -223,19 +223,19 @@ namespace Selsatia.Common
 		/// <returns>true: この列挙体が指定したセルを対象としている、 false: 対象でない</returns>
 		public static bool IsTargetCell(this ITEM_TARGET_TYPE self, SUGOROKU_CELL_EFFECT_TYPE cellType)
 		{
-			// Only these five targets test the cell kind. OVERALL matches any cell that is not
+			// Only these five targets test the cell kind. ALL matches any cell that is not
 			// none, and every other target returns false.
 			switch (self)
 			{
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELD:
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_PLUS:
 					return cellType.IsAddParamCell();
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_MINUS:
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_MINUS:
 					return cellType.IsMinus();
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT_CELL:
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_QUESTION:
 					return cellType.IsEventCell();
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_STAMINA:
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_STAMINA:
 					return cellType.IsStaminaCell();
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_OVERALL:
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_ALL:
 					return !cellType.IsNone();
 			}
 
@@ -250,33 +250,33 @@ namespace Selsatia.Common
 		/// <returns>変換結果。失敗した場合は<see cref="PARAM_TYPE.MAX"/>。</returns>
 		public static PARAM_TYPE GetParamTypeCell(this ITEM_TARGET_TYPE self, DEF_POSITION defPosition)
 		{
-			// STAMINA, MINUS, FIELD, EVENT_CELL and all non-cell targets fall through to MAX.
+			// STAMINA, MINUS, PLUS, QUESTION and all non-cell targets fall through to MAX.
 			switch (self)
 			{
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIXED:
-					return PARAM_TYPE.TRAINING_FIXED;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_QUICK:
-					return PARAM_TYPE.TRAINING_QUICK;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_HIT:
-					return PARAM_TYPE.TRAINING_HIT;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_FIELDING:
-					return PARAM_TYPE.TRAINING_FIELDING;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_EVENT:
-					return PARAM_TYPE.TRAINING_EVENT;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_PROMOTION:
-					return PARAM_TYPE.TRAINING_PROMOTION;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_PHYSICAL:
-					return PARAM_TYPE.TRAINING_PHYSICAL;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_OVERALL:
-					return PARAM_TYPE.CELL_FIELD;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_FIXED:
-					// For example, a pitcher gets TRAINING_FIELDING and a batter gets
-					// TRAINING_FIXED.
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_FIELDING : PARAM_TYPE.TRAINING_FIXED;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_QUICK:
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_EVENT : PARAM_TYPE.TRAINING_QUICK;
-				case ITEM_TARGET_TYPE.TARGET_SUGOROKU_PITCHER_HIT:
-					return defPosition.IsPitcher() ? PARAM_TYPE.TRAINING_PROMOTION : PARAM_TYPE.TRAINING_HIT;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_POW:
+					return PARAM_TYPE.HIT_POWER;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_HIT_TECH:
+					return PARAM_TYPE.HIT_TECH;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_SPEED:
+					return PARAM_TYPE.SPEED;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_POW:
+					return PARAM_TYPE.THROW_POWER;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_TECH:
+					return PARAM_TYPE.THROW_TECH;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_THROW_CHANGE_BALL:
+					return PARAM_TYPE.THROW_CHANGE_BALL;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_DEFENSE:
+					return PARAM_TYPE.DEFENSE;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_ALL:
+					return PARAM_TYPE.NONE;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_RED:
+					// For example, a pitcher gets THROW_POWER and a batter gets
+					// HIT_POWER.
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_POWER : PARAM_TYPE.HIT_POWER;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_YELLOW:
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_TECH : PARAM_TYPE.HIT_TECH;
+				case ITEM_TARGET_TYPE.SUGOROKU_CELL_BLUE:
+					return defPosition.IsPitcher() ? PARAM_TYPE.THROW_CHANGE_BALL : PARAM_TYPE.SPEED;
 			}
 
 			return PARAM_TYPE.MAX;

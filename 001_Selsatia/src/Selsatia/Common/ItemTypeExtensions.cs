@@ -12,19 +12,19 @@ namespace Selsatia.Common
 		/// <returns>変換結果。変換できない場合は<see cref="ItemCategoryType.NONE"/>。</returns>
 		public static ItemCategoryType ToItemCategoryType(this ITEM_TYPE self)
 		{
-			// EAT and CAUTION both map to DRINK, and OPEN and COACH both map to OTHER, so a
+			// CONSUMPTION and RECOVER both map to DRINK, and OTHER and MATERIAL both map to OTHER, so a
 			// category cannot be turned back into one item type. Unlisted types map to NONE.
 			switch (self)
 			{
-				case ITEM_TYPE.ITEM_TYPE_EAT:
+				case ITEM_TYPE.CONSUMPTION:
 					return ItemCategoryType.DRINK;
 				case ITEM_TYPE.SUGOROKU:
 					return ItemCategoryType.SUGOROKU;
-				case ITEM_TYPE.ITEM_TYPE_OPEN:
+				case ITEM_TYPE.OTHER:
 					return ItemCategoryType.OTHER;
-				case ITEM_TYPE.ITEM_TYPE_CAUTION:
+				case ITEM_TYPE.RECOVER:
 					return ItemCategoryType.DRINK;
-				case ITEM_TYPE.ITEM_TYPE_COACH:
+				case ITEM_TYPE.MATERIAL:
 					return ItemCategoryType.OTHER;
 				default:
 					return ItemCategoryType.NONE;

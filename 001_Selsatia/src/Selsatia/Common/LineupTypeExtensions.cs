@@ -12,20 +12,20 @@ namespace Selsatia.Common
 		/// <returns>取得したアイコン文字列。失敗した場合は<see cref="string.Empty"/>。</returns>
 		public static string ToIconName(this LINEUP_TYPE type)
 		{
-			// Lineup types without a case return this empty string. FREE shows the shop diamond
+			// Lineup types without a case return this empty string. BILLING shows the shop diamond
 			// icon.
 			string name = string.Empty;
 			switch (type)
 			{
-				case LINEUP_TYPE.PRACTICE:
+				case LINEUP_TYPE.NONE:
 					name = AtlasConst.CommonUI.item_category_training;
 					break;
 
-				case LINEUP_TYPE.DRINK:
+				case LINEUP_TYPE.CONSUMABLE:
 					name = AtlasConst.CommonUI.item_category_drink;
 					break;
 
-				case LINEUP_TYPE.FREE:
+				case LINEUP_TYPE.BILLING:
 					name = AtlasConst.CommonUI.shop_category_icon_diamond;
 					break;
 			}

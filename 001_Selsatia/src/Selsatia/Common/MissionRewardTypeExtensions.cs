@@ -32,7 +32,7 @@ namespace Selsatia.Common
 					return RewardType.CHARA;
 				case MISSION_REWARD_TYPE.OPEN_BUILDING:
 					return RewardType.OPEN_BUILDING;
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_RELIABILITY:
+				case MISSION_REWARD_TYPE.RELIABILITY:
 					return RewardType.RELIABILITY;
 				default:
 					return RewardType.NONE;
@@ -98,7 +98,7 @@ namespace Selsatia.Common
 					return SYSTEM_TEXT_ID.Mission_TitleChara.ToText();
 				case MISSION_REWARD_TYPE.OPEN_BUILDING:
 					return SYSTEM_TEXT_ID.Mission_TitleOpenBuilding.ToText();
-				case MISSION_REWARD_TYPE.MISSION_REWARD_TYPE_RELIABILITY:
+				case MISSION_REWARD_TYPE.RELIABILITY:
 					return SYSTEM_TEXT_ID.Mission_TitleReliability.ToText();
 				default:
 					break;

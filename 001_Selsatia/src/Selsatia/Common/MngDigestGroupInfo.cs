@@ -37,9 +37,9 @@ namespace Selsatia.Common
         /// </summary>
         public static NewTeamDataWithMst MyTeamData { get { return FindByUserId(MngPlayerInfo.UserID); } }
         /// <summary>
-        /// Falls back to LEAGUE_TYPE.F whenever the player's team has not been found.
+        /// Falls back to LEAGUE_TYPE.NONE whenever the player's team has not been found.
         /// </summary>
-        public static LEAGUE_TYPE MyLeagueType { get { return MyTeamData == null ? LEAGUE_TYPE.F : MyTeamData.LeagueType; } }
+        public static LEAGUE_TYPE MyLeagueType { get { return MyTeamData == null ? LEAGUE_TYPE.NONE : MyTeamData.LeagueType; } }
 
         public static void Init()
         {
@@ -360,8 +360,8 @@ namespace Selsatia.Common
 
             // An inclusive range over PICK_UP_TYPE values, so any value added between these two
             // members also takes the draft branch.
-            if (PickupType >= PICK_UP_TYPE.DISP_TEAM_PLAYER_NUM_DRAFT_SUCCESS
-                && PickupType <= PICK_UP_TYPE.USER_DRAFT_DISP_NAME_FACE)
+            if (PickupType >= PICK_UP_TYPE.TUTORIAL_APRIL_1
+                && PickupType <= PICK_UP_TYPE.TUTORIAL_SEPTEMBER_3)
             {
                 var memberData = MngTutorialInfo.GetDraftDesignatedMemberData();
                 var text = AdventureUtils.ReplaceKeyword(mMst.CutinText);

@@ -518,7 +518,7 @@ namespace Selsatia.Common
         /// <summary>
         /// ダイジェストのカテゴリを取得する
         /// </summary>
-        public DIGEST_IF_CATEGORY DigestIfCategory { get { return IsFirstStage ? DIGEST_IF_CATEGORY.CLIMAX_1 : DIGEST_IF_CATEGORY.CLIMAX_2; } }
+        public DIGEST_IF_CATEGORY DigestIfCategory { get { return IsFirstStage ? DIGEST_IF_CATEGORY.FIRST : DIGEST_IF_CATEGORY.FINAL; } }
     }
 
     /// <summary>
@@ -670,7 +670,7 @@ namespace Selsatia.Common
         /// <summary>
         /// ダイジェストのカテゴリを取得する
         /// </summary>
-        public DIGEST_IF_CATEGORY DigestIfCategory { get { return IsFirstStage ? DIGEST_IF_CATEGORY.CLIMAX_1 : DIGEST_IF_CATEGORY.CLIMAX_2; } }
+        public DIGEST_IF_CATEGORY DigestIfCategory { get { return IsFirstStage ? DIGEST_IF_CATEGORY.FIRST : DIGEST_IF_CATEGORY.FINAL; } }
 
         /// <summary>
         /// 勝利数を取得する

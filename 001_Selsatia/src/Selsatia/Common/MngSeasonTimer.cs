@@ -141,7 +141,7 @@ namespace Selsatia.Common
         /// </summary>
         public static bool IsSeasonStart
         {
-            get { return mStatusData.SeasonStatus == SEASON_STATUS.Start; }
+            get { return mStatusData.SeasonStatus == SEASON_STATUS.DURING; }
         }
 
         /// <summary>

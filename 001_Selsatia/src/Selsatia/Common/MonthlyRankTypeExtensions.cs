@@ -12,24 +12,24 @@ namespace Selsatia.Common
 		/// <returns>取得したアイコン文字列。失敗した場合は<see cref="string.Empty"/>。</returns>
 		public static string ToSpriteName(this MONTHLY_RANK_TYPE self)
 		{
-			// These sprites are shared with ParamRank: minors 2ND uses the rank E icon, and FINAL
+			// These sprites are shared with ParamRank: E uses the rank E icon, and S
 			// uses the rank SS icon. Changing one of these constants affects both displays.
 			switch (self)
 			{
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_2ND:
+				case MONTHLY_RANK_TYPE.E:
 					return AtlasConst.FrontUI.rank_icon_2;
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_3RD:
+				case MONTHLY_RANK_TYPE.D:
 					return AtlasConst.FrontUI.rank_icon_5;
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_4TH:
+				case MONTHLY_RANK_TYPE.C:
 					return AtlasConst.FrontUI.rank_icon_8;
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_5TH:
+				case MONTHLY_RANK_TYPE.B:
 					return AtlasConst.FrontUI.rank_icon_11;
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_6TH:
+				case MONTHLY_RANK_TYPE.A:
 					return AtlasConst.FrontUI.rank_icon_14;
-				case MONTHLY_RANK_TYPE.MONTHLY_RANK_TYPE_GAMING_DIVISION_MINORS_FINAL:
+				case MONTHLY_RANK_TYPE.S:
 					return AtlasConst.FrontUI.rank_icon_23;
 				default:
-					// Ranks without a case, including any outside the minors division, get no
+					// Ranks without a case, including the _UP and _DOWN steps, get no
 					// sprite.
 					return string.Empty;
 			}

@@ -26,10 +26,10 @@ namespace Selsatia.Common
 		private static readonly PARAM_TYPE[] mList = {
 			PARAM_TYPE.HIT_POWER,
 			PARAM_TYPE.HIT_TECH,
-			PARAM_TYPE.RUN_SPEED,
+			PARAM_TYPE.SPEED,
 			PARAM_TYPE.THROW_POWER,
 			PARAM_TYPE.THROW_TECH,
-			PARAM_TYPE.BREAKING_BALL,
+			PARAM_TYPE.THROW_CHANGE_BALL,
 			PARAM_TYPE.DEFENSE,
 		};
 
@@ -46,13 +46,13 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.icon_hit_power;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.FrontUI.icon_hit_tech;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.FrontUI.icon_speed;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.FrontUI.icon_throw_power;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.icon_throw_tech;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.icon_breaking_ball;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.icon_defence;
@@ -74,13 +74,13 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.hit_power;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.FrontUI.hit_tech;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.FrontUI.speed;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.FrontUI.throw_power;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.throw_tech;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.playerlist_status_breaking_ball;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.defence;
@@ -102,13 +102,13 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.sugoroku_text_hit_power;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.FrontUI.sugoroku_text_hit_tech;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.FrontUI.sugoroku_text_speed;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.FrontUI.sugoroku_text_throw_power;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.sugoroku_text_throw_tech;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.sugoroku_text_breaking_ball;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.sugoroku_text_defence;
@@ -130,13 +130,13 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.exp_text_hit_power;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.FrontUI.exp_text_hit_tech;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.FrontUI.exp_text_speed;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.FrontUI.exp_text_throw_power;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.exp_text_throw_tech;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.exp_text_breaking_ball;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.exp_text_defence;
@@ -162,13 +162,13 @@ namespace Selsatia.Common
 					return AtlasConst.CommonUI.sugoroku_effect_1;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.CommonUI.sugoroku_effect_2;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.CommonUI.sugoroku_effect_3;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.CommonUI.sugoroku_effect_1;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.CommonUI.sugoroku_effect_2;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.CommonUI.sugoroku_effect_3;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.CommonUI.sugoroku_effect_4;
@@ -191,13 +191,13 @@ namespace Selsatia.Common
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_1;
 				case PARAM_TYPE.HIT_TECH:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_2;
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_3;
 				case PARAM_TYPE.THROW_POWER:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_1;
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_2;
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_3;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.sugoroku_icon_panel_change_4;
@@ -223,8 +223,8 @@ namespace Selsatia.Common
 				case PARAM_TYPE.HIT_TECH:
 				case PARAM_TYPE.THROW_TECH:
 					return AtlasConst.FrontUI.sugoroku_gauge_foreground_2;
-				case PARAM_TYPE.RUN_SPEED:
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.SPEED:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return AtlasConst.FrontUI.sugoroku_gauge_foreground_3;
 				case PARAM_TYPE.DEFENSE:
 					return AtlasConst.FrontUI.sugoroku_gauge_foreground_4;
@@ -263,8 +263,8 @@ namespace Selsatia.Common
 				case PARAM_TYPE.HIT_TECH:
 				case PARAM_TYPE.THROW_TECH:
 					return 1;
-				case PARAM_TYPE.RUN_SPEED:
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.SPEED:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return 2;
 				case PARAM_TYPE.DEFENSE:
 					return 3;
@@ -285,13 +285,13 @@ namespace Selsatia.Common
 					return SYSTEM_TEXT_ID.Param_0001.ToText();
 				case PARAM_TYPE.HIT_TECH:
 					return SYSTEM_TEXT_ID.Param_0002.ToText();
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return SYSTEM_TEXT_ID.Param_0003.ToText();
 				case PARAM_TYPE.THROW_POWER:
 					return SYSTEM_TEXT_ID.Param_0004.ToText();
 				case PARAM_TYPE.THROW_TECH:
 					return SYSTEM_TEXT_ID.Param_0005.ToText();
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return SYSTEM_TEXT_ID.Param_0006.ToText();
 				case PARAM_TYPE.DEFENSE:
 					return SYSTEM_TEXT_ID.Param_0007.ToText();
@@ -313,13 +313,13 @@ namespace Selsatia.Common
 					return SYSTEM_TEXT_ID.Param_0008.ToText();
 				case PARAM_TYPE.HIT_TECH:
 					return SYSTEM_TEXT_ID.Param_0009.ToText();
-				case PARAM_TYPE.RUN_SPEED:
+				case PARAM_TYPE.SPEED:
 					return SYSTEM_TEXT_ID.Param_0010.ToText();
 				case PARAM_TYPE.THROW_POWER:
 					return SYSTEM_TEXT_ID.Param_0011.ToText();
 				case PARAM_TYPE.THROW_TECH:
 					return SYSTEM_TEXT_ID.Param_0012.ToText();
-				case PARAM_TYPE.BREAKING_BALL:
+				case PARAM_TYPE.THROW_CHANGE_BALL:
 					return SYSTEM_TEXT_ID.Param_0013.ToText();
 				case PARAM_TYPE.DEFENSE:
 					return SYSTEM_TEXT_ID.Param_0014.ToText();

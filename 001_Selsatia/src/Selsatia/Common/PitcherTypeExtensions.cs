@@ -15,7 +15,7 @@ namespace Selsatia.Common
 		public static readonly PITCHER_TYPE[] List =
 			CEnumPitcherType.ListWithoutNone.Where(
 				c =>
-				!( c.ContainsAny( PITCHER_TYPE.RIEF_CLOSER ) ) ).ToArray();
+				!( c.ContainsAny( PITCHER_TYPE.MAX ) ) ).ToArray();
 
 		/// <summary>
 		/// ロングリリーフ+セットアッパーだがほぼロングなので...
@@ -23,7 +23,7 @@ namespace Selsatia.Common
 		public static readonly PITCHER_TYPE[] ListWithoutSetupper =
 			CEnumPitcherType.ListWithoutNone.Where(
 				c =>
-				!( c.ContainsAny( PITCHER_TYPE.RIEF_CLOSER, PITCHER_TYPE.SUB_SETUP ) ) ).ToArray();
+				!( c.ContainsAny( PITCHER_TYPE.MAX, PITCHER_TYPE.SETUPPER ) ) ).ToArray();
 
 		/// <summary>
 		/// Built once from every type except NONE. Replace removes every "Sub" in the converted
@@ -52,16 +52,16 @@ namespace Selsatia.Common
 		/// <param name="self">Self.</param>
 		public static string ToSpriteName( this PITCHER_TYPE self )
 		{
-			// Only the four SUB_ roles have icons. Any other value gives an empty name.
+			// Only the four roles have icons. Any other value gives an empty name.
 			switch( self )
 			{
-				case PITCHER_TYPE.SUB_STARTER:
+				case PITCHER_TYPE.STARTER:
 					return AtlasConst.FrontUI.playerlist_pitcher_starting;
-				case PITCHER_TYPE.SUB_RIEF:
+				case PITCHER_TYPE.RELIEF:
 					return AtlasConst.FrontUI.playerlist_pitcher_middle_relief;
-				case PITCHER_TYPE.SUB_SETUP:
+				case PITCHER_TYPE.SETUPPER:
 					return AtlasConst.FrontUI.playerlist_pitcher_setup;
-				case PITCHER_TYPE.SUB_CLOSER:
+				case PITCHER_TYPE.CLOSER:
 					return AtlasConst.FrontUI.playerlist_pitcher_closer;
 				default:
 					return string.Empty;
@@ -75,13 +75,13 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-				case PITCHER_TYPE.SUB_STARTER:
+				case PITCHER_TYPE.STARTER:
 					return SYSTEM_TEXT_ID.TeamInfo_0013.ToText();
-				case PITCHER_TYPE.SUB_RIEF:
+				case PITCHER_TYPE.RELIEF:
 					return SYSTEM_TEXT_ID.TeamInfo_0014.ToText();
-				case PITCHER_TYPE.SUB_SETUP:
+				case PITCHER_TYPE.SETUPPER:
 					return SYSTEM_TEXT_ID.TeamInfo_0015.ToText();
-				case PITCHER_TYPE.SUB_CLOSER:
+				case PITCHER_TYPE.CLOSER:
 					return SYSTEM_TEXT_ID.TeamInfo_0016.ToText();
 				default:
 					return string.Empty;
@@ -96,13 +96,13 @@ namespace Selsatia.Common
 			// Relief and setup share the hold icon, the starter gets win and the closer gets save.
 			switch( self )
 			{
-				case PITCHER_TYPE.SUB_STARTER:
+				case PITCHER_TYPE.STARTER:
 					return AtlasConst.FrontUI.scoresheet_pickup_icon_win;
-				case PITCHER_TYPE.SUB_RIEF:
+				case PITCHER_TYPE.RELIEF:
 					return AtlasConst.FrontUI.scoresheet_pickup_icon_hold;
-				case PITCHER_TYPE.SUB_SETUP:
+				case PITCHER_TYPE.SETUPPER:
 					return AtlasConst.FrontUI.scoresheet_pickup_icon_hold;
-				case PITCHER_TYPE.SUB_CLOSER:
+				case PITCHER_TYPE.CLOSER:
 					return AtlasConst.FrontUI.scoresheet_pickup_icon_save;
 				default:
 					return string.Empty;
@@ -116,13 +116,13 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-				case PITCHER_TYPE.SUB_STARTER:
+				case PITCHER_TYPE.STARTER:
 					return SYSTEM_TEXT_ID.OrderSettings_PitcherStarting.ToText();
-				case PITCHER_TYPE.SUB_RIEF:
+				case PITCHER_TYPE.RELIEF:
 					return SYSTEM_TEXT_ID.OrderSettings_PitcherRelief.ToText();
-				case PITCHER_TYPE.SUB_SETUP:
+				case PITCHER_TYPE.SETUPPER:
 					return SYSTEM_TEXT_ID.OrderSettings_PircherSetupper.ToText();
-				case PITCHER_TYPE.SUB_CLOSER:
+				case PITCHER_TYPE.CLOSER:
 					return SYSTEM_TEXT_ID.OrderSettings_PitcherCloser.ToText();
 				default:
 					return string.Empty;

@@ -10,17 +10,13 @@ namespace Selsatia.Common
 		/// </summary>
 		public static string ToProductIconSpriteName( this PRODUCT_TYPE self )
 		{
-			// All money and billing point products share the point icon. ITEM and any other type
+			// Money and draft point products share the point icon. ITEM and any other type
 			// return the literal "{0}" instead of an atlas sprite name.
 			switch( self )
 			{
-				case PRODUCT_TYPE.MONEY1:
+				case PRODUCT_TYPE.MONEY:
 					return AtlasConst.FrontUI.mypage_icon_point;
-				case PRODUCT_TYPE.BILLING_POINT1:
-					return AtlasConst.FrontUI.mypage_icon_point;
-				case PRODUCT_TYPE.BILLING_POINT2:
-					return AtlasConst.FrontUI.mypage_icon_point;
-				case PRODUCT_TYPE.BILLING_POINT3:
+				case PRODUCT_TYPE.DRAFT_POINT:
 					return AtlasConst.FrontUI.mypage_icon_point;
 				case PRODUCT_TYPE.ITEM:
 					return "{0}";

@@ -27,17 +27,17 @@ namespace Selsatia.Common
 			// return empty.
 			switch( self )
 			{
-				case RARE.RARE:
+				case RARE.RARE_1:
 					return AtlasConst.CommonUI.draft_list_base_1;
-				case RARE.SUPER_RARE:
+				case RARE.RARE_2:
 					return AtlasConst.CommonUI.draft_list_base_2;
-				case RARE.EPIC:
+				case RARE.RARE_3:
 					return AtlasConst.CommonUI.draft_list_base_3;
-				case RARE.UNIQUE:
+				case RARE.RARE_4:
 					return AtlasConst.CommonUI.draft_list_base_4;
-				case RARE.REGEND:
+				case RARE.RARE_5:
 					return AtlasConst.CommonUI.draft_list_base_5;
-				case RARE.BRAHMAN:
+				case RARE.RARE_6:
 					return AtlasConst.CommonUI.draft_list_base_6;
 				default:
 					return AtlasConst.CommonUI.draft_list_base_1;
@@ -51,17 +51,17 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-				case RARE.RARE:
+				case RARE.RARE_1:
 					return AtlasConst.FrontUI.rarity_number_1;
-				case RARE.SUPER_RARE:
+				case RARE.RARE_2:
 					return AtlasConst.FrontUI.rarity_number_2;
-				case RARE.EPIC:
+				case RARE.RARE_3:
 					return AtlasConst.FrontUI.rarity_number_3;
-				case RARE.UNIQUE:
+				case RARE.RARE_4:
 					return AtlasConst.FrontUI.rarity_number_4;
-				case RARE.REGEND:
+				case RARE.RARE_5:
 					return AtlasConst.FrontUI.rarity_number_5;
-				case RARE.BRAHMAN:
+				case RARE.RARE_6:
 					return AtlasConst.FrontUI.rarity_number_6;
 				default:
 					return string.Empty;
@@ -75,17 +75,17 @@ namespace Selsatia.Common
 		{
 			switch( self )
 			{
-				case RARE.RARE:
+				case RARE.RARE_1:
 					return AtlasConst.FrontUI.Reality_1;
-				case RARE.SUPER_RARE:
+				case RARE.RARE_2:
 					return AtlasConst.FrontUI.Reality_2;
-				case RARE.EPIC:
+				case RARE.RARE_3:
 					return AtlasConst.FrontUI.Reality_3;
-				case RARE.UNIQUE:
+				case RARE.RARE_4:
 					return AtlasConst.FrontUI.Reality_4;
-				case RARE.REGEND:
+				case RARE.RARE_5:
 					return AtlasConst.FrontUI.Reality_5;
-				case RARE.BRAHMAN:
+				case RARE.RARE_6:
 					return AtlasConst.FrontUI.Reality_6;
 				default:
 					return string.Empty;
@@ -100,15 +100,15 @@ namespace Selsatia.Common
 			// There is no BRAHMAN case, so BRAHMAN gets an empty band name.
 			switch( self )
 			{
-				case RARE.RARE:
+				case RARE.RARE_1:
 					return AtlasConst.FrontUI.rarity_Band_1;
-				case RARE.SUPER_RARE:
+				case RARE.RARE_2:
 					return AtlasConst.FrontUI.rarity_Band_2;
-				case RARE.EPIC:
+				case RARE.RARE_3:
 					return AtlasConst.FrontUI.rarity_Band_3;
-				case RARE.UNIQUE:
+				case RARE.RARE_4:
 					return AtlasConst.FrontUI.rarity_Band_4;
-				case RARE.REGEND:
+				case RARE.RARE_5:
 					return AtlasConst.FrontUI.rarity_Band_5;
 				default:
 					return string.Empty;
@@ -147,11 +147,11 @@ namespace Selsatia.Common
 		{
 			// Picks one of three jingles by enum order: at or below SUPER_RARE, at or above
 			// REGEND, and everything between. Reordering RARE changes which jingle plays.
-			if( self <= RARE.SUPER_RARE )
+			if( self <= RARE.RARE_2 )
 			{
 				SoundManager.PlaySe( JINGLE_TYPE.GACHA_RARE_2_LESS );
 			}
-			else if( RARE.REGEND <= self )
+			else if( RARE.RARE_5 <= self )
 			{
 				SoundManager.PlaySe( JINGLE_TYPE.GACHA_RARE_5_OVER );
 			}

@@ -23,37 +23,37 @@ namespace Selsatia.Common
 		///  季節の巡回区切りの必要性リスト
 		/// </summary>
 		static readonly List<SEASON_DELIMITER_TYPE> mDelimiterList = new List<SEASON_DELIMITER_TYPE> {
-			SEASON_DELIMITER_TYPE.WEEK_08,
-			SEASON_DELIMITER_TYPE.WEEK_13,
-			SEASON_DELIMITER_TYPE.WEEK_18,
-			SEASON_DELIMITER_TYPE.WEEK_23,
-			SEASON_DELIMITER_TYPE.WEEK_28,
-			SEASON_DELIMITER_TYPE.WEEK_33,
-			SEASON_DELIMITER_TYPE.WEEK_38,
-			SEASON_DELIMITER_TYPE.WEEK_42,
-			SEASON_DELIMITER_TYPE.WEEK_49,
+			SEASON_DELIMITER_TYPE.MONTH_3_4,
+			SEASON_DELIMITER_TYPE.MONTH_5,
+			SEASON_DELIMITER_TYPE.MONTH_6,
+			SEASON_DELIMITER_TYPE.MONTH_7,
+			SEASON_DELIMITER_TYPE.MONTH_8,
+			SEASON_DELIMITER_TYPE.MONTH_9,
+			SEASON_DELIMITER_TYPE.CLIMAX_SERIES,
+			SEASON_DELIMITER_TYPE.JAPAN_SERIES,
+			SEASON_DELIMITER_TYPE.SEASON_OFF,
 		};
 
 		/// <summary>
-		/// NONE counts as winter, the same as WEEK_49. Any value not listed falls back to spring.
+		/// NONE counts as winter, the same as SEASON_OFF. Any value not listed falls back to spring.
 		/// </summary>
 		static public SEASON ToSeason(this SEASON_DELIMITER_TYPE type)
 		{
 			switch (type)
 			{
-				case SEASON_DELIMITER_TYPE.WEEK_08:
-				case SEASON_DELIMITER_TYPE.WEEK_13:
-				case SEASON_DELIMITER_TYPE.WEEK_18:
+				case SEASON_DELIMITER_TYPE.MONTH_3_4:
+				case SEASON_DELIMITER_TYPE.MONTH_5:
+				case SEASON_DELIMITER_TYPE.MONTH_6:
 					return SEASON.SPRING;
-				case SEASON_DELIMITER_TYPE.WEEK_23:
-				case SEASON_DELIMITER_TYPE.WEEK_28:
+				case SEASON_DELIMITER_TYPE.MONTH_7:
+				case SEASON_DELIMITER_TYPE.MONTH_8:
 					return SEASON.SUMMER;
-				case SEASON_DELIMITER_TYPE.WEEK_33:
-				case SEASON_DELIMITER_TYPE.WEEK_38:
-				case SEASON_DELIMITER_TYPE.WEEK_42:
+				case SEASON_DELIMITER_TYPE.MONTH_9:
+				case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
+				case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
 					return SEASON.AUTUMN;
 				case SEASON_DELIMITER_TYPE.NONE:
-				case SEASON_DELIMITER_TYPE.WEEK_49:
+				case SEASON_DELIMITER_TYPE.SEASON_OFF:
 					return SEASON.WINTER;
 			}
 			return SEASON.SPRING;
@@ -100,7 +100,7 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>
-		/// NONE and WEEK_49 share the season-off icon. Any other unlisted value returns an empty
+		/// NONE and SEASON_OFF share the season-off icon. Any other unlisted value returns an empty
 		/// name.
 		/// </summary>
 		static public string ToIconName(this SEASON_DELIMITER_TYPE self)
@@ -109,50 +109,50 @@ namespace Selsatia.Common
 			{
 				case SEASON_DELIMITER_TYPE.NONE:
 					return AtlasConst.CommonUI.month_imgtext_seasonoff;
-				case SEASON_DELIMITER_TYPE.WEEK_08:
+				case SEASON_DELIMITER_TYPE.MONTH_3_4:
 					return AtlasConst.CommonUI.month_imgtext_april;
-				case SEASON_DELIMITER_TYPE.WEEK_13:
+				case SEASON_DELIMITER_TYPE.MONTH_5:
 					return AtlasConst.CommonUI.month_imgtext_may;
-				case SEASON_DELIMITER_TYPE.WEEK_18:
+				case SEASON_DELIMITER_TYPE.MONTH_6:
 					return AtlasConst.CommonUI.month_imgtext_june;
-				case SEASON_DELIMITER_TYPE.WEEK_23:
+				case SEASON_DELIMITER_TYPE.MONTH_7:
 					return AtlasConst.CommonUI.month_imgtext_july;
-				case SEASON_DELIMITER_TYPE.WEEK_28:
+				case SEASON_DELIMITER_TYPE.MONTH_8:
 					return AtlasConst.CommonUI.month_imgtext_august;
-				case SEASON_DELIMITER_TYPE.WEEK_33:
+				case SEASON_DELIMITER_TYPE.MONTH_9:
 					return AtlasConst.CommonUI.month_imgtext_september;
-				case SEASON_DELIMITER_TYPE.WEEK_38:
+				case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
 					return AtlasConst.CommonUI.month_imgtext_october_firsthalf;
-				case SEASON_DELIMITER_TYPE.WEEK_42:
+				case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
 					return AtlasConst.CommonUI.month_imgtext_october_latterhalf;
-				case SEASON_DELIMITER_TYPE.WEEK_49:
+				case SEASON_DELIMITER_TYPE.SEASON_OFF:
 					return AtlasConst.CommonUI.month_imgtext_seasonoff;
 			}
 			return string.Empty;
 		}
 
 		/// <summary>
-		/// WEEK_49 and NONE have no month text and return an empty string.
+		/// SEASON_OFF and NONE have no month text and return an empty string.
 		/// </summary>
 		static public string ToMonthText(this SEASON_DELIMITER_TYPE self)
 		{
 			switch (self)
 			{
-				case SEASON_DELIMITER_TYPE.WEEK_08:
+				case SEASON_DELIMITER_TYPE.MONTH_3_4:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_3_4.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_13:
+				case SEASON_DELIMITER_TYPE.MONTH_5:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_5.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_18:
+				case SEASON_DELIMITER_TYPE.MONTH_6:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_6.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_23:
+				case SEASON_DELIMITER_TYPE.MONTH_7:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_7.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_28:
+				case SEASON_DELIMITER_TYPE.MONTH_8:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_8.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_33:
+				case SEASON_DELIMITER_TYPE.MONTH_9:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_9.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_38:
+				case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_CS.ToText();
-				case SEASON_DELIMITER_TYPE.WEEK_42:
+				case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
 					return SYSTEM_TEXT_ID.MyPage_DialogMatching_Text_Month_JS.ToText();
 			}
 			return string.Empty;
@@ -163,24 +163,24 @@ namespace Selsatia.Common
 		/// </summary>
 		private static string ToCutEventNewsId(this SEASON_DELIMITER_TYPE self)
 		{
-			// WEEK_42 has no news id, so opening the event for it only runs the callback.
+			// JAPAN_SERIES has no news id, so opening the event for it only runs the callback.
 			switch (self)
 			{
-				case SEASON_DELIMITER_TYPE.WEEK_08:
+				case SEASON_DELIMITER_TYPE.MONTH_3_4:
 					return "Monthly04";
-				case SEASON_DELIMITER_TYPE.WEEK_13:
+				case SEASON_DELIMITER_TYPE.MONTH_5:
 					return "Monthly05";
-				case SEASON_DELIMITER_TYPE.WEEK_18:
+				case SEASON_DELIMITER_TYPE.MONTH_6:
 					return "Monthly06";
-				case SEASON_DELIMITER_TYPE.WEEK_23:
+				case SEASON_DELIMITER_TYPE.MONTH_7:
 					return "Monthly07";
-				case SEASON_DELIMITER_TYPE.WEEK_28:
+				case SEASON_DELIMITER_TYPE.MONTH_8:
 					return "Monthly08";
-				case SEASON_DELIMITER_TYPE.WEEK_33:
+				case SEASON_DELIMITER_TYPE.MONTH_9:
 					return "Monthly09";
-				case SEASON_DELIMITER_TYPE.WEEK_38:
+				case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
 					return "Monthly10";
-				case SEASON_DELIMITER_TYPE.WEEK_49:
+				case SEASON_DELIMITER_TYPE.SEASON_OFF:
 					return "10001";
 			}
 			return string.Empty;
@@ -212,7 +212,7 @@ namespace Selsatia.Common
 			if (index == -1)
 				return SEASON_DELIMITER_TYPE.NONE;
 
-			// The cycle wraps: the period before WEEK_08 is WEEK_49.
+			// The cycle wraps: the period before MONTH_3_4 is SEASON_OFF.
 			if (index == 0)
 				return mDelimiterList.LastOrDefault();
 
@@ -228,7 +228,7 @@ namespace Selsatia.Common
 			if (index == -1)
 				return SEASON_DELIMITER_TYPE.NONE;
 
-			// The cycle wraps: the period after WEEK_49 is WEEK_08.
+			// The cycle wraps: the period after SEASON_OFF is MONTH_3_4.
 			if (index == mDelimiterList.Count - 1)
 				return mDelimiterList.FirstOrDefault();
 

@@ -27,8 +27,8 @@ namespace Selsatia.Common
             // The smallest EffectNum is the baseline for the correction. It is 0 when there are no
             // rows, which turns the correction off.
             this.mEffectMin = (this.mList.Count > 0) ? this.mList.Select<ClTownCharaSugorokuEventMst, int>(c => c.EffectNum).Min() : 0;
-            // The first row's position stands for all rows. SPEED is used when there are no rows.
-            this.mTopPosition = (this.mList.Count > 0) ? this.mList.FirstOrDefault<ClTownCharaSugorokuEventMst>().Position : DEF_POSITION.SPEED;
+            // The first row's position stands for all rows. NONE is used when there are no rows.
+            this.mTopPosition = (this.mList.Count > 0) ? this.mList.FirstOrDefault<ClTownCharaSugorokuEventMst>().Position : DEF_POSITION.NONE;
         }
 
         private float GetReliabilityCorrection(ClNewCharacterMst memberData)

@@ -10,19 +10,19 @@ namespace Selsatia.Common
 	{
 		static public bool IsAddParamCell(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_01 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_02 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_03 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_04 == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM == self;
 		}
 
 
 		static public bool IsSubParamCell(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_01 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_02 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_03 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_04 == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM == self;
 		}
 
 		static public bool IsParamCell(this SUGOROKU_CELL_EFFECT_TYPE self)
@@ -34,17 +34,17 @@ namespace Selsatia.Common
 
 		static public bool IsStaminaCell(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_UP == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_DOWN == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.LOST_STAMINA == self;
 		}
 		static public bool IsEventCell(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
 			return SUGOROKU_CELL_EFFECT_TYPE.EVENT == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.DRAFT_EVENT == self;
+					|| SUGOROKU_CELL_EFFECT_TYPE.QUESTION == self;
 		}
 		static public bool IsItemCell(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.ITEM == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM == self;
 		}
 
 		static public bool IsNone(this SUGOROKU_CELL_EFFECT_TYPE self)
@@ -53,87 +53,87 @@ namespace Selsatia.Common
 		}
 		static public bool IsShuffle(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.CARD_CHANGE == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.SHUFFLE == self;
 		}
 
 		/// <summary>
 		/// Wider than IsAddParamCell: stamina-up and item cells also count as plus. EVENT,
-		/// DRAFT_EVENT, CARD_CHANGE and NONE are neither plus nor minus.
+		/// QUESTION, SHUFFLE and NONE are neither plus nor minus.
 		/// </summary>
 		static public bool IsPlus(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_01 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_02 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_03 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_04 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_UP == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.ITEM == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM == self;
 		}
 		static public bool IsMinus(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
-			return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_01 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_02 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_03 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_04 == self
-					|| SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_DOWN == self;
+			return SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM == self
+					|| SUGOROKU_CELL_EFFECT_TYPE.LOST_STAMINA == self;
 		}
 
 		/// <summary>
-		/// Swaps only parameter cells and keeps the tier number, e.g. PARAM_UP_03 becomes
-		/// PARAM_DOWN_03 and back. Stamina, event, item and all other cells give NONE, not
+		/// Swaps only parameter cells and keeps the tier number, e.g. ADD_PARAM_LARGE becomes
+		/// SUB_PARAM_LARGE and back. Stamina, event, item and all other cells give NONE, not
 		/// themselves.
 		/// </summary>
 		static public SUGOROKU_CELL_EFFECT_TYPE Reverce(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
 			switch (self)
 			{
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_01:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_01;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_02:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_02;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_03:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_03;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_04:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_04;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_01:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_01;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_02:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_02;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_03:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_03;
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_04:
-					return SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_04;
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL:
+					return SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL;
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM:
+					return SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM;
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE:
+					return SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE;
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM:
+					return SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM;
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL:
+					return SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL;
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM:
+					return SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM;
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE:
+					return SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE;
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM:
+					return SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM;
 			}
 			return SUGOROKU_CELL_EFFECT_TYPE.NONE;
 		}
 
 		/// <summary>
 		/// paramType is used only for up cells, which show the icon of the raised parameter. Item,
-		/// CARD_CHANGE, NONE and any other cell fall through to Place_none.
+		/// SHUFFLE, NONE and any other cell fall through to Place_none.
 		/// </summary>
 		static public string ToChangeBalloonSpeite(this SUGOROKU_CELL_EFFECT_TYPE self, PARAM_TYPE paramType)
 		{
 			switch (self)
 			{
 
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_01:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_02:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_03:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_DOWN_04:
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL:
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM:
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE:
+				case SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM:
 					return AtlasConst.Town_Place_0001.Place_training_down;
 
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_01:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_02:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_03:
-				case SUGOROKU_CELL_EFFECT_TYPE.PARAM_UP_04:
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL:
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM:
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE:
+				case SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM:
 					return paramType.ToSugorokuCellIconSpriteName();
 
-				case SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_UP:
+				case SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA:
 					return AtlasConst.Town_Place_0001.Place_training_up_physical;
-				case SUGOROKU_CELL_EFFECT_TYPE.PHYSICAL_DOWN:
+				case SUGOROKU_CELL_EFFECT_TYPE.LOST_STAMINA:
 					return AtlasConst.Town_Place_0001.Place_training_down_physical;
 
-				case SUGOROKU_CELL_EFFECT_TYPE.DRAFT_EVENT:
+				case SUGOROKU_CELL_EFFECT_TYPE.QUESTION:
 				case SUGOROKU_CELL_EFFECT_TYPE.EVENT:
 					return AtlasConst.Town_Place_0001.Place_training_event;
 			}

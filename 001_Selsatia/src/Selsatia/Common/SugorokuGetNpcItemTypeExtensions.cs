@@ -18,7 +18,7 @@ namespace Selsatia.Common
 			// these two and maps every other reward kind to NONE.
 			switch (self)
 			{
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT:
 					return RewardType.DRAFT_POINT;
 				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
@@ -37,7 +37,7 @@ namespace Selsatia.Common
 			switch (self)
 			{
 				case RewardType.DRAFT_POINT:
-					return SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT;
+					return SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT;
 				case RewardType.ITEM:
 					return SUGOROKU_GET_NPC_ITEM_TYPE.ITEM;
 				default:
@@ -81,7 +81,7 @@ namespace Selsatia.Common
 			// because the name is read from the found row.
 			switch (self)
 			{
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return ClItemTable.Find(id).ItemName;

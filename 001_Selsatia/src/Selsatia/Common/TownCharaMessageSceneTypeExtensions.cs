@@ -12,11 +12,11 @@ namespace Selsatia.Common
 			{
 				case TOWN_CHARA_MESSAGE_SCENE_TYPE.SUGOROKU:
 					return SYSTEM_TEXT_ID.MyPage_DialogSugoroku_Sugoroku.ToText();
-				case TOWN_CHARA_MESSAGE_SCENE_TYPE.KOUMORI:
+				case TOWN_CHARA_MESSAGE_SCENE_TYPE.DRAFT:
 					return SYSTEM_TEXT_ID.MyPage_DialogSugoroku_Draft.ToText();
-				case TOWN_CHARA_MESSAGE_SCENE_TYPE.STRUCTURE_LIST:
+				case TOWN_CHARA_MESSAGE_SCENE_TYPE.SHOP:
 					return SYSTEM_TEXT_ID.MyPage_DialogSugoroku_BuildingList.ToText();
-				case TOWN_CHARA_MESSAGE_SCENE_TYPE.SHIPPING:
+				case TOWN_CHARA_MESSAGE_SCENE_TYPE.ORDER:
 					return SYSTEM_TEXT_ID.MyPage_DialogSugoroku_Order.ToText();
 				case TOWN_CHARA_MESSAGE_SCENE_TYPE.MISSION:
 					return SYSTEM_TEXT_ID.MyPage_DialogSugoroku_Mission.ToText();

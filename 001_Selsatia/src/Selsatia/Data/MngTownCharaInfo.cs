@@ -327,7 +327,7 @@ namespace Selsatia.Data
 
                 // Equal counts give REMOVE. For example, 2 to 3 gives ADD, while 2 to 2 or 3 to 2
                 // gives REMOVE.
-                TOWN_CHARA_CHANGE_TYPE changeType = (nextCharaNum > prevCharaNum) ? TOWN_CHARA_CHANGE_TYPE.ADD : TOWN_CHARA_CHANGE_TYPE.REMOVE;
+                TOWN_CHARA_CHANGE_TYPE changeType = (nextCharaNum > prevCharaNum) ? TOWN_CHARA_CHANGE_TYPE.NONE : TOWN_CHARA_CHANGE_TYPE.REMOVE;
 
                 // The new data replaces the old entry in mList without being queued in mAddList.
                 Add(param.town_chara_list.Where(c => c.town_chara_unique_id == changeCharaData.UniqueId).ToArray(), false, changeType);

@@ -29,7 +29,7 @@ namespace Selsatia.Data
         /// Placeholder with area 0 and only the character id, so master lookups and messages work
         /// without server data.
         /// </summary>
-        private TownCharacterBaseData(uint townCharaid) : this(0, new TownCharaBaseData(0L, townCharaid, string.Empty, 0L, 0), TOWN_CHARA_CHANGE_TYPE.ADD)
+        private TownCharacterBaseData(uint townCharaid) : this(0, new TownCharaBaseData(0L, townCharaid, string.Empty, 0L, 0), TOWN_CHARA_CHANGE_TYPE.NONE)
         {
         }
 
@@ -81,7 +81,7 @@ namespace Selsatia.Data
             }
             switch (mst.TownCharaEffectType)
             {
-                case TOWN_CHARA_EFFECT_TYPE.GUNSO_INFO:
+                case TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION:
                     return new InfoCharaData(areaId, data, changeType);
 
                 case TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP:
@@ -90,28 +90,28 @@ namespace Selsatia.Data
                 case TOWN_CHARA_EFFECT_TYPE.TOWN_BUILDING_SALE:
                     return new BuildingSaleCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.SECRETARY:
+                case TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER:
                     return new SecretaryCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.PREV_TRAINING:
+                case TOWN_CHARA_EFFECT_TYPE.TOWN_PREV_SUGOROKU_MEMBER:
                     return new PrevTrainingCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.RUNNING_SHOES_QUEST:
+                case TOWN_CHARA_EFFECT_TYPE.NONE_TRAINING_MEMBER:
                     return new RunningCharaData(areaId, data, changeType);
 
                 case TOWN_CHARA_EFFECT_TYPE.OWNER:
                     return new OwnerCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.OB_CHARA:
+                case TOWN_CHARA_EFFECT_TYPE.NONE_OB:
                     return new OBCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.REPORT_GUNSO:
+                case TOWN_CHARA_EFFECT_TYPE.NONE_REPOTER:
                     return new ReportCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.WORLD_BATTLE_CLUB:
+                case TOWN_CHARA_EFFECT_TYPE.NONE_WBC:
                     return new WBCCharaData(areaId, data, changeType);
 
-                case TOWN_CHARA_EFFECT_TYPE.EVENT_SUGOROKU:
+                case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
                     return new StoryEventChara(areaId, data, changeType);
             }
             return new TownCharacterBaseData(areaId, data, changeType);

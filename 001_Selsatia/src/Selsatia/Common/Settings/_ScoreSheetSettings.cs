@@ -107,7 +107,7 @@ namespace Selsatia.Common.Settings
 		public Color OtherTeamColor = new Color(170f, 191f, 194f);
 
 		[Label("デバッグ時の月")]
-		public SEASON_DELIMITER_TYPE SeasonDelimiterType = SEASON_DELIMITER_TYPE.E;
+		public SEASON_DELIMITER_TYPE SeasonDelimiterType = SEASON_DELIMITER_TYPE.NONE;
 
 		/// <summary>
 		/// An unset Color is all zeros, alpha included, so it draws fully transparent.

@@ -490,7 +490,7 @@ namespace Selsatia.Common.Users {
         /// <summary>
         /// 起用ステータスの判断
         /// </summary>
-        public bool IsStarting { get { return MemberType == MATCH_MEMBER_TYPE.FIELDER; } }
+        public bool IsStarting { get { return MemberType == MATCH_MEMBER_TYPE.STARTING; } }
 
         /// <summary>
         /// 起用ステータスのソート時に利用するID
@@ -547,7 +547,7 @@ namespace Selsatia.Common.Users {
         /// <summary>
         /// 外人か
         /// </summary>
-        public bool IsForeigner { get { return Mst.Nationality != NATIONALITY_TYPE.DOMESTIC; } }
+        public bool IsForeigner { get { return Mst.Nationality != NATIONALITY_TYPE.JAPAN; } }
 
         /// <summary>
         /// 投手がメインである
@@ -684,7 +684,7 @@ namespace Selsatia.Common.Users {
         /// <summary>
         /// スゴ六利用可能か
         /// </summary>
-        public bool CanSugoroku { get { return MemberType.ContainsAny(MATCH_MEMBER_TYPE.FIELDER, MATCH_MEMBER_TYPE.SUB_MEMBER, MATCH_MEMBER_TYPE.BENCH_MEMBER); } }
+        public bool CanSugoroku { get { return MemberType.ContainsAny(MATCH_MEMBER_TYPE.STARTING, MATCH_MEMBER_TYPE.BENCH, MATCH_MEMBER_TYPE.TRAINING); } }
         #endregion
 
         #region 装備状態        
@@ -1239,7 +1239,7 @@ namespace Selsatia.Common.Users {
             mDefPositionRankList.Clear();
             
             // The bench slot always gets the default rank, as does PITCHER_TYPE.NONE below.
-            mDefPositionRankList.SafeAdd(DEF_POSITION.BENCH, default(RANK));
+            mDefPositionRankList.SafeAdd(DEF_POSITION.NONE, default(RANK));
             
             mDefPositionRankList.SafeAdd(DEF_POSITION.NO_1_PITCHER, Mst.Pitcher);
             mDefPositionRankList.SafeAdd(DEF_POSITION.NO_2_CATCHER, Mst.Catcher);

@@ -97,7 +97,7 @@ namespace Selsatia.Common.Users
 			Protocol.Sync.Recv_new_add_bet_draft_point_r_completed_once +=
 			(LordaNia.RecvNewAddBetDraftPointR param) =>
 			{
-				if (param.getResult() == RESULT_CODE.RESULT_OK)
+				if (param.getResult() == RESULT_CODE.SUCCESS)
 				{
 					// Negating a uint yields a long, so the deduction stays negative rather than
 					// wrapping.

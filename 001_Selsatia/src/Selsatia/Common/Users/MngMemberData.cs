@@ -134,7 +134,7 @@ namespace Selsatia.Common.Users
 
 				// The local roster is trimmed only on OK. On any error nothing is removed, but the
 				// caller still gets the code.
-				if (resultCode == RESULT_CODE.OK)
+				if (resultCode == RESULT_CODE.SUCCESS)
 				{
 					mList.RemoveAll(c => c.MemberID.ContainsAny(memberIdList));
 				}

@@ -125,7 +125,7 @@ namespace Selsatia.Common.Users
 
             Protocol.Recv_set_building_r_completed += (LordaNia.RecvSetBuildingR param) =>
             {
-                if (param.getResult() != RESULT_CODE.NONE)
+                if (param.getResult() != RESULT_CODE.SUCCESS)
                 {
                     return;
                 }
@@ -135,7 +135,7 @@ namespace Selsatia.Common.Users
 
             Protocol.Recv_remove_building_r_completed += (LordaNia.RecvRemoveBuildingR param) =>
             {
-                if (param.getResult() != RESULT_CODE.NONE)
+                if (param.getResult() != RESULT_CODE.SUCCESS)
                 {
                     return;
                 }
@@ -147,7 +147,7 @@ namespace Selsatia.Common.Users
             {
 
 
-                if (param.getResult() == RESULT_CODE.NONE)
+                if (param.getResult() == RESULT_CODE.SUCCESS)
                 {
                     return;
                 }
@@ -516,10 +516,10 @@ namespace Selsatia.Common.Users
 
             Protocol.Sync.Recv_set_building_r_completed_once += (LordaNia.RecvSetBuildingR param) =>
             {
-                // Only TOWN_BUILDING_ALREADY goes to onFailed. Any other result reaches
+                // Only ERROR_ALREADY_EXIST_SAME_DATA goes to onFailed. Any other result reaches
                 // onCompleted. buildingData is looked up by position and is null when no building
                 // is recorded at that spot.
-                if (param.getResult() == RESULT_CODE.TOWN_BUILDING_ALREADY)
+                if (param.getResult() == RESULT_CODE.ERROR_ALREADY_EXIST_SAME_DATA)
                 {
                     onFailed.Call();
                     return;

@@ -119,7 +119,7 @@ namespace Selsatia.Common.Users {
             // The formation goes first. The slot counts are sent only when it returns NONE, and
             // act is called exactly once either way.
             SendOrderFomation( regular, ( code ) => {
-                if( code != RESULT_CODE.NONE ) {
+                if( code != RESULT_CODE.SUCCESS ) {
                     act.Call( code );
                     return;
                 }

@@ -43,7 +43,7 @@ namespace Selsatia.Common.Users
 			this.mMatchNum = (byte)matchData.ScheduleId;
 			// The result is from the player's side: 3-1 gives OWN_WIN, 1-3 gives OPPO_WIN, and
 			// equal scores give DRAW.
-			this.mMatchResult = matchData.MyScore == matchData.OpponentScore ? MATCH_RESULT.DRAW : matchData.MyScore > matchData.OpponentScore ? MATCH_RESULT.OWN_WIN : MATCH_RESULT.OPPO_WIN;
+			this.mMatchResult = matchData.MyScore == matchData.OpponentScore ? MATCH_RESULT.DRAW : matchData.MyScore > matchData.OpponentScore ? MATCH_RESULT.WIN : MATCH_RESULT.LOSE;
 			this.mTopScore = (ushort)matchData.TopScore;
 			this.mBottomScore = (ushort)matchData.BottomScore;
 		}

@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.Evolution
 			{
 				switch (param.ResultCode)
 				{
-				case RESULT_CODE.RESULT_OK:
+				case RESULT_CODE.SUCCESS:
 					// Material IDs were captured before sending, so the local depot loses exactly
 					// the members sent, and only on success.
 					foreach (var memberId in materialMemberIdList)

@@ -85,7 +85,7 @@ namespace Selsatia.Scenes.Mission
         {
             switch (mResultCode)
             {
-                case RESULT_CODE.NOERROR: // 成功
+                case RESULT_CODE.SUCCESS: // 成功
                     // Only success lets the caller refresh the item row and the badge counts.
                     onCompleted();
                     break;

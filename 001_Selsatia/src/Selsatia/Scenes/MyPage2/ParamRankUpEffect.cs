@@ -72,7 +72,7 @@ namespace Selsatia.Scenes.MyPage2
 			{PARAM_TYPE.SPEED, Sugoroku_Parameter_Level_Up.LABEL_SPEED},
 			{PARAM_TYPE.THROW_POWER, Sugoroku_Parameter_Level_Up.LABEL_THROW_POWER},
 			{PARAM_TYPE.THROW_TECH, Sugoroku_Parameter_Level_Up.LABEL_THORW_TECH},
-			{PARAM_TYPE.BREAKING_BALL, Sugoroku_Parameter_Level_Up.LABEL_THROW_CHANGE_BALL},
+			{PARAM_TYPE.THROW_CHANGE_BALL, Sugoroku_Parameter_Level_Up.LABEL_THROW_CHANGE_BALL},
 			{PARAM_TYPE.DEFENSE, Sugoroku_Parameter_Level_Up.LABEL_DEFENSE},
 		};
 		

@@ -86,7 +86,7 @@ namespace Selsatia.Scenes.MyPage2
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.SPEED, AtlasConst.FrontUI.exp_text_speed);
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.THROW_POWER, AtlasConst.FrontUI.exp_text_throw_power);
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.THROW_TECH, AtlasConst.FrontUI.exp_text_throw_tech);
-            mParamTypeSpriteNameTable.Add(PARAM_TYPE.BREAKING_BALL, AtlasConst.FrontUI.exp_text_breaking_ball);
+            mParamTypeSpriteNameTable.Add(PARAM_TYPE.THROW_CHANGE_BALL, AtlasConst.FrontUI.exp_text_breaking_ball);
             mParamTypeSpriteNameTable.Add(PARAM_TYPE.DEFENSE, AtlasConst.FrontUI.exp_text_defence);
             
         }

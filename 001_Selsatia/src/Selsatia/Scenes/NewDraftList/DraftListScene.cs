@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.NewDraftList
                 {
                     OkDialogUI.Open(SYSTEM_TEXT_ID.Draft_DraftOutOfPeriod.ToText(), null);
                 }
-                else if (result != RESULT_CODE.NONE)
+                else if (result != RESULT_CODE.SUCCESS)
                 {
                     mCloseDialog.Open(SYSTEM_TEXT_ID.Draft_DraftBetFailed.ToText(), () => LoadingManager.StartFadeOutTransition(SceneName.DraftSelect, null));
                 }

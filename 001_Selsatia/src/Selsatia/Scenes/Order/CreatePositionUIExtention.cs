@@ -73,7 +73,7 @@ namespace Selsatia.Scenes.Order
 
 			// Positions belong to starters only, so category, pitcher type and bench type are
 			// fixed here.
-			MATCH_MEMBER_TYPE category = MATCH_MEMBER_TYPE.STARTER;
+			MATCH_MEMBER_TYPE category = MATCH_MEMBER_TYPE.STARTING;
 			var pitcherType = PITCHER_TYPE.PITCHER;
 			BENCH_TYPE benchType = BENCH_TYPE.NONE;
 

@@ -753,7 +753,7 @@ namespace Selsatia.Scenes.Sugoroku
 		{
 			switch (code)
 			{
-				case RESULT_CODE.API_SUCCEEDED:
+				case RESULT_CODE.SUCCESS:
 					onEnded.Call();
 					break;
 				// Only missing draft member or profile codes show a dialog. Play continues when it

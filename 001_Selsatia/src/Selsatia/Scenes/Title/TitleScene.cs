@@ -377,7 +377,7 @@ namespace Selsatia.Scenes.Title
 			// バックグラウンドで行いたい処理
 			mTask.Add("Ad Sdk Launch",             onEnded => AdSDKManager.Launch(() => this.CallWaitForSecondFrame(onEnded), true));
 
-			// The login result goes through OnRecvProtocol, and only RESULT_CODE.OK ends this
+			// The login result goes through OnRecvProtocol, and only RESULT_CODE.SUCCESS ends this
 			// step.
 			mTask.Add("Send Login",                onEnded => MngLogInInfo.Send(onEnded, code => OnRecvProtocol(code, onEnded)));
 			mTask.Add("KPI Log",                   onEnded => MngKPI.SendStep(KPI_STEP_ID.TITLE_TAP, onEnded));
@@ -550,7 +550,7 @@ namespace Selsatia.Scenes.Title
 		private void OnRecvProtocol(RESULT_CODE code, Action onEnded = null)
 		{
 			// QB30 通信監視系処理
-			if (code == RESULT_CODE.OK)
+			if (code == RESULT_CODE.SUCCESS)
 			{
 				// On OK the step ends and the task carries on.
 				onEnded.Call();

@@ -88,7 +88,7 @@ namespace Selsatia.Scenes.Warehouse
 				return;
 			}
 
-			if ( mResultCode != RESULT_CODE.BASE_SUCCEEDED )
+			if ( mResultCode != RESULT_CODE.SUCCESS )
 			{
 				OkDialogUI.Open( SYSTEM_TEXT_ID.Warehouse_ContractError.ToText() );
 				return;

@@ -251,7 +251,7 @@ namespace Selsatia.Scenes.Wbc
 				};
 				Protocol.Sync.Recv_get_wbc_order_r_completed_once += ( RecvGetWbcOrderR response ) =>
 				{
-					if ( response.getResult() != RESULT_CODE.BASE_SUCCEEDED )
+					if ( response.getResult() != RESULT_CODE.SUCCESS )
 					{
 						end();
 					}
@@ -267,7 +267,7 @@ namespace Selsatia.Scenes.Wbc
 				};
 				Protocol.Sync.Recv_get_wbc_reward_r_completed_once += ( RecvGetWbcRewardR response ) =>
 				{
-					if ( response.getResult() != RESULT_CODE.BASE_SUCCEEDED )
+					if ( response.getResult() != RESULT_CODE.SUCCESS )
 					{
 						end();
 					}
@@ -283,7 +283,7 @@ namespace Selsatia.Scenes.Wbc
 				};
 				Protocol.Sync.Recv_get_wbc_match_result_r_completed_once += ( RecvGetWbcMatchResultR response ) =>
 				{
-					if ( response.getResult() != RESULT_CODE.BASE_SUCCEEDED )
+					if ( response.getResult() != RESULT_CODE.SUCCESS )
 					{
 						end();
 					}

@@ -21,7 +21,7 @@ namespace Selsatia.Scenes.DebugMenu.Results
                 case PositionTabType.LEFT: return DEF_POSITION.NO_7_LEFT;
                 case PositionTabType.CENTER: return DEF_POSITION.NO_8_CENTER;
                 case PositionTabType.RIGHT: return DEF_POSITION.NO_9_RIGHT;
-                default: return DEF_POSITION.BENCH;
+                default: return DEF_POSITION.NONE;
             }
         }
 
