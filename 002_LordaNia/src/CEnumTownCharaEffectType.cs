@@ -52,7 +52,8 @@ public static class CEnumTownCharaEffectType {
 					TOWN_CHARA_EFFECT_TYPE.NONE_OB,
 					TOWN_CHARA_EFFECT_TYPE.NONE_REPOTER,
 					TOWN_CHARA_EFFECT_TYPE.NONE_WBC,
-					TOWN_CHARA_EFFECT_TYPE.EVENT_STORY
+					TOWN_CHARA_EFFECT_TYPE.EVENT_STORY,
+					TOWN_CHARA_EFFECT_TYPE.OWNER
 				};
 			}
 			return mList;
@@ -94,7 +95,8 @@ public static class CEnumTownCharaEffectType {
 					TOWN_CHARA_EFFECT_TYPE.NONE_OB,
 					TOWN_CHARA_EFFECT_TYPE.NONE_REPOTER,
 					TOWN_CHARA_EFFECT_TYPE.NONE_WBC,
-					TOWN_CHARA_EFFECT_TYPE.EVENT_STORY
+					TOWN_CHARA_EFFECT_TYPE.EVENT_STORY,
+					TOWN_CHARA_EFFECT_TYPE.OWNER
 				};
 			}
 			return mListWithoutNone;
@@ -165,6 +167,8 @@ public static class CEnumTownCharaEffectType {
 				return TOWN_CHARA_EFFECT_TYPE.NONE_WBC;
 			case "EVENT_STORY":
 				return TOWN_CHARA_EFFECT_TYPE.EVENT_STORY;
+			case "OWNER":
+				return TOWN_CHARA_EFFECT_TYPE.OWNER;
 		}
 
 		// Any string not matched above, including null and the empty string, lands here. The match
@@ -245,6 +249,8 @@ public static class CEnumTownCharaEffectType {
 				return "NoneWbc";
 			case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
 				return "EventStory";
+			case TOWN_CHARA_EFFECT_TYPE.OWNER:
+				return "Owner";
 		}
 
 		// An unlisted value, including the parse sentinel cast from -1, yields an empty string
@@ -325,6 +331,8 @@ public static class CEnumTownCharaEffectType {
 				return "noneWbc";
 			case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
 				return "eventStory";
+			case TOWN_CHARA_EFFECT_TYPE.OWNER:
+				return "owner";
 		}
 
 		// Unlisted values yield an empty string, matching toUpperCamel and toUpper but not
@@ -404,6 +412,8 @@ public static class CEnumTownCharaEffectType {
 				return "NONE_WBC";
 			case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
 				return "EVENT_STORY";
+			case TOWN_CHARA_EFFECT_TYPE.OWNER:
+				return "OWNER";
 		}
 
 		return string.Empty;
@@ -481,6 +491,8 @@ public static class CEnumTownCharaEffectType {
 				return "none_wbc";
 			case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
 				return "event_story";
+			case TOWN_CHARA_EFFECT_TYPE.OWNER:
+				return "owner";
 		}
 
 		// Unlike the other converters, which return string.Empty for an unlisted value, toLower
@@ -562,6 +574,8 @@ public static class CEnumTownCharaEffectType {
 				return "代表監督";
 			case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
 				return "ストーリーイベントキャラ";
+			case TOWN_CHARA_EFFECT_TYPE.OWNER:
+				return "オーナー";
 		}
 
 		// Unlisted values give an empty description, so a display built from this shows blank text

@@ -97,5 +97,17 @@ namespace SydeRel
 		{
 			return self.Where(c => c != null);
 		}
-	}
+	
+		public static bool IsEmpty<T>(this IEnumerable<T> self)
+		{
+			return !self.Any();
+		}
+
+		/// <summary>The first item of each key, in order.</summary>
+		public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> self, Func<T, TKey> key)
+		{
+			var seen = new HashSet<TKey>();
+			return self.Where(c => seen.Add(key(c))).ToList();
+		}
+}
 }

@@ -40,5 +40,17 @@ namespace SydeRel
 			}
 			return found.ToArray();
 		}
-	}
+	
+		/// <summary>Removes the first item that matches; false when none does.</summary>
+		public static bool Remove<T>(this List<T> self, Predicate<T> match)
+		{
+			int index = self.FindIndex(match);
+			if (index < 0)
+			{
+				return false;
+			}
+			self.RemoveAt(index);
+			return true;
+		}
+}
 }

@@ -227,7 +227,7 @@ namespace Selsatia.Common
                 mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.SEASON_OFF, DateTime.Parse(param.group_data.next_season_start));
 
                 // シーズンの区切り終了時刻
-                mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.Season, DateTime.Parse(param.group_data.season_end));
+                mDelimiterEndTimeTable.SafeAdd(SEASON_DELIMITER_TYPE.JAPAN_SERIES, DateTime.Parse(param.group_data.season_end));
 
                 // 各月の区切り終了時刻
                 param.group_data.match_end_schedule_list.ForEach(data =>
