@@ -156,7 +156,7 @@ public class UIWrapContent : MonoBehaviour
 }
 
 [RequireComponent(typeof(UIPanel))]
-public class UIScrollView : MonoBehaviour
+public partial class UIScrollView : MonoBehaviour
 {
 	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
 	public enum DragEffect { None, Momentum, MomentumAndSpring }

@@ -483,7 +483,7 @@ namespace Selsatia.Common {
 
 			// シーズンスタート
 			MngSeasonTimer.mSeasonStart += () => {
-				MngNextScheduleInfo.SendSync();
+				MngNextScheduleInfo.Send();
 			};
 
 			// シーズンスタート
@@ -516,7 +516,7 @@ namespace Selsatia.Common {
 			MngSeasonTimer.mSeasonOff += () => {
 
 				// リーグマッチングを開始
-				MatchingManager.Start(SEASON_DELIMITER_TYPE.OPENING_DURING_QUIET);
+				MatchingManager.Start(SEASON_DELIMITER_TYPE.SEASON_OFF);
 			};
 
 			// シーズンスタート
@@ -582,7 +582,7 @@ namespace Selsatia.Common {
 			MngSeasonTimer.mSeasonStart += () => {
 
 				// ゲームオープニング時のカットインを表示
-				SEASON_DELIMITER_TYPE.OPENING_GAME.OpenCutEventNews();
+				SEASON_DELIMITER_TYPE.MONTH_3_4.OpenCutEventNews();
 			};
 
 			// シーズン終了
@@ -594,9 +594,9 @@ namespace Selsatia.Common {
 				nextMonth.OpenCutEventNews();
 
 				// 選手のシーズン紹介を始める
-				if (!nextMonth.ContainsAny(new[] { SEASON_DELIMITER_TYPE.OPENING_DURING_GAME, SEASON_DELIMITER_TYPE.OPENING_QUIET })) {
+				if (!nextMonth.ContainsAny(new[] { SEASON_DELIMITER_TYPE.MONTH_3_4, SEASON_DELIMITER_TYPE.SEASON_OFF })) {
 					// The season introduction is queued for every next period except
-					// OPENING_DURING_GAME and OPENING_QUIET. The quiet season gets its own task
+					// MONTH_3_4 and SEASON_OFF. The quiet season gets its own task
 					// from the mSeasonOff handler below.
 					EventManager.AddTask("MngSeasonTimer", month.ToMonthText(), onEnded => {
 						GMTalkManager.Entry(nextMonth);
@@ -609,11 +609,11 @@ namespace Selsatia.Common {
 			MngSeasonTimer.mSeasonOff += () => {
 
 				// オフシーズンオープニング
-				SEASON_DELIMITER_TYPE.OPENING_QUIET.OpenCutEventNews();
+				SEASON_DELIMITER_TYPE.SEASON_OFF.OpenCutEventNews();
 
 				// シーズン終わりでのシーズン紹介
 				EventManager.AddTask("MngSeasonTimer", "mSeasonOff", onEnded => {
-					GMTalkManager.Entry(SEASON_DELIMITER_TYPE.OPENING_QUIET);
+					GMTalkManager.Entry(SEASON_DELIMITER_TYPE.SEASON_OFF);
 					onEnded.Call();
 				});
 			};

@@ -34,10 +34,10 @@ namespace Selsatia.Common
                 case RESULT_CODE.ERROR_MAINTENANCE:
                     MaintenanceDialogUI.Open();
                     break;
-                case RESULT_CODE.RESOURCEDOWNLOADERROR:
+                case RESULT_CODE.ERROR_RESOURCE_DL:
                     ErrorManager.OpenFromResourceDownloadError();
                     break;
-                case RESULT_CODE.SESSION_DIGEST_START_ERROR:
+                case RESULT_CODE.ERROR_SESSION:
                     ErrorManager.OpenFromSessionError();
                     break;
                 default:

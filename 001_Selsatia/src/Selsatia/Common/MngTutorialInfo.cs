@@ -66,8 +66,8 @@ namespace Selsatia.Common
         public static bool IsEnd {
             get
             {
-                // Only the exact END id counts as finished.
-                return (Id == TUTORIAL_ID.TUTORIAL_ID_19_END);
+                // Only MAX, the id past LAST, counts as finished.
+                return (Id == TUTORIAL_ID.MAX);
             }
         }
 
@@ -84,6 +84,11 @@ namespace Selsatia.Common
             // Id is only ever set from these server notifications, or to 0 by Init.
             Protocol.Recv_get_player_info_notify_completed += (param) => SetTutorialId((TUTORIAL_ID)param.player_data.tutorial_id);
             Protocol.Recv_get_player_tutorial_id_notify_completed += (param) => SetTutorialId((TUTORIAL_ID)param.tutorial_id);
+        }
+
+        private static void SetTutorialId(TUTORIAL_ID id)
+        {
+            Id = id;
         }
 
         public static void Init()
@@ -134,7 +139,7 @@ namespace Selsatia.Common
         {
             // The KPI end step is sent only when ending from the last adventure step, not when
             // this is called from any other step.
-            if (Id == TUTORIAL_ID.TUTORIAL_ID_18_ADVENTURE_2_5)
+            if (Id == TUTORIAL_ID.LAST)
             {
                 MngKPI.SendStep(KPI_STEP_ID.TUTORIAL_END);
             }
@@ -145,7 +150,7 @@ namespace Selsatia.Common
                 // key, so the last match in master order is the one kept.
                 var getChardaMst = ClTutorialGetCharaTable.Items.FindAll(c => {
                     return (c.TeamId == MngPlayerInfo.TargetRealTeamId) &&
-                        (c.GetTutorialId == TUTORIAL_ID.TUTORIAL_ID_02_GO_TO_HOME_AFTER_FINISHED_ADVS);
+                        (c.GetTutorialId == TUTORIAL_ID.DESIGNATED_DRAFT_1);
                 });
                 getChardaMst.ForEach(mst => {
                     var memberData = mst == null ? null : MngMemberData.List.Find(c => c.CardId == mst.CardId);
@@ -522,7 +527,7 @@ namespace Selsatia.Common
 
             // The scene state is set even when no digest row exists.
             DigestScene.CurrentDelimiterType = seasonDelimiter;
-            DigestScene.CurrentMatchType = MATCH_TYPE.TUTORIAL;
+            DigestScene.CurrentMatchType = MATCH_TYPE.PENNANT;
 
             var digestMst = ClTutorialDigestTable.Find(seasonDelimiter);
             if (digestMst == null)
@@ -618,9 +623,9 @@ namespace Selsatia.Common
                 int pitcherCardId = findStartingCardId(DEF_POSITION.NO_1_PITCHER);
                 // Once the draft step has passed, the drafted player replaces the starting
                 // pitcher. That player must be owned, because a null result throws here.
-                if (Id > TUTORIAL_ID.TUTORIAL_ID_10_DRAFT)
+                if (Id > TUTORIAL_ID.DESIGNATED_DRAFT_2)
                 {
-                    pitcherCardId = GetDraftDesignatedMemberData(TUTORIAL_ID.TUTORIAL_ID_10_DRAFT).CardId;
+                    pitcherCardId = GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2).CardId;
                 }
 
                 // Slot 0 is padding, so slots 1 to 9 follow baseball's position numbers: 1 for the
@@ -669,7 +674,7 @@ namespace Selsatia.Common
             {
                 // The own batter is always the card granted at step 02, and it must be owned
                 // because memberData is not null-checked.
-                var memberData = GetDraftDesignatedMemberData(TUTORIAL_ID.TUTORIAL_ID_02_GO_TO_HOME_AFTER_FINISHED_ADVS);
+                var memberData = GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_1);
                 cardId = memberData.CardId;
             }
             else
@@ -693,7 +698,7 @@ namespace Selsatia.Common
             {
                 // When the drafted pitcher is not owned, the member with PitcherOrder 1 is used
                 // instead. First throws if there is no such member.
-                var memberData = GetDraftDesignatedMemberData(TUTORIAL_ID.TUTORIAL_ID_10_DRAFT);
+                var memberData = GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2);
                 if (memberData == null)
                 {
                     cardId = MngAllMemberInfoList.MemberList.First(c => c.PitcherOrder == 1).CardId;

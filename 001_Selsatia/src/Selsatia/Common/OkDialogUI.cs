@@ -197,9 +197,9 @@ namespace Selsatia.Common
 		public static void OpenNotMatching()
 		{
 			// The notice is shown when the team is unmatched, or when the season state is anything
-			// other than STOP.
+			// other than OUT.
 			if( MngGroupInfo.IsNotMatching ||
-				MngNextScheduleInfo.SeasonState != SEASON_STATUS.STOP )
+				MngNextScheduleInfo.SeasonState != SEASON_STATUS.OUT )
 			{
 				Open( SYSTEM_TEXT_ID.Schedule_NoneMatchingMessage );
 			}

@@ -61,56 +61,56 @@ namespace Selsatia.Common
 		private static readonly Data[] mList = new Data[]
 		{
 			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.LOCAL),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.LOCAL2),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.LOCAL3),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HITOMI),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.TEST),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.TEST_PL),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.TEST_PG),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HIDENORI10),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HIDENORI11),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.KITAMURA_TEST3),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.KITAMURA_TEST2),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.ARAUMI),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.SHIMIKEN),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.KATOU_S),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.TEST_BRIDAFEN),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.MAKIHARA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HORIUCHI),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.SUWA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.YOSHIKAWA),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.BRIDAFEN_VM),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_OBT),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_HAND_1),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_HAND_2),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.NAGATSUKA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.YOSHIDA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HARIGAI),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.SUZUKI),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_HAND_3),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_HAND_4),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_BRIDAFEN_1),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_BRIDAFEN_2),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.FUJIOKA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.KUROI),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.OGASAWARA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.ASAKUMA),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.DEV22),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.DEV23),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.DEV24),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.DEV25),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_BRIDAFEN_3),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_BRIDAFEN_4),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_1),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_2),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_3),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_4),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_5),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_6),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.HIDENORI9),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_7),
 
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 			new Data(SelectServerScrollItemUI.Type.NONE, SERVER_TYPE.LOCAL),
 
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.TSUZUKI),
-			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.KITAMURA_TEST),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_QA_8),
+			new Data(SelectServerScrollItemUI.Type.NORMAL, SERVER_TYPE.STAGING_APPLE),
 		};
 
 		//==================================================

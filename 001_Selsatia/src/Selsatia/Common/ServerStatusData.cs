@@ -96,7 +96,7 @@ namespace Selsatia.Common
 			foreach(var scheduleData in data.schedule_data){
 				// This changes the caller's data. Those three types move one second later, so they
 				// order after others at the same time. Calling Except again adds another second.
-				if(scheduleData.getScheduleType().ContainsAny(SCHEDULE_TYPE.FATAL_UPDATED_TIME, SCHEDULE_TYPE.LINEUP_, SCHEDULE_TYPE.COGNITIVE_UPDATED_TIME)){
+				if(scheduleData.getScheduleType().ContainsAny(SCHEDULE_TYPE.Y1_DRAFT_RESULT, SCHEDULE_TYPE.Y2_DRAFT_RESULT, SCHEDULE_TYPE.Y3_DRAFT_RESULT)){
 					scheduleData.unixtime += 1;
 				}
 			}

@@ -118,6 +118,27 @@ namespace Selsatia.Common
         }
 
         /// <summary>
+        /// Slides the character in from CharaSlideMovement left of its default x while it fades in,
+        /// or back out while it fades out; a skip does it at once.
+        /// </summary>
+        private void StartFade(bool isFadeIn, bool isSkip, Action onCompleted = null)
+        {
+            mIsFadeIn = isFadeIn;
+            float time = isSkip ? 0f : TutorialSettings.CharaSlideTimeSec;
+            mCharaUI.iTweenValueTo(
+                isFadeIn ? 0f : 1f,
+                isFadeIn ? 1f : 0f,
+                time,
+                TutorialSettings.CharaSlideEaseType,
+                rate =>
+                {
+                    mCharaUI.Alpha = rate;
+                    this.gameObject.SetLocalPositionX(mDefaultPosX - TutorialSettings.CharaSlideMovement * (1f - rate));
+                },
+                onCompleted);
+        }
+
+        /// <summary>
         /// Destroyした際に動いているアニメーションを止めます。
         /// </summary>
         private void OnDestroy()

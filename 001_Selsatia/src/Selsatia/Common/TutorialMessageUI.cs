@@ -4,6 +4,7 @@ namespace Selsatia.Common
 	using UnityEngine;
 
 	using SydeRel;
+	using Selsatia.Common.Settings;
 
 	/// <summary>
 	/// メッセージを表示するUIウィジェット
@@ -222,6 +223,27 @@ namespace Selsatia.Common
 		public void StartFadeOut(Action onCompleted = null)
 		{
 			StartFade(false, onCompleted);
+		}
+
+		/// <summary>
+		/// Fades the message frame in or out over MessageFadeTimeSec. A frame already in the asked
+		/// state is left as it is, so messages that follow each other do not fade again.
+		/// </summary>
+		private void StartFade(bool isFadeIn, Action onCompleted = null)
+		{
+			if (mIsFadeIn == isFadeIn)
+			{
+				onCompleted.Call();
+				return;
+			}
+			mIsFadeIn = isFadeIn;
+			mBaseFrameUI.iTweenValueTo(
+				isFadeIn ? 0f : 1f,
+				isFadeIn ? 1f : 0f,
+				TutorialSettings.MessageFadeTimeSec,
+				TutorialSettings.MessageFadeEaseType,
+				alpha => mBaseFrameUI.Alpha = alpha,
+				onCompleted);
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using Selsatia.Common;
 using UnityEngine;
 using Selsatia.Scenes;
 using Selsatia.Scenes.FirstStarting;
+using Selsatia.Common.Users;
 
 namespace Selsatia.Scenes
 {

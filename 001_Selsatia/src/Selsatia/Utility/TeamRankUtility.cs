@@ -1,6 +1,7 @@
 using UnityEngine;
 using LordaNia;
 using Selsatia.Common;
+using SydeRel;
 
 namespace Selsatia.Utility
 {

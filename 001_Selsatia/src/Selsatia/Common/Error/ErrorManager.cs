@@ -418,7 +418,7 @@ namespace Selsatia.Common.Error
 				Instance.OpenUndefinedNotifyErrorDebug();
 				OpenFromResourceDownloadError();
 				OpenFromSessionError();
-				OpenFromErrorNotify(RESULT_CODE.FAIL);
+				OpenFromErrorNotify(RESULT_CODE.ERROR_GENERIC);
 			}
 		}
 	}

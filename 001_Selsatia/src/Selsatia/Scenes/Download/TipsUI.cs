@@ -3,6 +3,7 @@ using System;
 using UnityEngine;
 using SydeRel;
 using Selsatia.Common.Settings;
+using Selsatia.Manager;
 
 namespace Selsatia.Scenes.Download
 {
@@ -77,6 +78,23 @@ namespace Selsatia.Scenes.Download
             {
                 textureUI.SetTextureAndSnap(texture);
             });
+        }
+
+        /// <summary>
+        /// Shows a tip as the helper characters' talk: both characters, the speaker lit, and the
+        /// text typed out; onTap runs when the finished message is tapped.
+        /// </summary>
+        public void UpdateUI(LordaNia.ClLocalTipsMst tips, Action onTap)
+        {
+            if (tips == null) { return; }
+            mLeftCharaType = tips.LeftCharaType;
+            mRightCharaType = tips.RightCharaType;
+            string format = AdventureSettings.CharaTexturePathFormat;
+            SetCharaUI(mLeftChara, mLeftCharaType, set => TextureManager.Load(format.FormatWith(mLeftCharaType.ToTextureName() + tips.LeftCharaFaceType.ToTexture()), set));
+            SetCharaUI(mRightChara, mRightCharaType, set => TextureManager.Load(format.FormatWith(mRightCharaType.ToTextureName() + tips.RightCharaFaceType.ToTexture()), set));
+            SetSpeacker(mLeftChara, mLeftCharaType, tips.SpeakerType);
+            SetSpeacker(mRightChara, mRightCharaType, tips.SpeakerType);
+            mMessageUI.PlayMessage(tips.SpeakerType.ToName(), tips.Text, true, onTap);
         }
 
         void OnLoaded(Texture tips)

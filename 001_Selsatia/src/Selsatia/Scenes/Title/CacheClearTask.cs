@@ -22,7 +22,7 @@ namespace Selsatia.Scenes.Title
             // passed, and the completion dialog comes last.
             var task = new SingleTask();
             task.Add(this.OpenCheckDialog);
-            task.Add(CoroutineUtils.CallWaitForEndOfFrame);
+            task.Add(onEnded => CoroutineUtils.CallWaitForEndOfFrame(onEnded));
             task.Add(this.CacheClear);
             task.Add(this.OpenCompleteDialog);
             task.Play(onCompleted);

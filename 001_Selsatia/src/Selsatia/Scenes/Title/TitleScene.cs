@@ -550,7 +550,7 @@ namespace Selsatia.Scenes.Title
 		private void OnRecvProtocol(RESULT_CODE code, Action onEnded = null)
 		{
 			// QB30 通信監視系処理
-			if (code == RESULT_CODE.OK)
+			if (code == RESULT_CODE.SUCCESS)
 			{
 				// On OK the step ends and the task carries on.
 				onEnded.Call();
@@ -560,7 +560,7 @@ namespace Selsatia.Scenes.Title
 			switch (code)
 			{
 				// This code neither ends the step nor enters ERROR.
-				case RESULT_CODE.INVALID_ACCESS_RESTRICT:
+				case RESULT_CODE.ERROR_NOT_COMPLIANT:
 					break;
 
 				default:

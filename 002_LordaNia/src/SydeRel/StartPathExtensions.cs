@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Selsatia.Common;
+
+namespace SydeRel
+{
+	/// <summary>Shortcuts on objects, components, names, numbers and lists that the start scenes and their widgets call.</summary>
+	public static class StartPathExtensions
+	{
+		/// <summary>Destroys the object at the end of the frame, as Object.DestroyObject does.</summary>
+		public static void DestroyObject(this UnityEngine.Object self)
+		{
+			if (self != null) UnityEngine.Object.Destroy(self);
+		}
+
+		public static void DestroyImmediate(this UnityEngine.Object self)
+		{
+			if (self != null) UnityEngine.Object.DestroyImmediate(self);
+		}
+
+		/// <summary>Destroys the component's whole GameObject; a null component is left alone.</summary>
+		public static void DestroyGameObjectIfNotNull(this Component self)
+		{
+			if (self != null) UnityEngine.Object.Destroy(self.gameObject);
+		}
+
+		public static T SafeGetComponent<T>(this Component self)
+		{
+			return self == null ? default(T) : self.GetComponent<T>();
+		}
+
+		public static float GetLocalPositionX(this Component self)
+		{
+			return self.transform.localPosition.x;
+		}
+
+		public static void SetLocalScale(this GameObject self, float x, float y, float z)
+		{
+			self.transform.localScale = new Vector3(x, y, z);
+		}
+
+		public static void AddLocalPositionX(this UIBase self, float x)
+		{
+			self.SetLocalPositionX(self.LocalPosition.x + x);
+		}
+
+		/// <summary>True when a GameObject of this name is in the scene.</summary>
+		public static bool Exists(this string name)
+		{
+			return GameObject.Find(name) != null;
+		}
+
+		/// <summary>Destroys the GameObject of this name, if there is one.</summary>
+		public static void DestoryIfExist(this string name)
+		{
+			GameObject.Find(name).DestroyObject();
+		}
+
+		/// <summary>Adds value and wraps the result into 0 .. max-1 (2 + 1 with max 3 gives 0, 0 - 1 gives 2).</summary>
+		public static int Repeat(this int self, int value, int max)
+		{
+			return ((self + value) % max + max) % max;
+		}
+
+		public static T ElementAtOrDefault<T>(this IEnumerable<T> self, int index, T defaultValue = default(T))
+		{
+			if (self == null || index < 0) return defaultValue;
+			foreach (T item in self)
+			{
+				if (index-- == 0) return item;
+			}
+			return defaultValue;
+		}
+
+		/// <summary>Sorts the list in place by the key, ascending; equal keys keep their order.</summary>
+		public static void Sort<T, TKey>(this List<T> self, Func<T, TKey> keySelector)
+		{
+			var sorted = self.OrderBy(keySelector).ToList();
+			self.Clear();
+			self.AddRange(sorted);
+		}
+	}
+}
