@@ -16,8 +16,7 @@ namespace GameServer
 
 		public override bool mock_recv_update_tutorial_id(CJsonMockRecvParamUpdateTutorialId param)
 		{
-			int id;
-			if (mPlayer != null && param.args.Length > 0 && int.TryParse(param.args[0], out id)) mPlayer.Data.tutorial_id = id;
+			if (mPlayer != null) UpdateTutorialId(param.args ?? new string[0]);
 			return true;
 		}
 
@@ -36,7 +35,7 @@ namespace GameServer
 
 		public override bool mock_recv_end_tutorial(CJsonMockRecvParamEndTutorial param)
 		{
-			if (mPlayer != null) mPlayer.EndTutorial = true;
+			if (mPlayer != null) EndTutorial();
 			return true;
 		}
 

@@ -1,0 +1,69 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+namespace Selsatia.Tests
+{
+	/// <summary>The start as a phone plays it, from Splash, against the game server stand-in (or none).</summary>
+	public class StartPathTests
+	{
+		private const string NotBuilt = "StartScene, Protocol, FirstStarting and Global do not compile yet (build/NotYetBuilt.props)";
+
+		private static int FreePort()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		/// <summary>Plays the script with the client's setting pointed at 127.0.0.1:port.</summary>
+		private static string PlayAgainst(int port, string script)
+		{
+			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
+			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
+			try
+			{
+				return PlayerRun.Play(script);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
+			}
+		}
+
+		/// <summary>A fresh cache has not seen the opening: Start hands on to FirstStarting, which asks the server.</summary>
+		[Fact(Skip = NotBuilt)]
+		public void FirstLaunchGoesFromStartToFirstStarting()
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				string output = PlayAgainst(port, "wait 5\nscreen\nquit\n");
+				int start = output.IndexOf("scene: Start\n");
+				int first = output.IndexOf("scene: FirstStarting\n");
+				Assert.True(start >= 0 && first > start, output);
+				Assert.DoesNotContain("Error 004", output);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		/// <summary>With no server listening the version check and login fail: the network error dialog shows and the player goes on running.</summary>
+		[Fact(Skip = NotBuilt)]
+		public void RefusedLoginShowsTheErrorDialog()
+		{
+			string output = PlayAgainst(FreePort(), "wait 10\nscreen\nquit\n");
+			int screen = output.IndexOf("screen: ");
+			Assert.True(screen >= 0, output);
+			Assert.Contains("Error 004", output.Substring(screen));
+			Assert.DoesNotContain("Unhandled exception", output);
+		}
+	}
+}
