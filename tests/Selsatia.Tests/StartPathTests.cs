@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using LordaNia;
 using Xunit;
 
 namespace Selsatia.Tests
@@ -31,6 +33,55 @@ namespace Selsatia.Tests
 			finally
 			{
 				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
+			}
+		}
+
+		private sealed class Client : CGameClientProtocol
+		{
+			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
+		}
+
+		private static void Run(CGameClientProtocol protocol, Func<bool> until)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(20);
+			while (!until() && DateTime.UtcNow < end)
+			{
+				protocol.Heartbeat();
+				Thread.Sleep(5);
+			}
+			Assert.True(until());
+		}
+
+		/// <summary>
+		/// The tutorial plays the part of the player's tutorial id, then sends update_tutorial_id with no id:
+		/// the server moves it on one part and tells it back; end_tutorial puts it past the last part.
+		/// </summary>
+		[Fact]
+		public void TutorialIdMovesOnAfterEachPartAndEndsPastTheLast()
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				var client = new Client();
+				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+				client.getEngine().setSeqMax(1000);
+				int id = -1;
+				bool login = false;
+				client.Recv_login_r_completed += r => login = true;
+				client.Recv_get_player_tutorial_id_notify_completed += n => id = n.tutorial_id;
+				client.send_login(new Authentication("platform-start", "test", "test"));
+				Run(client, () => login);
+				client.send_update_tutorial_id(new string[0]);
+				Run(client, () => id != -1);
+				Assert.Equal((int)TUTORIAL_ID.DESIGNATED_DRAFT_1, id);
+				client.send_end_tutorial();
+				Run(client, () => id == (int)TUTORIAL_ID.MAX);
+			}
+			finally
+			{
+				server.Stop();
 			}
 		}
 
