@@ -1,12 +1,9 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 using Selsatia.Common;
 
 namespace SydeRel
 {
-	/// <summary>Shortcuts on objects, components, names, numbers and lists that the start scenes and their widgets call.</summary>
+	/// <summary>Shortcuts on objects, components, names and numbers that the start scenes and their widgets call.</summary>
 	public static class StartPathExtensions
 	{
 		/// <summary>Destroys the object at the end of the frame, as Object.DestroyObject does.</summary>
@@ -62,24 +59,6 @@ namespace SydeRel
 		public static int Repeat(this int self, int value, int max)
 		{
 			return ((self + value) % max + max) % max;
-		}
-
-		public static T ElementAtOrDefault<T>(this IEnumerable<T> self, int index, T defaultValue = default(T))
-		{
-			if (self == null || index < 0) return defaultValue;
-			foreach (T item in self)
-			{
-				if (index-- == 0) return item;
-			}
-			return defaultValue;
-		}
-
-		/// <summary>Sorts the list in place by the key, ascending; equal keys keep their order.</summary>
-		public static void Sort<T, TKey>(this List<T> self, Func<T, TKey> keySelector)
-		{
-			var sorted = self.OrderBy(keySelector).ToList();
-			self.Clear();
-			self.AddRange(sorted);
 		}
 	}
 }

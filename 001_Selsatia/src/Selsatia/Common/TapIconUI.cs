@@ -4,8 +4,6 @@ namespace Selsatia.Common
 
     using UnityEngine;
 
-    using Selsatia.Common.Settings;
-
     /// <summary>
     /// チュートリアル用のTapUIクラスです。
     /// </summary>
@@ -38,21 +36,6 @@ namespace Selsatia.Common
             this.Stop();
             mTapTextUI.iTweenRemove();
             mIsAnim = false;
-        }
-
-        /// <summary>
-        /// Shows the icon; the tap text starts blinking the first time and keeps blinking until Init.
-        /// </summary>
-        public void Play()
-        {
-            this.SetActive(true);
-            if (mIsAnim)
-            {
-                return;
-            }
-            mIsAnim = true;
-            mTapTextUI.iTweenValueTo(1f, 0f, TutorialSettings.TapIconFadeTimeSec, TutorialSettings.TapIconFadeEaseType,
-                iTween.LoopType.pingPong, alpha => mTapTextUI.Alpha = alpha);
         }
 
         /// <summary>
