@@ -87,7 +87,7 @@ namespace Selsatia.Common.Front.UI
 			fUi.ClearEvent();
 			fUi.SetSpriteName( AtlasConst.CommonUI.mypage_button_none );
 			fUi.SetEnable( isEnable: true );
-			fUi.SetBoxColliderEnabled(isEnabled: false);
+			fUi.SetBoxColliderEnabled(enabled: false);
 			// Buttons start hidden at -mOffset, for example -400 with the default offset, with
 			// their colliders off.
 			fUi.SetLocalPositionY( FromPosY );
