@@ -30,7 +30,7 @@ namespace Selsatia.Common.Users
 		public static void SendStep(KPI_STEP_ID stepId, string param2 = "", string param3 = "", string param4 = "", string param5 = "", Action onEnded = null)
 		{
 			LogicomaParamData data = CreateLogicomaParamData(new string[] { ((int)stepId).ToString(), param2, param3, param4, param5 });
-			Send(LOGICOMA_LOG_TYPE.STEP, new LogicomaParamData[] { data }, onEnded);
+			Send(LOGICOMA_LOG_TYPE.TUTORIAL, new LogicomaParamData[] { data }, onEnded);
 		}
 
 		/// <summary>Log values from a list of up to five strings; the rest stay empty.</summary>
