@@ -66,7 +66,7 @@ namespace Selsatia.Common
         public static bool IsEnd {
             get
             {
-                // Only MAX, the id past LAST, counts as finished.
+                // Only the exact END id counts as finished.
                 return (Id == TUTORIAL_ID.MAX);
             }
         }
