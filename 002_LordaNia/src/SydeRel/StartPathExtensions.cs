@@ -33,11 +33,6 @@ namespace SydeRel
 			return self.transform.localPosition.x;
 		}
 
-		public static void SetLocalScale(this GameObject self, float x, float y, float z)
-		{
-			self.transform.localScale = new Vector3(x, y, z);
-		}
-
 		public static void AddLocalPositionX(this UIBase self, float x)
 		{
 			self.SetLocalPositionX(self.LocalPosition.x + x);
