@@ -233,7 +233,7 @@ public class UIFont : MonoBehaviour
 	public bool packedFontShader { get; set; }
 }
 
-public class UISpriteData
+public partial class UISpriteData
 {
 	public string name = "Sprite";
 	public int width, height;

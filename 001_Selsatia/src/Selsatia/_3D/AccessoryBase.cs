@@ -67,7 +67,7 @@ namespace Selsatia._3D {
 
 		void DestroyAccessory() {
 			if( mAccessory == null ) { return; }
-			mAccessory.DestroyObject();
+			mAccessory.Destroy();
 		}
 
 		/// <summary>

@@ -6,6 +6,7 @@ namespace Selsatia.Common.Users
 	using SydeRel;
 	using LordaNia;
 	using Selsatia.WebSocket;
+	using Selsatia.Const;
 
 	/// <summary>ドラフトメンバー管理</summary>
 	public static class MngDraftMemberList

@@ -125,7 +125,7 @@ namespace Selsatia.Scenes.BuildingList
 				return;
 			}
 			
-			mInstance.DestroyObject();
+			mInstance.gameObject.Destroy();
 		}
 
 		public static void Translation()
@@ -143,7 +143,7 @@ namespace Selsatia.Scenes.BuildingList
 
 		protected override void DoOnDestroy()
 		{
-			mMypageInstance.DestroyObject();
+			mMypageInstance.gameObject.Destroy();
 			mMypageInstance = null;
 		}
 

@@ -4,6 +4,7 @@ using System.Linq;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Data;
+using Selsatia.Scenes.DebugMenu;
 using SydeRel;
 
 namespace Selsatia.Scenes.MyPage2
