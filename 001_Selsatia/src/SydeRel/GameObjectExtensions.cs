@@ -137,6 +137,79 @@ namespace SydeRel
 			self.transform.localEulerAngles = new Vector3(a.x, a.y, z);
 		}
 
+		public static void SetLocalEulerAngleY(this GameObject self, float y)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, y, a.z);
+		}
+
+		public static void SetEulerAngleX(this GameObject self, float x)
+		{
+			Vector3 a = self.transform.eulerAngles;
+			self.transform.eulerAngles = new Vector3(x, a.y, a.z);
+		}
+
+		public static void SetEulerAngleY(this GameObject self, float y)
+		{
+			Vector3 a = self.transform.eulerAngles;
+			self.transform.eulerAngles = new Vector3(a.x, y, a.z);
+		}
+
+		public static void SetEulerAngleZ(this GameObject self, float z)
+		{
+			Vector3 a = self.transform.eulerAngles;
+			self.transform.eulerAngles = new Vector3(a.x, a.y, z);
+		}
+
+		public static float GetEulerAngleY(this GameObject self)
+		{
+			return self.transform.eulerAngles.y;
+		}
+
+		public static void AddEulerAngleY(this GameObject self, float y)
+		{
+			self.SetEulerAngleY(self.GetEulerAngleY() + y);
+		}
+
+		/// <summary>Turns the object to face the world position.</summary>
+		public static void LookAt(this GameObject self, Vector3 worldPosition)
+		{
+			self.transform.LookAt(worldPosition);
+		}
+
+		/// <summary>FindDeep, with an error logged when nothing has the name.</summary>
+		public static GameObject FindDeepWithLog(this GameObject self, string name)
+		{
+			GameObject found = self.FindDeep(name);
+			if (found == null)
+			{
+				Debug.LogError(name + " not found under " + self.name);
+			}
+			return found;
+		}
+
+		/// <summary>GetComponentInChildren (inactive ones too), with an error logged when there is none.</summary>
+		public static T GetComponentInChildrenWithLog<T>(this GameObject self)
+		{
+			T component = self.GetComponentInChildren<T>(true);
+			if (component == null)
+			{
+				Debug.LogError(typeof(T).Name + " not found under " + self.name);
+			}
+			return component;
+		}
+
+		/// <summary>GetComponentsInChildren (inactive ones too), with an error logged when there are none.</summary>
+		public static T[] GetComponentsInChildrenWithLog<T>(this GameObject self)
+		{
+			T[] components = self.GetComponentsInChildren<T>(true);
+			if (components.Length == 0)
+			{
+				Debug.LogError(typeof(T).Name + " not found under " + self.name);
+			}
+			return components;
+		}
+
 		/// <summary>The first object named so anywhere below this one (inactive ones too); null when there is none.</summary>
 		public static GameObject FindDeep(this GameObject self, string name)
 		{
@@ -227,6 +300,11 @@ namespace SydeRel
 		public static float GetLocalPositionY(this GameObject self)
 		{
 			return self.transform.localPosition.y;
+		}
+
+		public static float GetLocalPositionZ(this GameObject self)
+		{
+			return self.transform.localPosition.z;
 		}
 
 		public static void SetActiveIfNotNull(this GameObject self, bool isActive)

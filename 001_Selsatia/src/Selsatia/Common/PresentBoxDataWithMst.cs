@@ -145,13 +145,13 @@ namespace Selsatia.Common
 				{
 				case PRESENT_TYPE.MONEY:
 					return Selsatia.Common.Users.MngGameMoney.IsOver( Amount );
-				case PRESENT_TYPE.DEPOT_MEMBER:
+				case PRESENT_TYPE.CHARA:
 					return MngDepotMemberData.IsOver( Amount );
 				case PRESENT_TYPE.ITEM:
 					return MngItemData.IsOver( PresentDetailId, Amount );
 				case PRESENT_TYPE.BILLING_POINT:
 					return SakashoManager.IsOver( Amount );
-				case PRESENT_TYPE.DRAFT:
+				case PRESENT_TYPE.DRAFT_POINT:
 					return Selsatia.Common.Users.MngDraftPoint.IsOver( Amount );
 				case PRESENT_TYPE.EQUIP:
 					return MngEquipData.IsOver( Amount );
@@ -193,13 +193,13 @@ namespace Selsatia.Common
 			case PRESENT_TYPE.MONEY:
 				Selsatia.Common.Users.MngGameMoney.Modify( Amount );
 				break;
-			case PRESENT_TYPE.DEPOT_MEMBER:
+			case PRESENT_TYPE.CHARA:
 				break;
 			case PRESENT_TYPE.ITEM:
 				break;
 			case PRESENT_TYPE.BILLING_POINT:
 				break;
-			case PRESENT_TYPE.DRAFT:
+			case PRESENT_TYPE.DRAFT_POINT:
 				Selsatia.Common.Users.MngDraftPoint.Modify( Amount );
 				break;
 			case PRESENT_TYPE.EQUIP:

@@ -15,11 +15,11 @@ namespace Selsatia._3D
     /// </summary>
     public override void OnCreatedGameObject (System.Action onInit)
     {
-      CreateAccessoryHead(USE_HAND_TYPE.COMMON, BaseModelType.COMMON, AccessoryHead.CAP, 1, null);
-      CreateAccessoryLeftHand(USE_HAND_TYPE.L_TYPE, BaseModelType.LEFT, AccessoryHand.COMMON, 1, null);
-      CreateAccessoryRightHand(USE_HAND_TYPE.L_TYPE, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, null);
-      CreateAccessoryLeftHand(USE_HAND_TYPE.R_TYPE, BaseModelType.LEFT, AccessoryHand.COMMON, 1, null);
-      CreateAccessoryRightHand(USE_HAND_TYPE.R_TYPE, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, null);
+      CreateAccessoryHead(USE_HAND_TYPE.NONE, BaseModelType.COMMON, AccessoryHead.CAP, 1, null);
+      CreateAccessoryLeftHand(USE_HAND_TYPE.LEFT, BaseModelType.LEFT, AccessoryHand.COMMON, 1, null);
+      CreateAccessoryRightHand(USE_HAND_TYPE.LEFT, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, null);
+      CreateAccessoryLeftHand(USE_HAND_TYPE.RIGHT, BaseModelType.LEFT, AccessoryHand.COMMON, 1, null);
+      CreateAccessoryRightHand(USE_HAND_TYPE.RIGHT, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, null);
 
       onInit.Call();
     }

@@ -48,7 +48,7 @@ namespace Selsatia._3D
       // there is no second retry.
       mMotionController.PlayQueued(motionName, () => data.PlaySe(), onEnded, () =>
       {
-        motionName = data.MotionName.ReplaceBaseMotionType(mBaseMotionTable[USE_HAND_TYPE.DEFAULT]);
+        motionName = data.MotionName.ReplaceBaseMotionType(mBaseMotionTable[USE_HAND_TYPE.NONE]);
         mMotionController.PlayQueued(motionName, () => data.PlaySe(), onEnded, null);
       });
     }

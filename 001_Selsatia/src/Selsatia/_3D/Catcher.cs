@@ -18,17 +18,17 @@ namespace Selsatia._3D
     public override void OnCreatedGameObject(System.Action onInit)
     {
       var mt = new Selsatia.Common.MultiTask();
-      mt.Add(OnEnded => CreateAccessoryHead(USE_HAND_TYPE.COMMON, BaseModelType.COMMON, AccessoryHead.CAP, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.L_TYPE, BaseModelType.LEFT, AccessoryHand.COMMON, 1, OnEnded));
-      // The glove goes on the right hand for L_TYPE and on the left hand for R_TYPE.
-      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.L_TYPE, BaseModelType.RIGHT, AccessoryHand.GLOVE, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.R_TYPE, BaseModelType.LEFT, AccessoryHand.GLOVE, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.R_TYPE, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryHead(USE_HAND_TYPE.NONE, BaseModelType.COMMON, AccessoryHead.CAP, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.LEFT, BaseModelType.LEFT, AccessoryHand.COMMON, 1, OnEnded));
+      // The glove goes on the right hand for LEFT and on the left hand for RIGHT.
+      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.LEFT, BaseModelType.RIGHT, AccessoryHand.GLOVE, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.RIGHT, BaseModelType.LEFT, AccessoryHand.GLOVE, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.RIGHT, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, OnEnded));
       mt.Play(() =>
       {
         // The cap is turned only once every accessory is done. Find returns null if the head
         // accessory is missing, so that case is skipped.
-        var obj = mAccTable[USE_HAND_TYPE.COMMON].Find(c=>c.BoneType == BoneType.HEAD);
+        var obj = mAccTable[USE_HAND_TYPE.NONE].Find(c=>c.BoneType == BoneType.HEAD);
         if (obj != null) obj.Root.SetLocalEulerAngle(ModelSettings.CatcherCapEulerAngles);
 
         onInit.Call();

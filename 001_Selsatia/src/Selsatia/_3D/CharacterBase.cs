@@ -32,7 +32,7 @@ namespace Selsatia._3D
     /// <summary>
     /// Accessory visibility follows this value only after ChangeUseHandType runs.
     /// </summary>
-    protected USE_HAND_TYPE mUseHandType = USE_HAND_TYPE.L_TYPE;
+    protected USE_HAND_TYPE mUseHandType = USE_HAND_TYPE.LEFT;
     
     /// <summary>
     /// Only these three keys exist. Creating an accessory under any other hand type throws
@@ -40,10 +40,16 @@ namespace Selsatia._3D
     /// </summary>
     protected readonly Dictionary<USE_HAND_TYPE, List<AccessoryBase>> mAccTable = new Dictionary<USE_HAND_TYPE, List<AccessoryBase>>(USE_HAND_TYPE_Comparer.Instance)
     {
-      {USE_HAND_TYPE.L_TYPE, new List<AccessoryBase>()},
-      {USE_HAND_TYPE.R_TYPE, new List<AccessoryBase>()},
-      {USE_HAND_TYPE.COMMON, new List<AccessoryBase>()},
+      {USE_HAND_TYPE.LEFT, new List<AccessoryBase>()},
+      {USE_HAND_TYPE.RIGHT, new List<AccessoryBase>()},
+      {USE_HAND_TYPE.NONE, new List<AccessoryBase>()},
     };
+
+    public CharacterBase(CHARACTER_MODEL_TYPE modelType, int charaId)
+    {
+      mModelType = modelType;
+      mCharaId = charaId;
+    }
 
     public CHARACTER_MODEL_TYPE ModelType { get { return mModelType; } }
     public MotionController MotionController { get { return mMotionController; } }
@@ -115,7 +121,7 @@ namespace Selsatia._3D
       mMotionController.PlayQueued(motionName, onStarted, onEnded, () =>
       {
         // This reassigns the captured variable, which already holds the hand-specific name.
-        motionName = motionName.ReplaceBaseMotionType(mBaseMotionTable[USE_HAND_TYPE.DEFAULT]);
+        motionName = motionName.ReplaceBaseMotionType(mBaseMotionTable[USE_HAND_TYPE.NONE]);
         mMotionController.PlayQueued(motionName, onStarted, onEnded, null);
       });
     }
@@ -128,7 +134,7 @@ namespace Selsatia._3D
       {
         // A list stays visible when its key is COMMON or the current hand type. All other lists
         // are hidden.
-        var isActive = c.Key.ContainsAny(USE_HAND_TYPE.COMMON, mUseHandType);
+        var isActive = c.Key.ContainsAny(USE_HAND_TYPE.NONE, mUseHandType);
         c.Value.ForEach(acc => acc.SetActive(isActive));
       });
     }

@@ -7,5 +7,12 @@ namespace Selsatia._3D {
 		ACC_CAP, //!< アクセサリ 帽子
         ACC_CAP_LOGO, //!< アクセサリ 帽子ロゴ
         ACC_HELMET, //!< アクセサリ ヘルメット
+        UNIFORM_SKIRT, //!< ユニフォーム スカート
+        UNIFORM_N, //!< ユニフォーム (N)
+        TEETH, //!< 歯
+        SKIN, //!< 肌
+        FACE, //!< 顔
+        HAIR, //!< 髪
+        BOOTS, //!< 靴
 	}
 }

@@ -13,11 +13,11 @@ namespace Selsatia._3D
       var mt = new Selsatia.Common.MultiTask();
       // One cap is shared across hand types. The glove goes on the right hand for L_TYPE and on
       // the left for R_TYPE. onInit waits for all five.
-      mt.Add(OnEnded => CreateAccessoryHead(USE_HAND_TYPE.COMMON, BaseModelType.COMMON, AccessoryHead.CAP, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.L_TYPE, BaseModelType.LEFT, AccessoryHand.COMMON, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.L_TYPE, BaseModelType.RIGHT, AccessoryHand.GLOVE, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.R_TYPE, BaseModelType.LEFT, AccessoryHand.GLOVE, 1, OnEnded));
-      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.R_TYPE, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryHead(USE_HAND_TYPE.NONE, BaseModelType.COMMON, AccessoryHead.CAP, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.LEFT, BaseModelType.LEFT, AccessoryHand.COMMON, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.LEFT, BaseModelType.RIGHT, AccessoryHand.GLOVE, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryLeftHand(USE_HAND_TYPE.RIGHT, BaseModelType.LEFT, AccessoryHand.GLOVE, 1, OnEnded));
+      mt.Add(OnEnded => CreateAccessoryRightHand(USE_HAND_TYPE.RIGHT, BaseModelType.RIGHT, AccessoryHand.COMMON, 1, OnEnded));
       mt.Play(onInit);
     }
   }

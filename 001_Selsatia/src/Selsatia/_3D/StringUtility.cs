@@ -11,7 +11,7 @@ namespace Selsatia._3D
 		/// <summary>
 		/// 通常で使用する{0}を使用していても、別のtypeに置換できます。内部で{0}を{typeを数値化したもの}に置換しているため、{0}という数値にしているわけではないので注意
 		/// </summary>
-		public static string ReplaceBaseMotionType(string oldValue, BaseMotionType type)
+		public static string ReplaceBaseMotionType(this string oldValue, BaseMotionType type)
 		{
 			string format = "_{0}_";
 			// Each known code wrapped in underscores, such as "_l_", becomes "_{0}_" again. For
@@ -21,7 +21,7 @@ namespace Selsatia._3D
 			return oldValue.FormatWith(BaseMotionTypeTable.Path[type]);
 		}
 
-		public static string FindFolderNameScene(string fileName)
+		public static string FindFolderNameScene(this string fileName)
 		{
 			// "stadium_main" gives "main"; a name without an underscore is returned whole.
 			int index = fileName.LastIndexOf ('_');

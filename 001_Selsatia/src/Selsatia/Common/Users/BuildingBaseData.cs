@@ -67,6 +67,16 @@ namespace Selsatia.Common.Users
 
 
         /// <summary>
+        /// サーバーの建物データから作る
+        /// </summary>
+        /// <param name="data"></param>
+        public BuildingBaseData(LordaNia.BuildingBaseData data)
+        {
+            this.mExpData = new BuildingExpData();
+            this.UpdateBuildingBaseData(data);
+        }
+
+        /// <summary>
         /// コピーコンストラクタ
         /// </summary>
         /// <param name="data"></param>

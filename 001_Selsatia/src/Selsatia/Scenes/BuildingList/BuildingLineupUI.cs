@@ -275,7 +275,7 @@ namespace Selsatia.Scenes.BuildingList
                         time: BuildingListSceneSettings.PriceDown_Scaling_Time,
                         easeType: BuildingListSceneSettings.PriceDown_Scaling_EaseType,
                         loopType: iTween.LoopType.pingPong,
-                        callOnUpdate: OnUpdateNewArrivalIcon);
+                        onUpdate: OnUpdateNewArrivalIcon);
             }
 
             mNewArraival.SetActiveIfNotNull(isNew);
@@ -341,7 +341,7 @@ namespace Selsatia.Scenes.BuildingList
                         time: time,
                         easeType: easeType,
                         loopType: iTween.LoopType.pingPong,
-                        callOnUpdate: value => OnUpdatePriceDownIcon(value));
+                        onUpdate: value => OnUpdatePriceDownIcon(value));
             }
         }
 

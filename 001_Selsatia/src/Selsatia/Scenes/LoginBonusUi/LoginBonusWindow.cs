@@ -10,7 +10,7 @@ namespace Selsatia.Scenes.LoginBonusUi
     /// Popup announcing today's reward or the next one. It hides itself in Awake and reports each
     /// close through the callback given to the Open methods.
     /// </summary>
-    public class LoginBonusWindow : MonoBehaviour
+    public class LoginBonusWindow : CachableMonoBehaviour
     {
 
         [SerializeField]

@@ -69,7 +69,7 @@ namespace Selsatia.Scenes.Mission
         /// <summary>
         /// 選択中のミッションの種別
         /// </summary>
-        private readonly Selectable<MISSION_TYPE> mSelectedTabType = new Selectable<MISSION_TYPE>(MISSION_TYPE.UNDEFINED);
+        private readonly Selectable<MISSION_TYPE> mSelectedTabType = new Selectable<MISSION_TYPE>(MISSION_TYPE.NONE);
 
         /// <summary>
         /// 読み込み済みのミッションの種別リスト
@@ -89,7 +89,7 @@ namespace Selsatia.Scenes.Mission
         /// <summary>
         /// デフォルトで選択させるタブの種別
         /// </summary>
-        public static MISSION_TYPE mDefaultSelectedTabType = MISSION_TYPE.UNDEFINED;
+        public static MISSION_TYPE mDefaultSelectedTabType = MISSION_TYPE.NONE;
 
         /// <summary>
         /// 現在選択中のミッションのデータ配列
@@ -226,7 +226,7 @@ namespace Selsatia.Scenes.Mission
                 mSelectedTabType.SetValueWithoutCallback(mDefaultSelectedTabType);
                 // Cleared so that a later visit without a new request opens on the undefined
                 // default.
-                mDefaultSelectedTabType = MISSION_TYPE.UNDEFINED;
+                mDefaultSelectedTabType = MISSION_TYPE.NONE;
 
                 // ミッションの未読のリストを設定する
                 mMissionList.Set(MngMissionData.ValidList);

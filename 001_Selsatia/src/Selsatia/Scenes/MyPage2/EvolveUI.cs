@@ -38,7 +38,7 @@ namespace Selsatia.Scenes.MyPage2
         void Awake()
         {
             // LWFをロード
-            mLwf.Load(onEnded: () =>
+            mLwf.Load(act: () =>
             {
                 mLwf.LabelEvolveStart();
             });

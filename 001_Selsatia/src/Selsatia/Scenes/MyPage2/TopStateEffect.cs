@@ -3,6 +3,7 @@ using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Retirement;
 using Selsatia.Systems;
+using SydeRel;
 
 #if TIMECOP
 using Selsatia.Common.Debugs;

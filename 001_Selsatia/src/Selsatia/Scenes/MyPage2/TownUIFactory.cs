@@ -150,7 +150,7 @@ namespace Selsatia.Scenes.MyPage2
                     return;
                 }
 
-                buildingUI.SetSprite(buildingData.BuildingId, onEnded: () =>
+                buildingUI.SetSprite(buildingData.BuildingId, onChanged: () =>
                 {
                     onCreated.Call(buildingUI);
                 });
@@ -208,7 +208,7 @@ namespace Selsatia.Scenes.MyPage2
                     ClTeamLogoMst logo = MngPlayerInfo.TeamLogoMst;
                     ClTeamColorMst color = MngPlayerInfo.TeamColorMst;
 
-                    MaterialManager.ChangeUniformMaterials(type, logo, color, chara, onEnded: () =>
+                    MaterialManager.ChangeUniformMaterials(type, logo, color, chara, onCompleted: () =>
                     {
                         // This runs only after the home uniform materials have been applied to
                         // chara.

@@ -1,4 +1,5 @@
 using Selsatia.Common.Users;
+using Selsatia.Common;
 using Selsatia.Data;
 using SydeRel;
 using static Protocol;

@@ -153,9 +153,9 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 
 			That.TownUI.TownCharacterList.Create(
 				uniqueId: data.UniqueId,
-				townCharaType: data.ModelType,
-				townCharaColorType: data.ModelColorType,
-				teamID: myClubID,
+				modelType: data.ModelType,
+				colorType: data.ModelColorType,
+				teamId: myClubID,
 				onCreated: () => {
 					// The position and road data are set before FirstAction, because every action
 					// reads AIData.RoadData.
@@ -210,7 +210,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 			townCharacterData.AIData.SetNextRoadData( nextRoadData );
 			townCharacterData.AIData.UpdateRoadData(
 				nextRoadData,
-				beforeRoadData: nextRoadData
+				before: nextRoadData
 			);
 		}
 
@@ -413,8 +413,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 			// スケールを先に行うことでスケーリング補正が利いてくれる
 			That.TownCamera.StartScaling( scale, time );
 			That.TownCamera.StartMove(
-				targetPosition: -cameraPosition,
-				duration: time,
+				targetPos: -cameraPosition,
+				time: time,
 				onEnded: () => {
 					// テロップでショーアップ
 					That.TownCharaTelopUI.PlayNewComerStart(
@@ -655,8 +655,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 					// スケールを先に行うことでスケーリング補正が利いてくれる
 					That.TownCamera.StartScaling( scale, time );
 					That.TownCamera.StartMove(
-						targetPosition: -cameraPosition,
-						duration: time,
+						targetPos: -cameraPosition,
+						time: time,
 						onEnded: () => {
 							// 現在のキャラを情報から取得
 							TownCharacterBaseData afterTownCharaData =

@@ -201,7 +201,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				uiAtlas =>
 				{
 					StadiumInfo.PlaceUI.ChangeSprite(
-						atlas: uiAtlas,
+						uiAtlas: uiAtlas,
 						spriteName: spriteData.PlaceSpriteName
 					);
 					onCreated.Call();
