@@ -78,7 +78,7 @@ namespace LordaNia
         // missing columns.
         _townCharaId = row.ElementAtOrDefault(0).ToUIntOrDefault();
         _npcId = row.ElementAtOrDefault(1).ToUIntOrDefault();
-        _sugoroku_npc_cumber_type = row.ElementAtOrDefault(2).ToEnumOrDefault(SUGOROKU_NPC_CUMBER_TYPE.BALUNCE_MANY_LIFE);
+        _sugoroku_npc_cumber_type = row.ElementAtOrDefault(2).ToEnumOrDefault(SUGOROKU_NPC_CUMBER_TYPE.STAMINA_LOST);
         _effect_num = row.ElementAtOrDefault(3).ToIntOrDefault();
         _weight = row.ElementAtOrDefault(4).ToUIntOrDefault();
 

@@ -171,7 +171,7 @@ namespace LordaNia
         _npcId = row.ElementAtOrDefault(1).ToUIntOrDefault();
         // An unparseable position falls back to NONE, and an unparseable rarity to RARE_COMMON.
         _position = row.ElementAtOrDefault(2).ToEnumOrDefault(DEF_POSITION.NONE);
-        _tgtRare = row.ElementAtOrDefault(3).ToEnumOrDefault(RARE.RARE_COMMON);
+        _tgtRare = row.ElementAtOrDefault(3).ToEnumOrDefault(RARE.RARE_1);
         _effectNum = row.ElementAtOrDefault(4).ToIntOrDefault();
         _paramHitPower = row.ElementAtOrDefault(5).ToIntOrDefault();
         _paramHitTech = row.ElementAtOrDefault(6).ToIntOrDefault();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SydeRel
 {
@@ -32,6 +33,57 @@ namespace SydeRel
 		public static void Clear<T>(this T[] self)
 		{
 			Array.Clear(self, 0, self.Length);
+		}
+
+		/// <summary>Calls the action with the key's value, only when the key is there.</summary>
+		public static void SafeCall<TKey, TValue>(this IDictionary<TKey, TValue> self, TKey key, Action<TValue> action)
+		{
+			TValue value;
+			if (self.TryGetValue(key, out value))
+			{
+				action(value);
+			}
+		}
+
+		public static void AddIfTrue<T>(this ICollection<T> self, bool condition, T item)
+		{
+			if (condition)
+			{
+				self.Add(item);
+			}
+		}
+
+		/// <summary>Calls the action for each item from the last to the first, so the action may remove the item.</summary>
+		public static void ForEachReverse<T>(this IList<T> self, Action<T> action)
+		{
+			for (int i = self.Count - 1; i >= 0; i--)
+			{
+				action(self[i]);
+			}
+		}
+
+		/// <summary>A new list of the items in random order.</summary>
+		public static List<T> OrderByShuffle<T>(this IEnumerable<T> self)
+		{
+			var list = new List<T>(self);
+			for (int i = list.Count - 1; i > 0; i--)
+			{
+				int j = RandomUtils.Range(i + 1);
+				T item = list[i];
+				list[i] = list[j];
+				list[j] = item;
+			}
+			return list;
+		}
+
+		/// <summary>Sorts the list in place by the key, ascending; items with equal keys keep their order.</summary>
+		public static void Sort<T, TKey>(this IList<T> self, Func<T, TKey> keySelector)
+		{
+			var sorted = self.OrderBy(keySelector).ToList();
+			for (int i = 0; i < sorted.Count; i++)
+			{
+				self[i] = sorted[i];
+			}
 		}
 	}
 }

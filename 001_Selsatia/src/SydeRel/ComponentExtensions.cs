@@ -82,5 +82,51 @@ namespace SydeRel
 		{
 			self.transform.localScale = scale;
 		}
+
+		/// <summary>Puts the component's object under the parent (if both are there).</summary>
+		public static void SafeSetParent(this Component self, GameObject parent)
+		{
+			if (self != null)
+			{
+				self.gameObject.SafeSetParent(parent);
+			}
+		}
+
+		public static void SafeSetParent(this Component self, Component parent)
+		{
+			if (self != null && parent != null)
+			{
+				self.gameObject.SafeSetParent(parent.gameObject);
+			}
+		}
+
+		public static void ToggleActive(this Component self, bool isActive)
+		{
+			self.gameObject.SetActive(isActive);
+		}
+
+		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.gameObject.SetActive(isActive);
+			}
+		}
+
+		/// <summary>A copy of the component's object beside it (see GameObjectUtils.Clone).</summary>
+		public static T Clone<T>(this T self) where T : Component
+		{
+			return GameObjectUtils.Clone(self);
+		}
+
+		public static GameObject FindGameObjectWithLog(this Component self, string path)
+		{
+			return self.gameObject.FindGameObjectWithLog(path);
+		}
+
+		public static void DestroyGameObject(this Component self)
+		{
+			Object.Destroy(self.gameObject);
+		}
 	}
 }

@@ -122,5 +122,17 @@ namespace SydeRel
 			}
 			return list;
 		}
+
+		/// <summary>The string with every occurrence of the part removed.</summary>
+		public static string ReplaceEmpty(this string self, string part)
+		{
+			return self.Replace(part, string.Empty);
+		}
+
+		/// <summary>The path with the extension added, unless it ends with it already.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension) ? self : self + extension;
+		}
 	}
 }

@@ -18,7 +18,7 @@ namespace Selsatia.Common
 			// these two and maps every other reward kind to NONE.
 			switch (self)
 			{
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT:
 					return RewardType.DRAFT_POINT;
 				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
@@ -31,13 +31,13 @@ namespace Selsatia.Common
 		/// 報酬種類をすごろく報酬NPCに設定しているアイテム種類に変換を行います。
 		/// </summary>
 		/// <param name="self">このメソッドがサポートする型の値。</param>
-		/// <returns>変換できた場合は合致した<see cref="SUGOROKU_GET_NPC_ITEM_TYPE"/>、できなかった場合は<see cref="SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_NONE"/>。</returns>
+		/// <returns>変換できた場合は合致した<see cref="SUGOROKU_GET_NPC_ITEM_TYPE"/>、できなかった場合は<see cref="SUGOROKU_GET_NPC_ITEM_TYPE.NONE"/>。</returns>
 		public static SUGOROKU_GET_NPC_ITEM_TYPE ToNpcItemType(this RewardType self)
 		{
 			switch (self)
 			{
 				case RewardType.DRAFT_POINT:
-					return SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT;
+					return SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT;
 				case RewardType.ITEM:
 					return SUGOROKU_GET_NPC_ITEM_TYPE.ITEM;
 				default:
@@ -81,7 +81,7 @@ namespace Selsatia.Common
 			// because the name is read from the found row.
 			switch (self)
 			{
-				case SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_DRAFT:
+				case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case SUGOROKU_GET_NPC_ITEM_TYPE.ITEM:
 					return ClItemTable.Find(id).ItemName;

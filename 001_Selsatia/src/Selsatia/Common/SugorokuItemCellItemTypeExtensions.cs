@@ -24,7 +24,7 @@ namespace Selsatia.Common
 					return RewardType.CHARA;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM:
 					return RewardType.ITEM;
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_DRAFT:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.DRAFT_POINT:
 					return RewardType.DRAFT_POINT;
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.BUILDING:
 					return RewardType.BUILDING;
@@ -77,7 +77,7 @@ namespace Selsatia.Common
 					return chara != null ? chara.FullName : SYSTEM_TEXT_ID.Sugoroku_DraftDataDummyItem.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM:
 					return ClItemTable.Find(id).ItemName;
-				case SUGOROKU_ITEM_CELL_ITEM_TYPE.SUGOROKU_ITEM_CELL_ITEM_DRAFT:
+				case SUGOROKU_ITEM_CELL_ITEM_TYPE.DRAFT_POINT:
 					return SYSTEM_TEXT_ID.Common_DraftPoint.ToText();
 				case SUGOROKU_ITEM_CELL_ITEM_TYPE.BUILDING:
 					// id must be a key of ClBuildingBaseTable, because the name is read from the

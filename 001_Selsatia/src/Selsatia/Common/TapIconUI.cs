@@ -39,6 +39,20 @@ namespace Selsatia.Common
         }
 
         /// <summary>
+        /// Shows the icon; the tap text then fades in and out until Init, once per Init.
+        /// </summary>
+        public void Play()
+        {
+            this.SetActive(true);
+            if (mIsAnim)
+            {
+                return;
+            }
+            mIsAnim = true;
+            mTapTextUI.iTweenValueTo(0.0f, 1.0f, Settings.TutorialSettings.TapIconFadeTimeSec, Settings.TutorialSettings.TapIconFadeEaseType, iTween.LoopType.pingPong, alpha => mTapTextUI.Alpha = alpha);
+        }
+
+        /// <summary>
         /// アイコンの再生を止め、非表示にします。
         /// </summary>
         public void Stop()

@@ -22,7 +22,7 @@ namespace Selsatia.Common
 		public void SetTeamPower(long power)
 		{
 			var mst = ClTeamPowerTable.Items.FirstOrDefault(c => c.PointMin <= power && power <= c.PointMax);
-			SetTeamRank(mst == null ? TEAM_RANK.DEFAULT : mst.TeamRank);
+			SetTeamRank(mst == null ? TEAM_RANK.NONE : mst.TeamRank);
 		}
 	}
 }

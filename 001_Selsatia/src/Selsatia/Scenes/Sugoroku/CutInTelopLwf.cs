@@ -83,7 +83,7 @@ namespace Selsatia.Scenes.Sugoroku
         private void SetTexture(ClSugorokuEventTelopMst mst, Action onComplete = null)
         {
             mTelopTexture.Active = false;
-            TextureManager.Load(mst.GetTexturePath01(), texture =>
+            Selsatia.Utility.SugorokuUtility.GetCutEventTexture(mst.TextureName01, texture =>
             {
                 mTelopTexture.Active = true;
                 mTelopTexture.SetTextureAndSnap(texture);

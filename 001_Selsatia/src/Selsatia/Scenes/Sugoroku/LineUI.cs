@@ -117,7 +117,7 @@ namespace Selsatia.Scenes.Sugoroku
         /// </summary>
         public void Destroy()
         {
-            gameObject.DestroyObject();
+            gameObject.Destroy();
             mRoot = null;
             mSprite = null;
         }

@@ -88,37 +88,37 @@ namespace Selsatia.Scenes.Sugoroku
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultStartList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
             { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result.LABEL_FAILED },
-            { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.PARFECT, Sugoroku_Result.LABEL_GREAT }
+            { SUGOROKU_CLEAR_RANK.GOOD, Sugoroku_Result.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.NORMAL, Sugoroku_Result.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.BAD, Sugoroku_Result.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.VERY_GOOD, Sugoroku_Result.LABEL_GREAT }
         };
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultBackStartList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
             { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result_Effect.LABEL_FAILED },
-            { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result_Effect.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result_Effect.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result_Effect.LABEL_GOOD },
-            { SUGOROKU_CLEAR_RANK.PARFECT, Sugoroku_Result_Effect.LABEL_GREAT }
+            { SUGOROKU_CLEAR_RANK.GOOD, Sugoroku_Result_Effect.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.NORMAL, Sugoroku_Result_Effect.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.BAD, Sugoroku_Result_Effect.LABEL_GOOD },
+            { SUGOROKU_CLEAR_RANK.VERY_GOOD, Sugoroku_Result_Effect.LABEL_GREAT }
         };
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultCloseList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
             { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result.LABEL_FAILED_CLOSE },
-            { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.PARFECT, Sugoroku_Result.LABEL_GREAT_CLOSE }
+            { SUGOROKU_CLEAR_RANK.GOOD, Sugoroku_Result.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.NORMAL, Sugoroku_Result.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.BAD, Sugoroku_Result.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.VERY_GOOD, Sugoroku_Result.LABEL_GREAT_CLOSE }
         };
 
         private static readonly Dictionary<SUGOROKU_CLEAR_RANK, string> ResultBackCloseList = new Dictionary<SUGOROKU_CLEAR_RANK, string>()
         {
             { SUGOROKU_CLEAR_RANK.FAIL, Sugoroku_Result_Effect.LABEL_FAILED_CLOSE },
-            { SUGOROKU_CLEAR_RANK.GOLD, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.SILVER, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.BLONZE, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
-            { SUGOROKU_CLEAR_RANK.PARFECT, Sugoroku_Result_Effect.LABEL_GREAT_CLOSE }
+            { SUGOROKU_CLEAR_RANK.GOOD, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.NORMAL, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.BAD, Sugoroku_Result_Effect.LABEL_GOOD_CLOSE },
+            { SUGOROKU_CLEAR_RANK.VERY_GOOD, Sugoroku_Result_Effect.LABEL_GREAT_CLOSE }
         };
 
         [SerializeField]

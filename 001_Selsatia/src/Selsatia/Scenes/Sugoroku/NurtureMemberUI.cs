@@ -3,6 +3,7 @@ using SydeRel;
 using LordaNia;
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Selsatia.Common;
 using Selsatia.Utility;
 
@@ -159,7 +160,7 @@ namespace Selsatia.Scenes.Sugoroku
             paramUI.SetType(type);
 
             // ゲージ値更新
-            int maxLevel = mCharaMaster.MaxLevel(type);
+            int maxLevel = CharacterInfoUtility.MaxLevel(mCharaMaster, type);
             // SetExp sets the target to this exp, so the gauge jumps to it without animating.
             paramUI.SetExp(exp, level, maxLevel);
         }

@@ -209,10 +209,10 @@ namespace Selsatia.Scenes.Sugoroku
 
             // 値のゲージを変える
             string barSpriteName = isLevelMax ? ParamType.ToExpMaxBarSpriteName() : ParamType.ToExpBarSpriteName();
-            mExpGaugeUI.SpriteName = barSpriteName;
+            mExpGaugeUI.SetSpriteName(barSpriteName);
             // The add layer uses the same sprite and fill as the main bar. Only GaugeUpdate's
             // blinking alpha sets it apart.
-            mExpGaugeAddUI.SpriteName = barSpriteName;
+            mExpGaugeAddUI.SetSpriteName(barSpriteName);
             mExpTextUI.SetText(remaining);
             mExpGaugeUI.SetFillAmountIfNotNull(mSlider);
             mExpGaugeAddUI.SetFillAmountIfNotNull(mSlider);
@@ -292,7 +292,7 @@ namespace Selsatia.Scenes.Sugoroku
             int nowExp = data.GetExp(paramType);
             int nowLevel = data.GetLevel(paramType);
             int value = data.GetParamValue(paramType);
-            int maxLevel = data.Mst.MaxLevel(paramType);
+            int maxLevel = CharacterInfoUtility.MaxLevel(data.Mst, paramType);
 
             // UI更新
             SetValue(value);

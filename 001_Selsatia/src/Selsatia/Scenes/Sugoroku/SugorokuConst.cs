@@ -107,27 +107,27 @@ namespace Selsatia.Scenes.Sugoroku
         public static readonly SUGOROKU_NPC_MOVE_TYPE[] ENABLE_MOVE_AI_LIST =
                                                         new SUGOROKU_NPC_MOVE_TYPE[]
                                                         {
-                                                            SUGOROKU_NPC_MOVE_TYPE.UNDER_HALF,
+                                                            SUGOROKU_NPC_MOVE_TYPE.RANDOM,
 
-                                                            SUGOROKU_NPC_MOVE_TYPE.HIGH_AWARD,
+                                                            SUGOROKU_NPC_MOVE_TYPE.GOAL,
 
-                                                            SUGOROKU_NPC_MOVE_TYPE.DOWN_CURE,
+                                                            SUGOROKU_NPC_MOVE_TYPE.PLAYER,
 
-                                                            SUGOROKU_NPC_MOVE_TYPE.UP_CONDUCT
+                                                            SUGOROKU_NPC_MOVE_TYPE.STRAIGHT
                                                         };
 
         public static readonly SUGOROKU_NPC_CONDUCT_TYPE[] ENABLE_CONDUCT_AI_LIST =
                                                             new SUGOROKU_NPC_CONDUCT_TYPE[]
                                                             {
-                                                                SUGOROKU_NPC_CONDUCT_TYPE.NOMAL_UP,
+                                                                SUGOROKU_NPC_CONDUCT_TYPE.NORMAL,
 
-                                                                SUGOROKU_NPC_CONDUCT_TYPE.NOMAL_DOWN,
+                                                                SUGOROKU_NPC_CONDUCT_TYPE.SEARCH,
 
-                                                                SUGOROKU_NPC_CONDUCT_TYPE.SAME_GOOD_CONDUCT,
+                                                                SUGOROKU_NPC_CONDUCT_TYPE.WATCH,
 
-                                                                SUGOROKU_NPC_CONDUCT_TYPE.SAME_BAD_CONDUCT,
+                                                                SUGOROKU_NPC_CONDUCT_TYPE.SYNCHRO,
 
-                                                                SUGOROKU_NPC_CONDUCT_TYPE.LIFE_HEAL,
+                                                                SUGOROKU_NPC_CONDUCT_TYPE.SWITCH,
                                                             };
 
         /// <summary>
@@ -174,20 +174,20 @@ namespace Selsatia.Scenes.Sugoroku
                                                 new Dictionary<SUGOROKU_CELL_EFFECT_TYPE, string>
                                                 {
                                                     { SUGOROKU_CELL_EFFECT_TYPE.NONE, AtlasConst.Town_Place_0001.Place_none },
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.UP_CONDUCT_LITTLE, TRAINING_PANEL_BASE + "{0}" },// "Place_training_up"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.UP_CONDUCT_MIDDLE, TRAINING_PANEL_BASE + "{0}" + "_m" },// "Place_training_up_m"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.UP_CONDUCT_HIGH,TRAINING_PANEL_BASE + "{0}" + "_l" },// "Place_training_up_l"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.LIFE_HEAL, AtlasConst.Town_Place_0001.Place_life },// "Place_training_life"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.DOWN_CONDUCT_LITTLE, TRAINING_PANEL_BASE + "down" },// "Place_training_down"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.DOWN_CONDUCT_MIDDLE, TRAINING_PANEL_BASE + "down_m" },// "Place_training_down_m"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.DOWN_CONDUCT_HIGH, TRAINING_PANEL_BASE + "down_l" },// "Place_training_down_l"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.UP_CONDUCT, TRAINING_PANEL_BASE + "down" },// "Place_training_down"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.UP_PHISICAL, AtlasConst.Town_Place_0001.Place_training_up_physical },// "Place_training_up_physical"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.DOWN_PHISICAL, AtlasConst.Town_Place_0001.Place_training_down_physical },// "Place_training_down_physical"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.BATTLE_EVENT, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.AD_EVENT, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL, TRAINING_PANEL_BASE + "{0}" },// "Place_training_up"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM, TRAINING_PANEL_BASE + "{0}" + "_m" },// "Place_training_up_m"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE,TRAINING_PANEL_BASE + "{0}" + "_l" },// "Place_training_up_l"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM, AtlasConst.Town_Place_0001.Place_life },// "Place_training_life"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL, TRAINING_PANEL_BASE + "down" },// "Place_training_down"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM, TRAINING_PANEL_BASE + "down_m" },// "Place_training_down_m"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE, TRAINING_PANEL_BASE + "down_l" },// "Place_training_down_l"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM, TRAINING_PANEL_BASE + "down" },// "Place_training_down"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA, AtlasConst.Town_Place_0001.Place_training_up_physical },// "Place_training_up_physical"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.LOST_STAMINA, AtlasConst.Town_Place_0001.Place_training_down_physical },// "Place_training_down_physical"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.EVENT, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.QUESTION, AtlasConst.Town_Place_0001.Place_training_event },// "Place_training_event"
                                                     { SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM, AtlasConst.Town_Place_0001.Place_training_item },// "Place_training_item"
-                                                    { SUGOROKU_CELL_EFFECT_TYPE.SUGOROKU_SHUFFLE, AtlasConst.Town_Place_0001.Place_training_shuffle }// "Place_training_shuffle"
+                                                    { SUGOROKU_CELL_EFFECT_TYPE.SHUFFLE, AtlasConst.Town_Place_0001.Place_training_shuffle }// "Place_training_shuffle"
                                                 };
 
         /// <summary>
@@ -207,14 +207,14 @@ namespace Selsatia.Scenes.Sugoroku
         public static readonly Dictionary<PARAM_TYPE, string> ParamPanelSpriteTable =
                                         new Dictionary<PARAM_TYPE, string>
                                         {
-                                            { PARAM_TYPE.POWER_SUPPLE1, "1" },
-                                            { PARAM_TYPE.POWER_SUPPLE2, "2" },
-                                            { PARAM_TYPE.POWER_SUPPLE3, "3" },
-                                            { PARAM_TYPE.BONUS1, "1" },
-                                            { PARAM_TYPE.BONUS2, "2" },
-                                            { PARAM_TYPE.BONUS3, "3" },
-                                            { PARAM_TYPE.BONUS4, "4" },
-                                            { PARAM_TYPE.BONUS5, "" }
+                                            { PARAM_TYPE.HIT_POWER, "1" },
+                                            { PARAM_TYPE.HIT_TECH, "2" },
+                                            { PARAM_TYPE.SPEED, "3" },
+                                            { PARAM_TYPE.THROW_POWER, "1" },
+                                            { PARAM_TYPE.THROW_TECH, "2" },
+                                            { PARAM_TYPE.THROW_CHANGE_BALL, "3" },
+                                            { PARAM_TYPE.DEFENSE, "4" },
+                                            { PARAM_TYPE.NONE, "" }
                                         };
 
         /// <summary>

@@ -357,18 +357,18 @@ namespace Selsatia.Scenes.Sugoroku
 			mTutorialTask.Clear();
 			mPauseTutorial = () => { };
 
-			if (tutorialId == TUTORIAL_ID.TUTORIAL_02)
+			if (tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_1)
 			{
 				// Resumes the adventure scene when the board game finishes through Finish.
 				mFinishedOnce += AdventureScene.Resume;
 				Tutorial("10000");
 			}
-			if (tutorialId == TUTORIAL_ID.TUTORIAL_03)
+			if (tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_2)
 			{
 				mFinishedOnce += AdventureScene.Resume;
 				Tutorial("20000");
 			}
-			if (tutorialId == TUTORIAL_ID.TUTORIAL_04)
+			if (tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_3)
 			{
 				mFinishedOnce += AdventureScene.Resume;
 				Tutorial("30000");
@@ -656,7 +656,7 @@ namespace Selsatia.Scenes.Sugoroku
 				{
 					// Squares that add no parameter break the chain. SIZE_OF is never treated as a
 					// combo by CheckIsCombo.
-					paramType = PARAM_TYPE.SIZE_OF;
+					paramType = PARAM_TYPE.MAX;
 					feverCount = 0;
 				}
 
@@ -683,7 +683,7 @@ namespace Selsatia.Scenes.Sugoroku
 				isCombo = false;
 			}
 
-			if (old == PARAM_TYPE.SIZE_OF || next == PARAM_TYPE.SIZE_OF)
+			if (old == PARAM_TYPE.MAX || next == PARAM_TYPE.MAX)
 			{
 				isCombo = false;
 			}
@@ -746,20 +746,20 @@ namespace Selsatia.Scenes.Sugoroku
 				PlayerData.ItemData.CellItemDataList,
 				PlayerData.LogData.EncountNpc,
 				act,
-				isOnceCache: true);
+				isSync: true);
 		}
 
 		public void ResultCheck(RESULT_CODE code, System.Action onEnded)
 		{
 			switch (code)
 			{
-				case RESULT_CODE.API_SUCCEEDED:
+				case RESULT_CODE.SUCCESS:
 					onEnded.Call();
 					break;
 				// Only missing draft member or profile codes show a dialog. Play continues when it
 				// is closed.
-				case RESULT_CODE.API_SUGOROKU_ADDDRAFTCHARA_MEMBERMISSING:
-				case RESULT_CODE.API_SUGOROKU_ADDDRAFTCHARA_PROFILEMISSING:
+				case RESULT_CODE.ERROR_DRAFT_LIST_REACHED_UPPER_LIMIT:
+				case RESULT_CODE.ERROR_SUMMARY_DRAFT_LIST_REACHED_UPPER_LIMIT:
 					// 失敗時の処理.
 					SugorokuManager.OpenOkDialog(
 						SYSTEM_TEXT_ID.Sugoroku_EndDialogTitle.ToText(),

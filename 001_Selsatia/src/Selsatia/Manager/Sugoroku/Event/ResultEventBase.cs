@@ -84,10 +84,10 @@ namespace Selsatia.Manager.Sugoroku.Event
                 case PARAM_TYPE.THROW_CHANGE_BALL:
                     replaceType = SugorokuData.REPLACE_THROW_CHANGE;
                     break;
-                case PARAM_TYPE.PARAM_DEF:
+                case PARAM_TYPE.DEFENSE:
                     replaceType = SugorokuData.REPLACE_DEF;
                     break;
-                case PARAM_TYPE.ALL:
+                case PARAM_TYPE.MAX:
                     replaceType = SugorokuData.REPLACE_ALL_PARAM;
                     break;
             }
@@ -134,7 +134,7 @@ namespace Selsatia.Manager.Sugoroku.Event
         {
             switch (itemType)
             {
-                case SUGOROKU_GET_NPC_ITEM_TYPE.DROP_POINT:
+                case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT:
                     That.ReplaceText(SugorokuData.REPLACE_DP, ValueString(num));
                     return;
             }

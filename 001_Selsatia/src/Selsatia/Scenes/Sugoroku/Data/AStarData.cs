@@ -134,7 +134,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
                 var nextPanel = nowNode.Panel.GetNextPanel(direction);
                 if (nextPanel == null) { continue; }
                 if (nextPanel.IsBlock()) { continue; }
-                if (condition.Any(nextPanel)) { continue; }
+                if (condition.Call(nextPanel)) { continue; }
 
                 var nextNode = Find(nextPanel.Row, nextPanel.Column);
 

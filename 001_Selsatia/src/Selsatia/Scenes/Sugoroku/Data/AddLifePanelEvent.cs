@@ -12,7 +12,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             // The sign of the stamina change comes from the cell's effect data. onEndAct is passed
             // on to ModifyLife.
             data.EffectData.GetEffect(
-                act_StaminaValue: (value) => SugorokuManager.ModifyLife(value, onEndAct)
+                staminaAct: (value) => SugorokuManager.ModifyLife(value, onEndAct)
             );
         }
     }

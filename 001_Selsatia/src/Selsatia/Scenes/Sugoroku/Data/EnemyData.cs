@@ -91,12 +91,12 @@ namespace Selsatia.Scenes.Sugoroku.Data
 		/// </summary>
 		public bool	IsTownNPC	{ get { return ! IsCumber; } }
 		public bool	IsCumber	{
-			get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.CUMBER ); }
+			get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.SUGOROKU_CUMBER ); }
 		}
 		public bool	IsScout		{
-			get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.SCOUT ); }
+			get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DRAFT_CHARA ); }
 		}
-		public bool	IsOB		{ get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.SP_COACH_OB ); } }
+		public bool	IsOB		{ get { return NpcType.ContainsAny( TOWN_CHARA_EFFECT_TYPE.NONE_OB ); } }
 
 		public void Create( Action onComplete ) {
 			CharaObject	= SugorokuUtility.CreateModelNpc( this );

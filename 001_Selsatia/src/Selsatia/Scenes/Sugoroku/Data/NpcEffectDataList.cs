@@ -150,7 +150,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
                 case PARAM_TYPE.THROW_CHANGE_BALL:
                     value = mParamData.param_throw_change_ball;
                     break;
-                case PARAM_TYPE.PARAM_DEF:
+                case PARAM_TYPE.DEFENSE:
                     value = mParamData.param_defense;
                     break;
             }

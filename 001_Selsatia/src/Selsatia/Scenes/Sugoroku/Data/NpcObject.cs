@@ -151,7 +151,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			ModelObject.ChangeRotation( direction, onEnded );
 		}
 		public void PlayMotion( TownCharacterMotionType motion, Action onEnded ) {
-			ModelObject.ChangeMotion( motion, isLoop: false, onEnded: onEnded );
+			ModelObject.ChangeMotion( motion, isLoop: false, endAct: onEnded );
 		}
 
 		public void Jump( byte row, byte column, Action onComplete = null ) {

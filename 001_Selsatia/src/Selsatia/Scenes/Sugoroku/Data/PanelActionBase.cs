@@ -104,7 +104,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             {
                 data.EffectData.GetEffect
                 (
-                    act_PARAM_VALUE: (paramType, value) => SugorokuManager.AddCombo(paramType, value)
+                    paramAct: (paramType, value) => SugorokuManager.AddCombo(paramType, value)
                 );
             }
             else

@@ -158,7 +158,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
                     ChangeParamType(paramType);
                 }
 
-                if(effectType == ITEM_EFFECT_TYPE.CHANGE_RANDOM_PANEL)
+                if(effectType == ITEM_EFFECT_TYPE.SUGOROKU_CELL_CHANGE_RANDOM)
                 {
                     ChangeRandomParam(position);
                 }
@@ -187,7 +187,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			{
 				// The value is drawn by RandomUtils.Range with bounds 5 and 25.
 				var staminaData = new ParamData(paramType, RandomUtils.Range(5, 25));
-				staminaData.SetCellType (SUGOROKU_CELL_EFFECT_TYPE.NORMAL_PLUS_CELL);
+				staminaData.SetCellType (SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA);
 
 				ChangeCellType (staminaData);
 			}
@@ -226,7 +226,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			if (cellDataType.IsEventCell())
 			{
 				var data = new EventCellData();
-				data.SetEventType(SUGOROKU_EVENT_TYPE.LOTTERY_ID);
+				data.SetEventType(SUGOROKU_EVENT_TYPE.SELECT);
 				// For event cells the value is used as the lottery event ID.
 				data.SetEventID((uint) value);
 
@@ -283,7 +283,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             
         }
 
-        public void ChangeFever(PARAM_TYPE paramType = PARAM_TYPE.LUCKY)
+        public void ChangeFever(PARAM_TYPE paramType = PARAM_TYPE.NONE)
         {
             // A buff of 0, 0 for the given parameter is added to the fever exchange data; the
             // state then changes without a flash.

@@ -354,7 +354,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 		private void SetDefault( SugorokuCellData cellData )
 		{
 			// The shuffle flag takes precedence over the type stored on the cell.
-			var cellType = cellData.IsShuffle() ? SUGOROKU_CELL_EFFECT_TYPE.SUGOROKU_CARD_SHUFFLE : cellData.CellType();
+			var cellType = cellData.IsShuffle() ? SUGOROKU_CELL_EFFECT_TYPE.SHUFFLE : cellData.CellType();
 
 			// MEMO : セルチェンが使用される可能性があるので、元が何だったのか保存しておき、終了後に戻す感じにする
 			// デフォルトデータ
@@ -369,17 +369,17 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			// パラメータカード
 			if ( cellType.IsParamCell() )
 			{
-				DefaultData = cellData.sugoroku_cell_status.CreateParamData();
+				DefaultData = SugorokuUtility.CreateParamData( cellData.sugoroku_cell_status );
 			}
 			// スタミナカード
 			else if ( cellType.IsStaminaCell() )
 			{
-				DefaultData = cellData.sugoroku_cell_stamina.CreateStaminaData();
+				DefaultData = SugorokuUtility.CreateStaminaData( cellData.sugoroku_cell_stamina );
 			}
 			// イベント
 			else if ( cellType.IsEventCell() )
 			{
-				DefaultData = cellData.sugoroku_cell_question.CreateEventCellData();
+				DefaultData = SugorokuUtility.CreateEventCellData( cellData.sugoroku_cell_question );
 			}
 			else if ( cellType.IsShuffle() )
 			{
@@ -399,8 +399,8 @@ namespace Selsatia.Scenes.Sugoroku.Data
 				return;
 			}
 
-			FeverData = cellData.sugoroku_cell_fever.CreateParamData();
-			FeverData.SetCellType( SUGOROKU_CELL_EFFECT_TYPE.SUGOROKU_CARD_FEVER );
+			FeverData = SugorokuUtility.CreateParamData( cellData.sugoroku_cell_fever );
+			FeverData.SetCellType( SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE );
 		}
 
 		private void SetUseItem( SugorokuCellData cellData )

@@ -50,7 +50,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			this.LimitDataList = new Dictionary<PARAM_TYPE, Int32>();
 			// Seeds every PARAM_TYPE key so the indexers in the add methods find an entry even
 			// before SetData.
-			for (PARAM_TYPE param_TYPE = PARAM_TYPE.ATK; param_TYPE < PARAM_TYPE.Length; param_TYPE++)
+			for (PARAM_TYPE param_TYPE = PARAM_TYPE.HIT_POWER; param_TYPE < PARAM_TYPE.MAX; param_TYPE++)
 			{
 				this.TotalExpList.Add(param_TYPE, 0);
 				this.LimitDataList.Add(param_TYPE, 0);
@@ -68,7 +68,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 			this.ParamTable = CharacterInfoUtility.GetCharacterStatusTable(data.Mst);
 			this.TotalExpList.Clear();
 			this.LimitDataList.Clear();
-			for (PARAM_TYPE param_TYPE = PARAM_TYPE.ATK; param_TYPE < PARAM_TYPE.Length; param_TYPE++)
+			for (PARAM_TYPE param_TYPE = PARAM_TYPE.HIT_POWER; param_TYPE < PARAM_TYPE.MAX; param_TYPE++)
 			{
 				this.TotalExpList[param_TYPE] = this.StartData.GetExp(param_TYPE);
 				Int32 expForLevel = CharacterExpInfoUtility.GetExpForLevel(this.StartData.GetLevel(param_TYPE));
@@ -100,7 +100,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 		public Dictionary<PARAM_TYPE, Int32> GetAddExpList()
 		{
 			Dictionary<PARAM_TYPE, Int32> dictionary = new Dictionary<PARAM_TYPE, Int32>();
-			for (PARAM_TYPE param_TYPE = PARAM_TYPE.ATK; param_TYPE < PARAM_TYPE.Length; param_TYPE++)
+			for (PARAM_TYPE param_TYPE = PARAM_TYPE.HIT_POWER; param_TYPE < PARAM_TYPE.MAX; param_TYPE++)
 			{
 				// Gained exp is measured against the fixed StartData. E.g. start 200, total 350
 				// gives 150, and a net loss gives a negative value.
@@ -114,7 +114,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
 		{
 			this.TmpData = null;
 			this.StartData = null;
-			for (PARAM_TYPE param_TYPE = PARAM_TYPE.ATK; param_TYPE < PARAM_TYPE.Length; param_TYPE++)
+			for (PARAM_TYPE param_TYPE = PARAM_TYPE.HIT_POWER; param_TYPE < PARAM_TYPE.MAX; param_TYPE++)
 			{
 				this.TotalExpList[param_TYPE] = 0;
 				this.LimitDataList[param_TYPE] = 0;

@@ -145,7 +145,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             if (find)
             {
                 // Only switches into chasing; nothing here switches back.
-                AI.SetDirectionType(SUGOROKU_NPC_MOVE_TYPE.ATKNPC);
+                AI.SetDirectionType(SUGOROKU_NPC_MOVE_TYPE.PLAYER);
             }
         }
 
@@ -454,7 +454,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
             var dir = That.Direction;
             // FindIndex gives -1 when the facing is not in the list, so the next PreThink starts
             // at RIGHT.
-            mRotIndex = CLOCKWISE_DIRECTION_LIST.FindIndex(d => d == dir);
+            mRotIndex = System.Array.FindIndex(CLOCKWISE_DIRECTION_LIST, d => d == dir);
         }
 
         protected override void DoPreThink()
@@ -579,7 +579,7 @@ namespace Selsatia.Scenes.Sugoroku.Data
         {
             // Movement is allowed only once the counter has reached zero or below, and never under
             // NONE_ACTION.
-            get { return mMoveCountValue <= 0 && mDirectionType != SUGOROKU_NPC_MOVE_TYPE.NONE_ACTION; }
+            get { return mMoveCountValue <= 0 && mDirectionType != SUGOROKU_NPC_MOVE_TYPE.STAY; }
         }
         public LordaNia.ClSugorokuNpcAiMst Mst { get; private set; }
 
@@ -597,11 +597,11 @@ namespace Selsatia.Scenes.Sugoroku.Data
             var conduct = Mst.SugorokuNpcConductType;
             var direction = Mst.SugorokuNpcMoveType;
             // NONE_USE in the master data means a random enabled type is chosen for this enemy.
-            if(conduct == SUGOROKU_NPC_CONDUCT_TYPE.NONE_USE)
+            if(conduct == SUGOROKU_NPC_CONDUCT_TYPE.NONE)
             {
                 conduct = SugorokuConst.ENABLE_CONDUCT_AI_LIST.ElementAtRandom();
             }
-            if (direction == SUGOROKU_NPC_MOVE_TYPE.NONE_USE)
+            if (direction == SUGOROKU_NPC_MOVE_TYPE.NONE)
             {
                 direction = SugorokuConst.ENABLE_MOVE_AI_LIST.ElementAtRandom();
             }
@@ -673,14 +673,14 @@ namespace Selsatia.Scenes.Sugoroku.Data
         public void AddMoveCount()
         {
             // Under NONE_ACTION the counter is frozen in both directions.
-            if (mDirectionType == SUGOROKU_NPC_MOVE_TYPE.NONE_ACTION) return;
+            if (mDirectionType == SUGOROKU_NPC_MOVE_TYPE.STAY) return;
             mMoveCountValue++;
         }
 
         //カウント減算
         public void SubMoveCount()
         {
-            if (mDirectionType == SUGOROKU_NPC_MOVE_TYPE.NONE_ACTION) return;
+            if (mDirectionType == SUGOROKU_NPC_MOVE_TYPE.STAY) return;
             mMoveCountValue--;
         }
         
@@ -697,13 +697,13 @@ namespace Selsatia.Scenes.Sugoroku.Data
             ConductAIBase result = null;
             switch (type)
             {
-                case SUGOROKU_NPC_CONDUCT_TYPE.WATCH_OUT:
+                case SUGOROKU_NPC_CONDUCT_TYPE.WATCH:
                     result = new WatchAI(that, ai);
                     break;
                 case SUGOROKU_NPC_CONDUCT_TYPE.SWITCH:
                     result = new SwitchAI(that, ai);
                     break;
-                case SUGOROKU_NPC_CONDUCT_TYPE.SEARCH_ENEMY:
+                case SUGOROKU_NPC_CONDUCT_TYPE.SEARCH:
                     result = new SearchAI(that, ai);
                     break;
                 case SUGOROKU_NPC_CONDUCT_TYPE.SYNCHRO:
@@ -721,19 +721,19 @@ namespace Selsatia.Scenes.Sugoroku.Data
             DirectionAIBase result = null;
             switch (type)
             {
-                case SUGOROKU_NPC_MOVE_TYPE.ATKNPC:
+                case SUGOROKU_NPC_MOVE_TYPE.PLAYER:
                     result = new AtkAI(that);
                     break;
-                case SUGOROKU_NPC_MOVE_TYPE.DIRECTION:
+                case SUGOROKU_NPC_MOVE_TYPE.STRAIGHT:
                     result = new StraightAI(that);
                     break;
-                case SUGOROKU_NPC_MOVE_TYPE.GUARDIAN:
+                case SUGOROKU_NPC_MOVE_TYPE.GOAL:
                     result = new GuardianAI(that);
                     break;
-                case SUGOROKU_NPC_MOVE_TYPE.NONE_ACTION:
+                case SUGOROKU_NPC_MOVE_TYPE.STAY:
                     result = new StayAI(that);
                     break;
-                case SUGOROKU_NPC_MOVE_TYPE.SNIPER:
+                case SUGOROKU_NPC_MOVE_TYPE.FLEE:
                     result = new FleeAI(that);
                     break;
                 case SUGOROKU_NPC_MOVE_TYPE.SPIN:

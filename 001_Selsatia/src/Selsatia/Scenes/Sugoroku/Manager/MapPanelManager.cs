@@ -58,8 +58,8 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 return PanelDataList
                     .Where(p => !p.IsGoal)
                     .Where(p => !p.CellType.ContainsAny(
-                        SUGOROKU_CELL_EFFECT_TYPE.ITEM,
-                        SUGOROKU_CELL_EFFECT_TYPE.LANDING_FEVER)
+                        SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM,
+                        SUGOROKU_CELL_EFFECT_TYPE.QUESTION)
                     ).ToList();
             }
         }
@@ -204,7 +204,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// </summary>
         private void UpdateItemList()
         {
-            var list = GetData((SUGOROKU_CELL_EFFECT_TYPE.ITEM));
+            var list = GetData((SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM));
 
             ItemPanelDataList.ForEach((item) =>
             {

@@ -22,51 +22,51 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                     new PanelActionBase()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.ALL_PARAM_PLUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM,
                     new AddAllParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.TECH_PARAM_PLUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_SMALL,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.POWER_PARAM_PLUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_MIDIUM,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.SPEED_PARAM_PLUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.ADD_PARAM_LARGE,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.ALL_PARAM_MINUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.SUB_ALL_PARAM,
                     new AddAllParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.TECH_PARAM_MINUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_SMALL,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.POWER_PARAM_MINUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_MIDIUM,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.SPEED_PARAM_MINUS,
+                    SUGOROKU_CELL_EFFECT_TYPE.SUB_PARAM_LARGE,
                     new AddParamPanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.STAMINA_CURE,
+                    SUGOROKU_CELL_EFFECT_TYPE.RECOVER_STAMINA,
                     new AddLifePanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.STAMINA_DAMAGE,
+                    SUGOROKU_CELL_EFFECT_TYPE.LOST_STAMINA,
                     new AddLifePanelEvent()
                 },
                 {
                     SUGOROKU_CELL_EFFECT_TYPE.SHUFFLE,
-                    new QuestionPanelEvent()
+                    new ShufflePanelEvent()
                 },
                 {
-                    SUGOROKU_CELL_EFFECT_TYPE.TRAP,
+                    SUGOROKU_CELL_EFFECT_TYPE.EVENT,
                     new QuestionPanelEvent()
                 },
                 {
@@ -75,7 +75,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 },
                 {
                     SUGOROKU_CELL_EFFECT_TYPE.QUESTION,
-                    new ShufflePanelEvent()
+                    new QuestionPanelEvent()
                 },
             };
         }

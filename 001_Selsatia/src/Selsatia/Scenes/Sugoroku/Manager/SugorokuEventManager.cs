@@ -34,10 +34,10 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             mResultEventList = new Dictionary<SUGOROKU_EVENT_EFFECT_TYPE, ResultEventBase>
             {
                 // イベントの結果なし
-                { SUGOROKU_EVENT_EFFECT_TYPE.EMPTY, new ResultEventBase() },
+                { SUGOROKU_EVENT_EFFECT_TYPE.NONE, new ResultEventBase() },
 
                 // 感情ゲージを回復
-                { SUGOROKU_EVENT_EFFECT_TYPE.ADD_STAMINA, new AddStaminaResultEvent() },
+                { SUGOROKU_EVENT_EFFECT_TYPE.STAMINA, new AddStaminaResultEvent() },
             };
         }
         #endregion
@@ -159,7 +159,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             #region テロップ
             task.Add((Action onEnded) =>
             {
-                ClSugorokuEventTelopMst mst = ClSugorokuEventTelopTable.Find(eventID).GetMst();
+                ClSugorokuEventTelopMst mst = ClSugorokuEventTelopTable.Find(eventID);
                 SugorokuManager.TelopOpen(mst);
                 // The telop is closed as the dialog begins to close, not after it has closed.
                 Dialog.mStartedClose += () => SugorokuManager.TelopClose(onEnded);
@@ -290,7 +290,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="name"></param>
         private void ReplaceNpcName(string name)
         {
-            ReplaceText(CutEvent.SugorokuData.REPLACE_NPC_NAME, name);
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_NPC_NAME, name);
         }
 
         /// <summary>
@@ -306,14 +306,14 @@ namespace Selsatia.Scenes.Sugoroku.Manager
 
             switch (type)
             {
-                case PARAM_TYPE.HIT_POWER: key = CutEvent.SugorokuData.REPLACE_HIT_POW; break;
-                case PARAM_TYPE.HIT_TECH: key = CutEvent.SugorokuData.REPLACE_HIT_TECH; break;
-                case PARAM_TYPE.SPEED: key = CutEvent.SugorokuData.REPLACE_SPEED; break;
-                case PARAM_TYPE.THROW_POWER: key = CutEvent.SugorokuData.REPLACE_THROW_POW; break;
-                case PARAM_TYPE.THROW_TECH: key = CutEvent.SugorokuData.REPLACE_THROW_TECH; break;
-                case PARAM_TYPE.THROW_CHANGE_BALL: key = CutEvent.SugorokuData.REPLACE_THROW_CHANGE; break;
-                case PARAM_TYPE.DEF: key = CutEvent.SugorokuData.REPLACE_DEF; break;
-                case PARAM_TYPE.ALL: key = CutEvent.SugorokuData.REPLACE_ALL_PARAM; break;
+                case PARAM_TYPE.HIT_POWER: key = Common.CutEvent.SugorokuData.REPLACE_HIT_POW; break;
+                case PARAM_TYPE.HIT_TECH: key = Common.CutEvent.SugorokuData.REPLACE_HIT_TECH; break;
+                case PARAM_TYPE.SPEED: key = Common.CutEvent.SugorokuData.REPLACE_SPEED; break;
+                case PARAM_TYPE.THROW_POWER: key = Common.CutEvent.SugorokuData.REPLACE_THROW_POW; break;
+                case PARAM_TYPE.THROW_TECH: key = Common.CutEvent.SugorokuData.REPLACE_THROW_TECH; break;
+                case PARAM_TYPE.THROW_CHANGE_BALL: key = Common.CutEvent.SugorokuData.REPLACE_THROW_CHANGE; break;
+                case PARAM_TYPE.DEFENSE: key = Common.CutEvent.SugorokuData.REPLACE_DEF; break;
+                case PARAM_TYPE.MAX: key = Common.CutEvent.SugorokuData.REPLACE_ALL_PARAM; break;
             }
 
             // With several types, each call overwrites the target name, so the last type's name
@@ -328,7 +328,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="type"></param>
         private void ReplaceParamNameText(PARAM_TYPE type)
         {
-            ReplaceText(CutEvent.SugorokuData.REPLACE_TARGET_PARAM, type.toComment());
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_TARGET_PARAM, type.toComment());
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 // Exactly four types are shown as one all-params change using only the first
                 // value. The other three values are not shown.
                 int value = values[0];
-                ReplaceParamText(PARAM_TYPE.ALL, value);
+                ReplaceParamText(PARAM_TYPE.MAX, value);
             }
             else
             {
@@ -363,7 +363,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="value"></param>
         private void ReplaceStaminaText(int value)
         {
-            ReplaceText(CutEvent.SugorokuData.REPLACE_STAMINA, ValueString(value));
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_STAMINA, ValueString(value));
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="value"></param>
         private void ReplaceTensionText(int value)
         {
-            ReplaceText(CutEvent.SugorokuData.REPLACE_TENSION, ValueString(value));
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_TENSION, ValueString(value));
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             // Only DP fills in text. ITEM and other types add no replacement.
             switch (itemType)
             {
-                case SUGOROKU_GET_NPC_ITEM_TYPE.DP: ReplaceText(CutEvent.SugorokuData.REPLACE_DP, ValueString(num)); break;
+                case SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT: ReplaceText(Common.CutEvent.SugorokuData.REPLACE_DP, ValueString(num)); break;
             }
         }
 
@@ -398,7 +398,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         {
             // skillID is cast to int for the table lookup.
             ClSkillMst mst = ClSkillTable.Find((int)skillID);
-            ReplaceText(CutEvent.SugorokuData.REPLACE_SKILL, mst.SkillName);
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_SKILL, mst.SkillName);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="value"></param>
         private void ReplaceEventPoint(int value)
         {
-            ReplaceText(CutEvent.SugorokuData.REPLACE_RELIABILITY, ValueString(value));
+            ReplaceText(Common.CutEvent.SugorokuData.REPLACE_RELIABILITY, ValueString(value));
         }
 
         /// <summary>
@@ -431,20 +431,20 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             // Types not listed queue no effect, but the cut-in still opens.
             switch (enemy.NpcType)
             {
-                case TOWN_CHARA_EFFECT_TYPE.DP: AddDp(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.ITEM_SHOP: AddItem(enemy, SUGOROKU_GET_NPC_ITEM_TYPE.ITEM); break;
-                case TOWN_CHARA_EFFECT_TYPE.DRAFT: AddDraft(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.TENTION: AddTension(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.RECOVERY:
-                case TOWN_CHARA_EFFECT_TYPE.INDIVIDUAL:
-                case TOWN_CHARA_EFFECT_TYPE.ALL_PARAM: AddParam(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.TRAINING_ROOM_KAKUDAI:
-                case TOWN_CHARA_EFFECT_TYPE.READING_ROOM: AddLife(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.QUIZ: AddParam(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.DP_MANEKI: AddDp(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.CUNBER: AddCumber(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.NPC_GET: AddOBChara(enemy); break;
-                case TOWN_CHARA_EFFECT_TYPE.EVENT: AddStory(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DP: AddDp(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_ITEM: AddItem(enemy, SUGOROKU_GET_NPC_ITEM_TYPE.ITEM); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DRAFT_CHARA: AddDraft(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_TENSION_UP: AddTension(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PITCHER_PARAM_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_BATTER_PARAM_UP:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PARAM_UP: AddParam(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_LIFE_RECOVER:
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_LIFE_LOST: AddLife(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PARAM_UP_ODDS: AddParam(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_DP_UP_ODDS: AddDp(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.SUGOROKU_CUMBER: AddCumber(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.NONE_OB: AddOBChara(enemy); break;
+                case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY: AddStory(enemy); break;
             }
         }
 
@@ -454,7 +454,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         /// <param name="enemy"></param>
         private void AddDp(EnemyData enemy)
         {
-            AddItem(enemy, SUGOROKU_GET_NPC_ITEM_TYPE.DP);
+            AddItem(enemy, SUGOROKU_GET_NPC_ITEM_TYPE.DRAFT_POINT);
         }
 
         /// <summary>

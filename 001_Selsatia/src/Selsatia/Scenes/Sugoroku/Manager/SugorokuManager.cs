@@ -214,7 +214,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             else
             {
                 // 発見していないキャラクターのクリアの場合
-                if (ClearRank == SUGOROKU_CLEAR_RANK.NONE &&
+                if (ClearRank == SUGOROKU_CLEAR_RANK.FAIL &&
                     PlayerData.LogData.ScoutNpc.IsNotNullOrEmpty())
                 {
                     OpenOkDialog(SYSTEM_TEXT_ID.Sugoroku_EndDialogTitle.ToText(),
@@ -509,7 +509,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             {
                 // A direction is kept only if a panel exists there, that panel is not a block, and
                 // a road connects the two panels.
-                var target = MapPanelManager.GetData(nowPanel.GetNextPos(dir));
+                var target = MapPanelManager.GetData(SugorokuUtility.GetNextPos(nowPanel, dir));
                 // 移動先がない
                 if (target == null) { return; }
                 // ブロックの場合
@@ -1295,7 +1295,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             var targetType = itemData.Data.ItemEffectType;
             var effectRange = itemData.Data.ItemEffectRangeNum;
             // Only BONUS items have an effect here.
-            if (itemType != ITEM_TYPE.BONUS) { return; }
+            if (itemType != ITEM_TYPE.SUGOROKU) { return; }
             DisablePreview();
             var effectRangeType = itemData.Data.ItemEffectRange;
             var effectPanelList = GetItemPanelTarget(
@@ -1553,7 +1553,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                     case ITEM_EFFECT_RANGE.LEFT:
                         dir = SugorokuConst.MOVE_DIRECTION.LEFT;
                         break;
-                    case ITEM_EFFECT_RANGE.LOW:
+                    case ITEM_EFFECT_RANGE.DOWN:
                         dir = SugorokuConst.MOVE_DIRECTION.DOWN;
                         break;
                 }
@@ -1636,16 +1636,16 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 // step without calling onEnded.
                 switch (effectType)
                 {
-                    case ITEM_EFFECT_TYPE.STOP_TIME_2:
-                        ItemChangeNpcAIType(targetList, SUGOROKU_NPC_MOVE_TYPE.STOPTURN, onEnded);
+                    case ITEM_EFFECT_TYPE.SUGOROKU_NPC_STOP:
+                        ItemChangeNpcAIType(targetList, SUGOROKU_NPC_MOVE_TYPE.STAY, onEnded);
                         break;
-                    case ITEM_EFFECT_TYPE.STOP_TIME_1:
-                        ItemChangeNpcAIType(targetList, SUGOROKU_NPC_MOVE_TYPE.TURNSTOP, onEnded);
+                    case ITEM_EFFECT_TYPE.SUGOROKU_NPC_NEAR:
+                        ItemChangeNpcAIType(targetList, SUGOROKU_NPC_MOVE_TYPE.STAY, onEnded);
                         break;
-                    case ITEM_EFFECT_TYPE.CONFUSE:
+                    case ITEM_EFFECT_TYPE.SUGOROKU_NPC_FLEE:
                         ItemChangeNpcAIType(targetList, SUGOROKU_NPC_MOVE_TYPE.RANDOM, onEnded);
                         break;
-                    case ITEM_EFFECT_TYPE.UNMO_OJI:
+                    case ITEM_EFFECT_TYPE.SUGOROKU_NPC_LEAVE:
                         ItemDeleteNpc(targetList, onEnded);
                         break;
                 }
@@ -1745,7 +1745,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             var effectRange = itemData.Data.ItemEffectRangeNum;
 
             // Only BONUS items get a preview.
-            if (itemType != ITEM_TYPE.BONUS) return;
+            if (itemType != ITEM_TYPE.SUGOROKU) return;
 
             var effectPanelList = GetItemPanelTarget(
                 PlayerData.Row, PlayerData.Column, effectRangeType, effectRange);
@@ -2150,7 +2150,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             task.Add(onEnded =>
             {
                 // 先に建築物を全て削除する
-                Scene.Lwf.BuildDelete(onEnded);
+                Scene.Lwf.BuildDelete(null, onEnded);
             });
             task.Add(onEnded =>
             {

@@ -196,7 +196,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
 			// Only GOOD and GREAT play a sound here. Any other rank stays silent.
 			if (sugoroku_CLEAR_RANK != SUGOROKU_CLEAR_RANK.GOOD)
 			{
-				if (sugoroku_CLEAR_RANK == SUGOROKU_CLEAR_RANK.GREAT)
+				if (sugoroku_CLEAR_RANK == SUGOROKU_CLEAR_RANK.VERY_GOOD)
 				{
 					this.ResultGreat();
 				}

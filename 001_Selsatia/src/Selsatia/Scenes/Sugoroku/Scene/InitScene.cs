@@ -232,7 +232,7 @@ namespace Selsatia.Scenes.Sugoroku.Scene
                 };
 
             // Drives value from 0 to 1 once, over Exchange_Anim_Building_Time.
-            That.gameObject.iTweenValueToWithIndex(1, 0.0f, 1.0f, SugorokuSettings.Exchange_Anim_Building_Time, 0, SugorokuSettings.Exchange_Anim_Building_EaseType, lerpCallback: lerpAction, loopType: iTween.LoopType.none, completeCallback: () =>
+            That.gameObject.iTweenValueToWithIndex(1, 0.0f, 1.0f, SugorokuSettings.Exchange_Anim_Building_Time, 0, SugorokuSettings.Exchange_Anim_Building_EaseType, loopType: iTween.LoopType.none, onUpdate: lerpAction, onComplete: () =>
                 {
                     buildingList.ForEach((build, index) =>
                     {
@@ -254,8 +254,7 @@ namespace Selsatia.Scenes.Sugoroku.Scene
             });
 
             SugorokuManager.PlayPanelFallAnimation(That.MapPanelManager.BuildPanelList,
-                                            onCompleteAll: () => onEnded.Call(),
-                                            findSkip: true);
+                                            onComplete: () => onEnded.Call());
         }
 
         /// <summary>
@@ -287,8 +286,8 @@ namespace Selsatia.Scenes.Sugoroku.Scene
                                                    new Vector3(0, 50),
                                                    SugorokuSettings.Start_Exchange_Anim_Panel_Rise_EaseType,
                                                    time: SugorokuSettings.Start_Exchange_Anim_Panel_Rise_Time,
-                                                   useFirstInstance: true,
-                                                   onUpdate: (value) =>
+                                                   isReset: true,
+                                                   updateAct: (value) =>
                                                    {
                                                        buildingList.ForEach((build, index) =>
                                                        {
@@ -303,7 +302,7 @@ namespace Selsatia.Scenes.Sugoroku.Scene
 
                                                        });
                                                    },
-                                                   completeCallback: () =>
+                                                   onComplete: () =>
                                                    {
                                                        // Each building gets its rest scale, start position
                                                        // and full alpha back, then is hidden before the

@@ -13,12 +13,12 @@ namespace Selsatia.Scenes.Sugoroku.Scene
             if (SugorokuManager.IsClear)
             {
                 // ターン終了へ
-                this.SetState(SugorokuScene.SugorokuState.TURN_END);
+                That.SetState(SugorokuScene.SugorokuState.TURN_END);
             }
             else
             {
                 // 敵のターン開始
-                this.SetState(SugorokuScene.SugorokuState.ENEMY_START);
+                That.SetState(SugorokuScene.SugorokuState.ENEMY_START);
             }
         }
 

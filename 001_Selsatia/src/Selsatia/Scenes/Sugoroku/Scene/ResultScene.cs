@@ -106,7 +106,7 @@ namespace Selsatia.Scenes.Sugoroku.Scene
                 ResultDialog.SetMemberData(StartMemberData, NurtureMemberData);
 
                 // 仰け反り状態ならロゴ
-                var isLogo = MngSugorokuInfo.NpcDataList.Any(c => c.TownCharaMst.TownCharaEffectType == TOWN_CHARA_EFFECT_TYPE.SUGOROKU_WHIP);
+                var isLogo = MngSugorokuInfo.NpcDataList.Any(c => c.TownCharaMst.TownCharaEffectType == TOWN_CHARA_EFFECT_TYPE.SUGOROKU_CUMBER_CANCEL);
                 ResultDialog.Open(
                     SugorokuManager.IsClear,
                     ResultData,
@@ -149,7 +149,7 @@ namespace Selsatia.Scenes.Sugoroku.Scene
 
                 // The param-up sound spans both parallel animations and is stopped only when both
                 // are done.
-                this.That.SoundPlayer.ParamUp(PARAM_TYPE.ALL);
+                this.That.SoundPlayer.ParamUp(PARAM_TYPE.MAX);
 
                 // マルチで走らせてから閉じる
                 this.mMultiTask.Play(() =>

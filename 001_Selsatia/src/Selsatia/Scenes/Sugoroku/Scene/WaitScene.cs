@@ -47,10 +47,10 @@ namespace Selsatia.Scenes.Sugoroku.Scene {
             // Find is only called for panels where IsExist has already found a level-1 building.
             var townBuildingList = That.MapPanelManager.PanelDataList
                 .Where (panel => {
-                    return SugorokuManager.TownUI.BuildingUITable.IsExist(TownLevel.LEVEL_1, panel.Row, panel.Column);
+                    return SugorokuManager.TownUI.BuildingUITable.IsExist(1, panel.Row, panel.Column);
                 })
                 .Select (panel => {
-                    return SugorokuManager.TownUI.BuildingUITable.Find(TownLevel.LEVEL_1, panel.Row, panel.Column);
+                    return SugorokuManager.TownUI.BuildingUITable.Find(1, panel.Row, panel.Column);
                 });
             townBuildingList.ForEach (build => {
                 build.SetActive (true);

@@ -60,7 +60,7 @@ namespace Selsatia.Scenes.Sugoroku.UI {
         }
 
         public void SetSpriteName(string spriteName){
-            mIcon.SpriteName = spriteName;
+            mIcon.SetSpriteName(spriteName);
         }
         
         public void SetText(string text){

@@ -40,7 +40,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
         public void Reset()
         {
             // The count is 0, so Update hides the root and the type passed is never shown.
-            Update(PARAM_TYPE.TECHNIQUE, 0, 0);
+            Update(PARAM_TYPE.HIT_TECH, 0, 0);
         }
 
         public void Update(PARAM_TYPE type, int count, int multiply)

@@ -35,7 +35,7 @@ namespace Selsatia.Scenes.Sugoroku.UI {
             mParamTypeUI.Active = false;
             // Whatever the type, ChangeParamType shows the combo balloon and keeps the param-type
             // sprite hidden.
-            this.ChangeParamType (PARAM_TYPE.HP);
+            this.ChangeParamType (PARAM_TYPE.NONE);
             SetDisp (false);
         }
 

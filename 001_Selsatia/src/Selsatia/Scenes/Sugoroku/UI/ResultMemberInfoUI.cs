@@ -328,15 +328,15 @@ namespace Selsatia.Scenes.Sugoroku.UI
             {
                 // This mapping must stay in step with the order of UseParamListAtTopPosition for
                 // each position.
-                case 0: return isPitcher ? PARAM_TYPE.P_STA : PARAM_TYPE.B_BUNT;
-                case 1: return isPitcher ? PARAM_TYPE.P_PITCH : PARAM_TYPE.B_MEET;
-                case 2: return isPitcher ? PARAM_TYPE.SPEED : PARAM_TYPE.B_INDU;
-                // Slot 3 is B_POW for both pitchers and batters. Any other index falls through to
-                // U_KT.
-                case 3: return PARAM_TYPE.B_POW;
+                case 0: return isPitcher ? PARAM_TYPE.THROW_POWER : PARAM_TYPE.HIT_POWER;
+                case 1: return isPitcher ? PARAM_TYPE.THROW_TECH : PARAM_TYPE.HIT_TECH;
+                case 2: return isPitcher ? PARAM_TYPE.THROW_CHANGE_BALL : PARAM_TYPE.SPEED;
+                // Slot 3 is DEFENSE for both pitchers and batters. Any other index falls through to
+                // NONE.
+                case 3: return PARAM_TYPE.DEFENSE;
             }
 
-            return PARAM_TYPE.U_KT;
+            return PARAM_TYPE.NONE;
         }
 
         /// <summary>

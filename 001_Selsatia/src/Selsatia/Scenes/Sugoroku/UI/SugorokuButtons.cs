@@ -157,7 +157,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
                 SugorokuManager.OpenYesNoDialog(
                     SYSTEM_TEXT_ID.Sugoroku_EndDialogTitle.ToText(),
                     SYSTEM_TEXT_ID.Sugoroku_EndConfirmButtonMessage.ToText(),
-                    () => { mOnYesEvent.Call(); });
+                    () => { mOnYesEvent.Call(); },
+                    null);
             };
 
             // SetGrayout here does not change Enable, so this predicate is what blocks a

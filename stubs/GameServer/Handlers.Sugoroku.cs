@@ -1,0 +1,140 @@
+// Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a row of
+// cells, one per row of the param-cell master, between a start and a goal, joined by roads; the end grades
+// the run with the clear-rank master and adds the exp gained to the member who played it.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>The member playing the board now (0 when no board is being played).</summary>
+		public ulong SugorokuMemberId;
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>Lives of each road of the board.</summary>
+		private const int ROAD_LIFE = 3;
+
+		private static readonly PARAM_TYPE[] BOARD_PARAMS =
+		{
+			PARAM_TYPE.HIT_POWER, PARAM_TYPE.HIT_TECH, PARAM_TYPE.SPEED, PARAM_TYPE.THROW_POWER,
+			PARAM_TYPE.THROW_TECH, PARAM_TYPE.THROW_CHANGE_BALL, PARAM_TYPE.DEFENSE,
+		};
+
+		public override bool mock_recv_new_start_sugoroku(CJsonMockRecvParamNewStartSugoroku param)
+		{
+			if (mPlayer == null) return true;
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.member_id);
+			var reply = new CJsonMockSendParamNewStartSugorokuR();
+			if (member == null)
+			{
+				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
+				return mock_send_new_start_sugoroku_r(reply);
+			}
+			mPlayer.SugorokuMemberId = member.member_id;
+
+			// The master rows give the cells between start (column 0) and goal; a param cell carries
+			// the batter's or pitcher's number of effects by the member's position.
+			bool isPitcher = member.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
+			string[][] rows = MasterRows("cl_sugoroku_param_cell");
+			var cells = new List<SugorokuCellData>();
+			cells.Add(new SugorokuCellData { x = 0, y = 0, is_start = 1 });
+			for (int i = 0; i < rows.Length; i++)
+			{
+				SUGOROKU_CELL_EFFECT_TYPE type;
+				Enum.TryParse(rows[i][1], out type);
+				var cell = new SugorokuCellData { x = 0, y = (uint)(i + 1) };
+				cell.setSugorokuCellEffectType(type);
+				int effect = int.Parse(rows[i][isPitcher ? 2 : 3]);
+				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
+				cells.Add(cell);
+			}
+			cells.Add(new SugorokuCellData { x = 0, y = (uint)(rows.Length + 1), is_goal = 1 });
+
+			var roads = new List<SugorokuRoadData>();
+			for (int i = 1; i < cells.Count; i++)
+			{
+				roads.Add(new SugorokuRoadData(cells[i - 1].x, cells[i - 1].y, cells[i].x, cells[i].y, ROAD_LIFE));
+			}
+			mock_send_sugoroku_cell_notify(new CJsonMockSendParamSugorokuCellNotify { sugoroku_cell_data_list = cells.ToArray() });
+			mock_send_sugoroku_road_data_notify(new CJsonMockSendParamSugorokuRoadDataNotify { sugoroku_road_data = roads.ToArray() });
+			return mock_send_new_start_sugoroku_r(reply);
+		}
+
+		public override bool mock_recv_new_end_sugoroku(CJsonMockRecvParamNewEndSugoroku param)
+		{
+			if (mPlayer == null) return true;
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.member_id);
+			var reply = new CJsonMockSendParamNewEndSugorokuR();
+			if (member == null || member.member_id != mPlayer.SugorokuMemberId)
+			{
+				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
+				return mock_send_new_end_sugoroku_r(reply);
+			}
+			mPlayer.SugorokuMemberId = 0;
+
+			// A run that missed the goal gets the master's first (lowest) rank, one that reached it the
+			// last; the rank's rate (percent) of each parameter's exp comes on top as a bonus.
+			string[][] ranks = MasterRows("cl_sugoroku_clear_rank");
+			string[] rank = ranks.Length == 0 ? null : (param.is_goal != 0 ? ranks[ranks.Length - 1] : ranks[0]);
+			SUGOROKU_CLEAR_RANK clearRank = SUGOROKU_CLEAR_RANK.FAIL;
+			int rate = 0;
+			if (rank != null)
+			{
+				Enum.TryParse(rank[0], out clearRank);
+				rate = int.Parse(rank[2]);
+			}
+			var bonus = new List<MemberGetExpData>();
+			foreach (MemberGetExpData gained in param.member_get_exp_data_list ?? new MemberGetExpData[0])
+			{
+				var extra = new MemberGetExpData { param_type = gained.param_type, add_exp = gained.add_exp * rate / 100 };
+				bonus.Add(extra);
+				AddExp(member, (PARAM_TYPE)gained.param_type, gained.add_exp + extra.add_exp);
+			}
+
+			var result = new CJsonMockSendParamSugorokuResultNotify
+			{
+				nurture_member_data = member,
+				bonus_exp_data_list = bonus.ToArray(),
+				add_member_data = new NewMemberData[0],
+				add_building_inventory_data = new BuildingInventoryData[0],
+				add_building_history_data = new BuildingHistoryData[0],
+				use_item_data = new ItemData[0],
+			};
+			result.setClearRank(clearRank);
+			mock_send_sugoroku_result_notify(result);
+			return mock_send_new_end_sugoroku_r(reply);
+		}
+
+		/// <summary>Adds exp to the member's parameter of that type.</summary>
+		private static void AddExp(NewMemberData member, PARAM_TYPE type, int exp)
+		{
+			uint add = (uint)Math.Max(0, exp);
+			switch (type)
+			{
+				case PARAM_TYPE.HIT_POWER: member.p_hit_power_exp += add; break;
+				case PARAM_TYPE.HIT_TECH: member.p_hit_tech_exp += add; break;
+				case PARAM_TYPE.SPEED: member.p_speed_exp += add; break;
+				case PARAM_TYPE.THROW_POWER: member.p_throw_power_exp += add; break;
+				case PARAM_TYPE.THROW_TECH: member.p_throw_tech_exp += add; break;
+				case PARAM_TYPE.THROW_CHANGE_BALL: member.p_throw_change_ball_exp += add; break;
+				case PARAM_TYPE.DEFENSE: member.p_defense_exp += add; break;
+			}
+		}
+
+		/// <summary>The rows of a master table, split into columns.</summary>
+		private string[][] MasterRows(string table)
+		{
+			string file = Path.Combine(mPlayers.Master, table + ".csv");
+			if (!File.Exists(file)) return new string[0][];
+			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToArray();
+		}
+	}
+}
