@@ -31,7 +31,7 @@ namespace Selsatia.Common
 		/// 報酬種類をすごろく報酬NPCに設定しているアイテム種類に変換を行います。
 		/// </summary>
 		/// <param name="self">このメソッドがサポートする型の値。</param>
-		/// <returns>変換できた場合は合致した<see cref="SUGOROKU_GET_NPC_ITEM_TYPE"/>、できなかった場合は<see cref="SUGOROKU_GET_NPC_ITEM_TYPE.SUGOROKU_GET_NPC_NONE"/>。</returns>
+		/// <returns>変換できた場合は合致した<see cref="SUGOROKU_GET_NPC_ITEM_TYPE"/>、できなかった場合は<see cref="SUGOROKU_GET_NPC_ITEM_TYPE.NONE"/>。</returns>
 		public static SUGOROKU_GET_NPC_ITEM_TYPE ToNpcItemType(this RewardType self)
 		{
 			switch (self)

@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         }
 
         /// <summary>
-        /// Goal cells and cells whose type contains ITEM or LANDING_FEVER can't turn fever; a new
+        /// Goal cells and cells whose type contains GET_ITEM or QUESTION can't turn fever; a new
         /// list is built on each access.
         /// </summary>
         public System.Collections.Generic.List<PanelData> FeverTargetList
@@ -59,7 +59,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                     .Where(p => !p.IsGoal)
                     .Where(p => !p.CellType.ContainsAny(
                         SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM,
-                        SUGOROKU_CELL_EFFECT_TYPE.LANDING_FEVER)
+                        SUGOROKU_CELL_EFFECT_TYPE.QUESTION)
                     ).ToList();
             }
         }
