@@ -82,5 +82,11 @@ namespace SydeRel
 		{
 			self.transform.localScale = scale;
 		}
+
+		public static void AddLocalEulerAngleZ(this Component self, float z)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, a.y, a.z + z);
+		}
 	}
 }

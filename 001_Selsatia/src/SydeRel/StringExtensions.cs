@@ -23,6 +23,12 @@ namespace SydeRel
 			return !string.IsNullOrWhiteSpace(self);
 		}
 
+		/// <summary>The string with the extension added, unless it already ends with it.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension, StringComparison.Ordinal) ? self : self + extension;
+		}
+
 		/// <summary>string.Format with the string as the format.</summary>
 		public static string fmt(this string self, params object[] args)
 		{
