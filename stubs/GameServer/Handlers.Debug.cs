@@ -1,0 +1,113 @@
+// Stand-in for the game server: the debug menu's requests (cheat_command, test_set_server_time,
+// test_draft_entry_simulation). Each changes or reads the player's state; the notifies that tell the
+// client of a change go with the reply.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>How far the player's server clock is set off the machine's (test_set_server_time).</summary>
+		public TimeSpan ClockOffset = TimeSpan.Zero;
+
+		/// <summary>The server time the player sees.</summary>
+		public DateTime Now { get { return DateTime.Now + ClockOffset; } }
+
+		/// <summary>Adds num of an item: onto the player's stack of it, else as a new stack.</summary>
+		public void AddItem(uint itemId, uint num)
+		{
+			ItemData item = Items.FirstOrDefault(i => i.item_id == itemId);
+			if (item != null) item.stack_num += num;
+			else Items.Add(new ItemData(NextUniqueId++, itemId, num));
+		}
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>A cheat: its command id (CHEAT_ID) and text arguments change the player's state.</summary>
+		public override bool mock_recv_cheat_command(CJsonMockRecvParamCheatCommand param)
+		{
+			if (mPlayer == null) return true;
+			string[] args = param.args ?? new string[0];
+			Func<int, uint> arg = i => i < args.Length ? uint.Parse(args[i], CultureInfo.InvariantCulture) : 0;
+			switch ((CHEAT_ID)param.command)
+			{
+				case CHEAT_ID.UPDATE_PLAYER_MONEY:
+					mPlayer.Data.money = arg(0);
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT:
+					mPlayer.Data.draft_point = arg(0);
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.UPDATE_PLAYER_STAMINA:
+					mPlayer.Data.stamina = arg(0);
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.UPDATE_PLAYER_TEAM_ID:
+					mPlayer.Data.team_id = (byte)arg(0);
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.UPDATE_TUTORIAL_ID:
+					mPlayer.Data.tutorial_id = (int)arg(0);
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.RESET_TUTORIAL:
+					mPlayer.Data.tutorial_id = 0;
+					mPlayer.EndTutorial = false;
+					Send("get_player_info_notify");
+					break;
+				case CHEAT_ID.SKIP_TUTORIAL:
+					mPlayer.EndTutorial = true;
+					break;
+				case CHEAT_ID.ADD_ITEM:
+					mPlayer.AddItem(arg(0), arg(1));
+					Send("item_inventory_notify");
+					break;
+				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
+					BuildingInventoryData stock = mPlayer.Stock(arg(0));
+					stock.stack_num = arg(2);
+					mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
+					break;
+			}
+			return true;
+		}
+
+		/// <summary>Sets the player's server clock to the time given ("yyyy/MM/dd HH:mm:ss"); the new time goes with the reply.</summary>
+		public override bool mock_recv_test_set_server_time(CJsonMockRecvParamTestSetServerTime param)
+		{
+			DateTime time;
+			if (mPlayer == null) return true;
+			if (!DateTime.TryParseExact(param.time, "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+			{
+				var reply = new CJsonMockSendParamTestSetServerTimeR();
+				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
+				return mock_send_test_set_server_time_r(reply);
+			}
+			mPlayer.ClockOffset = time - DateTime.Now;
+			Send("get_server_info_notify");
+			return true;
+		}
+
+		/// <summary>
+		/// The draft entries of season_count draft seasons: every card of the draft route (cl_new_character)
+		/// enters each season's draft once.
+		/// </summary>
+		public override bool mock_recv_test_draft_entry_simulation(CJsonMockRecvParamTestDraftEntrySimulation param)
+		{
+			uint seasons = (uint)Math.Max(0, param.season_count);
+			string file = Path.Combine(Assets.FindDownloads(), "Master", "cl_new_character.csv");
+			DraftEntryData[] entries = File.Exists(file)
+				? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','))
+					.Where(c => c.Length > 4 && c[4] == ROUTE_TYPE.DRAFT.ToString())
+					.Select(c => new DraftEntryData(uint.Parse(c[0], CultureInfo.InvariantCulture), seasons)).ToArray()
+				: new DraftEntryData[0];
+			return mock_send_test_draft_entry_simulation_r(new CJsonMockSendParamTestDraftEntrySimulationR { draft_entyr_list = entries });
+		}
+	}
+}
