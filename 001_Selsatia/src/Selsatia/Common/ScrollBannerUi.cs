@@ -186,7 +186,7 @@ namespace Selsatia.Common
             if (null != nextBanner)
             {
                 TimerUpdate();
-                mCenterOnChild.CenterOn(nextBanner.gameObject);
+                mCenterOnChild.CenterOn(nextBanner.transform);
             }
         }
 
