@@ -417,7 +417,7 @@ public static class CheatProtocol
 
     public static void SendBuyItNowAddCharacter(Action onCompleted = null)
     {
-        Protocol.Sync.SendCheatCommand(CHEAT_ID.BUY_IT_NOW_ADD_CHARACTER, new object[]{}, onCompleted);
+        Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_SUMMARY_DRAFT_CHARA, new object[]{}, onCompleted);
     }
 
     public static void SendLoginTimeReset(Action onCompleted = null)

@@ -51,7 +51,7 @@ namespace Selsatia.Scenes.DebugMenu
                 // open over the fade to the title.
                 DebugMenuScene.Close();
 
-                Protocol.Sync.SendCheatCommand(CHEAT_ID.ResetStoryEvent, new string[] { wStoryEventData.Id.ToString() }, () =>
+                Protocol.Sync.SendCheatCommand(CHEAT_ID.EVENT_INIT, new string[] { wStoryEventData.Id.ToString() }, () =>
                 {
                     LoadingManager.StartFadeOutTransition(SceneName.Title, () =>
                     {
