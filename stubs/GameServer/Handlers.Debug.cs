@@ -68,6 +68,15 @@ namespace GameServer
 					mPlayer.AddItem(arg(0), arg(1));
 					Send("item_inventory_notify");
 					break;
+				case CHEAT_ID.SIMULATE_GACHA:
+					// The stand-in offers no gacha (get_gacha_order_list tells none): nothing is drawn.
+					Send("cheat_gacha_rare_rate_notify");
+					Send("cheat_gacha_chara_num_notify");
+					break;
+				case CHEAT_ID.UPDATE_STADIUM_EXP:
+					mPlayer.Data.stadium_exp = arg(0);
+					Send("get_player_info_notify");
+					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));
 					stock.stack_num = arg(2);
