@@ -128,5 +128,11 @@ namespace SydeRel
 		{
 			Object.Destroy(self.gameObject);
 		}
+
+		public static void AddLocalEulerAngleZ(this Component self, float z)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, a.y, a.z + z);
+		}
 	}
 }
