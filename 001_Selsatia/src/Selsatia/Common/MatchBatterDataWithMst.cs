@@ -1,7 +1,28 @@
+using System.Linq;
 using LordaNia;
+using SydeRel;
 
 namespace Selsatia.Common
 {
+	public sealed partial class MatchResultDataWithMst
+	{
+		private MatchBatterDataWithMst[] mBatterList;
+
+		public MatchBatterDataWithMst[] BatterList
+		{
+			get { return mBatterList ?? (mBatterList = mData.match_batter_data.Select(c => new MatchBatterDataWithMst(c)).ToArray()); }
+		}
+
+		/// <summary>
+		/// The defensive position of a member of this side in this match; NONE when he did not bat.
+		/// </summary>
+		public DEF_POSITION FindDefPosition(uint cardId)
+		{
+			var batter = BatterList.Find(c => c.CardId == cardId);
+			return (batter != null) ? batter.DefPosition : DEF_POSITION.NONE;
+		}
+	}
+
 	/// <summary>
 	/// One batter's totals in a match.
 	/// </summary>

@@ -4,6 +4,16 @@ using LordaNia;
 
 namespace Selsatia.Common
 {
+	public sealed partial class MatchResultDataWithMst
+	{
+		private MatchMemberDasekiDataWithMst[] mDasekiList;
+
+		public MatchMemberDasekiDataWithMst[] DasekiList
+		{
+			get { return mDasekiList ?? (mDasekiList = mData.match_member_daseki_data.Select(c => new MatchMemberDasekiDataWithMst(c)).ToArray()); }
+		}
+	}
+
 	/// <summary>
 	/// One batter's plate appearances in a match, inning by inning.
 	/// </summary>

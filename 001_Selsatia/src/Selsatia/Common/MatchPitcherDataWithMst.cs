@@ -1,7 +1,27 @@
+using System.Linq;
 using LordaNia;
+using SydeRel;
 
 namespace Selsatia.Common
 {
+	public sealed partial class MatchResultDataWithMst
+	{
+		private MatchPitcherDataWithMst[] mPitcherList;
+
+		public MatchPitcherDataWithMst[] PitcherList
+		{
+			get { return mPitcherList ?? (mPitcherList = mData.match_pitcher_data.Select(c => new MatchPitcherDataWithMst(c)).ToArray()); }
+		}
+
+		/// <summary>
+		/// The pitcher of this side credited with the given result (win, loss or save), or null.
+		/// </summary>
+		public MatchPitcherDataWithMst FindPitcher(PITCHER_RESULT result)
+		{
+			return PitcherList.Find(c => c.PitcherResult == result);
+		}
+	}
+
 	/// <summary>
 	/// One pitcher's line in a match, with his season win, loss and save counts.
 	/// </summary>
