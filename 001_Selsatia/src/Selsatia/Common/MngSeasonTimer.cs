@@ -273,18 +273,16 @@ namespace Selsatia.Common
                 // This converts Unix seconds to ticks: one second is 10,000,000 ticks, and
                 // 621355968000000000 is the tick count of 1970-01-01 00:00 UTC. For example, 0
                 // seconds gives that epoch.
-                long start = ((long)c.schedule_start_sec) * 1000 * 10000 + 621355968000000000L;
-                long end = ((long)c.schedule_end_sec) * 1000 * 10000 + 621355968000000000L;
+                long start = ((long)c.unixtime) * 1000 * 10000 + 621355968000000000L;
                 DateTime startTime = new DateTime(start, DateTimeKind.Utc);
-                DateTime endTime = new DateTime(end, DateTimeKind.Utc);
-                Debug.LogWarning(string.Format("{0} : {1} : {2} - {3}", (SCHEDULE_TYPE)c.schedule_type, c.schedule_who_begin, startTime, endTime));
+                Debug.LogWarning(string.Format("{0} : {1}", (SCHEDULE_TYPE)c.schedule_type, startTime));
             });
 
             Debug.LogWarning("------------------------------------");
 
             datas.ForEach(c =>
             {
-                c.Debug();
+                Debug.LogWarning(string.Format("{0} : {1}", c.ScheduleType, c.DateTime));
             });
             Debug.LogWarning("------------------------------------");
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selsatia.Common.Schedule.OtherTeamInfoDialog;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Order;
 using SydeRel;

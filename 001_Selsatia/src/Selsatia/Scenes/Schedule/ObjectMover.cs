@@ -73,7 +73,7 @@ namespace Selsatia.Scenes.Schedule
                 delay: miTweenDelay,
                 easeType: mEaseType,
                 loopType: mLoopType,
-                callOnUpdate: OnUpdate);
+                onUpdate: OnUpdate);
         }
 
         private void OnUpdate(float value)

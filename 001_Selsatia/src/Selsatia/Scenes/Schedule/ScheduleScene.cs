@@ -363,8 +363,8 @@ namespace Selsatia.Scenes.Schedule
                     gameCount,
                     matchResult,
                     digestData,
-                    isDirectNextLoad: true,
-                    type: delimiterType,
+                    isDraftPointDetail: true,
+                    delimiterType: delimiterType,
                     matchType: matchType,
                     digestIfCategory: digestIfCategory);
 
