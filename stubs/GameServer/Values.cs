@@ -27,6 +27,7 @@ namespace GameServer
 					f.SetValue(param, f.Name.StartsWith("starting") ? player.Starting : f.Name.StartsWith("bench") ? player.Bench : player.Training);
 				else if (f.Name == "session_id" && f.FieldType == typeof(string)) f.SetValue(param, "connect.sid=s%3A" + player.SessionId + ".stand-in");
 			}
+			player.FillLeague(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>

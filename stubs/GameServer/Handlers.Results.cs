@@ -1,0 +1,323 @@
+// Stand-in for the game server: the league a player plays in. His team and five computer teams of
+// the shipped master data meet in rounds an hour apart, from his first login on; a game whose hour
+// has come is played out at-bat by at-bat from its schedule id, so its box score, standings and
+// records always agree. Answers the schedule, standings, group-team and match-result requests.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		private League mLeague;
+
+		public League League { get { return mLeague ?? (mLeague = new League(this)); } }
+
+		/// <summary>The league's part of a frame the client waits for (Values.Fill hands each frame here).</summary>
+		public void FillLeague(object param)
+		{
+			var teams = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamInfoNotify;
+			if (teams != null) teams.team_data = League.Teams.ToArray();
+			var schedule = param as CGameClientProtocol.CJsonMockSendParamNewGetMatchScheduleNotify;
+			if (schedule != null) schedule.round_data = League.Rounds.ToArray();
+			var standings = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamResultInfoNotify;
+			if (standings != null) standings.team_result_data = League.Standings();
+		}
+	}
+
+	public sealed class League
+	{
+		public const int ROUND_NUM = 20;
+		public static readonly TimeSpan ROUND_SPAN = TimeSpan.FromHours(1);
+		private const byte COM_IDX = 200;
+
+		public readonly List<NewTeamData> Teams = new List<NewTeamData>();
+		public readonly List<NewRoundData> Rounds = new List<NewRoundData>();
+		private readonly Player mPlayer;
+		private readonly DateTime mStart;
+		private readonly Dictionary<uint, Game> mGames = new Dictionary<uint, Game>();
+		/// <summary>The card ids of the character master, which the computer teams field.</summary>
+		private static readonly Lazy<uint[]> MasterCards = new Lazy<uint[]>(() =>
+		{
+			string file = Path.Combine(Assets.FindDownloads(), "Master", "cl_new_character.csv");
+			return File.Exists(file) ? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => uint.Parse(l.Split(',')[0])).ToArray() : new uint[0];
+		});
+
+		/// <summary>The player's team and five computer teams; three rounds are already played at the first login.</summary>
+		public League(Player player)
+		{
+			mPlayer = player;
+			mStart = DateTime.Now - ROUND_SPAN.Multiply(3);
+			Teams.Add(new NewTeamData { idx = player.Data.idx, is_user = 1, user_id = player.Data.user_id, team_id = (byte)player.Data.team_id, team_name = player.Data.team_name,
+				team_color_id = player.Data.team_color_id, team_logo_id = player.Data.team_logo_id, team_prefecture_id = player.Data.team_home_id, platform_id = player.PlatformId });
+			for (byte i = 1; i <= 5; i++)
+				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = i, team_logo_id = i, team_prefecture_id = i });
+			// A round robin: in round r team k meets the team r+1 places after it (circle method).
+			uint scheduleId = 1;
+			for (int r = 0; r < ROUND_NUM; r++)
+			{
+				var round = new NewRoundData { match_num = (byte)(r + 1), match_time = UnixTime(mStart + ROUND_SPAN.Multiply(r)) };
+				var matches = new List<NewMatchData>();
+				int n = Teams.Count;
+				for (int k = 0; k < n / 2; k++)
+				{
+					int a = (k == 0) ? 0 : 1 + (k - 1 + r) % (n - 1);
+					int b = 1 + (n - 2 - k + r) % (n - 1);
+					bool swap = r % 2 == 1;
+					var match = new NewMatchData { top_idx = Teams[swap ? b : a].idx, bottom_idx = Teams[swap ? a : b].idx, series_num = 1 };
+					match.score_data = new[] { new NewScoreData { schedule_id = scheduleId++ } };
+					matches.Add(match);
+				}
+				round.match_data = matches.ToArray();
+				Rounds.Add(round);
+			}
+		}
+
+		/// <summary>The client reads match times as Japan wall-clock time; this makes them its local clock's.</summary>
+		private static uint UnixTime(DateTime local)
+		{
+			return (uint)(local - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds;
+		}
+
+		/// <summary>The games whose hour has come, played (once) and with their scores in the schedule.</summary>
+		public IEnumerable<Game> PlayedGames()
+		{
+			uint now = UnixTime(DateTime.Now);
+			foreach (NewRoundData round in Rounds.Where(r => r.match_time <= now))
+				foreach (NewMatchData match in round.match_data)
+				{
+					Game game = Find(match.score_data[0].schedule_id);
+					match.score_data[0].top_score = (short)game.Top.match_record_data.score;
+					match.score_data[0].bottom_score = (short)game.Bottom.match_record_data.score;
+					yield return game;
+				}
+		}
+
+		/// <summary>A played game of the schedule; null for an id the schedule does not hold or not yet played.</summary>
+		public Game Find(uint scheduleId)
+		{
+			Game game;
+			if (mGames.TryGetValue(scheduleId, out game)) return game;
+			uint now = UnixTime(DateTime.Now);
+			NewRoundData round = Rounds.FirstOrDefault(r => r.match_data.Any(m => m.score_data[0].schedule_id == scheduleId));
+			if (round == null || now < round.match_time) return null;
+			NewMatchData match = round.match_data.First(m => m.score_data[0].schedule_id == scheduleId);
+			game = new Game(scheduleId, match.top_idx, match.bottom_idx, Lineup(match.top_idx), Lineup(match.bottom_idx));
+			mGames[scheduleId] = game;
+			return game;
+		}
+
+		/// <summary>Nine batters and a pitcher by card id: the player's members, a computer team's from the character master.</summary>
+		private uint[] Lineup(byte idx)
+		{
+			uint[] cards = (idx == mPlayer.Data.idx) ? mPlayer.Members.Select(m => m.card_id).ToArray() : MasterCards.Value;
+			if (cards.Length == 0) cards = new uint[] { 0 };
+			return Enumerable.Range(0, 10).Select(i => cards[(i + idx) % cards.Length]).ToArray();
+		}
+
+		/// <summary>Wins, losses and draws of the played games; ranked by win rate, games behind the first in halves.</summary>
+		public NewTeamResultData[] Standings()
+		{
+			var rows = Teams.ToDictionary(t => t.idx, t => new NewTeamResultData { idx = t.idx, team_id = t.team_id });
+			foreach (Game game in PlayedGames())
+			{
+				int diff = game.Top.match_record_data.score - game.Bottom.match_record_data.score;
+				NewTeamResultData top = rows[game.TopIdx], bottom = rows[game.BottomIdx];
+				if (diff == 0) { top.draw_num++; bottom.draw_num++; }
+				else if (0 < diff) { top.win_num++; bottom.lose_num++; }
+				else { bottom.win_num++; top.lose_num++; }
+			}
+			foreach (NewTeamResultData row in rows.Values)
+				row.win_rate = (short)((row.win_num + row.lose_num == 0) ? 0 : 1000 * row.win_num / (row.win_num + row.lose_num));
+			NewTeamResultData[] ranked = rows.Values.OrderByDescending(r => r.win_rate).ThenByDescending(r => r.win_num).ToArray();
+			for (int i = 0; i < ranked.Length; i++)
+			{
+				ranked[i].rank = (byte)(i + 1);
+				ranked[i].games_bihind = (short)(5 * ((ranked[0].win_num - ranked[i].win_num) + (ranked[i].lose_num - ranked[0].lose_num)));
+			}
+			return ranked;
+		}
+	}
+
+	/// <summary>One game, played out at-bat by at-bat from a generator seeded by its schedule id.</summary>
+	public sealed class Game
+	{
+		public readonly uint ScheduleId;
+		public readonly byte TopIdx, BottomIdx;
+		public readonly MatchResultData Top = new MatchResultData(), Bottom = new MatchResultData();
+		/// <summary>The digest's plays: every at-bat that brought runs in, and the game's last.</summary>
+		public readonly List<OneDigestData> Plays = new List<OneDigestData>();
+		private readonly Random mRandom;
+
+		public Game(uint scheduleId, byte topIdx, byte bottomIdx, uint[] topLineup, uint[] bottomLineup)
+		{
+			ScheduleId = scheduleId;
+			TopIdx = topIdx;
+			BottomIdx = bottomIdx;
+			mRandom = new Random((int)scheduleId);
+			var top = new Side(Top, topLineup);
+			var bottom = new Side(Bottom, bottomLineup);
+			for (int inning = 1; inning <= 12; inning++)
+			{
+				HalfInning(top, bottom, inning);
+				// The bottom of the ninth and later is not played once the bottom side leads.
+				if (9 <= inning && top.Runs < bottom.Runs) break;
+				HalfInning(bottom, top, inning);
+				if (9 <= inning && top.Runs != bottom.Runs) break;
+			}
+			Plays.RemoveAll(p => p.before_score == p.after_score && p != Plays[Plays.Count - 1]);
+			top.Close(bottom, top.Runs > bottom.Runs);
+			bottom.Close(top, bottom.Runs > top.Runs);
+		}
+
+		private void HalfInning(Side batting, Side fielding, int inning)
+		{
+			int outs = 0, runs = 0;
+			var bases = new bool[3];
+			while (outs < 3)
+			{
+				MatchBatterData batter = batting.Batters[batting.Next++ % 9];
+				var daseki = new MatchDasekiData { inning_num = (byte)inning };
+				int roll = mRandom.Next(100), bring = 0, hit = 0;
+				if (roll < 62)
+				{
+					outs++;
+					bool fly = roll % 2 == 0;
+					daseki.daseki_result = (byte)(roll < 20 ? DASEKI_RESULT.STRUCK_OUT : fly ? DASEKI_RESULT.FLYOUT : DASEKI_RESULT.GROUNDOUT);
+					if (fly) daseki.flyout_type = (byte)(1 + mRandom.Next(9)); else daseki.groundout_type = (byte)(1 + mRandom.Next(5));
+					if (roll < 20) fielding.Pitcher.strikeouts_num++;
+				}
+				else if (roll < 72)
+				{
+					daseki.daseki_result = (byte)DASEKI_RESULT.FOUR_BALL;
+					batter.fourball_num++;
+					fielding.Pitcher.fourball_num++;
+					// A walk forces only the runners behind whom every base is taken.
+					if (bases[0] && bases[1] && bases[2]) bring = 1;
+					else if (bases[0] && bases[1]) bases[2] = true;
+					else if (bases[0]) bases[1] = true;
+					bases[0] = true;
+				}
+				else
+				{
+					hit = roll < 88 ? 1 : roll < 95 ? 2 : roll < 97 ? 3 : 4;
+					daseki.daseki_result = (byte)(hit == 1 ? DASEKI_RESULT.ONE_BASE_HIT : hit == 2 ? DASEKI_RESULT.TWO_BASE_HIT : hit == 3 ? DASEKI_RESULT.THREE_BASE_HIT : DASEKI_RESULT.HOME_RUN);
+					daseki.hit_type = (byte)(hit == 4 ? 7 + mRandom.Next(3) : 1 + mRandom.Next(9));
+					for (int b = 2; b >= 0; b--)
+					{
+						if (!bases[b]) continue;
+						bases[b] = false;
+						if (b + hit >= 3) bring++; else bases[b + hit] = true;
+					}
+					if (hit == 4) bring++; else bases[hit - 1] = true;
+					batter.hit_num++;
+					fielding.Pitcher.hit_num++;
+					if (hit == 4)
+					{
+						batter.homerun_num++;
+						batting.Homers.Add(batter.card_id);
+					}
+				}
+				if (daseki.daseki_result != (byte)DASEKI_RESULT.FOUR_BALL) batter.daseki_num++;
+				batter.score_num += (ushort)bring;
+				if (hit == 4) batter.own_score_num++;
+				daseki.score = (ushort)bring;
+				runs += bring;
+				fielding.Pitcher.match_batter_num++;
+				batting.Daseki[batter].Add(daseki);
+				if (0 < bring || outs == 3)
+					Plays.Add(new OneDigestData { digest_id = (ushort)(1 + Plays.Count % 3), inning = (byte)inning, is_top = (byte)(batting.Result == Top ? 1 : 0),
+						pitcher_card_id = fielding.Pitcher.card_id, batter_card_id = batter.card_id, batter_order = batter.batter_order,
+						before_score = (byte)(batting.Runs + runs - bring), after_score = (byte)(batting.Runs + runs), out_count = (byte)outs, daseki_num = (ushort)batting.Next });
+			}
+			fielding.Pitcher.inning_num++;
+			fielding.Pitcher.runs_num += (ushort)runs;
+			fielding.Pitcher.earned_runs_num += (ushort)runs;
+			batting.Runs += runs;
+			batting.Scores.Add(new MatchScoreData { inning = (ushort)inning, score = (ushort)runs });
+		}
+
+		/// <summary>One side's batters and pitcher while the game is played; Close writes them into its result.</summary>
+		private sealed class Side
+		{
+			public readonly MatchResultData Result;
+			public readonly MatchBatterData[] Batters;
+			public readonly MatchPitcherData Pitcher;
+			public readonly Dictionary<MatchBatterData, List<MatchDasekiData>> Daseki = new Dictionary<MatchBatterData, List<MatchDasekiData>>();
+			public readonly List<MatchScoreData> Scores = new List<MatchScoreData>();
+			public readonly List<uint> Homers = new List<uint>();
+			public int Next, Runs;
+
+			public Side(MatchResultData result, uint[] lineup)
+			{
+				Result = result;
+				Batters = Enumerable.Range(0, 9).Select(i => new MatchBatterData { card_id = lineup[i], batter_order = (byte)(i + 1), def_position = (byte)(i + 2 > 9 ? 10 : i + 2) }).ToArray();
+				foreach (MatchBatterData batter in Batters) Daseki[batter] = new List<MatchDasekiData>();
+				Pitcher = new MatchPitcherData { card_id = lineup[9], pitching_num = 1 };
+			}
+
+			public void Close(Side other, bool isWin)
+			{
+				bool isDraw = Runs == other.Runs;
+				if (!isDraw) Pitcher.pitcher_result = (byte)(isWin ? PITCHER_RESULT.WIN : PITCHER_RESULT.LOSE);
+				if (isWin) Pitcher.win_pitcher_num = 1; else if (!isDraw) Pitcher.lose_pitcher_num = 1;
+				foreach (MatchBatterData batter in Batters)
+					batter.batting_rate = (ushort)(batter.daseki_num == 0 ? 0 : 1000 * batter.hit_num / batter.daseki_num);
+				Result.match_record_data = new MatchRecordData((ushort)Runs, (ushort)Batters.Sum(b => b.hit_num), 0,
+					isWin ? new[] { Batters.OrderByDescending(b => b.score_num).ThenByDescending(b => b.hit_num).First().card_id } : new uint[0]);
+				Result.match_dp_data = new MatchDpData { dp = isWin ? 30u : isDraw ? 20u : 10u, win = isWin ? new byte[] { 30 } : new byte[0],
+					draw = isDraw ? new byte[] { 20 } : new byte[0], lose = (!isWin && !isDraw) ? new byte[] { 10 } : new byte[0] };
+				Result.match_score_data = Scores.ToArray();
+				Result.match_homer_data = Homers.Select(c => new MatchHomerData { card_id = c, season_hr_num = (ushort)Homers.Count(h => h == c) }).ToArray();
+				Result.match_batter_data = Batters;
+				Result.match_member_daseki_data = Batters.Select(b => new MatchMemberDasekiData { card_id = b.card_id, def_position = b.def_position, batter_order = b.batter_order, match_daseki_data = Daseki[b].ToArray() }).ToArray();
+				Result.match_pitcher_data = new[] { Pitcher };
+			}
+		}
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>A game's box score, as the schedule and ranking screens ask for it; an unplayed game gets error_notify.</summary>
+		private bool SendMatchResult(uint scheduleId)
+		{
+			Game game = (mPlayer == null) ? null : mPlayer.League.Find(scheduleId);
+			if (game == null) return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
+			return mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
+		}
+
+		/// <summary>A game's digest: its teams, score by inning, winning and losing pitchers and its plays.</summary>
+		private DigestData ToDigest(Game game)
+		{
+			Func<MatchResultData, PITCHER_RESULT, PitcherRecordData[]> pitcher = (side, result) => side.match_pitcher_data
+				.Where(p => p.pitcher_result == (byte)result).Select(p => new PitcherRecordData { card_id = p.card_id }).ToArray();
+			Func<PITCHER_RESULT, PitcherRecordData[]> either = result => pitcher(game.Top, result).Concat(pitcher(game.Bottom, result)).ToArray();
+			Func<MatchResultData, InningScoreData> innings = side => new InningScoreData { homerun_num = (ushort)side.match_homer_data.Length,
+				inning_score = side.match_score_data.Select(c => c.score).ToArray() };
+			return new DigestData
+			{
+				schedule_id = (ushort)game.ScheduleId, match_num = 1, top_idx = game.TopIdx, bottom_idx = game.BottomIdx,
+				top_score = game.Top.match_record_data.score, bottom_score = game.Bottom.match_record_data.score,
+				top_is_own = (byte)(game.TopIdx == mPlayer.Data.idx ? 0 : 1),
+				top_inning_score_data = innings(game.Top), bottom_inning_score_data = innings(game.Bottom),
+				win_pitcher = either(PITCHER_RESULT.WIN), lose_pitcher = either(PITCHER_RESULT.LOSE), save_pitcher = either(PITCHER_RESULT.SAVE),
+				one_digest_data = game.Plays.ToArray(),
+			};
+		}
+
+		public override bool mock_recv_get_one_digest(CJsonMockRecvParamGetOneDigest param)
+		{
+			Game game = (mPlayer == null) ? null : mPlayer.League.Find(param.schedule_id);
+			if (game == null) return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
+			mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
+			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
+		}
+
+		public override bool mock_recv_get_match_result(CJsonMockRecvParamGetMatchResult param) { return SendMatchResult(param.schedule_id); }
+
+		public override bool mock_recv_get_match_result_scene_data(CJsonMockRecvParamGetMatchResultSceneData param) { return SendMatchResult(param.schedule_id); }
+	}
+}
