@@ -22,7 +22,12 @@ namespace GameServer
 			var teams = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamInfoNotify;
 			if (teams != null) teams.team_data = League.Teams.ToArray();
 			var schedule = param as CGameClientProtocol.CJsonMockSendParamNewGetMatchScheduleNotify;
-			if (schedule != null) schedule.round_data = League.Rounds.ToArray();
+			if (schedule != null)
+			{
+				// The games due are played first, so the schedule carries their scores.
+				League.PlayedGames().Count();
+				schedule.round_data = League.Rounds.ToArray();
+			}
 			var standings = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamResultInfoNotify;
 			if (standings != null) standings.team_result_data = League.Standings();
 		}
