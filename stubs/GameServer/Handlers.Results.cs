@@ -115,12 +115,26 @@ namespace GameServer
 			return game;
 		}
 
-		/// <summary>Nine batters and a pitcher by card id: the player's members, a computer team's from the character master.</summary>
+		/// <summary>Nine batters and a pitcher by card id: the team's members in order.</summary>
 		private uint[] Lineup(byte idx)
 		{
-			uint[] cards = (idx == mPlayer.Data.idx) ? mPlayer.Members.Select(m => m.card_id).ToArray() : MasterCards.Value;
-			if (cards.Length == 0) cards = new uint[] { 0 };
-			return Enumerable.Range(0, 10).Select(i => cards[(i + idx) % cards.Length]).ToArray();
+			NewMemberData[] members = Members(idx);
+			return Enumerable.Range(0, 10).Select(i => (members.Length == 0) ? 0 : members[i % members.Length].card_id).ToArray();
+		}
+
+		/// <summary>A team's members: the player's own, or ten of the character master's for a computer team.</summary>
+		public NewMemberData[] Members(byte idx)
+		{
+			if (idx == mPlayer.Data.idx) return mPlayer.Members.ToArray();
+			uint[] cards = MasterCards.Value;
+			if (cards.Length == 0) return new NewMemberData[0];
+			return Enumerable.Range(0, 10).Select(i => new NewMemberData { member_id = (ulong)idx * 100 + (ulong)i + 1, idx = (uint)i + 1, card_id = cards[(i + idx) % cards.Length], level = 1 }).ToArray();
+		}
+
+		/// <summary>Each team of the league with its members, as the group-team notify carries them.</summary>
+		public GroupTeamData[] GroupTeams()
+		{
+			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo() }).ToArray();
 		}
 
 		/// <summary>Wins, losses and draws of the played games; ranked by win rate, games behind the first in halves.</summary>
@@ -319,6 +333,18 @@ namespace GameServer
 			if (game == null) return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
 			mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
 			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
+		}
+
+		public override bool mock_recv_get_standings_data(CJsonMockRecvParamGetStandingsData param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_new_get_team_result_info_notify(new CJsonMockSendParamNewGetTeamResultInfoNotify { team_result_data = mPlayer.League.Standings() });
+		}
+
+		public override bool mock_recv_get_group_team_info(CJsonMockRecvParamGetGroupTeamInfo param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_group_team_notify(new CJsonMockSendParamGroupTeamNotify { group_team_data = mPlayer.League.GroupTeams() });
 		}
 
 		public override bool mock_recv_get_match_result(CJsonMockRecvParamGetMatchResult param) { return SendMatchResult(param.schedule_id); }
