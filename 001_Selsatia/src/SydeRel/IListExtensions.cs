@@ -40,5 +40,43 @@ namespace SydeRel
 			}
 			return found.ToArray();
 		}
+			/// <summary>The index of the first item that matches, or -1.</summary>
+		public static int FindIndex<T>(this IList<T> self, Predicate<T> match)
+		{
+			for (int i = 0; i < self.Count; i++)
+			{
+				if (match(self[i]))
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>The item at the index, or the given default past either end.</summary>
+		public static T ElementAtOrDefault<T>(this IList<T> self, int index, T defaultValue)
+		{
+			return self != null && index >= 0 && index < self.Count ? self[index] : defaultValue;
+		}
+
+		/// <summary>Sorts the items in place by the key, smallest first; equal keys keep their order.</summary>
+		public static void Sort<T, TKey>(this IList<T> self, Func<T, TKey> selector)
+		{
+			var sorted = new List<T>(System.Linq.Enumerable.OrderBy(self, selector));
+			for (int i = 0; i < sorted.Count; i++)
+			{
+				self[i] = sorted[i];
+			}
+		}
+
+		/// <summary>Sorts the items in place by the key, largest first; equal keys keep their order.</summary>
+		public static void SortDescending<T, TKey>(this IList<T> self, Func<T, TKey> selector)
+		{
+			var sorted = new List<T>(System.Linq.Enumerable.OrderByDescending(self, selector));
+			for (int i = 0; i < sorted.Count; i++)
+			{
+				self[i] = sorted[i];
+			}
+		}
 	}
 }

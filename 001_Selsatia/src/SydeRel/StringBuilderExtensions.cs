@@ -9,5 +9,11 @@ namespace SydeRel
 		{
 			return self.AppendFormat(format, args).AppendLine();
 		}
+
+		/// <summary>Appends the text and a line end, unless the text is empty or blank.</summary>
+		public static StringBuilder AppendLineIfNotNullOrWhiteSpace(this StringBuilder self, string text)
+		{
+			return string.IsNullOrWhiteSpace(text) ? self : self.AppendLine(text);
+		}
 	}
 }

@@ -13,6 +13,20 @@ namespace SydeRel
 
 		private static Encoding mShiftJis;
 
+		/// <summary>The value's name from SNAKE_CASE to UpperCamel: NO_1_PITCHER gives No1Pitcher.</summary>
+		public static string SnakeToUpperCamel<T>(this T self)
+		{
+			var sb = new StringBuilder();
+			foreach (var word in self.ToString().Split('_'))
+			{
+				if (word.Length > 0)
+				{
+					sb.Append(char.ToUpperInvariant(word[0])).Append(word.Substring(1).ToLowerInvariant());
+				}
+			}
+			return sb.ToString();
+		}
+
 		public static bool IsNullOrWhiteSpace(this string self)
 		{
 			return string.IsNullOrWhiteSpace(self);

@@ -264,19 +264,19 @@ namespace Selsatia.Common
 
         private int GetTotalValue()
         {
-            // Attack types sum the throw-side stats plus Defense, and defence types sum the
+            // Pitcher equipment sums the throw-side stats plus Defense, and batter equipment sums the
             // hit-side stats plus Defense. Example: ThrowPower 10, ThrowTech 5, ThrowChangeBall 3
             // and Defense 2 give 20. Any other type gives 0.
             switch (EquipmentType) {
-                case (EQUIPMENT_TYPE.ATTACK_CATCH):
-                case (EQUIPMENT_TYPE.ATTACK_HIT):
-                case (EQUIPMENT_TYPE.ATTACK_THROW):
-                case (EQUIPMENT_TYPE.START_ADD_POWER_UP):
+                case (EQUIPMENT_TYPE.PITCHER_GLOVE):
+                case (EQUIPMENT_TYPE.BALL):
+                case (EQUIPMENT_TYPE.CAP):
+                case (EQUIPMENT_TYPE.SPIKE):
                     return ThrowPower + ThrowTech + ThrowChangeBall + Defense;
-                case (EQUIPMENT_TYPE.DEFENCE_CATCH):
-                case (EQUIPMENT_TYPE.DEFENCE_HIT):
-                case (EQUIPMENT_TYPE.DEFENCE_THROW):
-                case (EQUIPMENT_TYPE.START_ADD_GUARD_UP):
+                case (EQUIPMENT_TYPE.BATTER_GLOVE):
+                case (EQUIPMENT_TYPE.BAT):
+                case (EQUIPMENT_TYPE.HELMET):
+                case (EQUIPMENT_TYPE.UNDERSHIRT):
                     return HitPower + HitTech + Speed + Defense;
             }
             

@@ -48,7 +48,7 @@ namespace Selsatia.Common
         /// <summary>
         /// Target types that make an item consumable; see IsConsume.
         /// </summary>
-        static readonly ITEM_TARGET_TYPE[] CONSUME_ITEM_TARGET_TYPE_LIST = { ITEM_TARGET_TYPE.OWNER, ITEM_TARGET_TYPE.MEMBER, ITEM_TARGET_TYPE.BATTER, ITEM_TARGET_TYPE.ATTACKER };
+        static readonly ITEM_TARGET_TYPE[] CONSUME_ITEM_TARGET_TYPE_LIST = { ITEM_TARGET_TYPE.PLAYER, ITEM_TARGET_TYPE.MEMBER, ITEM_TARGET_TYPE.BATTER, ITEM_TARGET_TYPE.PITCHER };
 
         public ulong UniqueId
         {
@@ -208,14 +208,14 @@ namespace Selsatia.Common
         {
             get
             {
-                // OWNER items are used on the player, BATTER, ATTACKER and MEMBER items on a
+                // PLAYER items are used on the player, BATTER, PITCHER and MEMBER items on a
                 // member, and every other target type gives NONE.
                 switch (ItemTargetType)
                 {
-                    case ITEM_TARGET_TYPE.OWNER:
+                    case ITEM_TARGET_TYPE.PLAYER:
                         return ItemUseType.PLAYER;
                     case ITEM_TARGET_TYPE.BATTER:
-                    case ITEM_TARGET_TYPE.ATTACKER:
+                    case ITEM_TARGET_TYPE.PITCHER:
                     case ITEM_TARGET_TYPE.MEMBER:
                         return ItemUseType.MEMBER;
                     default:
@@ -313,7 +313,7 @@ namespace Selsatia.Common
         {
             get
             {
-                return mList.FindAllAtItemType(ITEM_TYPE.SUGOROKU);
+                return mList.FindAll(c => c.ItemType == ITEM_TYPE.SUGOROKU);
             }
         }
 

@@ -56,7 +56,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtStarting(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.STARTING_MEMBER);
+            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.STARTING);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtBench(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.BENCH_MEMBER);
+            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.BENCH);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtTraining(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.TRAINING_MEMBER);
+            return self.FindAll((c) => c.MemberType == MATCH_MEMBER_TYPE.TRAINING);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtStartingStarter(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType == MATCH_MEMBER_TYPE.STARTING_MEMBER);
+            return self.FindAll((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType == MATCH_MEMBER_TYPE.STARTING);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Selsatia.Common
         /// <returns>選手</returns>
         public static Users.MemberDataWithMst[] FindAllAtSubStarter(this IList<Users.MemberDataWithMst> self)
         {
-            return self.FindAll((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType == MATCH_MEMBER_TYPE.BENCH_MEMBER);
+            return self.FindAll((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType == MATCH_MEMBER_TYPE.BENCH);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Selsatia.Common
         {
             // Both conditions use ContainsAny, so combined PitcherType or MemberType values still
             // match as long as they include STARTER and STARTING_MEMBER.
-            return self.Count((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType.ContainsAny(MATCH_MEMBER_TYPE.STARTING_MEMBER));
+            return self.Count((c) => c.PitcherType.ContainsAny(PITCHER_TYPE.STARTER) && c.MemberType.ContainsAny(MATCH_MEMBER_TYPE.STARTING));
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace Selsatia.Common
             // This needs PitcherType to equal STARTER exactly. FindAllAtSubStarter uses
             // ContainsAny, so a PitcherType that combines STARTER with other bits is found there
             // but not counted here.
-            return self.Count((c) => c.PitcherType == PITCHER_TYPE.STARTER && c.MemberType == MATCH_MEMBER_TYPE.BENCH_MEMBER);
+            return self.Count((c) => c.PitcherType == PITCHER_TYPE.STARTER && c.MemberType == MATCH_MEMBER_TYPE.BENCH);
         }
 
         /// <summary>

@@ -173,13 +173,13 @@ namespace Selsatia.Common
 			mLeftArrowUI.mReleased += () =>
 			{
 				mSelectegPageIndex--;
-				mUICenterOnChild.CenterOn(mPanelObjectList[mSelectegPageIndex]);
+				mUICenterOnChild.CenterOn(mPanelObjectList[mSelectegPageIndex].transform);
 				SetPage(mSelectegPageIndex);
 			};
 			mRightArrowUI.mReleased += () =>
 			{
 				mSelectegPageIndex++;
-				mUICenterOnChild.CenterOn(mPanelObjectList[mSelectegPageIndex]);
+				mUICenterOnChild.CenterOn(mPanelObjectList[mSelectegPageIndex].transform);
 				SetPage(mSelectegPageIndex);
 			};
 			mLeaveButtonUI.mReleased += () =>
@@ -321,7 +321,7 @@ namespace Selsatia.Common
 				// only the message is shown, and the dialog stays closed.
 				MngMemberDetailData.SendGetOneMemberRecord(data.MemberID, (resultCode, detailData) =>
 				{
-					if (resultCode == RESULT_CODE.MEMBER_STATUS_RETIRE)
+					if (resultCode == RESULT_CODE.ERROR_MEMBER_ALREADY_RETIRE)
 					{
 						// 他ユーザーに売却された(引退になっている)メンバーがこっち側で閲覧された
 						OkDialogUI.Open(SYSTEM_TEXT_ID.MemberList_SellRetireMessage.ToText());

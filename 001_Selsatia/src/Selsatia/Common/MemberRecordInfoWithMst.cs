@@ -93,54 +93,54 @@ namespace Selsatia.Common
 		/// </summary>
 		public bool IsBatter { get { return !IsPitcher; } }
 
-		public float BatterBattingRate { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.ATBAT); } } // 打率
-		public int BatterGameCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.GAME); } } // 出場試合数
-		public int BatterBoxCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.PA); } } // 打席数
-		public int BatterBatCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.AB); } } // 打数
-		public int BatterOwnScoreCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.OBJECTIVE_RUN); } } // 得点
-		public int BatterHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HIT); } } // 安打
-		public int BatterTwoBaseHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DOUBLE_HIT); } } // 二塁打
-		public int BatterThreeBaseHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TRIPLE_HIT); } } // 三塁打
-		public int BatterHomeRunCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HOMERUN); } } // 本塁打
-		public int BatterScoreCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.RBI); } } // 打点
-		public float BatterSluggingPercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.SLG); } } // 長打率
-		public int BatterStrikeoutsCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SO); } } // 三振数
-		int BatterFourBallCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.FORE_BALL); } } // 四球数
-		int BatterDeadBallCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DEAD_BALL); } } // 死球数
-		int BatterSacrificeHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SACRIFICE_HIT); } } // 犠打
-		int BatterSacrificeFlyCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SACRIFICE_HIT); } } // 犠飛
-		public int BatterStealCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.STEAL_BASE); } } // 盗塁
+		public float BatterBattingRate { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.DA_RITSU); } } // 打率
+		public int BatterGameCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOUBAN_SUU); } } // 出場試合数
+		public int BatterBoxCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DASEKI_SUU); } } // 打席数
+		public int BatterBatCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DA_SUU); } } // 打数
+		public int BatterOwnScoreCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOKUTEN_SUU); } } // 得点
+		public int BatterHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.ANDA_SUU); } } // 安打
+		public int BatterTwoBaseHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.NIRUIDA_SUU); } } // 二塁打
+		public int BatterThreeBaseHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SANRUIDA_SUU); } } // 三塁打
+		public int BatterHomeRunCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HONRUIDA_SUU); } } // 本塁打
+		public int BatterScoreCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DATEN_SUU); } } // 打点
+		public float BatterSluggingPercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.TYOUDA_RITSU); } } // 長打率
+		public int BatterStrikeoutsCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SANSIN_SUU); } } // 三振数
+		int BatterFourBallCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SIKYUU_SUU); } } // 四球数
+		int BatterDeadBallCount { get { return 0; } } // 死球数
+		int BatterSacrificeHitCount { get { return 0; } } // 犠打
+		int BatterSacrificeFlyCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.GIHI_SUU); } } // 犠飛
+		public int BatterStealCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOURUI_SUU); } } // 盗塁
 
-		public float BatterOnBasePercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.OBP); } } // 出塁率
+		public float BatterOnBasePercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.SYUTSURUI_RITSU); } } // 出塁率
 		public int BatterFourBallAndDeadBallCount { get { return BatterFourBallCount + BatterDeadBallCount + BatterSacrificeHitCount + BatterSacrificeFlyCount; } } // 出塁数(四球、死球、犠打、犠飛)
 
-		public float PitcherBougyoRitsu { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.ERA); } } // 防御率
-		public int PitcherToubanSuu { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.GAME); } } // 登板試合数
+		public float PitcherBougyoRitsu { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.BOUGYO_RITSU); } } // 防御率
+		public int PitcherToubanSuu { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOUBAN_SUU); } } // 登板試合数
 		/// <summary>
 		/// Outs beyond the whole innings in PitcherInningCount. For example, 6 innings and 2 outs
-		/// are held as IP 6 and OUT_COUNT 2.
+		/// are held as TOUKYUU_KAISUU 6 and TOUKYUU_KAISUU_OUT_NUM 2.
 		/// </summary>
-		public int PitcherToukyuuKaisuuOutNum { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.OUT_COUNT); } } // 投球回数(アウト数)
+		public int PitcherToukyuuKaisuuOutNum { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOUKYUU_KAISUU_OUT_NUM); } } // 投球回数(アウト数)
 		public int PitcherCompleteGameCount { get { return 0; } } // 完投試合数
 		public int PitcherShutoutCount { get { return 0; } } // 完封試合数
 		public int PitcherNoFourBallCount { get { return 0; } } // 与四球なし試合数
-		public int PitcherWinCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.WIN); } } // 勝利
-		public int PitcherLossCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.LOST); } } // 敗北
-		public int PitcherSaveCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SAVE); } } // セーブ
-		public float PitcherWinPercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.WINNING_PARCENT); } } // 勝率
+		public int PitcherWinCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SYOURI_SUU); } } // 勝利
+		public int PitcherLossCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HAIBOKU_SUU); } } // 敗北
+		public int PitcherSaveCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SAVE_SUU); } } // セーブ
+		public float PitcherWinPercentage { get { return RecordList.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.SYOU_RITSU); } } // 勝率
 		/// <summary>
 		/// Whole innings only; partial innings are in PitcherToukyuuKaisuuOutNum.
 		/// </summary>
-		public int PitcherInningCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.IP); } } // 投球回数(回)
-		public int PitcherHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.H); } } // 被安打
-		public int PitcherHomeRunCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HR); } } // 被本塁打
-		public int PitcherStrikeoutsCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.K); } } // 奪三振
-		public int PitcherFourBallCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.FORE_BALL); } } // 与四球数
+		public int PitcherInningCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.TOUKYUU_KAISUU); } } // 投球回数(回)
+		public int PitcherHitCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HIANDA_SUU); } } // 被安打
+		public int PitcherHomeRunCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HIHONRUIDA_SUU); } } // 被本塁打
+		public int PitcherStrikeoutsCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU); } } // 奪三振
+		public int PitcherFourBallCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.YOSIKYUU_SUU); } } // 与四球数
 		public int PitcherDeadBallCount { get { return PitcherFourBallCount; } } // 与死球数(四球)
 		public int PitcherWildPitchCount { get { return 0; } } // 暴投
 		public int PitcherBalkCount { get { return 0; } } // ボーク
-		public int PitcherLostPointCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.RUN); } } // 失点
-		public int PitcherEarnedRun { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.EARNED_RUN); } } // 自責点
+		public int PitcherLostPointCount { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.SI_TEN); } } // 失点
+		public int PitcherEarnedRun { get { return RecordList.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.JISEKI_TEN); } } // 自責点
 
 
 

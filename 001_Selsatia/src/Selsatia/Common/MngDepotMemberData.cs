@@ -102,7 +102,7 @@ namespace Selsatia.Common
 
         public static void Remove(System.Predicate<Users.MemberDataWithMst> match)
         {
-            mList.Remove(match);
+            mList.RemoveAll(match);
         }
 
         #region プロトコル送受信
@@ -205,7 +205,7 @@ namespace Selsatia.Common
                 RESULT_CODE code = param.ResultCode;
 
                 // OKだった場合は受け取ったIDに合致するデータをリストから削除する
-                if (code == RESULT_CODE.OK)
+                if (code == RESULT_CODE.SUCCESS)
                 {
                     RemoveList(depotMemberIdList);
                 }
@@ -240,7 +240,7 @@ namespace Selsatia.Common
             // always gets OK. Members whose contract was not OK stay in the list, because removal
             // happens only on OK.
             depotMemberIdList.ForEach(c => multiTask.Add(onEnded => SendContractDepotMember(c, _ => onEnded.Call())));
-            multiTask.Play(() => onCompleted.Call(RESULT_CODE.OK));
+            multiTask.Play(() => onCompleted.Call(RESULT_CODE.SUCCESS));
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Selsatia.Common
                 RESULT_CODE code = param.ResultCode;
 
                 // OKだった場合は受け取ったIDに合致するデータをリストから削除する
-                if (code == RESULT_CODE.OK)
+                if (code == RESULT_CODE.SUCCESS)
                 {
                     RemoveList(depotMemberIdList);
                 }

@@ -77,14 +77,14 @@ namespace Selsatia.Common
 		/// </summary>
 		private static BattingOrderFrameData[] mBatterTable = new BattingOrderFrameData[]
 		{
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.FIRST, BENCH_TYPE.SELF, AtlasConst.CommonUI.order_category_battingorder),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.STARTING, BENCH_TYPE.NONE, AtlasConst.CommonUI.order_category_battingorder),
 
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.SELF, AtlasConst.CommonUI.order_category_reserve),
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.PINCH_HITTER, AtlasConst.CommonUI.order_category_pinchhitter),
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.SUBSTITUTE_RUNNER, AtlasConst.CommonUI.order_category_substituterunner),
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, BENCH_TYPE.DEFENSE_PERSONNEL, AtlasConst.CommonUI.order_category_defense),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.NONE, AtlasConst.CommonUI.order_category_reserve),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.PINCH_HITTER, AtlasConst.CommonUI.order_category_pinchhitter),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.SUBSTITUTE_RUNNER, AtlasConst.CommonUI.order_category_substituterunner),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.DEFENSE_PERSONNEL, AtlasConst.CommonUI.order_category_defense),
 
-			new BattingOrderFrameData(MATCH_MEMBER_TYPE.NOT_MATCH, BENCH_TYPE.SELF, AtlasConst.CommonUI.order_category_nurture),
+			new BattingOrderFrameData(MATCH_MEMBER_TYPE.TRAINING, BENCH_TYPE.NONE, AtlasConst.CommonUI.order_category_nurture),
 		};
 		#endregion
 
@@ -94,14 +94,14 @@ namespace Selsatia.Common
 		/// </summary>
 		private static PitcherOrderFrameData[] mPitcherTable = new PitcherOrderFrameData[]
 		{
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.FIRST, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.RELIEF, AtlasConst.CommonUI.order_category_relief),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.SETUPPER, AtlasConst.CommonUI.order_category_setup),
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.RESERVE, PITCHER_TYPE.CLOSER, AtlasConst.CommonUI.order_category_closer),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.STARTING, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.BENCH, PITCHER_TYPE.STARTER, AtlasConst.CommonUI.order_category_starter),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.BENCH, PITCHER_TYPE.RELIEF, AtlasConst.CommonUI.order_category_relief),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.BENCH, PITCHER_TYPE.SETUPPER, AtlasConst.CommonUI.order_category_setup),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.BENCH, PITCHER_TYPE.CLOSER, AtlasConst.CommonUI.order_category_closer),
 
 
-			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.NOT_MATCH, PITCHER_TYPE.SELF, AtlasConst.CommonUI.order_category_nurture),
+			new PitcherOrderFrameData(MATCH_MEMBER_TYPE.TRAINING, PITCHER_TYPE.NONE, AtlasConst.CommonUI.order_category_nurture),
 		};
 		#endregion
 
@@ -110,11 +110,11 @@ namespace Selsatia.Common
 		/// <summary>
 		/// 野手携帯データを検索します。
 		/// </summary>
-		public static BattingOrderFrameData FindBatter(MATCH_MEMBER_TYPE type, BENCH_TYPE benchType = BENCH_TYPE.SELF)
+		public static BattingOrderFrameData FindBatter(MATCH_MEMBER_TYPE type, BENCH_TYPE benchType = BENCH_TYPE.NONE)
 		{
-			// Returns the row matching both values, or null when none does. With the default SELF
-			// bench type, FIRST, RESERVE and NOT_MATCH each have a row. Reserve bench types other
-			// than SELF exist only under RESERVE.
+			// Returns the row matching both values, or null when none does. With the default NONE
+			// bench type, STARTING, BENCH and TRAINING each have a row. Bench types other
+			// than NONE exist only under BENCH.
 			return Array.Find(mBatterTable, d => d.Type == type && d.BenchType == benchType);
 		}
 
@@ -124,8 +124,8 @@ namespace Selsatia.Common
 		public static PitcherOrderFrameData FindPitcher(PITCHER_TYPE pitcherType)
 		{
 			// The member type is ignored and the first match wins. STARTER always returns the
-			// FIRST row, although both starter rows use the same sprite. SELF returns the
-			// NOT_MATCH row, and an unlisted type returns null.
+			// STARTING row, although both starter rows use the same sprite. NONE returns the
+			// TRAINING row, and an unlisted type returns null.
 			return Array.Find(mPitcherTable, d => d.PitcherType == pitcherType);
 		}
 

@@ -21,17 +21,17 @@ namespace Selsatia.Common
 
             if(isPitcher)
             {
-                this.UpdateParam(0, PARAM_TYPE.PITCHER_POWER, data.PThrowPower);
-                this.UpdateParam(1, PARAM_TYPE.PITCHER_TECHNIQUE, data.PThrowTech);
-                this.UpdateParam(2, PARAM_TYPE.PITCHER_CHANGE, data.PThrowChangeBall);
+                this.UpdateParam(0, PARAM_TYPE.THROW_POWER, data.PThrowPower);
+                this.UpdateParam(1, PARAM_TYPE.THROW_TECH, data.PThrowTech);
+                this.UpdateParam(2, PARAM_TYPE.THROW_CHANGE_BALL, data.PThrowChangeBall);
             }
             else
             {
-                this.UpdateParam(0, PARAM_TYPE.BATTER_POWER, data.PHitPower);
-                this.UpdateParam(1, PARAM_TYPE.BATTER_TECHNIQUE, data.PHitTech);
-                this.UpdateParam(2, PARAM_TYPE.BATTER_SPEED, data.PSpeed);
+                this.UpdateParam(0, PARAM_TYPE.HIT_POWER, data.PHitPower);
+                this.UpdateParam(1, PARAM_TYPE.HIT_TECH, data.PHitTech);
+                this.UpdateParam(2, PARAM_TYPE.SPEED, data.PSpeed);
             }
-            this.UpdateParam(3, PARAM_TYPE.FIELDING, data.PDefence);
+            this.UpdateParam(3, PARAM_TYPE.DEFENSE, data.PDefence);
         }
 
         /// <summary>
@@ -43,17 +43,17 @@ namespace Selsatia.Common
 
             if (isPitcher)
             {
-                this.UpdateParam(0, PARAM_TYPE.PITCHER_POWER, mst.ThrowPowerMin);
-                this.UpdateParam(1, PARAM_TYPE.PITCHER_TECHNIQUE, mst.ThrowTechMin);
-                this.UpdateParam(2, PARAM_TYPE.PITCHER_CHANGE, mst.ThrowChangeBallMin);
+                this.UpdateParam(0, PARAM_TYPE.THROW_POWER, mst.ThrowPowerMin);
+                this.UpdateParam(1, PARAM_TYPE.THROW_TECH, mst.ThrowTechMin);
+                this.UpdateParam(2, PARAM_TYPE.THROW_CHANGE_BALL, mst.ThrowChangeBallMin);
             }
             else
             {
-                this.UpdateParam(0, PARAM_TYPE.BATTER_POWER, mst.HitPowerMin);
-                this.UpdateParam(1, PARAM_TYPE.BATTER_TECHNIQUE, mst.HitTechMin);
-                this.UpdateParam(2, PARAM_TYPE.BATTER_SPEED, mst.SpeedMin);
+                this.UpdateParam(0, PARAM_TYPE.HIT_POWER, mst.HitPowerMin);
+                this.UpdateParam(1, PARAM_TYPE.HIT_TECH, mst.HitTechMin);
+                this.UpdateParam(2, PARAM_TYPE.SPEED, mst.SpeedMin);
             }
-            this.UpdateParam(3, PARAM_TYPE.FIELDING, mst.DefenseMin);
+            this.UpdateParam(3, PARAM_TYPE.DEFENSE, mst.DefenseMin);
         }
 
         public void UpdateUI(Users.MemberDataWithMst data, float paramCollection)
@@ -71,17 +71,17 @@ namespace Selsatia.Common
 
             if (isPitcher)
             {
-                this.UpdateParam(0, PARAM_TYPE.PITCHER_POWER, data.PThrowPower, throwPower);
-                this.UpdateParam(1, PARAM_TYPE.PITCHER_TECHNIQUE, data.PThrowTech, throwTech);
-                this.UpdateParam(2, PARAM_TYPE.PITCHER_CHANGE, data.PThrowChangeBall, throwChangeBall);
+                this.UpdateParam(0, PARAM_TYPE.THROW_POWER, data.PThrowPower, throwPower);
+                this.UpdateParam(1, PARAM_TYPE.THROW_TECH, data.PThrowTech, throwTech);
+                this.UpdateParam(2, PARAM_TYPE.THROW_CHANGE_BALL, data.PThrowChangeBall, throwChangeBall);
             }
             else
             {
-                this.UpdateParam(0, PARAM_TYPE.BATTER_POWER, data.PHitPower, hitPower);
-                this.UpdateParam(1, PARAM_TYPE.BATTER_TECHNIQUE, data.PHitTech, hitTech);
-                this.UpdateParam(2, PARAM_TYPE.BATTER_SPEED, data.PSpeed, speed);
+                this.UpdateParam(0, PARAM_TYPE.HIT_POWER, data.PHitPower, hitPower);
+                this.UpdateParam(1, PARAM_TYPE.HIT_TECH, data.PHitTech, hitTech);
+                this.UpdateParam(2, PARAM_TYPE.SPEED, data.PSpeed, speed);
             }
-            this.UpdateParam(3, PARAM_TYPE.FIELDING, data.PDefence, defence);
+            this.UpdateParam(3, PARAM_TYPE.DEFENSE, data.PDefence, defence);
         }
 
         void UpdateParam(int index, PARAM_TYPE type, int value)

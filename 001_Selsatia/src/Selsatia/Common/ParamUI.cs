@@ -52,7 +52,7 @@ namespace Selsatia.Common {
 	
 		// メソッド
 		public void SetRank(int value) {
-			PARAM_RANK rank = value.GetParamRank();
+			PARAM_RANK rank = CharacterInfoUtility.GetParamRank(value);
 			mRankIconUI.SetSpriteName(rank.ToSpriteName());
 		}
 		

@@ -58,21 +58,21 @@ namespace Selsatia.Common
 		private static readonly ShineColorData[] mTable = new ShineColorData[]
 		{
 			//総合
-			new ShineColorData(0, PARAM_TYPE.ACT, Shine_All.LABEL_ACT_START, Shine_All.LABEL_ACT_FADEOUT_START, Shine_All.LABEL_ACT_END),
+			new ShineColorData(0, PARAM_TYPE.NONE, Shine_All.LABEL_ACT_START, Shine_All.LABEL_ACT_FADEOUT_START, Shine_All.LABEL_ACT_END),
 
 			//野手
-			new ShineColorData(1, PARAM_TYPE.BALL, Shine_All.LABEL_SING_START, Shine_All.LABEL_SING_FADEOUT_START, Shine_All.LABEL_SING_END),
-			new ShineColorData(2, PARAM_TYPE.RUN, Shine_All.LABEL_DANCE_START, Shine_All.LABEL_DANCE_FADEOUT_START, Shine_All.LABEL_DANCE_END),
-			new ShineColorData(3, PARAM_TYPE.PHYSICAL, Shine_All.LABEL_PHYSICAL_START, Shine_All.LABEL_PHYSICAL_FADEOUT_START, Shine_All.LABEL_PHYSICAL_END),
+			new ShineColorData(1, PARAM_TYPE.HIT_POWER, Shine_All.LABEL_SING_START, Shine_All.LABEL_SING_FADEOUT_START, Shine_All.LABEL_SING_END),
+			new ShineColorData(2, PARAM_TYPE.HIT_TECH, Shine_All.LABEL_DANCE_START, Shine_All.LABEL_DANCE_FADEOUT_START, Shine_All.LABEL_DANCE_END),
+			new ShineColorData(3, PARAM_TYPE.SPEED, Shine_All.LABEL_PHYSICAL_START, Shine_All.LABEL_PHYSICAL_FADEOUT_START, Shine_All.LABEL_PHYSICAL_END),
 
 			//先発
-			new ShineColorData(4, PARAM_TYPE.BALL_ST, Shine_All.LABEL_SING_START, Shine_All.LABEL_SING_FADEOUT_START, Shine_All.LABEL_SING_END),
-			new ShineColorData(5, PARAM_TYPE.RUN_ST, Shine_All.LABEL_DANCE_START, Shine_All.LABEL_DANCE_FADEOUT_START, Shine_All.LABEL_DANCE_END),
-			new ShineColorData(6, PARAM_TYPE.PHYSICA_ST, Shine_All.LABEL_PHYSICAL_START, Shine_All.LABEL_PHYSICAL_FADEOUT_START, Shine_All.LABEL_PHYSICAL_END),
+			new ShineColorData(4, PARAM_TYPE.THROW_POWER, Shine_All.LABEL_SING_START, Shine_All.LABEL_SING_FADEOUT_START, Shine_All.LABEL_SING_END),
+			new ShineColorData(5, PARAM_TYPE.THROW_TECH, Shine_All.LABEL_DANCE_START, Shine_All.LABEL_DANCE_FADEOUT_START, Shine_All.LABEL_DANCE_END),
+			new ShineColorData(6, PARAM_TYPE.THROW_CHANGE_BALL, Shine_All.LABEL_PHYSICAL_START, Shine_All.LABEL_PHYSICAL_FADEOUT_START, Shine_All.LABEL_PHYSICAL_END),
 
 			//メンタル
-			new ShineColorData(7, PARAM_TYPE.MENTAL, Shine_All.LABEL_ALL_START, Shine_All.LABEL_ALL_FADEOUT_START, Shine_All.LABEL_ALL_END),
-			new ShineColorData(8, PARAM_TYPE.MENTAL, Shine_All.LABEL_MENTAL_START, Shine_All.LABEL_MENTAL_FADEOUT_START, Shine_All.LABEL_MENTAL_END),
+			new ShineColorData(7, PARAM_TYPE.DEFENSE, Shine_All.LABEL_ALL_START, Shine_All.LABEL_ALL_FADEOUT_START, Shine_All.LABEL_ALL_END),
+			new ShineColorData(8, PARAM_TYPE.DEFENSE, Shine_All.LABEL_MENTAL_START, Shine_All.LABEL_MENTAL_FADEOUT_START, Shine_All.LABEL_MENTAL_END),
 		};
 
 		#region Methods
@@ -91,7 +91,7 @@ namespace Selsatia.Common
 		/// </summary>
 		public static ShineColorData Find(PARAM_TYPE type)
 		{
-			// The first match wins. MENTAL always resolves to ID 7, so the ID 8 labels can be
+			// The first match wins. DEFENSE always resolves to ID 7, so the ID 8 labels can be
 			// reached only through Find(int).
 			return Array.Find(mTable, shine => shine.ParamType == type);
 		}

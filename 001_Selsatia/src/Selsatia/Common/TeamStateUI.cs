@@ -63,7 +63,7 @@ namespace Selsatia.Common {
 			// child get no label and are skipped later.
 			foreach (PITCHER_TYPE pitcher in CEnumPitcherType.ListWithoutNone) {
 				string findPath = pitcher.ToName() + "Base/Number";
-				GameObject targetObj = mPitcherTypeCountParent.FindGameObject(findPath);
+				GameObject targetObj = mPitcherTypeCountParent.FindGameObjectWithLog(findPath);
 				if (targetObj == null) {
 					continue;
 				}
@@ -76,7 +76,7 @@ namespace Selsatia.Common {
 			// Fielder positions follow the same path rule under mFielderTypeCountParent.
 			foreach (DEF_POSITION pitcher in CEnumDefPosition.ListWithoutNone) {
 				string findPath = pitcher.ToName() + "Base/Number";
-				GameObject targetObj = mFielderTypeCountParent.FindGameObject(findPath);
+				GameObject targetObj = mFielderTypeCountParent.FindGameObjectWithLog(findPath);
 				if (targetObj == null) {
 					continue;
 				}

@@ -106,19 +106,19 @@ namespace Selsatia.Scenes.Evolution
     public void Init() {
       // Only these four layers go in the list. The front effect is kept out so that SetActive and
       // the post-load reset leave it alone; its alpha is set separately.
-      this.mLWFList.Set(
+      this.mLWFList.Set(new Selsatia.Common.LWFBase[] {
         this.mBgLWF,
         this.mBgEffectLWF,
         this.mInstanceLWF,
         this.mCardEffectLWF
-      );
+      });
       // The collider is on only from the start of Play until the LWF sequence has finished.
       this.mCollider.SetActive(false);
       MAX_FABRIC.Times(i => {
         var number = i + 1;
         // Child slots are found by a four-digit zero-padded number: i = 0 gives "0001", i = 9
         // gives "0010". List index i is later bound to CARD_(i+1).
-        var memberImageUI = this.mMemberImageUIParent.FindComponentWithLog<Selsatia.Common.NewMemberImageUI>(number.ZeroFill(4));
+        var memberImageUI = this.mMemberImageUIParent.FindGameObjectWithLog(number.ZeroFill(4)).GetComponentWithLog<Selsatia.Common.NewMemberImageUI>();
         memberImageUI.SetActive(false);
         this.mMemberImageUIList.Add(memberImageUI);
       });

@@ -325,8 +325,8 @@ namespace Selsatia.Scenes.Evolution
       void OnChangeState(State state)
       {
          var isBase = state == State.SELECT_BASE;
-         mSelectBaseUIList.SetActive(isBase);
-         mSelectFabricUIList.SetActive(!isBase);
+         mSelectBaseUIList.ForEach(c => c.SetActive(isBase));
+         mSelectFabricUIList.ForEach(c => c.SetActive(!isBase));
          switch (state)
          {
             case State.SELECT_BASE:

@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.Evolution
 			{
 				switch (param.ResultCode)
 				{
-				case RESULT_CODE.RESULT_OK:
+				case RESULT_CODE.SUCCESS:
 					// Material IDs were captured before sending, so the local depot loses exactly
 					// the members sent, and only on success.
 					foreach (var memberId in materialMemberIdList)
@@ -59,12 +59,12 @@ namespace Selsatia.Scenes.Evolution
 					break;
 				// Every error path only opens a dialog and never calls onCompleted, so the effect
 				// step is not reached.
-				case RESULT_CODE.ERROR_MATERIAL_NUM:// エラー
-				case RESULT_CODE.ERROR_CONFIRM_FAILURE:// エラー
-				case RESULT_CODE.ERROR_NOT_SELLABLE:// エラー
+				case RESULT_CODE.ERROR_EVOLVE_INVALID_MATERIAL:// エラー
+				case RESULT_CODE.ERROR_EVOLVE_INVALID_PARAMETER:// エラー
+				case RESULT_CODE.ERROR_EVOLVE_DELETE_SKILL_ID_MISS_SELECT:// エラー
 					OkDialogUI.Open(SYSTEM_TEXT_ID.Evolution_EvolutionError);
 					break;
-				case RESULT_CODE.ERROR_BANNED_CARD:// 除外メンバー
+				case RESULT_CODE.ERROR_MEMBER_ALREADY_RETIRE:// 除外メンバー
 					OkDialogUI.Open(SYSTEM_TEXT_ID.MemberList_SellRetireMessage);
 					break;
 

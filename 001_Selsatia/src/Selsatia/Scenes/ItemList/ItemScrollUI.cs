@@ -63,7 +63,7 @@ namespace Selsatia.Scenes.ItemList {
         /// <param name="index">インデックス</param>
         /// <param name="data">データ</param>
         public void SetDisp(int index, IItemData data) {
-            mScrollUI[index].SetDisp(data);
+            mScrollUI.List[index].SetDisp(data);
         }
     }
 }

@@ -75,14 +75,14 @@ namespace Selsatia.Scenes.ItemList {
 
 			// The three cases match the target types that UseMemberItemTask accepts.
 			switch (mItemData.ItemTargetType) {
-				case ITEM_TARGET_TYPE.ALL_MAN_MEMBER:
+				case ITEM_TARGET_TYPE.MEMBER:
 					mMemberList.Set(MngMemberData.List);
 					break;
-				case ITEM_TARGET_TYPE.ALL_MAN_MEMBER_TOP_MAN:
-					mMemberList.Set(MngMemberData.List.Where(c => c.TopPosition == DEF_POSITION.MAN).ToArray());
+				case ITEM_TARGET_TYPE.PITCHER:
+					mMemberList.Set(MngMemberData.List.Where(c => c.TopPosition == DEF_POSITION.NO_1_PITCHER).ToArray());
 					break;
-				case ITEM_TARGET_TYPE.ALL_MAN_MEMBER_NO_TOP_MAN:
-					mMemberList.Set(MngMemberData.List.Where(c => c.TopPosition != DEF_POSITION.MAN).ToArray());
+				case ITEM_TARGET_TYPE.BATTER:
+					mMemberList.Set(MngMemberData.List.Where(c => c.TopPosition != DEF_POSITION.NO_1_PITCHER).ToArray());
 					break;
 			}
 

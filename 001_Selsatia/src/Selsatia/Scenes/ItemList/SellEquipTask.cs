@@ -11,7 +11,7 @@ namespace Selsatia.Scenes.ItemList {
 		private EquipDataWithMst mEquipData = null;
 		private SellConfirmDialogUI mItemSellConfirmUI = null;
 
-		private RESULT_CODE mResultCode = RESULT_CODE.NO_ERROR;
+		private RESULT_CODE mResultCode = RESULT_CODE.SUCCESS;
 
 		// 売却しても売却した所持装備数は現在の装備リスト数と異なるかもしれないので、
 		// サーバー処理の結果を用いてリストを削除しない
@@ -56,7 +56,7 @@ namespace Selsatia.Scenes.ItemList {
 		private void OpenSellCompleteDialog(Action onCompleted) {
 			// On failure only the error dialog opens. The chain stops and the caller's onCompleted
 			// is never called.
-			if (mResultCode != RESULT_CODE.NO_ERROR) {
+			if (mResultCode != RESULT_CODE.SUCCESS) {
 				OkDialogUI.Open(SYSTEM_TEXT_ID.Equipment_SellError.ToText(), null);
 
 				return;

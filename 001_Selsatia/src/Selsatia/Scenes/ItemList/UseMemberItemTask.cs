@@ -26,7 +26,7 @@ namespace Selsatia.Scenes.ItemList {
 				return;
 			}
 			// Only member-target types go on. Any other type returns without calling onCompleted.
-			if (!mItemData.ItemTargetType.ContainsAny(ITEM_TARGET_TYPE.ALL_MAN_MEMBER, ITEM_TARGET_TYPE.ALL_MAN_MEMBER_TOP_MAN, ITEM_TARGET_TYPE.ALL_MAN_MEMBER_NO_TOP_MAN)) {
+			if (!mItemData.ItemTargetType.ContainsAny(ITEM_TARGET_TYPE.MEMBER, ITEM_TARGET_TYPE.PITCHER, ITEM_TARGET_TYPE.BATTER)) {
 				return;
 			}
 

@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.ItemList {
 		private void OpenStaminaMaxDialog(Action onCompleted) {
 			// Runs after the confirm dialog and before the send. If the item adds stamina and
 			// stamina is full, only the notice opens and the chain stops, so nothing is sent.
-			if (mItemData.ItemEffectType == ITEM_EFFECT_TYPE.ADD_STAMINA && MngStamina.IsMax) {
+			if (mItemData.ItemEffectType == ITEM_EFFECT_TYPE.SUGOROKU_USER_STAMINA && MngStamina.IsMax) {
 				OkDialogUI.Open(SYSTEM_TEXT_ID.ItemList_0003.ToText(), null);
 
 				return;

@@ -69,14 +69,14 @@ namespace Selsatia.Scenes.MemberDetail
 					var prevValue = prevEquipData != null ? prevEquipData.GetParamValue( val ) : 0;
 					var currentValue = equipData.GetParamValue( val );
 
-					// For example, 10 to 12 shows yellow, 12 to 10 shows red, and an unchanged
-					// value shows blue.
+					// For example, 10 to 12 shows the up colour, 12 to 10 the down colour, and an
+					// unchanged value the plain window colour.
 					var labelType = 
 						prevValue < currentValue 
-						? Common.UILabelColor.Type.YELLOW_SUB
+						? Common.UILabelColor.Type.UP_NUMBER_BLUE_WINDOW
 						: currentValue < prevValue 
-						? Common.UILabelColor.Type.RED_SUB
-						: Common.UILabelColor.Type.BLUE_MAIN;
+						? Common.UILabelColor.Type.DOWN_NUMBER_BLUE_WINDOW
+						: Common.UILabelColor.Type.BLUE_WINDOW_FONT;
 
 					var paramUI = mParamUIList[ index ];
 					paramUI.SetLabelColorType( labelType );

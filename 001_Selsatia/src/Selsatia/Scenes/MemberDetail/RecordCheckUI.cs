@@ -131,13 +131,13 @@ namespace Selsatia.Scenes.MemberDetail
 					// The six label pairs are shared: the same slot shows batting stats for
 					// fielders and pitching stats for pitchers.
 					mThisYearLabelUI0001.SetText(record.BatterGameCount);
-					mThisYearLabelUI0002.SetText(record.BatterBattingRate.ToDigitPlaceholder());
+					mThisYearLabelUI0002.SetText(SelsatiaUtils.ToDigitPlaceholder(record.BatterBattingRate));
 					mThisYearLabelUI0003.SetText(record.BatterHomeRunCount);
 					mThisYearLabelUI0004.SetText(record.BatterScoreCount);
 					mThisYearLabelUI0005.SetText(record.BatterStealCount);
 					mThisYearLabelUI0006.SetText(record.BatterHitCount);
 					mTotalLabelUI0001.SetText(totalRecord.BatterGameCount);
-					mTotalLabelUI0002.SetText(totalRecord.BatterBattingRate.ToDigitPlaceholder());
+					mTotalLabelUI0002.SetText(SelsatiaUtils.ToDigitPlaceholder(totalRecord.BatterBattingRate));
 					mTotalLabelUI0003.SetText(totalRecord.BatterHomeRunCount);
 					mTotalLabelUI0004.SetText(totalRecord.BatterScoreCount);
 					mTotalLabelUI0005.SetText(totalRecord.BatterStealCount);
@@ -146,13 +146,13 @@ namespace Selsatia.Scenes.MemberDetail
 				else
 				{
 					mThisYearLabelUI0001.SetText(record.PitcherToubanSuu);
-					mThisYearLabelUI0002.SetText(record.PitcherBougyoRitsu.ToZeroPlaceholder());
+					mThisYearLabelUI0002.SetText(SelsatiaUtils.ToZeroPlaceholder(record.PitcherBougyoRitsu));
 					mThisYearLabelUI0003.SetText(record.PitcherStrikeoutsCount);
 					mThisYearLabelUI0004.SetText(record.PitcherWinCount);
 					mThisYearLabelUI0005.SetText(record.PitcherLossCount);
 					mThisYearLabelUI0006.SetText(record.PitcherSaveCount);
 					mTotalLabelUI0001.SetText(totalRecord.PitcherToubanSuu);
-					mTotalLabelUI0002.SetText(totalRecord.PitcherBougyoRitsu.ToZeroPlaceholder());
+					mTotalLabelUI0002.SetText(SelsatiaUtils.ToZeroPlaceholder(totalRecord.PitcherBougyoRitsu));
 					mTotalLabelUI0003.SetText(totalRecord.PitcherStrikeoutsCount);
 					mTotalLabelUI0004.SetText(totalRecord.PitcherWinCount);
 					mTotalLabelUI0005.SetText(totalRecord.PitcherLossCount);

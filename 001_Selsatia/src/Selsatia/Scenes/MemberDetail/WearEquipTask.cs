@@ -39,7 +39,7 @@ namespace Selsatia.Scenes.MemberDetail
 		{
 			// On failure an error dialog opens and onCompleted is not called, so the caller
 			// continues only on success.
-			if (mResultCode != RESULT_CODE.OK)
+			if (mResultCode != RESULT_CODE.SUCCESS)
 			{
 				OkDialogUI.Open(SYSTEM_TEXT_ID.Equipment_WearError.ToText());
 				return;

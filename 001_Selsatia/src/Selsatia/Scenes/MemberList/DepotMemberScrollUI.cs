@@ -66,7 +66,7 @@ namespace Selsatia.Scenes.MemberList
                 // At least 3 items are created even for 1 or 2 members. Slots past the list end
                 // get null from ElementAtOrDefault.
                 this.mScrollUI.SetLimit(Mathf.Max(3, list.Count));
-                this.mScrollUI.mInitializedItem = delegate (ScrollUI.OnInitializeItemData n) {
+                this.mScrollUI.mInitializedItem = delegate (ScrollUI.Item n) {
                     DepotMemberItemUI ui = n.mValue;
                     int index = n.mIndex;
                     // Each handler captures its own item's index, so the events carry list

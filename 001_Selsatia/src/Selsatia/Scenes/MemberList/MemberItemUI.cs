@@ -25,7 +25,7 @@ namespace Selsatia.Scenes.MemberList
         void Awake()
         {
             // Replaces the serialized reference with the first UISlideMove found in the children.
-            mUISlideMove = gameObject.GetComponentInChildrenWithLog<UISlideMove>();
+            mUISlideMove = gameObject.GetComponentInChildren<UISlideMove>();
             mMemberPlateUI.mHold += () =>
 			{
 				mHold.Call();

@@ -138,9 +138,9 @@ namespace Selsatia.Scenes.Order
         {
             // Tags each list's release with its category, so subscribers can tell starting, bench
             // and training apart.
-            this.StartingMemberUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.BATTER_STARTING, index, memberID);
-            this.SubMemberUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.BATTER_SUB, index, memberID);
-            this.TrainingUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.BATTER_TRAINING, index, memberID);
+            this.StartingMemberUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.STARTING, index, memberID);
+            this.SubMemberUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.BENCH, index, memberID);
+            this.TrainingUI.mOnRelease += (index, memberID) => this.OnRelease(MATCH_MEMBER_TYPE.TRAINING, index, memberID);
 
             this.StartingMemberUI.mCanRelease += () => this.mCanRelease.Call(true);
             this.SubMemberUI.mCanRelease += () => this.mCanRelease.Call(true);
@@ -153,10 +153,10 @@ namespace Selsatia.Scenes.Order
         private void OnRelease(MATCH_MEMBER_TYPE memberType, int index, ulong memberID)
         {
             // Only bench slots carry their own bench type. Starting and training releases always
-            // report STARTING.
-            var benchType = BENCH_TYPE.STARTING;
+            // report NONE.
+            var benchType = BENCH_TYPE.NONE;
 
-            if (memberType == MATCH_MEMBER_TYPE.BATTER_SUB)
+            if (memberType == MATCH_MEMBER_TYPE.BENCH)
                 benchType = this.SubMemberUI.FindSlot(index).BenchType;
 
             this.mOnRelease.Call(memberType, benchType , index, memberID);
@@ -226,15 +226,15 @@ namespace Selsatia.Scenes.Order
             MemberListItem ui = null;
             switch(category)
             {
-                case MATCH_MEMBER_TYPE.BATTER_STARTING:
+                case MATCH_MEMBER_TYPE.STARTING:
                     ui = this.mStartingMemberUI.FindMemberUIForIndex(index);
                     break;
 
-                case MATCH_MEMBER_TYPE.BATTER_SUB:
+                case MATCH_MEMBER_TYPE.BENCH:
                     ui = this.mSubMemberUI.FindMemberUIForIndex(index);
                     break;
 
-                case MATCH_MEMBER_TYPE.BATTER_TRAINING:
+                case MATCH_MEMBER_TYPE.TRAINING:
                     ui = this.mTrainingUI.FindMemberUIForIndex(index);
                     break;
             }

@@ -107,7 +107,7 @@ namespace Selsatia.Scenes.Order
 		{
 			// The category frame is set only on the first UI item.
 			var ui = mMemberListUI[0];
-			var sprite = OrderFrameTable.FindBatter(type, BENCH_TYPE.STARTING).SpriteName;
+			var sprite = OrderFrameTable.FindBatter(type, BENCH_TYPE.NONE).SpriteName;
 			ui.SetCategoryFrame(sprite);
 		}
 

@@ -37,8 +37,8 @@ namespace Selsatia.Scenes.Order
             {
                 OrderSlotData slot = new OrderSlotData();
                 slot.SetIndex(slotIndex);
-                slot.SetMemberType(MATCH_MEMBER_TYPE.SUB);
-                slot.SetPitcherType(PITCHER_TYPE.RESP);
+                slot.SetMemberType(MATCH_MEMBER_TYPE.BENCH);
+                slot.SetPitcherType(PITCHER_TYPE.NONE);
 
                 // 全部仮で BenchType.Non にしておく
                 slot.SetBenchType(BENCH_TYPE.NONE);
@@ -119,7 +119,7 @@ namespace Selsatia.Scenes.Order
                 item.UpdateUI(member, slot);
             });
 
-            BattingOrderFrameData frameData = OrderFrameTable.FindBatter(MATCH_MEMBER_TYPE.SUB, benchType);
+            BattingOrderFrameData frameData = OrderFrameTable.FindBatter(MATCH_MEMBER_TYPE.BENCH, benchType);
 
             slotDatas.ForEach(d =>
             {
@@ -136,7 +136,7 @@ namespace Selsatia.Scenes.Order
             // Takes the first slot, or null when the category has none. ChangeCategoryFrameDetail
             // then draws no frame for it.
             OrderSlotData firstSlot = slotList.Find(_ => true);
-            BattingOrderFrameData frameData = OrderFrameTable.FindBatter(MATCH_MEMBER_TYPE.SUB, benchType);
+            BattingOrderFrameData frameData = OrderFrameTable.FindBatter(MATCH_MEMBER_TYPE.BENCH, benchType);
             ChangeCategoryFrameDetail(slotList, firstSlot, frameData.SpriteName);
         }
     }

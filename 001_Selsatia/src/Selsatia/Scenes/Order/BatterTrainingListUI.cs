@@ -7,12 +7,12 @@ namespace Selsatia.Scenes.Order
     {
         protected override void DoCreateSlot()
         {
-            CreateSlot(2, MATCH_MEMBER_TYPE.SUB_TRAINING);
+            CreateSlot(2, MATCH_MEMBER_TYPE.TRAINING);
         }
 
         protected override void DoSetFrameCategory()
         {
-            SetFrameCategory(MATCH_MEMBER_TYPE.SUB_TRAINING);
+            SetFrameCategory(MATCH_MEMBER_TYPE.TRAINING);
         }
     }
 }

@@ -249,7 +249,7 @@ namespace Selsatia.Scenes.Order
             int index = mMemberListUI.Count;
 
             memberUI.name = "{0}-{1}".FormatWith(index, memberUI.name);
-            memberUI.SafeSetParent(gameObject);
+            memberUI.gameObject.SafeSetParent(gameObject);
             memberUI.GlobalPositionZ -= 1;
             memberUI.SetSelectFrameEnable(false);
             // The UI index is the item's position in mMemberListUI. FindMemberUIForIndex relies on
@@ -303,7 +303,7 @@ namespace Selsatia.Scenes.Order
         /// </summary>
         private void DestroyAll()
         {
-            mMemberListUI.ForEach(item => item.gameObject.DestroyObject());
+            mMemberListUI.ForEach(item => item.gameObject.Destroy());
             mMemberListUI.Clear();
         }
 

@@ -129,8 +129,8 @@ namespace Selsatia.Scenes.Order
             That.BatterOrderListUI.FindUIForIndex(category, index) :
             That.BatterOrderListUI.FindUI(memberID);
 
-            // The EMPTY category never receives a frame.
-            if (ui == null || category == MATCH_MEMBER_TYPE.EMPTY) { return; }
+            // The NONE category never receives a frame.
+            if (ui == null || category == MATCH_MEMBER_TYPE.NONE) { return; }
             ui.SetSelectFrameEnable(isEnable);
             ui.SetSelectFrameSpriteName(spriteName);
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using Selsatia.Manager;
+using Selsatia.Common;
 
 namespace Selsatia.Scenes.Order
 {

@@ -1,4 +1,5 @@
 using Selsatia.Manager;
+using Selsatia.Common;
 
 namespace Selsatia.Scenes.Order
 {
@@ -73,8 +74,8 @@ namespace Selsatia.Scenes.Order
 
 			// Positions belong to starters only, so category, pitcher type and bench type are
 			// fixed here.
-			MATCH_MEMBER_TYPE category = MATCH_MEMBER_TYPE.STARTER;
-			var pitcherType = PITCHER_TYPE.PITCHER;
+			MATCH_MEMBER_TYPE category = MATCH_MEMBER_TYPE.STARTING;
+			var pitcherType = PITCHER_TYPE.NONE;
 			BENCH_TYPE benchType = BENCH_TYPE.NONE;
 
 			OnReleaseMemberUI(category, pitcherType, benchType, index, member);

@@ -85,8 +85,8 @@ namespace Selsatia.Scenes.Order
 
 		private void OnComplete(Action onCompete)
 		{
-			mObjectA.DestroyObject();
-			mObjectB.DestroyObject();
+			mObjectA.Destroy();
+			mObjectB.Destroy();
 
 			mObjectA = null;
 			mObjectB = null;

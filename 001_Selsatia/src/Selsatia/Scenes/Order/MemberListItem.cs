@@ -174,7 +174,7 @@ namespace Selsatia.Scenes.Order
             this.mSelectFrameUI.Active = false;
             this.mRemainContractUI.Active = false;
 
-            var position = slotData.IsNull() ? DEF_POSITION.NONE : slotData.Position;
+            var position = slotData == null ? DEF_POSITION.NONE : slotData.Position;
 
             this.SetButtonSprite(position);
         }

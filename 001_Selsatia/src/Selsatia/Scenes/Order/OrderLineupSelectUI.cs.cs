@@ -85,12 +85,12 @@ namespace Selsatia.Scenes.Order
         // スロット生成
         protected override void DoCreateSlot()
         {
-            CreateSlot(9, MATCH_MEMBER_TYPE.BATTER);
+            CreateSlot(9, MATCH_MEMBER_TYPE.STARTING);
         }
 
         protected override void DoSetFrameCategory()
         {
-            SetFrameCategory(MATCH_MEMBER_TYPE.BATTER);
+            SetFrameCategory(MATCH_MEMBER_TYPE.STARTING);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace Selsatia.Scenes.Order
                 var data = new OrderSlotData();
 
                 data.SetIndex(i);
-                data.SetMemberType(MATCH_MEMBER_TYPE.PITCHER);
+                data.SetMemberType(MATCH_MEMBER_TYPE.BENCH);
                 data.SetPitcherType(PITCHER_TYPE.RELIEF);
 
                 this.mSlotList.Add(data);
@@ -91,8 +91,8 @@ namespace Selsatia.Scenes.Order
 
             option.ForEach(d =>
             {
-                d.SetMemberType(MATCH_MEMBER_TYPE.OPTION);
-                d.SetPitcherType(PITCHER_TYPE.OPTION);
+                d.SetMemberType(MATCH_MEMBER_TYPE.TRAINING);
+                d.SetPitcherType(PITCHER_TYPE.NONE);
             });
 
             // 負傷離脱がいる場合は、抑えをその前に詰める形になる。
@@ -134,7 +134,7 @@ namespace Selsatia.Scenes.Order
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.RELIEF);
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.SETUPPER);
             this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.CLOSER);
-            this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.OPTION);
+            this.UpdateItemCategory(pitcherObjects, PITCHER_TYPE.NONE);
 
             this.AdjustmentUI();
         }
@@ -205,7 +205,7 @@ namespace Selsatia.Scenes.Order
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.STARTER);
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.SETUPPER);
             this.UpdateCategoryFrameCommon(PITCHER_TYPE.CLOSER);
-            this.UpdateCategoryFrameCommon(PITCHER_TYPE.OPTION);
+            this.UpdateCategoryFrameCommon(PITCHER_TYPE.NONE);
 
             this.UpdateCategoryFrameRelief();
         }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using Selsatia.Common;
+using SydeRel;
 
 namespace Selsatia.Scenes.Order {
 	/// <summary>

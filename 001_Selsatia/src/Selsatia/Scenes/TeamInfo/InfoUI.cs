@@ -51,9 +51,9 @@ namespace Selsatia.Scenes.TeamInfo
             mTotalWinCountLabelUI.SetText(data.TotalWinNum);
             mTotalLoseCountLabelUI.SetText(data.TotalLoseNum);
             mTotalDrawCountLabelUI.SetText(data.TotalDrawNum);
-            mTotalWinPercentLabelUI.SetText(data.TotalWinRate.ToDigitPlaceholder());
-            mTotalBattingAverageLabelUI.SetText(data.TotalHitRate.ToDigitPlaceholder());
-            mTotalERALabelUI.SetText(data.TotalDefenseRate.ToZeroPlaceholder());
+            mTotalWinPercentLabelUI.SetText(SelsatiaUtils.ToDigitPlaceholder(data.TotalWinRate));
+            mTotalBattingAverageLabelUI.SetText(SelsatiaUtils.ToDigitPlaceholder(data.TotalHitRate));
+            mTotalERALabelUI.SetText(SelsatiaUtils.ToZeroPlaceholder(data.TotalDefenseRate));
             
             mPennantVictoryCountLabelUI.SetText(data.PennantWinNum);
             // The CS and Japan Series labels each format the win count together with the

@@ -46,7 +46,7 @@ namespace Selsatia.Scenes.TeamInfo
                 //生成用の親オブジェクトに紐付け
                 var recordUI = clone.GetComponent<RecordUI>();
                 recordUI.name = number.ToString();
-                recordUI.SafeSetParent(mRecordUIGrid);
+                recordUI.gameObject.SafeSetParent(mRecordUIGrid.gameObject);
 
                 //リスト管理
                 mRecordUIList.Add(recordUI);

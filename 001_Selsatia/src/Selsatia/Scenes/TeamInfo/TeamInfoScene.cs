@@ -150,8 +150,8 @@ namespace Selsatia.Scenes.TeamInfo
         private void OnChangeScreenType(ScreenType screenType)
         {
             var isInfo = screenType == ScreenType.INFO;
-            mInfoUIList.SetActive(isInfo);
-            mFutureUIList.SetActive(!isInfo);
+            mInfoUIList.ForEach(c => c.SetActive(isInfo));
+            mFutureUIList.ForEach(c => c.SetActive(!isInfo));
             mScreenUIList.SetActive(screenType);
 
             switch (screenType)

@@ -39,8 +39,8 @@ namespace Selsatia.Scenes.Warehouse
 			OkCancelDialogUI.Open
 			(
 				title: SYSTEM_TEXT_ID.Warehouse_ContractTitle.ToText(),
-				inforamtion: SYSTEM_TEXT_ID.Warehouse_ContractInformation.ToText(),
-				onConfirmed: onCompleted
+				message: SYSTEM_TEXT_ID.Warehouse_ContractInformation.ToText(),
+				onClosedFromOkButtonUI: onCompleted
 			);
 		}
 
@@ -82,13 +82,13 @@ namespace Selsatia.Scenes.Warehouse
 		{
 			// An already-existing contract gets its own message and is checked before the general
 			// failure.
-			if ( mResultCode == RESULT_CODE.SLIGHTLY_ERR_CONTRACT_MST_HAS_EXIST )
+			if ( mResultCode == RESULT_CODE.ERROR_ALREADY_EXIST_SAME_DATA )
 			{
 				OkDialogUI.Open( SYSTEM_TEXT_ID.Warehouse_AlreadyExsist.ToText() );
 				return;
 			}
 
-			if ( mResultCode != RESULT_CODE.BASE_SUCCEEDED )
+			if ( mResultCode != RESULT_CODE.SUCCESS )
 			{
 				OkDialogUI.Open( SYSTEM_TEXT_ID.Warehouse_ContractError.ToText() );
 				return;
