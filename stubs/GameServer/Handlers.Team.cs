@@ -1,0 +1,226 @@
+// Stand-in for the game server: the team screens' requests (warehouse, equipment, evolution, team info,
+// push setting), answered from the player's state. The warehouse and the equipment are made at the first
+// member data request, one per row of the character and equipment masters.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>Members acquired but not contracted (the warehouse); null until first made.</summary>
+		public List<DepotMemberData> Depot;
+		/// <summary>Equipment held; equip_member_id is the member wearing it (0: none).</summary>
+		public List<EquipData> Equips;
+		public NotificationData Notification = new NotificationData(1, 1, 1, 1, 1, 1, 1);
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>The rows of a master table under downloads (headerless CSV).</summary>
+		private static string[][] MasterRows(string table)
+		{
+			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
+			if (!File.Exists(file)) return new string[0][];
+			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
+		}
+
+		/// <summary>Makes the player's warehouse and equipment once: a depot member per character and an equipment per equipment row.</summary>
+		private void MakeTeamStock()
+		{
+			if (mPlayer.Depot != null) return;
+			mPlayer.Depot = new List<DepotMemberData>();
+			mPlayer.Equips = new List<EquipData>();
+			foreach (string[] row in MasterRows("cl_new_character"))
+			{
+				byte contractMin = byte.Parse(row[24]);
+				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, new uint[0], 1));
+			}
+			var random = new Random((int)mPlayer.Data.user_id);
+			foreach (string[] row in MasterRows("cl_equip"))
+			{
+				Func<ushort> roll = () => (ushort)random.Next(1, 11);
+				mPlayer.Equips.Add(new EquipData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, 0, ulong.Parse(row[0]),
+					roll(), roll(), roll(), roll(), roll(), roll(), roll(), uint.Parse(row[4]), 0));
+			}
+		}
+
+		/// <summary>The equipment type (cl_equip column 2) of an equipment id.</summary>
+		private static string EquipmentType(ulong equipId)
+		{
+			string[] row = MasterRows("cl_equip").FirstOrDefault(r => ulong.Parse(r[0]) == equipId);
+			return row != null ? row[1] : string.Empty;
+		}
+
+		private bool Refuse(Func<bool> send)
+		{
+			mRefused = true;
+			return send();
+		}
+
+		/// <summary>The members, with the warehouse and the equipment the member screens read.</summary>
+		public override bool mock_recv_new_get_all_member_data(CJsonMockRecvParamNewGetAllMemberData param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
+			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
+		}
+
+		/// <summary>Contracts warehouse members: each becomes a member of the team.</summary>
+		public override bool mock_recv_contract_depot_member(CJsonMockRecvParamContractDepotMember param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			List<DepotMemberData> taken = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToList();
+			if (taken.Count == 0 || taken.Count != param.depot_member_id_list.Length)
+			{
+				var refused = new CJsonMockSendParamContractDepotMemberR();
+				refused.setResult(RESULT_CODE.ERROR_GENERIC);
+				return Refuse(() => mock_send_contract_depot_member_r(refused));
+			}
+			var added = new List<NewMemberData>();
+			foreach (DepotMemberData depot in taken)
+			{
+				mPlayer.Depot.Remove(depot);
+				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1, contract_period = depot.contract_period };
+				mPlayer.Members.Add(member);
+				added.Add(member);
+			}
+			return mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = added.ToArray() });
+		}
+
+		/// <summary>Sells warehouse members for what the character master gives (sell_value_min, column 27, in money).</summary>
+		public override bool mock_recv_sell_depot_member(CJsonMockRecvParamSellDepotMember param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
+			foreach (ulong id in param.depot_member_id_list)
+			{
+				DepotMemberData depot = mPlayer.Depot.FirstOrDefault(d => d.depot_member_id == id);
+				if (depot == null) continue;
+				mPlayer.Depot.Remove(depot);
+				uint price;
+				if (prices.TryGetValue(depot.card_id, out price)) mPlayer.Data.money += price;
+			}
+			return true;
+		}
+
+		public override bool mock_recv_update_depot_member_new_flag(CJsonMockRecvParamUpdateDepotMemberNewFlag param)
+		{
+			if (mPlayer == null || mPlayer.Depot == null) return true;
+			foreach (DepotMemberData depot in mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id))) depot.is_new = 0;
+			return true;
+		}
+
+		/// <summary>Puts an equipment on a member; what the member wore of the same type is used up.</summary>
+		public override bool mock_recv_wear_equip(CJsonMockRecvParamWearEquip param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			EquipData equip = mPlayer.Equips.FirstOrDefault(e => e.equip_unique_id == param.equip_unique_id);
+			if (equip == null || !mPlayer.Members.Any(m => m.member_id == param.member_id))
+			{
+				var refused = new CJsonMockSendParamWearEquipR();
+				refused.setResult(RESULT_CODE.ERROR_GENERIC);
+				return Refuse(() => mock_send_wear_equip_r(refused));
+			}
+			string type = EquipmentType(equip.equip_id);
+			mPlayer.Equips.RemoveAll(e => e != equip && e.equip_member_id == param.member_id && EquipmentType(e.equip_id) == type);
+			equip.equip_member_id = param.member_id;
+			return mock_send_equip_data_notify(new CJsonMockSendParamEquipDataNotify { equip_data = equip });
+		}
+
+		/// <summary>Sells equipment not worn, for its sell value (cl_equip: sell point type), in money or draft points.</summary>
+		public override bool mock_recv_sell_equip(CJsonMockRecvParamSellEquip param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			List<EquipData> sold = mPlayer.Equips.Where(e => param.equip_unique_id_list.Contains(e.equip_unique_id) && e.equip_member_id == 0).ToList();
+			if (sold.Count != param.equip_unique_id_list.Length)
+			{
+				var refused = new CJsonMockSendParamSellEquipR();
+				refused.setResult(RESULT_CODE.ERROR_GENERIC);
+				return Refuse(() => mock_send_sell_equip_r(refused));
+			}
+			Dictionary<ulong, string> pointTypes = MasterRows("cl_equip").ToDictionary(r => ulong.Parse(r[0]), r => r[3]);
+			uint money = 0, draftPoint = 0;
+			foreach (EquipData equip in sold)
+			{
+				mPlayer.Equips.Remove(equip);
+				string pointType;
+				if (pointTypes.TryGetValue(equip.equip_id, out pointType) && pointType == "DRAFT_POINT") draftPoint += equip.sell;
+				else money += equip.sell;
+			}
+			mPlayer.Data.money += money;
+			mPlayer.Data.draft_point += draftPoint;
+			return mock_send_sell_equip_result_notify(new CJsonMockSendParamSellEquipResultNotify { sell_equip_info = new SellEquipInfo(mPlayer.Data, sold.ToArray(), draftPoint, money) });
+		}
+
+		/// <summary>
+		/// Evolves a member: its card becomes the next card of its evolution row (cl_character_evolution:
+		/// card_id, next_card_id) and the material members, from the team or the warehouse, are used up.
+		/// </summary>
+		public override bool mock_recv_evolve_member(CJsonMockRecvParamEvolveMember param)
+		{
+			if (mPlayer == null) return true;
+			MakeTeamStock();
+			var refused = new CJsonMockSendParamEvolveMemberR();
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.base_member_id);
+			string[] row = member == null ? null : MasterRows("cl_character_evolution").FirstOrDefault(r => uint.Parse(r[1]) == member.card_id);
+			if (row == null)
+			{
+				refused.setResult(RESULT_CODE.ERROR_EVOLVE_INVALID_PARAMETER);
+				return Refuse(() => mock_send_evolve_member_r(refused));
+			}
+			bool held = param.material_member_id_list.Length > 0 && param.material_member_id_list.All(id =>
+				id != member.member_id && (mPlayer.Members.Any(m => m.member_id == id) || mPlayer.Depot.Any(d => d.depot_member_id == id)));
+			if (!held)
+			{
+				refused.setResult(RESULT_CODE.ERROR_EVOLVE_INVALID_MATERIAL);
+				return Refuse(() => mock_send_evolve_member_r(refused));
+			}
+			mPlayer.Members.RemoveAll(m => param.material_member_id_list.Contains(m.member_id));
+			mPlayer.Depot.RemoveAll(d => param.material_member_id_list.Contains(d.depot_member_id));
+			member.card_id = uint.Parse(row[2]);
+			return mock_send_new_member_data_notify(new CJsonMockSendParamNewMemberDataNotify { member_data = member });
+		}
+
+		/// <summary>The team's profile and its members still under contract in the coming years.</summary>
+		public override bool mock_recv_get_team_detail_info(CJsonMockRecvParamGetTeamDetailInfo param)
+		{
+			if (mPlayer == null) return true;
+			var detail = new TeamDetailData
+			{
+				user_id = mPlayer.Data.user_id,
+				team_id = mPlayer.Data.team_id,
+				team_name = mPlayer.Data.team_name ?? string.Empty,
+				home = mPlayer.Data.team_home_id,
+				year = mPlayer.Data.year,
+				stadium_level = mPlayer.Data.stadium_level,
+			};
+			mock_send_team_detail_notify(new CJsonMockSendParamTeamDetailNotify { team_detail_data = detail });
+			TeamFutureData[] future = Enumerable.Range(1, 3).Select(year => new TeamFutureData((uint)year,
+				mPlayer.Members.Where(m => m.contract_period > year).ToArray())).ToArray();
+			return mock_send_team_future_notify(new CJsonMockSendParamTeamFutureNotify { team_future_data = future });
+		}
+
+		/// <summary>Keeps the push setting; the client takes it from the notify that comes back.</summary>
+		public override bool mock_recv_set_push_flag(CJsonMockRecvParamSetPushFlag param)
+		{
+			if (mPlayer == null) return true;
+			mPlayer.Notification = param.notification_data ?? mPlayer.Notification;
+			return mock_send_get_push_flag_notify(new CJsonMockSendParamGetPushFlagNotify { notification_data = mPlayer.Notification });
+		}
+
+		public override bool mock_recv_get_push_flag(CJsonMockRecvParamGetPushFlag param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_get_push_flag_notify(new CJsonMockSendParamGetPushFlagNotify { notification_data = mPlayer.Notification });
+		}
+	}
+}
