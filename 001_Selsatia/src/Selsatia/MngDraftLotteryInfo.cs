@@ -43,7 +43,7 @@ namespace Selsatia
 					{
 						//報酬含め確率の配列を作成する
 						var percentList = resultNotify.team_data
-							.Where(teamData => teamData.chara_list.Exists(data => data.card_id == charaData.card_id))
+							.Where(teamData => teamData.chara_list.Any(data => data.card_id == charaData.card_id))
 							.Select(teamData => new { teamData = teamData.team_data, percent = teamData.chara_list.Find(data => data.card_id == charaData.card_id).percent, isMyTeam = (teamData.team_data.is_user != 0 && teamData.team_data.user_id == MngPlayerInfo.UserID) })
 							.OrderByDescending(data => data.percent)
 							.ToList();

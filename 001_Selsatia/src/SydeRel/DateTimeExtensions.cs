@@ -16,6 +16,12 @@ namespace SydeRel
 			return self.ToString("yyyy/MM/dd");
 		}
 
+		/// <summary>The date and the time to the minute as "yyyy/MM/dd HH:mm".</summary>
+		public static string ToMiddleDateTimePattern(this DateTime self)
+		{
+			return self.ToString("yyyy/MM/dd HH:mm");
+		}
+
 		/// <summary>A length of time as "hh:mm:ss" (hours may exceed 23).</summary>
 		public static string ToLongTimePattern(this TimeSpan self)
 		{

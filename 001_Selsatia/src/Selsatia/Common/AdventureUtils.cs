@@ -27,7 +27,7 @@ namespace Selsatia.Common
 				// ID1
 				if (text.IndexOf(Settings.AdventureSettings.Keyword_DraftDesignatedName1) >= 0)
 				{
-					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.FIRST_DRAFT);
+					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_1);
 					// With no member data the placeholder is replaced by an empty string and
 					// disappears.
 					var fullName = draftDesignatedMemberData != null ? 
@@ -40,7 +40,7 @@ namespace Selsatia.Common
 				// ID2
 				if (text.IndexOf(Settings.AdventureSettings.Keyword_DraftDesignatedName2) >= 0)
 				{
-					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.SECOND_DRAFT);
+					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2);
 					var fullName = draftDesignatedMemberData != null ?
 						draftDesignatedMemberData.FullName :
 						string.Empty;
@@ -51,7 +51,7 @@ namespace Selsatia.Common
 				// ID3
 				if (text.IndexOf(Settings.AdventureSettings.Keyword_DraftDesignatedName3) >= 0)
 				{
-					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.THIRD_DRAFT);
+					var draftDesignatedMemberData = MngTutorialInfo.GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_3);
 					var fullName = draftDesignatedMemberData != null ?
 						draftDesignatedMemberData.FullName :
 						string.Empty;

@@ -382,7 +382,7 @@ namespace Selsatia.Common
             }
             MemberAcquiredUI.OpenWithWarehouseButton(data.MemberData, onCompleted);
             // The KPI step is sent only while the draft tutorial is running.
-            if (MngTutorialInfo.Id == TUTORIAL_ID.DRAFT)
+            if (MngTutorialInfo.Id == TUTORIAL_ID.LOTTERY_DRAFT_1)
             {
                 MngKPI.SendStep(KPI_STEP_ID.DRAFT_LOTTERY_1, string.Empty, string.Empty, string.Empty, string.Empty, null);
             }

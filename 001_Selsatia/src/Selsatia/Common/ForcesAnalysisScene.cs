@@ -207,9 +207,9 @@ namespace Selsatia.Scenes.ForcesAnalysis
 			// Members without a drafted entry are skipped, so the list may hold fewer than three
 			// and later positions shift down.
 			That.MemberDataList.Clear();
-			AddMemberData(TUTORIAL_ID.TUTORIAL_9_STEAL);
-			AddMemberData(TUTORIAL_ID.TUTORIAL_11_EXTENDBAT);
-			AddMemberData(TUTORIAL_ID.TUTORIAL_17_PIERCINGBALL);
+			AddMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_1);
+			AddMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2);
+			AddMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_3);
 
 			// Every slot starts hidden; EffectState fills in the ones that have data.
 			That.MemberListUI.ForEach((memberUI) => { memberUI.Disable(); });

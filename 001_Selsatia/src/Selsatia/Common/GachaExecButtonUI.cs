@@ -53,7 +53,7 @@ namespace Selsatia.Common
 					iconSpriteName = AtlasConst.FrontUI.town_userinfo_icon_diamond;
 					costText = SYSTEM_TEXT_ID.Gacha_ExecBillingPointFormat.ToText();
 					break;
-				case CONSUMPTION_TYPE.RING:
+				case CONSUMPTION_TYPE.MONEY:
 					buttonSize = GachaSettings.RingExecButtonSize;
 					iconSpriteName = AtlasConst.FrontUI.town_userinfo_icon_ring;
 					costText = SYSTEM_TEXT_ID.Gacha_ExecGameMoneyFormat.ToText();

@@ -107,7 +107,7 @@ namespace Selsatia.Common
 
             // 有償ガチャのときにリング支払いを実装してしまっているため
             // ここで対処する。
-            bool isRingPayment = type == CONSUMPTION_TYPE.CONSUMPTION_TYPE_RING;
+            bool isRingPayment = type == CONSUMPTION_TYPE.MONEY;
 
             var singleCount = gachaData.SingleCount;
             var singleCost = gachaData.SingleCost;
@@ -196,7 +196,7 @@ namespace Selsatia.Common
                     posSingle = GachaSettings.SingleBillingExecButtonPos;
                     posMulti = GachaSettings.MultiBillingExecButtonPos;
                     break;
-                case CONSUMPTION_TYPE.CONSUMPTION_TYPE_RING:
+                case CONSUMPTION_TYPE.MONEY:
                     posSingle = GachaSettings.SingleRingExecButtonPos;
                     posMulti = GachaSettings.MultiRingExecButtonPos;
                     break;

@@ -93,7 +93,7 @@ namespace Selsatia.Common
 			// on the card.
 			this.mRarityLwf.mChangeEventOnce += () =>
 			{
-				memberData.GetTexture(textureUI.SetTexture);
+				CharacterInfoUtility.GetTexture(memberData, textureUI.SetTexture);
 			};
 
 			var targetSlotLocalPos = textureUI.GlobalPosition;

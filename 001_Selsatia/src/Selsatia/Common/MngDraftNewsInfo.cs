@@ -162,7 +162,7 @@ namespace Selsatia.Common
 		{
 			// Cleared first so the list reflects only the latest response.
 			mDraftNewsInfoList.Clear();
-			datas.Reverse();
+			System.Array.Reverse(datas);
 
 			foreach ( DraftUpdateData data in datas )
 			{

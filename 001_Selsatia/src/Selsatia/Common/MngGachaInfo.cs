@@ -108,12 +108,12 @@ namespace Selsatia.Common
 			mResultList.Clear();
 
 			// ゲーム連携によるガチャの場合は、サカショのトークンを取得する必要がある
-			if(gachaData.ConsumptionType == CONSUMPTION_TYPE.COIN_LINKAGE)
+			if(gachaData.ConsumptionType == CONSUMPTION_TYPE.MOBA_COIN)
 			{
 				// トークンを取得してからガチャを実行
 				SakashoManager.GetLinkagePlayerToken(
 					()=> Exec(gachaData , execCount , SakashoManager.LinkageToken , onSuccess , onError),
-					()=> onError.Call(RESULT_CODE.INTERNAL_ERROR)
+					()=> onError.Call(RESULT_CODE.ERROR_GENERIC)
 				);
 			}
 			else

@@ -37,9 +37,10 @@ namespace Selsatia.Common
         /// 実行するタスクを登録する。
         /// </summary>
         /// <param name="task"></param>
-        public void Add( Action<Action> task )
+        public MultiTask Add( Action<Action> task )
         {
             mList.Add( task );
+            return this;
         }
 
         /// <summary>

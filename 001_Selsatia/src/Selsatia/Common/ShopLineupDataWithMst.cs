@@ -21,7 +21,7 @@ namespace Selsatia.Common
             this.mData = data;
             // Computed once here, so later changes to the items held are not reflected until the
             // object is rebuilt.
-            this.IsOver = data.mDatas.Where<LineupItemInfo>(c => c.getLineupItemType() == LINEUP_ITEM_TYPE.LINEUP_TYPE_LINEUP_GOODS).Any<LineupItemInfo>(x => MngItemData.IsOver(x.item_id, x.num));
+            this.IsOver = data.mDatas.Where<LineupItemInfo>(c => c.getLineupItemType() == LINEUP_ITEM_TYPE.ITEM).Any<LineupItemInfo>(x => MngItemData.IsOver(x.item_id, x.num));
             this.mMst = ClShopLineupTable.Find((uint) data.mLineupID);
         }
 

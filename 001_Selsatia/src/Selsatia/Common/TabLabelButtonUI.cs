@@ -24,6 +24,11 @@ namespace Selsatia.Common
 
 		private Type mType;
 
+		private bool mIsSelected;
+
+		/// <summary>Null until SetCanReleaseSelected first registers the release check.</summary>
+		private bool? mCanReleaseSelected;
+
 		public TabLabelButtonUI()
 		{
 		}
@@ -43,8 +48,19 @@ namespace Selsatia.Common
 			mType = type;
 		}
 
+		/// <summary>Whether the tab may still be released while it is the selected one.</summary>
+		public void SetCanReleaseSelected(bool canReleaseSelected)
+		{
+			if (mCanReleaseSelected == null)
+			{
+				mCanRelease += () => mCanReleaseSelected.Value || !mIsSelected;
+			}
+			mCanReleaseSelected = canReleaseSelected;
+		}
+
 		public void SetIsSelected(bool isSelected)
 		{
+			mIsSelected = isSelected;
 			if (mSpriteNameSelector != null)
 			{
 				SetSpriteName(mSpriteNameSelector(isSelected));

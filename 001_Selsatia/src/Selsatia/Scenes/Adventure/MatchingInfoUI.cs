@@ -59,7 +59,7 @@ namespace Selsatia.Scenes.Adventure
 		{
 			// The opening has no match-up to show, so the step completes at once with nothing
 			// displayed.
-			if (MngRoyalTvInfo.SeasonDelimiter == SEASON_DELIMITER_TYPE.__OPENING_)
+			if (MngRoyalTvInfo.SeasonDelimiter == SEASON_DELIMITER_TYPE.MONTH_3_4)
 			{
 				onCompleted.Call();
 				return;

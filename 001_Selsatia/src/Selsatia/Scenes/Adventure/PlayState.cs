@@ -708,7 +708,7 @@ namespace Selsatia.Scenes.Adventure
                             MngDigestGroupResultInfo.OnRecvTeamResultInfoNotify(gameRankingData);
                             MngDigestInfo.OnRecvPickupDataNotify(priorityData);
                             MngDigestInfo.OnRecvDigestDataNotify(digestData);
-                            DialogScoreSheet.Open(gameResultData, OnEnded);
+                            FrontDialogUI.DialogUI.DialogScoreSheet.Open(gameResultData, OnEnded);
                         });
                     break;
                 case ADV_ACT_TYPE.EVENT_FORCES_ANALYSIS:
@@ -775,7 +775,7 @@ namespace Selsatia.Scenes.Adventure
                 }
 
                 // The step ends right after this call without waiting on the send.
-                MngKPI.SendStep(kpiValue, string.Empty, string.Empty, string.Empty, string.Empty, null);
+                MngKPI.SendStep((KPI_STEP_ID)kpiValue, string.Empty, string.Empty, string.Empty, string.Empty, null);
                 OnEnded.Call();
             });
         }

@@ -49,8 +49,8 @@ namespace Selsatia.Scenes.Adventure
 					this.mTeamNameUIList[index].SetText(teamData.GetTeamNameIfNotNull());
 
 					// チームランク
-					var teamPowerMst = LordaNia.ClTeamPowerTable.Items.FindAtTeamPower(teamData.TeamPower);
-					// The rank sprite is looked up in the team power table using the team's power
+					var teamPowerMst = Selsatia.Utility.TeamRankUtility.GetMst((int)teamData.TeamPower);
+					// The rank sprite is looked up in the team power table by the range that holds the team's power
 					// value.
 					this.mTeamRankUIList[index].SetSpriteName(teamPowerMst.TeamRank.ToSpriteName());
 

@@ -99,11 +99,11 @@ namespace Selsatia.Scenes.BuyItNow
                 // Result codes other than these three show nothing.
                 switch (result)
                 {
-                    case RESULT_CODE.BUY_IT_NOW_DISASTER:
+                    case RESULT_CODE.ERROR_SUMMARY_DRAFT_CHARA_OUT_TERM:
                         OkDialogUI.SetButtonTitle(mDialogButtonText);
                         OkDialogUI.Open(SYSTEM_TEXT_ID.BuyItNow_TimeoutMessage, () =>{ OkDialogUI.ResetButtonTitle(); });
                         break;
-                    case RESULT_CODE.MEMBER_LIMIT_OFER:
+                    case RESULT_CODE.ERROR_PRESENT_NUM_LIMIT:
                         mPresentBoxLimitDialog.SetSystemText();
                         mPresentBoxLimitDialog.Open();
                         break;

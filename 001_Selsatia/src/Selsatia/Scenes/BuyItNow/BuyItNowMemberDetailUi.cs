@@ -44,7 +44,7 @@ namespace Selsatia.Scenes.BuyItNow
             mMemberPlateUi.SetDisp(mst);
             // The loading texture stays until the download callback replaces it.
             mImageUi.SetTexture(mLoadingTexture);
-            CharacterInfoUtility.GetTexture(mst, DownLoadTextureComplete: (Texture tex) => { mImageUi.SetTexture(tex); });
+            CharacterInfoUtility.GetTexture(mst, loaded: (Texture tex) => { mImageUi.SetTexture(tex); });
             mDefStatusUi.SetUi(mst.DefenseMin);
             SetSkillUi(mst);
             SetPitcherUi(mst);

@@ -32,7 +32,7 @@ namespace Selsatia.Scenes.BuyItNow
         /// <summary>
         /// Static, so the chosen sort order survives leaving and re-entering this scene.
         /// </summary>
-        private static SortType mSortType = SortType.DATE_OF_COMPLETION;
+        private static SortType mSortType = SortType.TimeLeft;
         private UIType mNowUiType = UIType.BuyItNow;
         /// <summary>
         /// Records which footer layout is currently built; the two setup methods check it so they

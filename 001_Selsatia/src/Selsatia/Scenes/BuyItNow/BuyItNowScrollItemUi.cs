@@ -3,6 +3,7 @@ using LordaNia;
 using Selsatia.Common.Users;
 using Selsatia.Common;
 using UnityEngine;
+using SydeRel;
 using SelsatiaUtil = Selsatia.Common.SelsatiaUtils;
 
 namespace Selsatia.Scenes.BuyItNow

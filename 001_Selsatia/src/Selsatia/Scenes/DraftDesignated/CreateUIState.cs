@@ -63,7 +63,7 @@ namespace Selsatia.Scenes.DraftDesignated
                 case TUTORIAL_ID.DESIGNATED_DRAFT_2:
                     stepId = KPI_STEP_ID.DRAFT_DESIGNATED_2;
                     break;
-                case TUTORIAL_ID.SHOP_RECRUIT_2:
+                case TUTORIAL_ID.DESIGNATED_DRAFT_3:
                     stepId = KPI_STEP_ID.DRAFT_DESIGNATED_3;
                     break;
             }

@@ -113,7 +113,7 @@ namespace Selsatia.Scenes.DraftList
             float effectRatePercent = GetEffectRate();
             mEffectValueUi.SetText(EffectTextFormat, effectRatePercent);
             // Yellow marks a multiplier above 1.
-            mEffectValueUi.SetLabelColorType(1f < effectRatePercent ? UILabelColor.Type.GAME_COLOR_TEXT_YELLOW : UILabelColor.Type.BLUE_WINDOW_FONT);
+            mEffectValueUi.SetLabelColorType(1f < effectRatePercent ? UILabelColor.Type.TIME_LEFT_YELLOW : UILabelColor.Type.BLUE_WINDOW_FONT);
 
             // ベットボタンが状態が変わっている可能性があるのでポイント数を０に更新。
             AddBetValue(-mBetValue);

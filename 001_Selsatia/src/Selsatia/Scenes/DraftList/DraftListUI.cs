@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.DraftList {
 		/// <summary>
 		/// Static, so the chosen sort order carries over to later instances of this screen.
 		/// </summary>
-		private static DraftListSortType mSortType = DraftListSortType.POINT_DESC;  // 並び替えの種別を保持
+		private static DraftListSortType mSortType = DraftListSortType.MaxBet;  // 並び替えの種別を保持
 
 		public Action<DraftListMemberData> Selected {
 			private get;

@@ -28,7 +28,7 @@ namespace Selsatia.Scenes.DraftList
 
 			// Disabling restores the rest scale and removes this component. Each later use needs a
 			// new one added.
-			gameObject.RemoveComponent< ScalingAnimation >();
+			Destroy( this );
 		}
 
 		public iTweenValue iTweenValue 

@@ -217,14 +217,14 @@ namespace Selsatia.Scenes.Gacha
             switch (resultCode)
             {
                 // These two codes give the same text as the default case.
-                case RESULT_CODE.E_GACHA_LIMITLESS:
-                case RESULT_CODE.E_GACHA_CANT_SUPLY_ITEM:
+                case RESULT_CODE.ERROR_GACHA_COUNT_OVER:
+                case RESULT_CODE.ERROR_GACHA_STRAGE_LIMIT_OVER:
                     s = Common.SYSTEM_TEXT_ID.Gacha_CommonErrorText.ToText();
                     break;
-                case RESULT_CODE.E_GACHA_SHORTAGE:
+                case RESULT_CODE.ERROR_GACHA_COST_SHORTAGE:
                     s = Common.SYSTEM_TEXT_ID.Gacha_ShortageErrorText.ToText();
                     break;
-                case RESULT_CODE.E_GACHA_OUT_OF_RANGE:
+                case RESULT_CODE.ERROR_GACHA_OUT_OF_PERIOD:
                     s = Common.SYSTEM_TEXT_ID.Gacha_OutOfPeriodErrorText.ToText();
                     break;
                 default:

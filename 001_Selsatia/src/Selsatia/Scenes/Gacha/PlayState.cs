@@ -70,7 +70,7 @@ namespace Selsatia.Scenes.Gacha
 
 			for(var i = 0; i < fakePickUpNum; i++)
 			{
-				this.mLotteryDataList.Add(new GachaLotteryData(RARE.X, GetRandomPosition(pitcherRate), false, true));
+				this.mLotteryDataList.Add(new GachaLotteryData(RARE.RARE_6, GetRandomPosition(pitcherRate), false, true));
 			}
 
 			//通常キャラ
@@ -78,13 +78,13 @@ namespace Selsatia.Scenes.Gacha
 
 			for (var i = 0; i < fakeNormalCharaNum; i++)
 			{ 
-				this.mLotteryDataList.Add(new GachaLotteryData(RARE.D, GetRandomPosition(pitcherRate), false, true));
+				this.mLotteryDataList.Add(new GachaLotteryData(RARE.RARE_1, GetRandomPosition(pitcherRate), false, true));
 			}
 		}
 
 		private DEF_POSITION GetRandomPosition(float pitcherRate)
 		{
-			return (RandomUtils.Value < pitcherRate) ? DEF_POSITION.NO_1_PITCHER : DEF_POSITION.BATTER;
+			return (RandomUtils.Value < pitcherRate) ? DEF_POSITION.NO_1_PITCHER : DEF_POSITION.DH;
 		}
 
 		protected override void OnBeginEnd()

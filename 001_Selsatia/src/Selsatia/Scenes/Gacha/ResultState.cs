@@ -31,7 +31,7 @@ namespace Selsatia.Scenes.Gacha
 			{
 				multiTask.Add((OnEnded) =>
 				{
-					c.GetTexture(tex=>OnEnded.Call());
+					CharacterInfoUtility.GetTexture(c, tex=>OnEnded.Call());
 				});
 			});
 			multiTask.Play(OpenGachaResultDialog);
@@ -39,7 +39,7 @@ namespace Selsatia.Scenes.Gacha
 
 		private void OpenGachaResultDialog()
 		{
-			if (That.ExecGachaData.ConsumptionType == CONSUMPTION_TYPE.RING)
+			if (That.ExecGachaData.ConsumptionType == CONSUMPTION_TYPE.MONEY)
 			{
 				SoundManager.PlaySe(JINGLE_TYPE.GACHA_GAME_MONEY_RESULT);
 			}

@@ -64,11 +64,11 @@ namespace Selsatia.Scenes.NewDraftList
             {
                 // A suspended draft shows only an OK dialog and leaves the bet view open. Any
                 // other error leads to the draft select scene.
-                if (result == RESULT_CODE.ERROR_DRAFT_IS_SUSPEND)
+                if (result == RESULT_CODE.ERROR_OUT_OF_PERIOD_DRAFT_STATUS)
                 {
                     OkDialogUI.Open(SYSTEM_TEXT_ID.Draft_DraftOutOfPeriod.ToText(), null);
                 }
-                else if (result != RESULT_CODE.NONE)
+                else if (result != RESULT_CODE.SUCCESS)
                 {
                     mCloseDialog.Open(SYSTEM_TEXT_ID.Draft_DraftBetFailed.ToText(), () => LoadingManager.StartFadeOutTransition(SceneName.DraftSelect, null));
                 }
@@ -154,9 +154,9 @@ namespace Selsatia.Scenes.NewDraftList
 
                 LoadingManager.StartWhiteFadeIn(() =>
                 {
-                    // The explanation shows only while the draft is OPEN. Any other status goes
+                    // The explanation shows only while the draft is DURING (open for bets). Any other status goes
                     // straight to the close dialog.
-                    if (MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.OPEN)
+                    if (MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.DURING)
                     {
                         // While the explanation is showing, a draft-end event is deferred until it
                         // closes.

@@ -21,7 +21,7 @@ namespace Selsatia.Scenes.PrevDraft
 
         /// <summary>抽選結果再生ができる状態かどうか</summary>
         public static bool CanPlayDraftResult =>
-            MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.MARKET_OPEN &&
+            MngSeasonTimer.DraftStatus == DRAFT_PROGRESS_STATUS.RESULT &&
             Users.MngDraftLotteryInfo.IsAny &&
             Users.MngWorldInfo.Year.ToString() != GameData.CacheData.Load(CacheDataType.DRAFTLIST_DRAFT_NUMBER);
 
@@ -170,7 +170,7 @@ namespace Selsatia.Scenes.PrevDraft
                 this.mIndexer.SetActive(true);
                 for (var i = 0; i < max; i++)
                 {
-                    var obj = this.mIndexerGrid.gameObject.AddChild(this.mIndexer.gameObject);
+                    var obj = NGUITools.AddChild(this.mIndexerGrid.gameObject, this.mIndexer.gameObject);
                     this.mIndexerCollection.Add(obj.GetComponent<PrevDraftIndexer>());
                 }
                 this.mIndexer.SetActive(false);
@@ -202,12 +202,12 @@ namespace Selsatia.Scenes.PrevDraft
                     this.mIndex = index;
 
                     // The card shows the member of the first team's entry for this round. With no
-                    // draft data, it gets a null master and RARE_F.
+                    // draft data, it gets a null master and RARE.NONE.
                     var memberData = data.IsNotNullOrEmpty()
                                  ? data[0].GetMemberData(index)
                                  : null;
 
-                    selectedAction.Invoke(memberData?.Mst, memberData?.Rare ?? ClUseractzParameter.RARE_F);
+                    selectedAction.Invoke(memberData?.Mst, memberData?.Rare ?? RARE.NONE);
                 };
 
                 this.mCenterOnChild.onCenter += (centerObject) =>
@@ -220,7 +220,7 @@ namespace Selsatia.Scenes.PrevDraft
                 this.mScrollItem.SetActive(true);
                 for (var i = 0; i < max; i++)
                 {
-                    var scrollObject = this.mCenterOnChild.gameObject.AddChild(this.mScrollItem.gameObject);
+                    var scrollObject = NGUITools.AddChild(this.mCenterOnChild.gameObject, this.mScrollItem.gameObject);
                     // This name is the index that both onCenter handlers parse back.
                     scrollObject.name = i.ToString();
                     var ui = scrollObject.GetComponent<PrevDraftScrollItem>();

@@ -53,7 +53,7 @@ namespace Selsatia.Scenes.Shop
 
         void CheckLineup(Action onCompleted)
         {
-            var productData = SakashoManager.ProductDataList.Find(c => c.Id == mLineupData.LineupId);
+            var productData = SakashoManager.ProductDataList.Find(c => (ulong)c.Id == mLineupData.LineupId);
             if (null != productData)
             {
                 onCompleted();

@@ -259,7 +259,7 @@ namespace Selsatia.Scenes.Shop
                     return Common.Users.MngDraftPoint.Value;
                 case SHOP_CONSUMPTION_TYPE.MONEY:
                     return Common.Users.MngGameMoney.Value;
-                case SHOP_CONSUMPTION_TYPE.BILLING:
+                case SHOP_CONSUMPTION_TYPE.BILLING_POINT:
                     return SakashoManager.BillingPoint;
             }
 
@@ -279,7 +279,7 @@ namespace Selsatia.Scenes.Shop
                     return SYSTEM_TEXT_ID.Shop_ConsumptionDraftPoint.ToText();
                 case SHOP_CONSUMPTION_TYPE.MONEY:
                     return SYSTEM_TEXT_ID.Shop_ConsumptionMoney.ToText();
-                case SHOP_CONSUMPTION_TYPE.BILLING:
+                case SHOP_CONSUMPTION_TYPE.BILLING_POINT:
                     return SYSTEM_TEXT_ID.Shop_ConsumptionMobaCoin.ToText();
             }
 

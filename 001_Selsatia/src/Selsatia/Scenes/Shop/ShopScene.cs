@@ -135,7 +135,7 @@ namespace Selsatia.Scenes.Shop
 
         public static void CenterOnSugorokuItem()
         {
-            CenterOn(LINEUP_TYPE.STAMINA);
+            CenterOn(LINEUP_TYPE.CONSUMABLE);
         }
 
         public static void CenterOnConsumable()
@@ -337,7 +337,7 @@ namespace Selsatia.Scenes.Shop
             // the token error dialog.
             this.mFade.SetActive(true);
 
-            if (this.mData.ConsumptionType == SHOP_CONSUMPTION_TYPE.BILLING_POINT || this.mData.ConsumptionType == SHOP_CONSUMPTION_TYPE.PAID_BILLING_POINT)
+            if (this.mData.ConsumptionType == SHOP_CONSUMPTION_TYPE.BILLING_POINT || this.mData.ConsumptionType == SHOP_CONSUMPTION_TYPE.MOBA_COIN)
             {
                 // Billing point purchases first fetch a Sakasho linkage token and send it with the
                 // request. Other currencies send an empty token.

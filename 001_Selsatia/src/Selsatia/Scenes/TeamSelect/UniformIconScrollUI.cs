@@ -56,7 +56,7 @@ namespace Selsatia.Scenes.TeamSelect
                 this.mScrollUI.SetLimitSafe(spriteNames.Count);
                 // Set before ClearAndCreate so every created item uses this call's sprite names
                 // and atlas.
-                this.mScrollUI.mInitializedItem = delegate (ScrollUI.OnInitializeItemData n) {
+                this.mScrollUI.mInitializedItem = delegate (ScrollUI.Item n) {
                     UniformIconUI value = n.mValue;
                     int index = n.mIndex;
                     string spriteName = spriteNames[index];
