@@ -112,24 +112,6 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>The stand-in offers no shop lineup (get_shop_list tells none), so no buy goes through.</summary>
-		public override bool mock_recv_shop_buy(CJsonMockRecvParamShopBuy param)
-		{
-			var reply = new CJsonMockSendParamShopBuyR();
-			reply.setResult(RESULT_CODE.ERROR_GENERIC);
-			mRefused = true;
-			return mock_send_shop_buy_r(reply);
-		}
-
-		/// <summary>The stand-in offers no gacha (get_gacha_order_list tells none), so no lottery goes through.</summary>
-		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
-		{
-			var reply = new CJsonMockSendParamGachaLotteryR();
-			reply.setResult(RESULT_CODE.ERROR_GENERIC);
-			mRefused = true;
-			return mock_send_gacha_lottery_r(reply);
-		}
-
 		/// <summary>Sold items bring what the item master gives for them, in money or draft points.</summary>
 		public override bool mock_recv_sell_item(CJsonMockRecvParamSellItem param)
 		{

@@ -1,0 +1,171 @@
+// Stand-in for the game server: gacha and shop. The gacha orders and shop lineups are the rows of the
+// shipped master data (cl_gacha_order, cl_shop_lineup with cl_item); draws and buys are paid from the
+// player's game money or items. The player holds no paid currency (the billing stand-in answers unpaid),
+// so a draw or buy that costs it is refused.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>Draws done so far, by gacha order id: [single, multi].</summary>
+		public readonly Dictionary<uint, uint[]> GachaUsed = new Dictionary<uint, uint[]>();
+		/// <summary>Buys done so far, by shop lineup id.</summary>
+		public readonly Dictionary<uint, uint> ShopBought = new Dictionary<uint, uint>();
+	}
+
+	public partial class Handlers
+	{
+		private static readonly Random mRandom = new Random();
+
+		/// <summary>The rows of a master table (headerless CSV, columns in constructor order).</summary>
+		private static List<string[]> MasterRows(string table)
+		{
+			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
+			if (!File.Exists(file)) return new List<string[]>();
+			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToList();
+		}
+
+		private static uint[] CardIds()
+		{
+			return MasterRows("cl_new_character").Select(c => uint.Parse(c[0])).ToArray();
+		}
+
+		/// <summary>cl_gacha_order: id, lineup id, consumption type, single/multi cost, single/multi count, item id, single/multi limit, ...</summary>
+		private GachaOrderData GachaOrder(string[] row)
+		{
+			uint id = uint.Parse(row[0]);
+			uint[] used;
+			if (!mPlayer.GachaUsed.TryGetValue(id, out used)) used = new uint[2];
+			return new GachaOrderData(id, string.Empty, (int)Enum.Parse<CONSUMPTION_TYPE>(row[2]), uint.Parse(row[7]),
+				uint.Parse(row[3]), uint.Parse(row[4]), uint.Parse(row[5]), uint.Parse(row[6]), used[0], used[1], 0, 0,
+				CardIds().Select(card => new GachaOrderLineupData(card)).ToArray());
+		}
+
+		public override bool mock_recv_get_gacha_order_list(CJsonMockRecvParamGetGachaOrderList param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_gacha_order_list_notify(new CJsonMockSendParamGachaOrderListNotify { gacha_order_data = MasterRows("cl_gacha_order").Select(GachaOrder).ToArray() });
+		}
+
+		/// <summary>A draw of the single or multi count of an order: its cost is taken, then as many cards as drawn join the team.</summary>
+		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
+		{
+			if (mPlayer == null) return true;
+			var reply = new CJsonMockSendParamGachaLotteryR();
+			string[] row = MasterRows("cl_gacha_order").FirstOrDefault(c => uint.Parse(c[0]) == param.gacha_order_id);
+			RESULT_CODE result = row == null ? RESULT_CODE.ERROR_GACHA_OUT_OF_PERIOD : Pay(GachaOrder(row), row, param.count);
+			if (result != RESULT_CODE.SUCCESS)
+			{
+				reply.setResult(result);
+				mRefused = true;
+				return mock_send_gacha_lottery_r(reply);
+			}
+			uint[] cards = CardIds();
+			var drawn = new List<GachaResultData>();
+			for (uint i = 0; i < param.count && cards.Length > 0; i++)
+			{
+				uint card = cards[mRandom.Next(cards.Length)];
+				mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1 });
+				drawn.Add(new GachaResultData(card));
+			}
+			mock_send_gacha_result_list_notify(new CJsonMockSendParamGachaResultListNotify { gacha_result_data = drawn.ToArray() });
+			Send("get_player_info_notify");
+			return mock_send_gacha_lottery_r(reply);
+		}
+
+		/// <summary>Takes the cost of drawing count from the order, where the player holds it and the order's limit allows.</summary>
+		private RESULT_CODE Pay(GachaOrderData order, string[] row, uint count)
+		{
+			bool single = count == order.single_count;
+			if (!single && count != order.multi_count) return RESULT_CODE.ERROR_GACHA_COUNT_OVER;
+			uint limit = uint.Parse(single ? row[8] : row[9]);
+			uint used = single ? order.lottery_count_single : order.lottery_count_multi;
+			if (limit != 0 && used >= limit) return RESULT_CODE.ERROR_GACHA_COUNT_OVER;
+			uint cost = single ? order.single_cost : order.multi_cost;
+			switch (order.getConsumptionType())
+			{
+				case CONSUMPTION_TYPE.MONEY:
+					if (mPlayer.Data.money < cost) return RESULT_CODE.ERROR_GACHA_COST_SHORTAGE;
+					mPlayer.Data.money -= cost;
+					break;
+				case CONSUMPTION_TYPE.ITEM:
+				case CONSUMPTION_TYPE.TICKET:
+					ItemData item = mPlayer.Items.FirstOrDefault(i => i.item_id == order.item_id && i.stack_num >= cost);
+					if (item == null) return RESULT_CODE.ERROR_GACHA_COST_SHORTAGE;
+					mPlayer.TakeItem(item.item_unique_id, cost);
+					break;
+				default:
+					// Paid currency: the player holds none.
+					if (cost > 0) return RESULT_CODE.ERROR_GACHA_COST_SHORTAGE;
+					break;
+			}
+			uint[] counts;
+			if (!mPlayer.GachaUsed.TryGetValue(order.gacha_order_id, out counts)) mPlayer.GachaUsed[order.gacha_order_id] = counts = new uint[2];
+			counts[single ? 0 : 1]++;
+			return RESULT_CODE.SUCCESS;
+		}
+
+		/// <summary>
+		/// Lineup n of cl_shop_lineup sells one of the nth item of cl_item for game money, at the
+		/// value the item master gives it (sell_num).
+		/// </summary>
+		private List<ShopLineupData> ShopLineups()
+		{
+			List<string[]> items = MasterRows("cl_item");
+			var lineups = new List<ShopLineupData>();
+			List<string[]> rows = MasterRows("cl_shop_lineup");
+			for (int n = 0; n < rows.Count && n < items.Count; n++)
+			{
+				uint id = uint.Parse(rows[n][0]);
+				uint price = uint.Parse(items[n][14]);
+				uint bought;
+				mPlayer.ShopBought.TryGetValue(id, out bought);
+				lineups.Add(new ShopLineupData(id, items[n][1], items[n][2], items[n][1], (int)LINEUP_TYPE.CONSUMABLE, bought, 0,
+					new[] { new LineupItemInfo((int)LINEUP_ITEM_TYPE.ITEM, uint.Parse(items[n][0]), 1, 1) },
+					(int)SHOP_CONSUMPTION_TYPE.MONEY, new[] { price, price }, new[] { price, price }, 0, (uint)n + 1));
+			}
+			return lineups;
+		}
+
+		public override bool mock_recv_get_shop_list(CJsonMockRecvParamGetShopList param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_shop_lineup_data_list_notify(new CJsonMockSendParamShopLineupDataListNotify { shop_lineup_data = ShopLineups().ToArray() });
+		}
+
+		/// <summary>Buys buy_amount of a lineup with game money; its items join the player's.</summary>
+		public override bool mock_recv_shop_buy(CJsonMockRecvParamShopBuy param)
+		{
+			if (mPlayer == null) return true;
+			var reply = new CJsonMockSendParamShopBuyR();
+			ShopLineupData lineup = ShopLineups().FirstOrDefault(l => l.lineup_id == param.lineup_id);
+			uint cost = lineup == null ? 0 : lineup.consumption_after_num[lineup.consumption_after_num.Length - 1] * param.buy_amount;
+			if (lineup == null || lineup.getShopConsumptionType() != SHOP_CONSUMPTION_TYPE.MONEY || mPlayer.Data.money < cost)
+			{
+				reply.setResult(RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY);
+				mRefused = true;
+				return mock_send_shop_buy_r(reply);
+			}
+			mPlayer.Data.money -= cost;
+			uint bought;
+			mPlayer.ShopBought.TryGetValue(lineup.lineup_id, out bought);
+			mPlayer.ShopBought[lineup.lineup_id] = bought + param.buy_amount;
+			var got = new List<ItemData>();
+			foreach (LineupItemInfo info in lineup.lineup_item_info)
+			{
+				ItemData item = mPlayer.Items.FirstOrDefault(i => i.item_id == info.item_id);
+				if (item == null) mPlayer.Items.Add(item = new ItemData(mPlayer.NextUniqueId++, info.item_id, 0));
+				item.stack_num += info.num * param.buy_amount;
+				got.Add(item);
+			}
+			mock_send_shop_buy_result_notify(new CJsonMockSendParamShopBuyResultNotify { buy_num = bought + param.buy_amount, item_data = got.ToArray() });
+			Send("get_player_info_notify");
+			return mock_send_shop_buy_r(reply);
+		}
+	}
+}
