@@ -1,7 +1,7 @@
-// Stand-in for the game server: gacha and shop. The gacha orders and shop lineups are the rows of the
-// shipped master data (cl_gacha_order, cl_shop_lineup with cl_item); draws and buys are paid from the
-// player's game money or items. The player holds no paid currency (the billing stand-in answers unpaid),
-// so a draw or buy that costs it is refused.
+// Stand-in for the game server: gacha, shop, draft and buy-it-now. The gacha orders, shop lineups and
+// draft candidates are the rows of the shipped master data (cl_gacha_order, cl_shop_lineup with cl_item,
+// cl_new_character); draws and buys are paid from the player's game money, items or draft points. The
+// player holds no paid currency (the billing stand-in answers unpaid), so what costs it is refused.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,11 +16,35 @@ namespace GameServer
 		public readonly Dictionary<uint, uint[]> GachaUsed = new Dictionary<uint, uint[]>();
 		/// <summary>Buys done so far, by shop lineup id.</summary>
 		public readonly Dictionary<uint, uint> ShopBought = new Dictionary<uint, uint>();
+		/// <summary>The buy-it-now offers, made at the first look: one per draft-route card, priced at its sell value.</summary>
+		private List<SummaryDraftCharaData> mSummary;
+
+		public List<SummaryDraftCharaData> Summary()
+		{
+			if (mSummary == null)
+			{
+				uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				mSummary = Handlers.DraftCards().Select(c => new SummaryDraftCharaData(NextUniqueId++, Data.user_id, uint.Parse(c[0]), uint.Parse(c[26]), 1, 0, now, 24 * 60 * 60)).ToList();
+			}
+			return mSummary;
+		}
 	}
 
 	public partial class Handlers
 	{
 		private static readonly Random mRandom = new Random();
+
+		/// <summary>
+		/// 64-bit ids travel as text both ways (the client's Json* records and Serializer.push_uint64
+		/// hold them as strings), so the frames written and the requests read here do the same.
+		/// </summary>
+		static Handlers()
+		{
+			LitJson.JsonMapper.RegisterExporter<ulong>((value, writer) => writer.Write(value.ToString()));
+			LitJson.JsonMapper.RegisterExporter<long>((value, writer) => writer.Write(value.ToString()));
+			LitJson.JsonMapper.RegisterImporter<string, ulong>(ulong.Parse);
+			LitJson.JsonMapper.RegisterImporter<string, long>(long.Parse);
+		}
 
 		/// <summary>The rows of a master table (headerless CSV, columns in constructor order).</summary>
 		private static List<string[]> MasterRows(string table)
@@ -28,6 +52,17 @@ namespace GameServer
 			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
 			if (!File.Exists(file)) return new List<string[]>();
 			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToList();
+		}
+
+		/// <summary>The cl_new_character rows of the cards that come by the draft route.</summary>
+		public static List<string[]> DraftCards()
+		{
+			return MasterRows("cl_new_character").Where(c => c[4] == "DRAFT").ToList();
+		}
+
+		private void AddMember(uint card)
+		{
+			mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1 });
 		}
 
 		private static uint[] CardIds()
@@ -70,7 +105,7 @@ namespace GameServer
 			for (uint i = 0; i < param.count && cards.Length > 0; i++)
 			{
 				uint card = cards[mRandom.Next(cards.Length)];
-				mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1 });
+				AddMember(card);
 				drawn.Add(new GachaResultData(card));
 			}
 			mock_send_gacha_result_list_notify(new CJsonMockSendParamGachaResultListNotify { gacha_result_data = drawn.ToArray() });
@@ -166,6 +201,65 @@ namespace GameServer
 			mock_send_shop_buy_result_notify(new CJsonMockSendParamShopBuyResultNotify { buy_num = bought + param.buy_amount, item_data = got.ToArray() });
 			Send("get_player_info_notify");
 			return mock_send_shop_buy_r(reply);
+		}
+
+		/// <summary>The draft candidates: the draft-route cards, open for bets until the month ends.</summary>
+		public override bool mock_recv_new_get_draft_start_data(CJsonMockRecvParamNewGetDraftStartData param)
+		{
+			if (mPlayer == null) return true;
+			DateTime now = DateTime.Now;
+			DateTime end = new DateTime(now.Year, now.Month, 1).AddMonths(1);
+			List<string[]> cards = DraftCards();
+			return mock_send_new_get_draft_chara_notify(new CJsonMockSendParamNewGetDraftCharaNotify
+			{
+				draft_chara_data = cards.Select((c, i) => new NewDraftCharaData
+				{
+					idx = (byte)(i + 1),
+					card_id = uint.Parse(c[0]),
+					contract_period = byte.Parse(c[24]),
+					bet_min = uint.Parse(c[26]),
+					start_time = now.ToString("yyyy/MM/dd HH:mm:ss"),
+					end_time = end.ToString("yyyy/MM/dd HH:mm:ss"),
+				}).ToArray()
+			});
+		}
+
+		/// <summary>The bets standing on each candidate, by team.</summary>
+		public override bool mock_recv_new_get_bet_draft_point(CJsonMockRecvParamNewGetBetDraftPoint param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_new_get_bet_draft_point_notify(new CJsonMockSendParamNewGetBetDraftPointNotify
+			{
+				draft_chara_bet_data = mPlayers.Bets().Select(b => new NewDraftCharaBetData { idx = b.idx, team_bet_data = b.team_bet_data.Select(t => new NewTeamBetData { user_idx = t.user_idx, point = t.point }).ToArray() }).ToArray()
+			});
+		}
+
+		/// <summary>Signs a buy-it-now offer for its draft points; the card joins the team.</summary>
+		public override bool mock_recv_bet_summary_draft_chara(CJsonMockRecvParamBetSummaryDraftChara param)
+		{
+			if (mPlayer == null) return true;
+			var reply = new CJsonMockSendParamBetSummaryDraftCharaR();
+			SummaryDraftCharaData offer = mPlayer.Summary().FirstOrDefault(c => c.summary_draft_unique_id == param.summary_draft_unique_id && c.is_get == 0);
+			RESULT_CODE result = offer == null ? RESULT_CODE.ERROR_SUMMARY_DRAFT_CHARA_OUT_TERM
+				: mPlayer.Data.draft_point < offer.need_bet_point ? RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY : RESULT_CODE.SUCCESS;
+			if (result != RESULT_CODE.SUCCESS)
+			{
+				reply.setResult(result);
+				mRefused = true;
+				return mock_send_bet_summary_draft_chara_r(reply);
+			}
+			mPlayer.Data.draft_point -= offer.need_bet_point;
+			offer.is_get = 1;
+			AddMember(offer.card_id);
+			mock_send_update_summary_chara_notify(new CJsonMockSendParamUpdateSummaryCharaNotify { summary_draft_chara_data = new[] { offer } });
+			Send("get_player_info_notify");
+			return mock_send_bet_summary_draft_chara_r(reply);
+		}
+
+		public override bool mock_recv_summary_draft_read_is_new(CJsonMockRecvParamSummaryDraftReadIsNew param)
+		{
+			if (mPlayer != null) mPlayer.Summary().ForEach(c => c.is_new = 0);
+			return true;
 		}
 	}
 }

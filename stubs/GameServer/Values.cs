@@ -22,6 +22,7 @@ namespace GameServer
 				else if (f.Name == "member_data" && f.FieldType == typeof(NewMemberData[])) f.SetValue(param, player.Members.ToArray());
 				else if (f.Name == "building_inventory_data_list" && f.FieldType == typeof(BuildingInventoryData[])) f.SetValue(param, player.Inventory.ToArray());
 				else if (f.Name == "item_data" && f.FieldType == typeof(ItemData[])) f.SetValue(param, player.Items.ToArray());
+				else if (f.Name == "summary_draft_chara_data" && f.FieldType == typeof(SummaryDraftCharaData[])) f.SetValue(param, player.Summary().ToArray());
 				else if (f.FieldType == typeof(OrderInfo)) f.SetValue(param, player.Order);
 				else if (f.Name.EndsWith("order_member_data") && f.FieldType == typeof(NewSettingOrderMemberData[]))
 					f.SetValue(param, f.Name.StartsWith("starting") ? player.Starting : f.Name.StartsWith("bench") ? player.Bench : player.Training);
