@@ -21,25 +21,10 @@ namespace SydeRel
 			return default(T);
 		}
 
-		/// <summary>Adds the item only when the condition holds.</summary>
-		public static void AddIfTrue<T>(this IList<T> self, bool condition, T item)
-		{
-			if (condition)
-			{
-				self.Add(item);
-			}
-		}
-
 		/// <summary>Puts the item at the head of the list.</summary>
 		public static void InsertFirst<T>(this IList<T> self, T item)
 		{
 			self.Insert(0, item);
-		}
-
-		/// <summary>Sorts the list in place by the key, ascending; equal keys keep their order.</summary>
-		public static void Sort<T, TKey>(this List<T> self, Func<T, TKey> keySelector)
-		{
-			self.Set(System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(self, keySelector)));
 		}
 
 		/// <summary>Empties the list and fills it with the items.</summary>

@@ -1,10 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace SydeRel
 {
-	/// <summary>A key and its value as one serialized entry (the inspector cannot show a Dictionary).</summary>
+	/// <summary>One key and value, set in the inspector (a subclass names the two types).</summary>
 	[Serializable]
 	public class SerializableKeyValuePair<TKey, TValue>
 	{
@@ -19,26 +20,42 @@ namespace SydeRel
 		public TValue Value { get { return mValue; } }
 	}
 
-	/// <summary>A serialized list of key/value entries, read by key.</summary>
+	/// <summary>
+	/// A table set in the inspector as a list of key/value pairs, read by key. The lookup is built
+	/// from the list on first use.
+	/// </summary>
 	[Serializable]
-	public class SerializableDictionary<TKey, TValue, TPair> where TPair : SerializableKeyValuePair<TKey, TValue>
+	public class SerializableDictionary<TKey, TValue, TPair> : IEnumerable<KeyValuePair<TKey, TValue>>
+		where TPair : SerializableKeyValuePair<TKey, TValue>
 	{
 		[SerializeField]
 		private List<TPair> mList = new List<TPair>();
 
-		public TValue this[TKey key]
+		private Dictionary<TKey, TValue> mTable;
+
+		private Dictionary<TKey, TValue> Table
 		{
 			get
 			{
-				var lPair = mList.Find(c => EqualityComparer<TKey>.Default.Equals(c.Key, key));
-				if (lPair == null) { throw new KeyNotFoundException(key.ToString()); }
-				return lPair.Value;
+				if (mTable == null)
+				{
+					mTable = new Dictionary<TKey, TValue>();
+					mList.ForEach(c => mTable[c.Key] = c.Value);
+				}
+				return mTable;
 			}
 		}
 
-		public void ForEach(Action<TPair> action)
+		public TValue this[TKey key] { get { return Table[key]; } }
+
+		public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
 		{
-			mList.ForEach(action);
+			return Table.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 	}
 }

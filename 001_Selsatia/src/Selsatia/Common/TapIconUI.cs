@@ -39,17 +39,6 @@ namespace Selsatia.Common
         }
 
         /// <summary>
-        /// アイコンを表示し、タップテキストの点滅を再生します。
-        /// </summary>
-        public void Play()
-        {
-            this.SetActive(true);
-            if (mIsAnim) { return; }
-            mIsAnim = true;
-            mTapTextUI.iTweenValueTo(1.0f, 0.0f, 0.5f, SydeRel.iTween.EaseType.linear, SydeRel.iTween.LoopType.pingPong, alpha => mTapTextUI.Alpha = alpha);
-        }
-
-        /// <summary>
         /// アイコンの再生を止め、非表示にします。
         /// </summary>
         public void Stop()
