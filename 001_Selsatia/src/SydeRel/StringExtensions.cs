@@ -13,6 +13,20 @@ namespace SydeRel
 
 		private static Encoding mShiftJis;
 
+		/// <summary>The value's name from SNAKE_CASE to UpperCamel: NO_1_PITCHER gives No1Pitcher.</summary>
+		public static string SnakeToUpperCamel<T>(this T self)
+		{
+			var sb = new StringBuilder();
+			foreach (var word in self.ToString().Split('_'))
+			{
+				if (word.Length > 0)
+				{
+					sb.Append(char.ToUpperInvariant(word[0])).Append(word.Substring(1).ToLowerInvariant());
+				}
+			}
+			return sb.ToString();
+		}
+
 		public static bool IsNullOrWhiteSpace(this string self)
 		{
 			return string.IsNullOrWhiteSpace(self);
@@ -21,6 +35,12 @@ namespace SydeRel
 		public static bool IsNotNullOrWhiteSpace(this string self)
 		{
 			return !string.IsNullOrWhiteSpace(self);
+		}
+
+		/// <summary>The string with the extension added, unless it already ends with it.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension, StringComparison.Ordinal) ? self : self + extension;
 		}
 
 		/// <summary>string.Format with the string as the format.</summary>
@@ -121,6 +141,18 @@ namespace SydeRel
 				list.Add(self.Substring(i, Math.Min(count, self.Length - i)));
 			}
 			return list;
+		}
+
+		/// <summary>The string with every occurrence of the part removed.</summary>
+		public static string ReplaceEmpty(this string self, string part)
+		{
+			return self.Replace(part, string.Empty);
+		}
+
+		/// <summary>The path with the extension added, unless it ends with it already.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension) ? self : self + extension;
 		}
 	}
 }

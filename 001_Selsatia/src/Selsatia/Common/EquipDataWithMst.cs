@@ -264,7 +264,7 @@ namespace Selsatia.Common
 
         private int GetTotalValue()
         {
-            // Attack types sum the throw-side stats plus Defense, and defence types sum the
+            // Pitcher equipment sums the throw-side stats plus Defense, and batter equipment sums the
             // hit-side stats plus Defense. Example: ThrowPower 10, ThrowTech 5, ThrowChangeBall 3
             // and Defense 2 give 20. Any other type gives 0.
             switch (EquipmentType) {

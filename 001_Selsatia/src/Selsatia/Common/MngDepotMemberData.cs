@@ -102,7 +102,7 @@ namespace Selsatia.Common
 
         public static void Remove(System.Predicate<Users.MemberDataWithMst> match)
         {
-            mList.Remove(match);
+            mList.RemoveAll(match);
         }
 
         #region プロトコル送受信

@@ -86,6 +86,11 @@ namespace Selsatia.Common
             Protocol.Recv_get_player_tutorial_id_notify_completed += (param) => SetTutorialId((TUTORIAL_ID)param.tutorial_id);
         }
 
+        private static void SetTutorialId(TUTORIAL_ID id)
+        {
+            Id = id;
+        }
+
         public static void Init()
         {
             mTask.Clear();

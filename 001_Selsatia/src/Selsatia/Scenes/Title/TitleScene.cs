@@ -560,7 +560,7 @@ namespace Selsatia.Scenes.Title
 			switch (code)
 			{
 				// This code neither ends the step nor enters ERROR.
-				case RESULT_CODE.INVALID_ACCESS_RESTRICT:
+				case RESULT_CODE.ERROR_NOT_COMPLIANT:
 					break;
 
 				default:
