@@ -64,6 +64,8 @@ public static class CEnumMissionCountTriggerType {
 		case "DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT": 					return MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT;
 		case "DAILY_WIN_JAPAN_SERIES_COUNT": 					return MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT;
 		case "DAILY_SELECT_WBC_MEMBER_COUNT": 					return MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT;
+		case "STORY_CLEAR": 					return MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR;
+		case "STORY_BOSS_BATTLE_CLEAR": 					return MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR;
 		// "MAX" is accepted like any other code, so a parsed value can be MAX. Callers that treat
 		// MAX as an upper bound must filter it themselves.
 		case "MAX": 					return MISSION_COUNT_TRIGGER_TYPE.MAX;
@@ -155,6 +157,8 @@ public static class CEnumMissionCountTriggerType {
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT: 					return "DailyGetSummaryDraftMemberCount";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT: 					return "DailyWinJapanSeriesCount";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT: 					return "DailySelectWbcMemberCount";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR: 					return "StoryClear";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR: 					return "StoryBossBattleClear";
 		case MISSION_COUNT_TRIGGER_TYPE.MAX: 					return "Max";
 		// An empty string, not null, so callers can concatenate or compare the result without a
 		// null check.
@@ -211,6 +215,8 @@ public static class CEnumMissionCountTriggerType {
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT: 					return "dailyGetSummaryDraftMemberCount";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT: 					return "dailyWinJapanSeriesCount";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT: 					return "dailySelectWbcMemberCount";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR: 					return "storyClear";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR: 					return "storyBossBattleClear";
 		case MISSION_COUNT_TRIGGER_TYPE.MAX: 					return "max";
 		default:												return string.Empty;
 		}
@@ -265,6 +271,8 @@ public static class CEnumMissionCountTriggerType {
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT: 					return "DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT: 					return "DAILY_WIN_JAPAN_SERIES_COUNT";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT: 					return "DAILY_SELECT_WBC_MEMBER_COUNT";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR: 					return "STORY_CLEAR";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR: 					return "STORY_BOSS_BATTLE_CLEAR";
 		case MISSION_COUNT_TRIGGER_TYPE.MAX: 					return "MAX";
 		default:												return string.Empty;
 		}
@@ -320,6 +328,8 @@ public static class CEnumMissionCountTriggerType {
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT: 					return "daily_get_summary_draft_member_count";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT: 					return "daily_win_japan_series_count";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT: 					return "daily_select_wbc_member_count";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR: 					return "story_clear";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR: 					return "story_boss_battle_clear";
 		case MISSION_COUNT_TRIGGER_TYPE.MAX: 					return "max";
 		// "_ERROR" is not a code fromString knows, so feeding this result back in yields -1.
 		default:												return "_ERROR";
@@ -375,6 +385,8 @@ public static class CEnumMissionCountTriggerType {
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT: 					return "即決選手獲得回数(デイリー)";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT: 					return "日本1回数(デイリー)";
 		case MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT: 					return "WBC選手選出回数";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR: 					return "ストーリークリア";
+		case MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR: 					return "ストーリーボス戦クリア";
 		case MISSION_COUNT_TRIGGER_TYPE.MAX: 					return "最大値";
 		// Unmatched values, including the -1 sentinel, show as an empty label.
 		default:												return string.Empty;
@@ -438,6 +450,8 @@ public static class CEnumMissionCountTriggerType {
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT
+					,MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR
+					,MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR
 					,MISSION_COUNT_TRIGGER_TYPE.MAX
 				};
 			}
@@ -503,6 +517,8 @@ public static class CEnumMissionCountTriggerType {
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_WIN_JAPAN_SERIES_COUNT
 					,MISSION_COUNT_TRIGGER_TYPE.DAILY_SELECT_WBC_MEMBER_COUNT
+					,MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR
+					,MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR
 					,MISSION_COUNT_TRIGGER_TYPE.MAX
 				};
 			}

@@ -233,10 +233,12 @@ public enum MISSION_COUNT_TRIGGER_TYPE : int
 	DAILY_GET_SUMMARY_DRAFT_MEMBER_COUNT = 40,
 	DAILY_WIN_JAPAN_SERIES_COUNT = 41,
 	DAILY_SELECT_WBC_MEMBER_COUNT = 42,
+	STORY_CLEAR = 43,
+	STORY_BOSS_BATTLE_CLEAR = 44,
 	/// <summary>
-	/// MAX is one past the last trigger, 43 here; adding a trigger means moving MAX up.
+	/// MAX is one past the last trigger, 45 here; adding a trigger means moving MAX up.
 	/// </summary>
-	MAX = 43,
+	MAX = 45,
 }
 
 public enum MISSION_COUNT_TYPE : int

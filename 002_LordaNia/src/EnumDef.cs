@@ -246,6 +246,10 @@ public static class CEnumAtkPosition
             case "DESIGNATED_HITTER": return ATK_POSITION.DESIGNATED_HITTER;
             case "PINCH_HITTER": return ATK_POSITION.PINCH_HITTER;
             case "PINCH_RUNNER": return ATK_POSITION.PINCH_RUNNER;
+            case "BASE_1": return ATK_POSITION.BASE_1;
+            case "BASE_2": return ATK_POSITION.BASE_2;
+            case "BASE_3": return ATK_POSITION.BASE_3;
+            case "BASE_4": return ATK_POSITION.BASE_4;
         }
         // Reached for null, empty, differently cased or unknown text.
         return (ATK_POSITION)_ERR_PARSE; // エラー
@@ -266,6 +270,10 @@ public static class CEnumAtkPosition
             case ATK_POSITION.DESIGNATED_HITTER: return "DesignatedHitter";
             case ATK_POSITION.PINCH_HITTER: return "PinchHitter";
             case ATK_POSITION.PINCH_RUNNER: return "PinchRunner";
+            case ATK_POSITION.BASE_1: return "Base1";
+            case ATK_POSITION.BASE_2: return "Base2";
+            case ATK_POSITION.BASE_3: return "Base3";
+            case ATK_POSITION.BASE_4: return "Base4";
         }
         return string.Empty; // エラー
     }
@@ -285,6 +293,10 @@ public static class CEnumAtkPosition
             case ATK_POSITION.DESIGNATED_HITTER: return "designatedHitter";
             case ATK_POSITION.PINCH_HITTER: return "pinchHitter";
             case ATK_POSITION.PINCH_RUNNER: return "pinchRunner";
+            case ATK_POSITION.BASE_1: return "base1";
+            case ATK_POSITION.BASE_2: return "base2";
+            case ATK_POSITION.BASE_3: return "base3";
+            case ATK_POSITION.BASE_4: return "base4";
         }
         return string.Empty; // エラー
     }
@@ -304,6 +316,10 @@ public static class CEnumAtkPosition
             case ATK_POSITION.DESIGNATED_HITTER: return "DESIGNATED_HITTER";
             case ATK_POSITION.PINCH_HITTER: return "PINCH_HITTER";
             case ATK_POSITION.PINCH_RUNNER: return "PINCH_RUNNER";
+            case ATK_POSITION.BASE_1: return "BASE_1";
+            case ATK_POSITION.BASE_2: return "BASE_2";
+            case ATK_POSITION.BASE_3: return "BASE_3";
+            case ATK_POSITION.BASE_4: return "BASE_4";
         }
         return string.Empty; // エラー
     }
@@ -323,6 +339,10 @@ public static class CEnumAtkPosition
             case ATK_POSITION.DESIGNATED_HITTER: return "designated_hitter";
             case ATK_POSITION.PINCH_HITTER: return "pinch_hitter";
             case ATK_POSITION.PINCH_RUNNER: return "pinch_runner";
+            case ATK_POSITION.BASE_1: return "base_1";
+            case ATK_POSITION.BASE_2: return "base_2";
+            case ATK_POSITION.BASE_3: return "base_3";
+            case ATK_POSITION.BASE_4: return "base_4";
         }
         return "_ERROR"; // エラー
     }
@@ -342,6 +362,10 @@ public static class CEnumAtkPosition
             case ATK_POSITION.DESIGNATED_HITTER: return "指名打者（DH）";
             case ATK_POSITION.PINCH_HITTER: return "ピンチヒッター";
             case ATK_POSITION.PINCH_RUNNER: return "ピンチランナー";
+            case ATK_POSITION.BASE_1: return "1塁ランナー";
+            case ATK_POSITION.BASE_2: return "2塁ランナー";
+            case ATK_POSITION.BASE_3: return "3塁ランナー";
+            case ATK_POSITION.BASE_4: return "本塁ランナー";
         }
         return string.Empty; // エラー
     }
@@ -356,7 +380,8 @@ public static class CEnumAtkPosition
             if (mList == null)
             {
                 mList = new ATK_POSITION[] {
-                    ATK_POSITION.NONE, ATK_POSITION.BATTER, ATK_POSITION.DESIGNATED_HITTER, ATK_POSITION.PINCH_HITTER, ATK_POSITION.PINCH_RUNNER
+                    ATK_POSITION.NONE, ATK_POSITION.BATTER, ATK_POSITION.DESIGNATED_HITTER, ATK_POSITION.PINCH_HITTER, ATK_POSITION.PINCH_RUNNER,
+                    ATK_POSITION.BASE_1, ATK_POSITION.BASE_2, ATK_POSITION.BASE_3, ATK_POSITION.BASE_4
                 };
             }
             return mList;
@@ -370,7 +395,8 @@ public static class CEnumAtkPosition
             if (mListWithoutNone == null)
             {
                 mListWithoutNone = new ATK_POSITION[] {
-                    ATK_POSITION.BATTER, ATK_POSITION.DESIGNATED_HITTER, ATK_POSITION.PINCH_HITTER, ATK_POSITION.PINCH_RUNNER
+                    ATK_POSITION.BATTER, ATK_POSITION.DESIGNATED_HITTER, ATK_POSITION.PINCH_HITTER, ATK_POSITION.PINCH_RUNNER,
+                    ATK_POSITION.BASE_1, ATK_POSITION.BASE_2, ATK_POSITION.BASE_3, ATK_POSITION.BASE_4
                 };
             }
             return mListWithoutNone;

@@ -134,7 +134,7 @@ public static class ClEquipGradeTable
 	public static ClEquipGradeMst FindAtPointMin(this IList<ClEquipGradeMst> self, int point_min)
 	{
 		// This matches the exact lower bound only. To find the grade containing a given point
-		// value, use FindAtTotalValue.
+		// value, use FindAtTotalValue (EquipGradeMstExtensions).
 		return self.Find(c => c.PointMin == point_min);
 	}
 	/// <summary>
@@ -144,13 +144,6 @@ public static class ClEquipGradeTable
 	public static ClEquipGradeMst FindAtPointMax(this IList<ClEquipGradeMst> self, int point_max)
 	{
 		return self.Find(c => c.PointMax == point_max);
-	}
-	/// <summary>
-	/// The grade whose point range holds the given total, or null when none does.
-	/// </summary>
-	public static ClEquipGradeMst FindAtTotalValue(this IList<ClEquipGradeMst> self, int total)
-	{
-		return self.Find(c => c.PointMin <= total && total <= c.PointMax);
 	}
 	/// <summary>
 	/// 指定フィールドで検索する

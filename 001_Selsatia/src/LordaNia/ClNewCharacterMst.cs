@@ -665,14 +665,4 @@ namespace LordaNia
 			return storyEvent.GetReliabilityCorrectionPer( this );
 		}
 	}
-	public static class ClNewCharacterMstExtensions
-	{
-		/// <summary>
-		/// The card's full name, or an empty string when there is no card.
-		/// </summary>
-		public static string GetFullNameOrDefault(this ClNewCharacterMst self)
-		{
-			return self == null ? string.Empty : self.FullName;
-		}
-	}
 }

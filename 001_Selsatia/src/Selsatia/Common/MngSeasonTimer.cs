@@ -455,22 +455,22 @@ namespace Selsatia.Common
             // Schedule types not listed below are ignored.
             switch (type)
             {
-                case SCHEDULE_TYPE.SEASON_SEASON_EXECUTION_END:          // シーズン制_開催中_期間終了                                  
-                case SCHEDULE_TYPE.SEASON_MATCH_EXECUTION_END:           // シーズン制_マッチ開催中_期間終了                            
-                case SCHEDULE_TYPE.SEASON_WORLD_EXECUTION_END:
+                case SCHEDULE_TYPE.Y1_SEASON_END:
+                case SCHEDULE_TYPE.Y2_SEASON_END:
+                case SCHEDULE_TYPE.Y3_SEASON_END:
                     mSeasonSwitch.Call();
                     break;
 
-                case SCHEDULE_TYPE.SEASON_SEASON_OFF_PERIOD:             // シーズン制 : シーズンオフ期間次回開始
-                case SCHEDULE_TYPE.SEASON_MATCH_OFF_PERIOD:              // シーズン制 : マッチ シーズン終了したので次回マッチ開始まで時間を空ける
-                case SCHEDULE_TYPE.SEASON_WORLD_OFF_PERIOD:              // シーズン制 : ワールド シーズン終了したので次回ワールド開始まで時間を空ける
+                case SCHEDULE_TYPE.Y1_SWITCH_SEASON_OFF:
+                case SCHEDULE_TYPE.Y2_SWITCH_SEASON_OFF:
+                case SCHEDULE_TYPE.Y3_SWITCH_SEASON_OFF:
                     mChangedSeasonDelimter.Call();
                     mSeasonOff.Call();
                     break;
 
-                case SCHEDULE_TYPE.SEASON_SEASON_EXECUTION:              // シーズン制_開催開始                                         
-                case SCHEDULE_TYPE.SEASON_MATCH_START:                   // シーズン制_マッチ新規開始                                   
-                case SCHEDULE_TYPE.SEASON_WORLD_START:                   // シーズン制_ワールド初回以降開始 
+                case SCHEDULE_TYPE.Y1_SEASON_START:
+                case SCHEDULE_TYPE.Y2_SEASON_START:
+                case SCHEDULE_TYPE.Y3_SEASON_START:
                     // Listeners see season start, then draft start, then the delimiter change, in
                     // that order.
                     mSeasonStart.Call();
@@ -479,31 +479,31 @@ namespace Selsatia.Common
                     break;
 
 
-                case SCHEDULE_TYPE.SEASON_SEASON_SEASON_EXECUTION_END:
-                case SCHEDULE_TYPE.SEASON_SEASON_MATCH_EXECUTION_END:
-                case SCHEDULE_TYPE.SEASON_SEASON_SEASON_OFF_PERIOD_SEASON:
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5:
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_5_6:
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_6_7:
 
-                case SCHEDULE_TYPE.SEASON_MATCH_SEASON_EXECUTION_END:     // シーズン制 : マッチ   シーズン終了                                 
-                case SCHEDULE_TYPE.SEASON_MATCH_MATCH_EXECUTION_END:      // シーズン制 : マッチ   マッチ終了                                   
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_7_8:
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_8_9:
 
-                case SCHEDULE_TYPE.SEASON_WORLD_SEASON_EXECUTION_END:       // シーズン制 : ワールド   シーズン終了                              
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_EXECUTION_END:        // シーズン制 : ワールド   マッチ終了(1時間グループ以外は発行しない) 
-                case SCHEDULE_TYPE.SEASON_WORLD_WORLD_EXECUTION_END:        // シーズン制 : ワールド   ワールド終了  
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_9_CS:
+                case SCHEDULE_TYPE.Y1_SWITCH_MONTH_CS_JS:
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_4_5:
 
-                case SCHEDULE_TYPE.SEASON_MATCH_SEASON_OFF_PERIOD_MATCH:    // シーズン制 : マッチ : マッチシーズンオフ時間
-                case SCHEDULE_TYPE.SEASON_WORLD_SEASON_OFF_PERIOD_WORLD:    // シーズン制 : ワールド : ワールドシーズンオフ時間
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_5_6:
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_6_7:
 
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_00:        // シーズン制 : ワールド : 2～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_01:        // シーズン制 : ワールド : 3～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_02:        // シーズン制 : ワールド : 4～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_03:        // シーズン制 : ワールド : 5～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_04:        // シーズン制 : ワールド : 6～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_05:        // シーズン制 : ワールド : 7～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_06:        // シーズン制 : ワールド : 8～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_07:        // シーズン制 : ワールド : 9～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_08:        // シーズン制 : ワールド : 10～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_09:        // シーズン制 : ワールド : 11～開始 ワールドマッチ
-                case SCHEDULE_TYPE.SEASON_WORLD_MATCH_START_10:        // シーズン制 : ワールド : 12～開始 ワールドマッチ
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_7_8:
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_8_9:
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_9_CS:
+                case SCHEDULE_TYPE.Y2_SWITCH_MONTH_CS_JS:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_4_5:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_5_6:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_6_7:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_7_8:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_8_9:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_9_CS:
+                case SCHEDULE_TYPE.Y3_SWITCH_MONTH_CS_JS:
                     mGameEnd.Call();
                     // The delimiter passed on is the one before the delimiter mapped from this
                     // schedule type.
@@ -512,15 +512,15 @@ namespace Selsatia.Common
                     break;
 
 
-                case SCHEDULE_TYPE.SEASON_SEASON_DRAFT_PERIOD_END:      // シーズン制 : ドラフト 終了(全てのドラフト選択済み)
-                case SCHEDULE_TYPE.SEASON_MATCH_DRAFT_PERIOD_END:       // シーズン制 : マッチ   ドラフト終了                          
-                case SCHEDULE_TYPE.SEASON_WORLD_DRAFT_PERIOD_END:       // シーズン制 : ワールド ドラフト終了                          
+                case SCHEDULE_TYPE.Y1_DRAFT_END:
+                case SCHEDULE_TYPE.Y2_DRAFT_END:
+                case SCHEDULE_TYPE.Y3_DRAFT_END:
                     mDraftEnd.Call();
                     break;
 
-                case SCHEDULE_TYPE.SEASON_SEASON_DRAFT_RESULT:           // シーズン制 : ドラフトの選択結果を公開
-                case SCHEDULE_TYPE.SEASON_MATCH_DRAFT_RESULT:            // シーズン制 : マッチ   ドラフトの選択結果を公開
-                case SCHEDULE_TYPE.SEASON_WORLD_DRAFT_RESULT:            // シーズン制 : ワールド ドラフトの選択結果を公開
+                case SCHEDULE_TYPE.Y1_DRAFT_RESULT:
+                case SCHEDULE_TYPE.Y2_DRAFT_RESULT:
+                case SCHEDULE_TYPE.Y3_DRAFT_RESULT:
                     mDraftResult.Call();
                     break;
             }

@@ -59,7 +59,7 @@ namespace Selsatia.Common
             // ゲームイベントIDが一致 & ストーリークリア系のミッションタイプに紐づいているミッショントリガーを抽出する
             List<ClMissionTriggerMst> missionTriggerMsts = ClMissionTriggerTable.Items
                 .Where(c => c.MissionSuccessTriggerType.ContainsAny(MISSION_COUNT_TRIGGER_TYPE.STORY_CLEAR, MISSION_COUNT_TRIGGER_TYPE.STORY_BOSS_BATTLE_CLEAR))
-                .Where(c => c.MissionTriggerType == MISSION_TRIGGER_TYPE.GAME_EVENT)
+                .Where(c => c.MissionAdventTriggerType == MISSION_ADVENT_TRIGGER_TYPE.GAME_EVENT_OPEN)
                 .Where(c => c.Condition1.ToUIntOrDefault() == Id)
                 .ToList();
 

@@ -74,7 +74,7 @@ namespace Selsatia.Scenes.Digest
             // Each creation callback drops the created model and only forwards completion to the
             // task.
             multiTask.Add(OnEnded => that.OfsCharaManager.Create<Batter>(ATK_POSITION.BATTER, mModelParent, (Batter m) => OnEnded.Call()));
-            multiTask.Add(OnEnded => that.OfsCharaManager.Create<Runner>(ATK_POSITION.RUNNER_1, mModelParent, (Runner m) => OnEnded.Call()));
+            multiTask.Add(OnEnded => that.OfsCharaManager.Create<Runner>(ATK_POSITION.BASE_1, mModelParent, (Runner m) => OnEnded.Call()));
 
             multiTask.Add(OnEnded => that.DefCharaManager.Create<Pitcher>(DEF_POSITION.NO_1_PITCHER, mModelParent, (Pitcher m) => OnEnded.Call()));
             multiTask.Add(OnEnded => that.DefCharaManager.Create<Catcher>(DEF_POSITION.NO_2_CATCHER, mModelParent, (Catcher m) => OnEnded.Call()));
