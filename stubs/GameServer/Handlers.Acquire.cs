@@ -46,14 +46,6 @@ namespace GameServer
 			LitJson.JsonMapper.RegisterImporter<string, long>(long.Parse);
 		}
 
-		/// <summary>The rows of a master table (headerless CSV, columns in constructor order).</summary>
-		private static List<string[]> MasterRows(string table)
-		{
-			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
-			if (!File.Exists(file)) return new List<string[]>();
-			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToList();
-		}
-
 		/// <summary>The cl_new_character rows of the cards that come by the draft route.</summary>
 		public static List<string[]> DraftCards()
 		{
@@ -151,10 +143,10 @@ namespace GameServer
 		/// </summary>
 		private List<ShopLineupData> ShopLineups()
 		{
-			List<string[]> items = MasterRows("cl_item");
+			string[][] items = MasterRows("cl_item");
 			var lineups = new List<ShopLineupData>();
-			List<string[]> rows = MasterRows("cl_shop_lineup");
-			for (int n = 0; n < rows.Count && n < items.Count; n++)
+			string[][] rows = MasterRows("cl_shop_lineup");
+			for (int n = 0; n < rows.Length && n < items.Length; n++)
 			{
 				uint id = uint.Parse(rows[n][0]);
 				uint price = uint.Parse(items[n][14]);

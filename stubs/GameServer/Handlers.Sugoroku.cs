@@ -128,13 +128,5 @@ namespace GameServer
 				case PARAM_TYPE.DEFENSE: member.p_defense_exp += add; break;
 			}
 		}
-
-		/// <summary>The rows of a master table, split into columns.</summary>
-		private string[][] MasterRows(string table)
-		{
-			string file = Path.Combine(mPlayers.Master, table + ".csv");
-			if (!File.Exists(file)) return new string[0][];
-			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToArray();
-		}
 	}
 }
