@@ -65,16 +65,6 @@ namespace SydeRel
 			return self != null && index >= 0 && index < self.Count ? self[index] : defaultValue;
 		}
 
-		/// <summary>Sorts the items in place by the key, smallest first; equal keys keep their order.</summary>
-		public static void Sort<T, TKey>(this IList<T> self, Func<T, TKey> selector)
-		{
-			var sorted = new List<T>(System.Linq.Enumerable.OrderBy(self, selector));
-			for (int i = 0; i < sorted.Count; i++)
-			{
-				self[i] = sorted[i];
-			}
-		}
-
 		/// <summary>Sorts the items in place by the key, largest first; equal keys keep their order.</summary>
 		public static void SortDescending<T, TKey>(this IList<T> self, Func<T, TKey> selector)
 		{

@@ -16,11 +16,5 @@ namespace SydeRel
 		{
 			return values != null && values.Contains(self);
 		}
-
-		/// <summary>True while there is no request yet or it has not finished.</summary>
-		public static bool IsNullOrUndone(this UnityEngine.AsyncOperation self)
-		{
-			return self == null || !self.isDone;
-		}
 	}
 }
