@@ -109,6 +109,21 @@ namespace SydeRel
 			return self.transform.position;
 		}
 
+		public static float GetPositionX(this GameObject self)
+		{
+			return self.transform.position.x;
+		}
+
+		public static float GetPositionY(this GameObject self)
+		{
+			return self.transform.position.y;
+		}
+
+		public static float GetPositionZ(this GameObject self)
+		{
+			return self.transform.position.z;
+		}
+
 		public static void SetPosition(this GameObject self, Vector3 position)
 		{
 			self.transform.position = position;

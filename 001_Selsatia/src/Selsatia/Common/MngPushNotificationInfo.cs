@@ -45,7 +45,7 @@ namespace Selsatia.Common
 		public static void ReserveNotification()
 		{
 			int playerId = SakashoManager.PlayerId.ToIntOrDefault(0);
-			long now     = MngServerInfo.DateTimeNow.LongFromDateTime();
+			long now     = DateManager.LongFromDateTime(MngServerInfo.DateTimeNow);
 			
 			mList.ForEach((c, i) =>
 			{					

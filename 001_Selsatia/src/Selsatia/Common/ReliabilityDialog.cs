@@ -89,7 +89,7 @@ namespace Selsatia.Common
             // 信頼度ランクアイコン 
             mRankIcon.SetSpriteNameIfNotNull(eventData.ReliabilityRank.ToRankIconSpriteName());
             // 信頼度pt
-            mPointText.SetText(SYSTEM_TEXT_ID.StoryEvent_ReliabilityPtFormat, eventData.ReliabilityPt);
+            mPointText.SetText(SYSTEM_TEXT_ID.StoryEvent_ReliabilityPtFormat.ToText(), eventData.ReliabilityPt);
             //　キャラクター立ち絵
             string texturePath = AdventureSettings.CharaTexturePathFormat;
             // The texture loads asynchronously and is scaled after SetTextureAndSnap, so the scale

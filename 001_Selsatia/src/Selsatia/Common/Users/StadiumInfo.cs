@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,6 +48,16 @@ namespace Selsatia.Common.Users
 		/// Min and Max throw InvalidOperationException when the table has no stadium rows, so the
 		/// master table must be loaded first.
 		/// </summary>
+		/// <summary>スタジアムの建物画像のアトラスをロード</summary>
+		public void LoadBuildingUIAtlas( Action<UIAtlas> onLoaded ){
+			MyTownCommon.LoadUIAtlas( mData, ( atlas, spriteName ) => onLoaded.Call( atlas ) );
+		}
+
+		/// <summary>スタジアムの建物画像のスプライト名</summary>
+		public string ToBuildingSpriteName(){
+			return MyTownCommon.FindBuildingSpriteSetting( mData ).SpriteName;
+		}
+
 		public void CreateExpTable(){
 			var buildingTables = ClBuildingBaseTable.Items.Where(c => c.BuildingCategory == BUILDING_CATEGORY.STADIUM);
 			mExpTable.Set(buildingTables.Select(c => new BuildingExpData(c)));

@@ -273,6 +273,7 @@ namespace Selsatia.Scenes.BuildingList
                         from: 0.0f,
                         to: ANIMATION_TIME,
                         time: BuildingListSceneSettings.PriceDown_Scaling_Time,
+                        delay: 0.0f,
                         easeType: BuildingListSceneSettings.PriceDown_Scaling_EaseType,
                         loopType: iTween.LoopType.pingPong,
                         onUpdate: OnUpdateNewArrivalIcon);
@@ -339,6 +340,7 @@ namespace Selsatia.Scenes.BuildingList
                         from: 0.0f,
                         to: ANIMATION_TIME,
                         time: time,
+                        delay: 0.0f,
                         easeType: easeType,
                         loopType: iTween.LoopType.pingPong,
                         onUpdate: value => OnUpdatePriceDownIcon(value));

@@ -4,7 +4,6 @@ using System.Linq;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Data;
-using Selsatia.Scenes.DebugMenu;
 using SydeRel;
 
 namespace Selsatia.Scenes.MyPage2

@@ -419,7 +419,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 					// テロップでショーアップ
 					That.TownCharaTelopUI.PlayNewComerStart(
 						data,
-						onEnded: () => {
+						onStart: () => {
 							// SE出力
 							SoundManager.PlaySe( JINGLE_TYPE.TOWN_CHARA_APPEAR );
 

@@ -1,0 +1,123 @@
+// Stand-in for the game server: the MyPage part's requests (missions, login bonus), answered from the
+// player's state and the shipped master tables.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>The player's missions, one per row of cl_mission, made at the first get_mission_data.</summary>
+		public List<MissionData> Missions;
+		/// <summary>Days the login bonus has been given, and the last day it was.</summary>
+		public uint LoginBonusNum;
+		public DateTime LoginBonusDay = DateTime.MinValue;
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>The rows of a master table under the served downloads, split into columns.</summary>
+		private static IEnumerable<string[]> MasterRows(string table)
+		{
+			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
+			if (!File.Exists(file)) return Enumerable.Empty<string[]>();
+			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','));
+		}
+
+		/// <summary>
+		/// The player's missions with their progress: a mission of the TUTORIAL category is done once the
+		/// tutorial has ended; the stand-in counts nothing else, so the others stay at zero.
+		/// </summary>
+		private List<MissionData> Missions()
+		{
+			if (mPlayer.Missions == null)
+				mPlayer.Missions = MasterRows("cl_mission").Select(c => new MissionData { mission_id = uint.Parse(c[0]), progress_max = 1, mission_end_time = "0" }).ToList();
+			Dictionary<uint, string> categories = MasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[4]);
+			foreach (MissionData mission in mPlayer.Missions)
+			{
+				mission.progress = categories[mission.mission_id] == "TUTORIAL" && mPlayer.EndTutorial ? 1u : 0u;
+				mission.is_clear = mission.progress >= mission.progress_max ? 1u : 0u;
+			}
+			return mPlayer.Missions;
+		}
+
+		public override bool mock_recv_get_mission_data(CJsonMockRecvParamGetMissionData param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_get_mission_data_notify(new CJsonMockSendParamGetMissionDataNotify { mission_data = Missions().ToArray() });
+		}
+
+		/// <summary>The missions of the types shown are read.</summary>
+		public override bool mock_recv_read_mission_data(CJsonMockRecvParamReadMissionData param)
+		{
+			if (mPlayer == null) return true;
+			Dictionary<uint, string> types = MasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[3]);
+			foreach (MissionData mission in Missions())
+			{
+				MISSION_TYPE type;
+				if (Enum.TryParse(types[mission.mission_id], out type) && param.mission_type.Contains((int)type)) mission.is_read = 1;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Each cleared mission not yet rewarded gives its cl_mission_reward rows that the game server keeps
+		/// (draft points, items; billing points are the platform's); a mission not cleared refuses the request.
+		/// </summary>
+		public override bool mock_recv_get_mission_reward(CJsonMockRecvParamGetMissionReward param)
+		{
+			if (mPlayer == null) return true;
+			List<MissionData> missions = Missions().Where(m => param.mission_id.Contains(m.mission_id)).ToList();
+			if (missions.Count == 0 || missions.Any(m => m.is_clear == 0 || m.is_recv_reward == 1))
+			{
+				var refused = new CJsonMockSendParamGetMissionRewardR();
+				refused.setResult(RESULT_CODE.ERROR_GENERIC);
+				mRefused = true;
+				return mock_send_get_mission_reward_r(refused);
+			}
+			foreach (MissionData mission in missions)
+			{
+				mission.is_recv_reward = 1;
+				foreach (string[] reward in MasterRows("cl_mission_reward").Where(c => uint.Parse(c[0]) == mission.mission_id))
+				{
+					uint num = uint.Parse(reward[3]);
+					if (reward[1] == "DRAFT_POINT") mPlayer.Data.draft_point += num;
+					else if (reward[1] == "ITEM") mPlayer.Items.Add(new ItemData(mPlayer.NextUniqueId++, uint.Parse(reward[2]), num));
+				}
+			}
+			mock_send_get_mission_data_notify(new CJsonMockSendParamGetMissionDataNotify { mission_data = Missions().ToArray() });
+			mock_send_get_player_info_notify(new CJsonMockSendParamGetPlayerInfoNotify { player_data = mPlayer.Data });
+			return mock_send_get_mission_reward_r(new CJsonMockSendParamGetMissionRewardR());
+		}
+
+		/// <summary>
+		/// The first check of a day gives the day's login bonus (the next day of the first schedule of
+		/// cl_login_bonus_schedule) and tells it with login_bonus_notify; a later check that day gives none.
+		/// </summary>
+		public override bool mock_recv_check_login_bonus(CJsonMockRecvParamCheckLoginBonus param)
+		{
+			if (mPlayer == null) return true;
+			DateTime now = DateTime.Now;
+			uint nowUnix = (uint)new DateTimeOffset(now).ToUnixTimeSeconds();
+			var reply = new CJsonMockSendParamCheckLoginBonusR();
+			if (mPlayer.LoginBonusDay.Date != now.Date)
+			{
+				string[] schedule = MasterRows("cl_login_bonus_schedule").FirstOrDefault();
+				mPlayer.LoginBonusDay = now;
+				mPlayer.LoginBonusNum++;
+				if (schedule != null)
+				{
+					mock_send_login_bonus_notify(new CJsonMockSendParamLoginBonusNotify
+					{
+						login_bonus = new LoginBonus(uint.Parse(schedule[0]), mPlayer.LoginBonusNum, nowUnix)
+					});
+				}
+			}
+			reply.get_reward_time = (uint)new DateTimeOffset(mPlayer.LoginBonusDay).ToUnixTimeSeconds();
+			return mock_send_check_login_bonus_r(reply);
+		}
+	}
+}
