@@ -105,9 +105,9 @@ namespace Selsatia.Data {
 		/// </summary>
 		public static bool IsNew( TopicsData data ) {
 			switch( data.Category ) {
-				case TOPICS_CATEGORY_TYPE.BUILDING:
+				case TOPICS_CATEGORY_TYPE.BUILDING_EFFECT:
 					return false;
-				case TOPICS_CATEGORY_TYPE.SEASONAL:
+				case TOPICS_CATEGORY_TYPE.MONTHLY:
 					return mMonthlyBuffData.IsNew( data ) || mSeasonOffData.IsNew( data );
 			}
 			return false;

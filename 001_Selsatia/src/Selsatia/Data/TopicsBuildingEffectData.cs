@@ -47,7 +47,7 @@ namespace Selsatia.Data {
 			var key = data.BuildingUniqueId.ToString();
 
 			var topicsData = ClTopicsTable.Items.Find(
-				( x ) => ( x.TopicsCategoryType == TOPICS_CATEGORY_TYPE.BUILDING ) &&
+				( x ) => ( x.TopicsCategoryType == TOPICS_CATEGORY_TYPE.BUILDING_EFFECT ) &&
 				( x.TopicsParamType == BUILDING_RANGE_EFFECT_TYPE.UP.toUpper() ) );
 			if ( topicsData == null ) {
 				return null;

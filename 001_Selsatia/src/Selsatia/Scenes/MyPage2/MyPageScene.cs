@@ -681,7 +681,7 @@ namespace Selsatia.Scenes.MyPage2
                     SendGetPool(buildingData);
                     break;
                 //スタジアムからドラフトポイントを取得
-                case BUILDING_TYPE.STADIUM:
+                case BUILDING_TYPE.PRODUCT:
                     PlayGetProduct(buildingData);
                     SendGetProduct(buildingData);
                     break;
@@ -985,13 +985,6 @@ namespace Selsatia.Scenes.MyPage2
 
 		public void SetState (MyPageState state)
 		{
-			if (state == MyPageState.TOP)
-			{
-				// A request for TOP is never set as is: it becomes TR_B_T when the current state
-				// is EVENT and TR_S_T otherwise. IsTopState and the tutorial waits test with
-				// ContainsAny, so those states must still count as TOP for the waits to finish.
-				state = (mFSM.Current == MyPageState.EVENT) ? MyPageState.TR_B_T : MyPageState.TR_S_T; 
-			}
 			mFSM.SetState (state);
 		}
 

@@ -286,8 +286,8 @@ namespace Selsatia.Scenes.MyPage2
         {
             switch (buildingData.BuildingType)
             {
-                case BUILDING_TYPE.NURTURE:
-                    // A NURTURE building is ready when its pool holds any amount.
+                case BUILDING_TYPE.POOL:
+                    // A POOL building is ready when its pool holds any amount.
                     return buildingData.PoolAmount != 0;
                 case BUILDING_TYPE.PRODUCT:
                     return buildingData.IsGetProduct;

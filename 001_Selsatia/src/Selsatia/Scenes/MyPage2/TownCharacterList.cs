@@ -209,7 +209,7 @@ namespace Selsatia.Scenes.MyPage2
 				return;
 			}
 			
-			// The current task is cleared first; GATE_IN starts a regress, and every other type
+			// The current task is cleared first; REGRESS starts a regress, and every other type
 			// starts the newcomer action.
 			ClearTask(uniqueId);
 			
@@ -218,7 +218,7 @@ namespace Selsatia.Scenes.MyPage2
 				default:
 					mTable[uniqueId].StartNewComer(onEnded);
 					break;
-				case TOWN_CHARA_CHANGE_TYPE.GATE_IN:
+				case TOWN_CHARA_CHANGE_TYPE.REGRESS:
 					mTable[uniqueId].StartRegress(onEnded);
 					break;
 			}

@@ -434,7 +434,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 							That.TownUI.TownCharacterList.StartNewComer(
 								uniqueId: data.UniqueId,
 								changeType: data.ChangeType,
-								onWalkEnded: () => {
+								onEnded: () => {
 									// ショーダウンはカメラと同期させて完全に終了させる
 									That.TownCharaTelopUI.PlayNewComerEnd( data );
 									MyPageScene.ZoomOut();
