@@ -23,5 +23,11 @@ namespace SydeRel
 		{
 			return self == null || self.GetInvocationList().Cast<Func<bool>>().All(c => c());
 		}
+
+		/// <summary>True when every handler returns true for arg (also when there is none).</summary>
+		public static bool All<T>(this Func<T, bool> self, T arg)
+		{
+			return self == null || self.GetInvocationList().Cast<Func<T, bool>>().All(c => c(arg));
+		}
 	}
 }

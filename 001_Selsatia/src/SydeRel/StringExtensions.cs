@@ -71,6 +71,13 @@ namespace SydeRel
 			return uint.Parse(self, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The unsigned number the text holds; null when it holds none.</summary>
+		public static uint? ToUIntOrNull(this string self)
+		{
+			uint value;
+			return uint.TryParse(self, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : (uint?)null;
+		}
+
 		public static long ToLong(this string self)
 		{
 			return long.Parse(self, System.Globalization.CultureInfo.InvariantCulture);

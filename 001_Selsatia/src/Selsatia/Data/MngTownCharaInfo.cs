@@ -275,7 +275,7 @@ namespace Selsatia.Data
                 // キャラ基本マスタを取得する
                 var mst = ClTownCharaBaseTable.Find(c.town_chara_id);
                 // 配置エリアのIDを取得する
-                uint areaId = mAreaIdTable.GetOrDefault(mst.TownCharaEffectType, 1);
+                uint areaId = mAreaIdTable.GetOrDefault(mst.TownCharaEffectType, 1u);
 
                 return TownCharacterBaseData.Create(areaId, c, changeType);
             });

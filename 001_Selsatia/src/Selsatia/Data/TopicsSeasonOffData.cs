@@ -2,6 +2,7 @@ using System.Linq;
 using Selsatia.Common;
 using Selsatia.Common.Users;
 using GameData;
+using SydeRel;
 
 
 namespace Selsatia.Data {

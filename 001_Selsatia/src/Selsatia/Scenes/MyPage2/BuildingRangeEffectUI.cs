@@ -31,7 +31,7 @@ namespace Selsatia.Scenes.MyPage2
 			MyTownCommon.LoadUIAtlas(data, (atlas, spriteName) =>
 			{
 				mBuildingUI.Atlas = atlas;
-				mBuildingUI.SpriteName = spriteName;
+				mBuildingUI.SetSpriteName(spriteName);
 				mBuildingUI.MakePixelPerfect();
 
 				var buildingSpriteSettings = ClBuildingSpriteSettingsTable.Find(data.BuildingId);

@@ -69,7 +69,7 @@ namespace Selsatia.Scenes.MyPage2
             for (var i = 0; i < NUM_ARROW; i++)
             {
                 var goArrow = GameObjectUtils.InstantiateWithoutClone(mArrowOriginal);
-                goArrow.SetParent(mArrowParent);
+                goArrow.SetParent(mArrowParent.gameObject);
                 goArrow.ResetLocalPosition();
                 goArrow.ResetLocalScale();
                 var arrow = new ArrowUI(goArrow);

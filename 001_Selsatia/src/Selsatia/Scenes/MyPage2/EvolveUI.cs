@@ -59,7 +59,7 @@ namespace Selsatia.Scenes.MyPage2
             for (int i = 0; i < NUM_ARROW; i = i + 1)
             {
                 GameObject obj = GameObjectUtils.InstantiateWithoutClone(mArrowOriginal);
-                obj.SetParent(mArrowParent);
+                obj.SetParent(mArrowParent.gameObject);
                 obj.ResetLocalPosition();
                 obj.ResetLocalScale();
 
