@@ -552,24 +552,24 @@ namespace Selsatia.Common
             switch (mst.ConditionType)
             {
                 case GM_CONDITION_TYPE.MayDigest:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_MAY;
+                    return seasonType == SEASON_DELIMITER_TYPE.MONTH_5;
                 case GM_CONDITION_TYPE.JuneDigest:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_JUNE;
+                    return seasonType == SEASON_DELIMITER_TYPE.MONTH_6;
                 case GM_CONDITION_TYPE.JulyDigest:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_JULY;
+                    return seasonType == SEASON_DELIMITER_TYPE.MONTH_7;
                 case GM_CONDITION_TYPE.AugustDigest:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_AUGUST;
+                    return seasonType == SEASON_DELIMITER_TYPE.MONTH_8;
                 case GM_CONDITION_TYPE.SeptemberDigest:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_SEPTEMBER;
+                    return seasonType == SEASON_DELIMITER_TYPE.MONTH_9;
                 case GM_CONDITION_TYPE.OctoberFirstHalfCSAdvance:
                 case GM_CONDITION_TYPE.OctoberFirstHalfCSNotAdvance:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_OCTOBER_CS;
+                    return seasonType == SEASON_DELIMITER_TYPE.CLIMAX_SERIES;
                 case GM_CONDITION_TYPE.OctoberSecondHalfJSAdvance:
                 case GM_CONDITION_TYPE.OctoberSecondHalfCSEliminated:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_DIGEST_OCTOBER_JS;
+                    return seasonType == SEASON_DELIMITER_TYPE.JAPAN_SERIES;
                 case GM_CONDITION_TYPE.OffSeasonJSChampion:
                 case GM_CONDITION_TYPE.OffSeasonJSEliminated:
-                    return seasonType == SEASON_DELIMITER_TYPE.TIME_CS_JS;
+                    return seasonType == SEASON_DELIMITER_TYPE.SEASON_OFF;
             }
             return true;
         }

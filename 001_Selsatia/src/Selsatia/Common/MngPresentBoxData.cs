@@ -255,8 +255,8 @@ namespace Selsatia.Common
 					},
 					()=>
 					{
-						// Token failure reports OTHER_ERROR and the claim request is never sent.
-						onCompleted.Call ( RESULT_CODE.OTHER_ERROR );
+						// Token failure reports ERROR_GENERIC and the claim request is never sent.
+						onCompleted.Call ( RESULT_CODE.ERROR_GENERIC );
 					});
 			}
 			else
@@ -327,7 +327,7 @@ namespace Selsatia.Common
 					},
 					()=>
 					{
-						onCompleted.Call ( RESULT_CODE.OTHER_ERROR );
+						onCompleted.Call ( RESULT_CODE.ERROR_GENERIC );
 					});
 			}
 			else

@@ -162,41 +162,41 @@ namespace Selsatia.Common
 				return RELIABILITY_RANK.NONE;
 			}
 
-			// Concatenating with an enum yields the member name, such as "RANK_1". Condition2 must
+			// Concatenating with an enum yields the member name, such as "S". Condition2 must
 			// therefore hold the name, not the number.
-			if ((string.Empty + RELIABILITY_RANK.RANK_1) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.S) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_1;
+				return RELIABILITY_RANK.S;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_2) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.A) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_2;
+				return RELIABILITY_RANK.A;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_3) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.B) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_3;
+				return RELIABILITY_RANK.B;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_4) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.C) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_4;
+				return RELIABILITY_RANK.C;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_5) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.D) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_5;
+				return RELIABILITY_RANK.D;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_6) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.E) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_6;
+				return RELIABILITY_RANK.E;
 			}
 
-			if ((string.Empty + RELIABILITY_RANK.RANK_7) == mst.Condition2)
+			if ((string.Empty + RELIABILITY_RANK.F) == mst.Condition2)
 			{
-				return RELIABILITY_RANK.RANK_7;
+				return RELIABILITY_RANK.F;
 			}
 
 			return RELIABILITY_RANK.NONE;

@@ -38,7 +38,7 @@ namespace Selsatia.Data
 
 		public void Init()
 		{
-			CurrentCategory = BUILDING_CATEGORY.SHOP;
+			CurrentCategory = BUILDING_CATEGORY.SALE;
 			CurrentCategoryIndex = 0;
 			// Clearing the character makes the next lineup build use the price-down sort.
 			SetTownCharaData(null);
@@ -91,12 +91,12 @@ namespace Selsatia.Data
 
 			// This call order fixes the category index order used by GetCategory and
 			// SetCurrentCategoryIndex.
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.DECORATION);
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.SHOP);
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.EXPANSION);
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.ROAD);
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.SPORTS);
-			SetBuildingCategoryLineupData(BUILDING_CATEGORY.B1_FLOOR);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.AMUSEMENT);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.SALE);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.PUBLIC);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.SERVICE);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.BASEBALL);
+			SetBuildingCategoryLineupData(BUILDING_CATEGORY.EAT);
 			
 			// Counts are rebuilt with every lineup so they match the current town.
 			SetBuildingCount();

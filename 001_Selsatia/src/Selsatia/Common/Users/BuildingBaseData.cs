@@ -499,7 +499,7 @@ namespace Selsatia.Common.Users
         {
             get
             {
-                return PRODUCT_TYPE.PRODUCT_TYPE_DEVELOPMENT;
+                return PRODUCT_TYPE.NONE;
             }
         }
 
@@ -972,7 +972,7 @@ namespace Selsatia.Common.Users
         /// <returns></returns>
         public float GetBuildingDraftPointCoefficient()
         {
-            return this.GetBuildingDraftPointCoefficient(this.GetSelfInTarget().Where(c => c.EffectDataList.OtherData.EffectType == BUILDING_RANGE_EFFECT_TYPE.BRE_UP_PRODUCT));
+            return this.GetBuildingDraftPointCoefficient(this.GetSelfInTarget().Where(c => c.EffectDataList.OtherData.EffectType == BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT));
         }
 
         /// <summary>
@@ -1005,7 +1005,7 @@ namespace Selsatia.Common.Users
         /// <returns></returns>
         public float GetTrainingCoefficient()
         {
-            return this.GetTrainingCoefficient(this.GetSelfInTarget().Where(c => c.EffectDataList.OtherData.EffectType == BUILDING_RANGE_EFFECT_TYPE.BRE_UP_PARAM));
+            return this.GetTrainingCoefficient(this.GetSelfInTarget().Where(c => c.EffectDataList.OtherData.EffectType == BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS));
         }
 
         /// <summary>
@@ -1091,7 +1091,7 @@ namespace Selsatia.Common.Users
             // keep whatever value the property already had.
             if (this.BuildingType == BUILDING_TYPE.PRODUCT)
             {
-                var mst = ClProductBuildingTable.Items.Find(c => c.BuildingId == this.BuildingId && c.ProductType == PRODUCT_TYPE.PRODUCT_TYPE_DRAFT);
+                var mst = ClProductBuildingTable.Items.Find(c => c.BuildingId == this.BuildingId && c.ProductType == PRODUCT_TYPE.DRAFT_POINT);
                 ProductDraftPoint = mst == null ? 0 : (int)mst.ProductAmount;
             }
 
@@ -1187,8 +1187,8 @@ namespace Selsatia.Common.Users
         /// <param name="buildingDatas">施設リスト</param>
         public void SetRecvRangeEffectRate(List<BuildingBaseData> buildingDatas)
         {
-            var dpType = BUILDING_RANGE_EFFECT_TYPE.BRE_UP_PRODUCT;
-            var spType = BUILDING_RANGE_EFFECT_TYPE.BRE_UP_PARAM;
+            var dpType = BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT;
+            var spType = BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS;
             // Keeps only other buildings in the same area that are not collapsing, carry a
             // draft-point or param effect, target this building, and whose effect rectangle
             // contains this footprint.

@@ -182,13 +182,13 @@ namespace Selsatia.Common.Users
 			// skip the dialog and call onCompleted.
 			switch (resultCode)
 			{
-				case RESULT_CODE.ERROR_SELL_MEMBER_IS_STARTING: // スタメンは売却不可
+				case RESULT_CODE.ERROR_CONTRACT_EXIST_IN_ORDER: // スタメンは売却不可
 					OkDialogUI.Open(SYSTEM_TEXT_ID.MemberList_SellStartingMessage);
 					return;
-				case RESULT_CODE.ERROR_SELL_MEMBER_IS_RETIRE: // 引退選手は売却不可
+				case RESULT_CODE.ERROR_MEMBER_ALREADY_RETIRE: // 引退選手は売却不可
 					OkDialogUI.Open(SYSTEM_TEXT_ID.MemberList_SellRetireMessage);
 					return;
-				case RESULT_CODE.ERROR_SELL_MEMBER_WBC_ELECT: // WBC選手は売却不可
+				case RESULT_CODE.ERROR_SELL_WBC_MEMBER: // WBC選手は売却不可
 					OkDialogUI.Open(SYSTEM_TEXT_ID.MemberList_SellWbcElectMessage);
 					return;
 				default: // 不明なエラー

@@ -50,8 +50,8 @@ namespace Selsatia.Common.Users
 		//========================================================
 		public override PRODUCT_TYPE ProductType
 		{
-			// Always reports COIN, whatever building_type the record holds.
-			get { return PRODUCT_TYPE.COIN; }
+			// Always reports MONEY, whatever building_type the record holds.
+			get { return PRODUCT_TYPE.MONEY; }
 		}
 
 		//========================================================

@@ -80,9 +80,9 @@ namespace Selsatia.Scenes.BuildingList
 		{
 			if (tutorialId == TUTORIAL_ID.BUILDING_LIST)
 			{
-				// The tutorial layer is enabled only while the list is built (TOP) and the Shop
+				// The tutorial layer is enabled only while the list is built (TOP) and the SALE
 				// category is shown.
-				Func<bool> onEnabled = () => { return mFSM.Current == BuildingListState.TOP && GameData.SceneData.BuildingListData.CurrentCategory == BUILDING_CATEGORY.Shop;};
+				Func<bool> onEnabled = () => { return mFSM.Current == BuildingListState.TOP && GameData.SceneData.BuildingListData.CurrentCategory == BUILDING_CATEGORY.SALE;};
 				this.mBuildingLineupScrollUI.SetTutorialLayer(onEnabled, TUTORIAL_ID.BUILDING_LIST);
 			}
 		}

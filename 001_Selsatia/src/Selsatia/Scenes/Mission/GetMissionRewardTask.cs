@@ -89,7 +89,7 @@ namespace Selsatia.Scenes.Mission
                     // Only success lets the caller refresh the item row and the badge counts.
                     onCompleted();
                     break;
-                case RESULT_CODE.MISSION_OUT_OF_MISSION_PERIOD: // 有効期間外
+                case RESULT_CODE.ERROR_MISSION_OUT_OF_PERIOD: // 有効期間外
                     // The server says the period ended. After OK, the Mission scene is entered
                     // again so the list is reloaded.
                     OkDialogUI.Open(string.Empty, SYSTEM_TEXT_ID.Mission_ErrorOutOfPeriod.ToText(), () =>

@@ -163,10 +163,10 @@ namespace Selsatia.Scenes.MyPage2
         /// <returns>テクスチャ名</returns>
         public string GetTextureName(SEASON_DELIMITER_TYPE type)
         {
-            // During the tutorial the TYPE_02 background is used whatever type is passed.
+            // During the tutorial the MONTH_5 background is used whatever type is passed.
             if (EventManager.IsTutorlal)
             {
-                return SEASON_DELIMITER_TYPE.TYPE_02.ToSeasonBG();
+                return SEASON_DELIMITER_TYPE.MONTH_5.ToSeasonBG();
             }
             return type.ToSeasonBG();
         }

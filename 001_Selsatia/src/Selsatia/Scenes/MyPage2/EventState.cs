@@ -117,14 +117,14 @@ namespace Selsatia.Scenes.MyPage2
 				GameData.CacheData.RemoveUrlScheme(campaignCode);
 
 				// This result ends the step without a dialog.
-				if (param.ResultCode == RESULT_CODE.TERRA_ERROR_GAME_EVENT_CAMPAIGN_CODE_REWARD) {
+				if (param.ResultCode == RESULT_CODE.ERROR_CAMPAIGN_INVALID_SERIALCODE) {
 					// 特に処理しない
 					onCompleted.Call ();
 				} else {
-					if (param.ResultCode == RESULT_CODE.TERRA_ERROR_GAME_EVENT_CAMPAIGN_CODE_USED) {
+					if (param.ResultCode == RESULT_CODE.ERROR_CAMPAIGN_USED_SERIALCODE) {
 						message = SYSTEM_TEXT_ID.Campaign_UsedSeriialCode.ToText();
 					}
-					if (param.ResultCode == RESULT_CODE.TERRA_ERROR_GAME_EVENT_CAMPAIGN_CODE_EXPIRED) {
+					if (param.ResultCode == RESULT_CODE.ERROR_CAMPAIGN_TIME_OUT_SERIALCODE) {
 						message = SYSTEM_TEXT_ID.Campaign_PeriodSerialCode.ToText();
 					}
 

@@ -49,7 +49,7 @@ namespace Selsatia.Scenes.MyPage2
 
             // Off season, the fixed text shows even for zero or negative time. Only an in-season
             // countdown can time out.
-            var isMinus = delimiterType == SEASON_DELIMITER_TYPE.OFFTIME;
+            var isMinus = delimiterType == SEASON_DELIMITER_TYPE.SEASON_OFF;
             // Example: in season with 0 or -5 seconds left, the icon shows and the panel hides.
             var isTimeup = !isMinus && timeSpan.Value.TotalSeconds <= 0d;
 

@@ -33,7 +33,7 @@ namespace Selsatia.Scenes.MyPage2 {
             string label = string.Empty;
             switch (nextSeason)
             {
-                case SEASON_DELIMITER_TYPE.MONTH_04:
+                case SEASON_DELIMITER_TYPE.MONTH_3_4:
                     label = Mapicon_Shout.LABEL_MONTH_4_START;
                     break;
                 case SEASON_DELIMITER_TYPE.MONTH_5:
@@ -51,10 +51,10 @@ namespace Selsatia.Scenes.MyPage2 {
                 case SEASON_DELIMITER_TYPE.MONTH_9:
                     label = Mapicon_Shout.LABEL_MONTH_9_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_10_1:
+                case SEASON_DELIMITER_TYPE.MONTH_10:
                     label = Mapicon_Shout.LABEL_MONTH_10_1_START;
                     break;
-                case SEASON_DELIMITER_TYPE.MONTH_10_2:
+                case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
                     label = Mapicon_Shout.LABEL_MONTH_10_2_START;
                     break;
             }

@@ -307,9 +307,9 @@ namespace Selsatia.Scenes.MyPage2
                 switch (buildingData.BuildingType)
                 {
                     case BUILDING_TYPE.PRODUCT:
-                        if (buildingData.ProductType == PRODUCT_TYPE.Recovery)
+                        if (buildingData.ProductType == PRODUCT_TYPE.STAMINA)
                         {
-                            // Recovery products show the point icon instead of the loaded sprite.
+                            // Stamina products show the point icon instead of the loaded sprite.
                             spriteName = AtlasConst.FrontUI.mypage_icon_point;
                         }
                         break;

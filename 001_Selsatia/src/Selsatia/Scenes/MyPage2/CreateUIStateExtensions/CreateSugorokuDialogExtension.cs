@@ -546,7 +546,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         /// </summary>
         private void OnRecvSugorokuStart(RESULT_CODE result)
         {
-            if (result == RESULT_CODE.CANNOT_GET_STAMINA)
+            if (result == RESULT_CODE.ERROR_NEED_STAMINA)
             {           
                 OkDialogUI.Open(
                     SYSTEM_TEXT_ID.MyPage_DialogMessage_Stamina_Title.ToText(), null 
@@ -555,7 +555,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
                 return;
             }
 
-            if (result == RESULT_CODE.NOT_HAVE_TOWN_CHARA)
+            if (result == RESULT_CODE.ERROR_INVALID_TOWN_CHARA)
             {
                 OkDialogUI.Open(SYSTEM_TEXT_ID.MyPage_DialogMessage_Character_Not_Have.FormatWith(GameData.SceneData.MyPageData.TownCharaName), null 
                     );

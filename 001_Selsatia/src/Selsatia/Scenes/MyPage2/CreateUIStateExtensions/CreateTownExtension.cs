@@ -57,7 +57,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 			BuildingBaseData target = MngMyTownData.BuildingDataList.Find(c
 				=> c.AreaId == areaId && c.Row == row && c.Column == column );
 			// Returns false when no building stands at that cell.
-			return (target != null) && target.ProductType == PRODUCT_TYPE.GET_DRAFT;
+			return (target != null) && target.ProductType == PRODUCT_TYPE.DRAFT_POINT;
 		}
 		
 		
