@@ -27,6 +27,14 @@ namespace SydeRel
 			self.Insert(0, item);
 		}
 
+		/// <summary>Takes the first item out of the list, as a queue does, and returns it.</summary>
+		public static T Dequeue<T>(this IList<T> self)
+		{
+			T item = self[0];
+			self.RemoveAt(0);
+			return item;
+		}
+
 		/// <summary>Empties the list and fills it with the items.</summary>
 		public static void Set<T>(this List<T> self, IEnumerable<T> items)
 		{

@@ -4,6 +4,7 @@ using Selsatia.Common;
 using Selsatia.Manager;
 using Selsatia.Utility;
 using Selsatia.Data;
+using SydeRel;
 
 namespace Selsatia.Scenes.MyPage2
 {
