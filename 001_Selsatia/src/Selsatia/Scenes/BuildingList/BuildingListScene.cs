@@ -78,12 +78,12 @@ namespace Selsatia.Scenes.BuildingList
 
 		protected override void DoStartTutorial(TUTORIAL_ID tutorialId)
 		{
-			if (tutorialId == TUTORIAL_ID.BUILDING_LIST)
+			if (tutorialId == TUTORIAL_ID.SET_BUILDING_1)
 			{
 				// The tutorial layer is enabled only while the list is built (TOP) and the SALE
 				// category is shown.
 				Func<bool> onEnabled = () => { return mFSM.Current == BuildingListState.TOP && GameData.SceneData.BuildingListData.CurrentCategory == BUILDING_CATEGORY.SALE;};
-				this.mBuildingLineupScrollUI.SetTutorialLayer(onEnabled, TUTORIAL_ID.BUILDING_LIST);
+				this.mBuildingLineupScrollUI.SetTutorialLayer(onEnabled, TUTORIAL_ID.SET_BUILDING_1);
 			}
 		}
 

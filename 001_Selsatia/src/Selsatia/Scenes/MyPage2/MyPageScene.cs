@@ -378,11 +378,11 @@ namespace Selsatia.Scenes.MyPage2
             if (TopUIScene.UserInfo != null) { TopUIScene.UserInfo.UpdateTeamInfo(); }
             // These widgets are put on the tutorial layer for the listed steps before any
             // step-specific wiring.
-            SugorokuInfoUI.SetTutorialLayer(TUTORIAL_ID.WELCOME, TUTORIAL_ID.DRAFT);
-            DialogSugoroku.SetTutorialLayer(TUTORIAL_ID.WELCOME, TUTORIAL_ID.NEW_COMER, TUTORIAL_ID.DRAFT);
-            BuildButtonUI.SetTutorialLayer(TUTORIAL_ID.BUILDING);
-            SetBuildingUI.SetTutorialLayer(TUTORIAL_ID.BUILDING);
-            DialogTownCharaMessage.SetTutorialLayer(TUTORIAL_ID.NEW_COMER);
+            SugorokuInfoUI.SetTutorialLayer(TUTORIAL_ID.PLAY_SUGOROKU_1, TUTORIAL_ID.PLAY_SUGOROKU_3);
+            DialogSugoroku.SetTutorialLayer(TUTORIAL_ID.PLAY_SUGOROKU_1, TUTORIAL_ID.PLAY_SUGOROKU_2, TUTORIAL_ID.PLAY_SUGOROKU_3);
+            BuildButtonUI.SetTutorialLayer(TUTORIAL_ID.SET_BUILDING_1);
+            SetBuildingUI.SetTutorialLayer(TUTORIAL_ID.SET_BUILDING_1);
+            DialogTownCharaMessage.SetTutorialLayer(TUTORIAL_ID.PLAY_SUGOROKU_2);
 
             // During the tutorial the month icon, next-month time and league rank come from
             // tutorial data rather than the live season.
@@ -394,7 +394,7 @@ namespace Selsatia.Scenes.MyPage2
             }
 
             //ウエルカム
-            if(tutorialId == TUTORIAL_ID.WELCOME)
+            if(tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_1)
             {
                 // マイページに移動を待ってチュートリアル用に戻る
                 CoroutineUtils.CallWaitForCondition(() => IsTopState, () => 
@@ -423,11 +423,11 @@ namespace Selsatia.Scenes.MyPage2
                 });
             }
             // 建築
-            if (tutorialId == TUTORIAL_ID.BUILDING)
+            if (tutorialId == TUTORIAL_ID.SET_BUILDING_1)
             {
-                BuildButtonUI.mReleasedOnce += () =>// 建築ボタンを押したらカテゴリーをRESERVATIONに設定してマイページ遷移
+                BuildButtonUI.mReleasedOnce += () =>// 建築ボタンを押したらカテゴリーをSALEに設定してマイページ遷移
                 {
-                    BuildingListScene.SetBuildingCategory(BUILDING_CATEGORY.RESERVATION);
+                    BuildingListScene.SetBuildingCategory(BUILDING_CATEGORY.SALE);
                     AdventureScene.Resume();
                 };
                 
@@ -475,9 +475,9 @@ namespace Selsatia.Scenes.MyPage2
             }
 
             // 新規加入
-            if (tutorialId == TUTORIAL_ID.NEW_COMER)
+            if (tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_2)
             {
-                TownUI.TownCharacterList.SetTutorialLayer(() => IsTopState, TUTORIAL_ID.NEW_COMER);
+                TownUI.TownCharacterList.SetTutorialLayer(() => IsTopState, TUTORIAL_ID.PLAY_SUGOROKU_2);
 
                 // 住人メッセージがスタートしたらタウンキャラをチュートリアルレイヤーに復帰して暗転レイヤーに戻す
                 DialogTownCharaMessage.mStartedOpen += () => {
@@ -507,7 +507,7 @@ namespace Selsatia.Scenes.MyPage2
             }
 
             //ドラフト
-            if (tutorialId == TUTORIAL_ID.DRAFT)
+            if (tutorialId == TUTORIAL_ID.PLAY_SUGOROKU_3)
             {
                 // スゴロク情報UIを押したら暗転レイヤーに戻す
                 SugorokuInfoUI.mReleasedOnce += AdventureScene.Resume;
