@@ -46,6 +46,13 @@ namespace Selsatia.Common
 			get { return mList; }
 		}
 
+		/// <summary>The item made for the index-th entry (named ItemAt, as the nested class holds the name Item).</summary>
+		[System.Runtime.CompilerServices.IndexerName("ItemAt")]
+		public T this[int index]
+		{
+			get { return mList[index]; }
+		}
+
 		public int ItemCount
 		{
 			get { return mList.Count; }
