@@ -286,8 +286,8 @@ namespace Selsatia.Scenes.MyPage2
         {
             switch (buildingData.BuildingType)
             {
-                case BUILDING_TYPE.NURTURE:
-                    // A NURTURE building is ready when its pool holds any amount.
+                case BUILDING_TYPE.POOL:
+                    // A POOL building is ready when its pool holds any amount.
                     return buildingData.PoolAmount != 0;
                 case BUILDING_TYPE.PRODUCT:
                     return buildingData.IsGetProduct;
@@ -307,9 +307,9 @@ namespace Selsatia.Scenes.MyPage2
                 switch (buildingData.BuildingType)
                 {
                     case BUILDING_TYPE.PRODUCT:
-                        if (buildingData.ProductType == PRODUCT_TYPE.Recovery)
+                        if (buildingData.ProductType == PRODUCT_TYPE.STAMINA)
                         {
-                            // Recovery products show the point icon instead of the loaded sprite.
+                            // Stamina products show the point icon instead of the loaded sprite.
                             spriteName = AtlasConst.FrontUI.mypage_icon_point;
                         }
                         break;
