@@ -207,6 +207,11 @@ namespace SydeRel
 			self.transform.localScale = new Vector3(x, y, self.transform.localScale.z);
 		}
 
+		public static void SetLocalScale(this GameObject self, float x, float y, float z)
+		{
+			self.transform.localScale = new Vector3(x, y, z);
+		}
+
 		public static void SetLocalScaleX(this GameObject self, float x)
 		{
 			Vector3 s = self.transform.localScale;
