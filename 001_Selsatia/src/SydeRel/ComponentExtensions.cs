@@ -10,6 +10,14 @@ namespace SydeRel
 			self.gameObject.SetActive(isActive);
 		}
 
+		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.gameObject.SetActive(isActive);
+			}
+		}
+
 		public static Vector3 GetLocalPosition(this Component self)
 		{
 			return self.transform.localPosition;
@@ -127,6 +135,12 @@ namespace SydeRel
 		public static void DestroyGameObject(this Component self)
 		{
 			Object.Destroy(self.gameObject);
+		}
+
+		public static void AddLocalEulerAngleZ(this Component self, float z)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, a.y, a.z + z);
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace Selsatia.Common
 
 		/// <summary>
 		/// Wider than IsAddParamCell: stamina-up and item cells also count as plus. EVENT,
-		/// DRAFT_EVENT, CARD_CHANGE and NONE are neither plus nor minus.
+		/// QUESTION, SHUFFLE and NONE are neither plus nor minus.
 		/// </summary>
 		static public bool IsPlus(this SUGOROKU_CELL_EFFECT_TYPE self)
 		{
@@ -79,8 +79,8 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>
-		/// Swaps only parameter cells and keeps the tier number, e.g. PARAM_UP_03 becomes
-		/// PARAM_DOWN_03 and back. Stamina, event, item and all other cells give NONE, not
+		/// Swaps only parameter cells and keeps the tier number, e.g. ADD_PARAM_LARGE becomes
+		/// SUB_PARAM_LARGE and back. Stamina, event, item and all other cells give NONE, not
 		/// themselves.
 		/// </summary>
 		static public SUGOROKU_CELL_EFFECT_TYPE Reverce(this SUGOROKU_CELL_EFFECT_TYPE self)
@@ -109,7 +109,7 @@ namespace Selsatia.Common
 
 		/// <summary>
 		/// paramType is used only for up cells, which show the icon of the raised parameter. Item,
-		/// CARD_CHANGE, NONE and any other cell fall through to Place_none.
+		/// SHUFFLE, NONE and any other cell fall through to Place_none.
 		/// </summary>
 		static public string ToChangeBalloonSpeite(this SUGOROKU_CELL_EFFECT_TYPE self, PARAM_TYPE paramType)
 		{

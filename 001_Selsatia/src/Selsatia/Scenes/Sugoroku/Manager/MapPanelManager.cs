@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
         }
 
         /// <summary>
-        /// Goal cells and cells whose type contains ITEM or LANDING_FEVER can't turn fever; a new
+        /// Goal cells and cells whose type contains GET_ITEM or QUESTION can't turn fever; a new
         /// list is built on each access.
         /// </summary>
         public System.Collections.Generic.List<PanelData> FeverTargetList
