@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace SydeRel
 {
@@ -74,16 +73,6 @@ namespace SydeRel
 				list[j] = item;
 			}
 			return list;
-		}
-
-		/// <summary>Sorts the list in place by the key, ascending; items with equal keys keep their order.</summary>
-		public static void Sort<T, TKey>(this IList<T> self, Func<T, TKey> keySelector)
-		{
-			var sorted = self.OrderBy(keySelector).ToList();
-			for (int i = 0; i < sorted.Count; i++)
-			{
-				self[i] = sorted[i];
-			}
 		}
 	}
 }

@@ -113,14 +113,6 @@ namespace SydeRel
 			self.gameObject.SetActive(isActive);
 		}
 
-		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
-		{
-			if (self != null)
-			{
-				self.gameObject.SetActive(isActive);
-			}
-		}
-
 		/// <summary>A copy of the component's object beside it (see GameObjectUtils.Clone).</summary>
 		public static T Clone<T>(this T self) where T : Component
 		{
