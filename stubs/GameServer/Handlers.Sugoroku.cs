@@ -42,7 +42,7 @@ namespace GameServer
 			// The master rows give the cells between start (column 0) and goal; a param cell carries
 			// the batter's or pitcher's number of effects by the member's position.
 			bool isPitcher = member.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
-			string[][] rows = MasterRows("cl_sugoroku_param_cell");
+			string[][] rows = SugorokuMasterRows("cl_sugoroku_param_cell");
 			var cells = new List<SugorokuCellData>();
 			cells.Add(new SugorokuCellData { x = 0, y = 0, is_start = 1 });
 			for (int i = 0; i < rows.Length; i++)
@@ -82,7 +82,7 @@ namespace GameServer
 
 			// A run that missed the goal gets the master's first (lowest) rank, one that reached it the
 			// last; the rank's rate (percent) of each parameter's exp comes on top as a bonus.
-			string[][] ranks = MasterRows("cl_sugoroku_clear_rank");
+			string[][] ranks = SugorokuMasterRows("cl_sugoroku_clear_rank");
 			string[] rank = ranks.Length == 0 ? null : (param.is_goal != 0 ? ranks[ranks.Length - 1] : ranks[0]);
 			SUGOROKU_CLEAR_RANK clearRank = SUGOROKU_CLEAR_RANK.FAIL;
 			int rate = 0;
@@ -130,9 +130,9 @@ namespace GameServer
 		}
 
 		/// <summary>The rows of a master table, split into columns.</summary>
-		private string[][] MasterRows(string table)
+		private static string[][] SugorokuMasterRows(string table)
 		{
-			string file = Path.Combine(mPlayers.Master, table + ".csv");
+			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
 			if (!File.Exists(file)) return new string[0][];
 			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(',')).ToArray();
 		}

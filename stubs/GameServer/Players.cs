@@ -54,7 +54,6 @@ namespace GameServer
 		private readonly Dictionary<string, Player> mByPlatform = new Dictionary<string, Player>();
 		private uint mNextUserId = 1;
 		private readonly string mMaster;
-		public string Master { get { return mMaster; } }
 
 		/// <summary>The players of one server; a new player's buildings and members are the ids of the master data under downloads.</summary>
 		public Players(string downloads)
