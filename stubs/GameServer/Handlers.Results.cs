@@ -137,6 +137,49 @@ namespace GameServer
 			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo() }).ToArray();
 		}
 
+		/// <summary>
+		/// The season's titles so far, from the played games: the leaders in hits, home runs, runs
+		/// batted in and batting average (point_rate 1000: thousandths), in wins and in strikeouts.
+		/// </summary>
+		public SeasonRewardPersonalData[] Titles()
+		{
+			var batters = new List<KeyValuePair<byte, MatchBatterData>>();
+			var pitchers = new List<KeyValuePair<byte, MatchPitcherData>>();
+			foreach (Game game in PlayedGames())
+			{
+				batters.AddRange(game.Top.match_batter_data.Select(b => new KeyValuePair<byte, MatchBatterData>(game.TopIdx, b)));
+				batters.AddRange(game.Bottom.match_batter_data.Select(b => new KeyValuePair<byte, MatchBatterData>(game.BottomIdx, b)));
+				pitchers.AddRange(game.Top.match_pitcher_data.Select(p => new KeyValuePair<byte, MatchPitcherData>(game.TopIdx, p)));
+				pitchers.AddRange(game.Bottom.match_pitcher_data.Select(p => new KeyValuePair<byte, MatchPitcherData>(game.BottomIdx, p)));
+			}
+			var batting = batters.GroupBy(b => new { b.Key, b.Value.card_id }).Select(g => new
+			{
+				idx = g.Key.Key, g.Key.card_id,
+				hit = (uint)g.Sum(b => b.Value.hit_num), homer = (uint)g.Sum(b => b.Value.homerun_num), rbi = (uint)g.Sum(b => b.Value.score_num), ab = g.Sum(b => b.Value.daseki_num),
+			}).ToList();
+			var pitching = pitchers.GroupBy(p => new { p.Key, p.Value.card_id }).Select(g => new
+			{
+				idx = g.Key.Key, g.Key.card_id, win = (uint)g.Sum(p => p.Value.win_pitcher_num), k = (uint)g.Sum(p => p.Value.strikeouts_num),
+			}).ToList();
+			var titles = new List<SeasonRewardPersonalData>();
+			Action<SEASON_REWARD_TYPE, byte, uint, uint, uint> add = (type, idx, card, point, rate) =>
+				titles.Add(new SeasonRewardPersonalData { season_reward_type = (int)type, idx = idx, card_id = card, point = point, point_rate = rate });
+			if (batting.Count > 0)
+			{
+				var b = batting.OrderByDescending(c => c.hit).First(); add(SEASON_REWARD_TYPE.MOST_HIT, b.idx, b.card_id, b.hit, 1);
+				b = batting.OrderByDescending(c => c.homer).First(); add(SEASON_REWARD_TYPE.MOST_HOMERUN, b.idx, b.card_id, b.homer, 1);
+				b = batting.OrderByDescending(c => c.rbi).First(); add(SEASON_REWARD_TYPE.MOST_DATEN, b.idx, b.card_id, b.rbi, 1);
+				b = batting.Where(c => c.ab > 0).OrderByDescending(c => (double)c.hit / c.ab).FirstOrDefault();
+				if (b != null) add(SEASON_REWARD_TYPE.HIGHEST_BATTING_AVERAGE, b.idx, b.card_id, (uint)(1000 * b.hit / b.ab), 1000);
+			}
+			if (pitching.Count > 0)
+			{
+				var p = pitching.OrderByDescending(c => c.win).First(); add(SEASON_REWARD_TYPE.MOST_WIN, p.idx, p.card_id, p.win, 1);
+				p = pitching.OrderByDescending(c => c.k).First(); add(SEASON_REWARD_TYPE.MOST_STRIKEOUTS, p.idx, p.card_id, p.k, 1);
+			}
+			return titles.ToArray();
+		}
+
 		/// <summary>Wins, losses and draws of the played games; ranked by win rate, games behind the first in halves.</summary>
 		public NewTeamResultData[] Standings()
 		{
@@ -345,6 +388,12 @@ namespace GameServer
 		{
 			if (mPlayer == null) return true;
 			return mock_send_group_team_notify(new CJsonMockSendParamGroupTeamNotify { group_team_data = mPlayer.League.GroupTeams() });
+		}
+
+		public override bool mock_recv_get_season_reward(CJsonMockRecvParamGetSeasonReward param)
+		{
+			if (mPlayer == null) return true;
+			return mock_send_season_reward_notify(new CJsonMockSendParamSeasonRewardNotify { season_reward_data = new SeasonRewardData { season_reward_personal_data = mPlayer.League.Titles() } });
 		}
 
 		public override bool mock_recv_get_match_result(CJsonMockRecvParamGetMatchResult param) { return SendMatchResult(param.schedule_id); }
