@@ -180,6 +180,77 @@ namespace GameServer
 			return titles.ToArray();
 		}
 
+		/// <summary>One member's season record, by record type: value and the divisor of a rate.</summary>
+		public sealed class RecordRow
+		{
+			public byte Idx;
+			public NewMemberData Member;
+			public readonly Dictionary<PERSONAL_RECORD_TYPE, KeyValuePair<uint, uint>> Values = new Dictionary<PERSONAL_RECORD_TYPE, KeyValuePair<uint, uint>>();
+
+			public void Set(PERSONAL_RECORD_TYPE type, long value, uint multiple = 1) { Values[type] = new KeyValuePair<uint, uint>((uint)Math.Max(0, value), multiple); }
+
+			public double Get(PERSONAL_RECORD_TYPE type)
+			{
+				KeyValuePair<uint, uint> v;
+				return Values.TryGetValue(type, out v) ? (double)v.Key / v.Value : 0;
+			}
+
+			public MemberRecordInfo ToInfo()
+			{
+				return new MemberRecordInfo { member_id = Member.member_id, record_info = Values.Select(v => new RecordInfo { personal_record_type = (int)v.Key, value = v.Value.Key, multiple = v.Value.Value }).ToArray() };
+			}
+		}
+
+		/// <summary>The season's batting (or pitching) records of every member who batted (or pitched) in a played game.</summary>
+		public List<RecordRow> Records(bool isBatting)
+		{
+			var rows = new List<RecordRow>();
+			foreach (var team in PlayedGames().SelectMany(g => new[] { new { idx = g.TopIdx, side = g.Top }, new { idx = g.BottomIdx, side = g.Bottom } }).GroupBy(t => t.idx))
+			{
+				NewMemberData[] members = Members(team.Key);
+				Func<uint, NewMemberData> member = card => members.FirstOrDefault(m => m.card_id == card) ?? new NewMemberData { card_id = card };
+				if (isBatting)
+				{
+					foreach (var batter in team.SelectMany(t => t.side.match_batter_data).GroupBy(b => b.card_id))
+					{
+						var row = new RecordRow { Idx = team.Key, Member = member(batter.Key) };
+						int ab = batter.Sum(b => b.daseki_num), hits = batter.Sum(b => b.hit_num);
+						row.Set(PERSONAL_RECORD_TYPE.TOUBAN_SUU, batter.Count());
+						row.Set(PERSONAL_RECORD_TYPE.DASEKI_SUU, ab + batter.Sum(b => b.fourball_num));
+						row.Set(PERSONAL_RECORD_TYPE.DA_SUU, ab);
+						row.Set(PERSONAL_RECORD_TYPE.TOKUTEN_SUU, batter.Sum(b => b.own_score_num));
+						row.Set(PERSONAL_RECORD_TYPE.ANDA_SUU, hits);
+						row.Set(PERSONAL_RECORD_TYPE.HONRUIDA_SUU, batter.Sum(b => b.homerun_num));
+						row.Set(PERSONAL_RECORD_TYPE.DATEN_SUU, batter.Sum(b => b.score_num));
+						row.Set(PERSONAL_RECORD_TYPE.DA_RITSU, ab == 0 ? 0 : 1000 * hits / ab, 1000);
+						rows.Add(row);
+					}
+				}
+				else
+				{
+					foreach (var pitcher in team.SelectMany(t => t.side.match_pitcher_data).GroupBy(p => p.card_id))
+					{
+						var row = new RecordRow { Idx = team.Key, Member = member(pitcher.Key) };
+						int innings = pitcher.Sum(p => p.inning_num), earned = pitcher.Sum(p => p.earned_runs_num);
+						int win = pitcher.Sum(p => p.win_pitcher_num), lose = pitcher.Sum(p => p.lose_pitcher_num);
+						row.Set(PERSONAL_RECORD_TYPE.TOUBAN_SUU, pitcher.Count());
+						row.Set(PERSONAL_RECORD_TYPE.TOUKYUU_KAISUU, innings);
+						row.Set(PERSONAL_RECORD_TYPE.SYOURI_SUU, win);
+						row.Set(PERSONAL_RECORD_TYPE.HAIBOKU_SUU, lose);
+						row.Set(PERSONAL_RECORD_TYPE.SAVE_SUU, pitcher.Sum(p => p.save_pitcher_num));
+						row.Set(PERSONAL_RECORD_TYPE.HIANDA_SUU, pitcher.Sum(p => p.hit_num));
+						row.Set(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU, pitcher.Sum(p => p.strikeouts_num));
+						row.Set(PERSONAL_RECORD_TYPE.YOSIKYUU_SUU, pitcher.Sum(p => p.fourball_num));
+						row.Set(PERSONAL_RECORD_TYPE.JISEKI_TEN, earned);
+						row.Set(PERSONAL_RECORD_TYPE.SYOU_RITSU, win + lose == 0 ? 0 : 1000 * win / (win + lose), 1000);
+						row.Set(PERSONAL_RECORD_TYPE.BOUGYO_RITSU, innings == 0 ? 0 : 900 * earned / innings, 100);
+						rows.Add(row);
+					}
+				}
+			}
+			return rows;
+		}
+
 		/// <summary>Wins, losses and draws of the played games; ranked by win rate, games behind the first in halves.</summary>
 		public NewTeamResultData[] Standings()
 		{
@@ -394,6 +465,75 @@ namespace GameServer
 		{
 			if (mPlayer == null) return true;
 			return mock_send_season_reward_notify(new CJsonMockSendParamSeasonRewardNotify { season_reward_data = new SeasonRewardData { season_reward_personal_data = mPlayer.League.Titles() } });
+		}
+
+		/// <summary>The record type a batting sort orders by; an order the records do not hold goes by average.</summary>
+		private static PERSONAL_RECORD_TYPE SortKey(BATTING_RECORD_SORT_TYPE type)
+		{
+			switch (type)
+			{
+				case BATTING_RECORD_SORT_TYPE.GAME_COUNT: return PERSONAL_RECORD_TYPE.TOUBAN_SUU;
+				case BATTING_RECORD_SORT_TYPE.BOX_COUNT: return PERSONAL_RECORD_TYPE.DASEKI_SUU;
+				case BATTING_RECORD_SORT_TYPE.BAT_COUNT: return PERSONAL_RECORD_TYPE.DA_SUU;
+				case BATTING_RECORD_SORT_TYPE.OWN_SCORE_COUNT: return PERSONAL_RECORD_TYPE.TOKUTEN_SUU;
+				case BATTING_RECORD_SORT_TYPE.HIT_COUNT: return PERSONAL_RECORD_TYPE.ANDA_SUU;
+				case BATTING_RECORD_SORT_TYPE.HOME_RUN_COUNT: return PERSONAL_RECORD_TYPE.HONRUIDA_SUU;
+				case BATTING_RECORD_SORT_TYPE.SCORE_COUNT: return PERSONAL_RECORD_TYPE.DATEN_SUU;
+				default: return PERSONAL_RECORD_TYPE.DA_RITSU;
+			}
+		}
+
+		/// <summary>The record type a pitching sort orders by; an order the records do not hold goes by earned run average.</summary>
+		private static PERSONAL_RECORD_TYPE SortKey(PITCHER_RECORD_SORT_TYPE type)
+		{
+			switch (type)
+			{
+				case PITCHER_RECORD_SORT_TYPE.GAME_COUNT: return PERSONAL_RECORD_TYPE.TOUBAN_SUU;
+				case PITCHER_RECORD_SORT_TYPE.WIN_COUNT: return PERSONAL_RECORD_TYPE.SYOURI_SUU;
+				case PITCHER_RECORD_SORT_TYPE.LOSS_COUNT: return PERSONAL_RECORD_TYPE.HAIBOKU_SUU;
+				case PITCHER_RECORD_SORT_TYPE.SAVE_COUNT: return PERSONAL_RECORD_TYPE.SAVE_SUU;
+				case PITCHER_RECORD_SORT_TYPE.WIN_PERCENTAGE: return PERSONAL_RECORD_TYPE.SYOU_RITSU;
+				case PITCHER_RECORD_SORT_TYPE.INNING_COUNT: return PERSONAL_RECORD_TYPE.TOUKYUU_KAISUU;
+				case PITCHER_RECORD_SORT_TYPE.HIT_COUNT: return PERSONAL_RECORD_TYPE.HIANDA_SUU;
+				case PITCHER_RECORD_SORT_TYPE.STRIKEOUTS_COUNT: return PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU;
+				default: return PERSONAL_RECORD_TYPE.BOUGYO_RITSU;
+			}
+		}
+
+		/// <summary>
+		/// The league's and the player's own batting or pitching records in the order asked for
+		/// (an earned run average lowest first, every other record highest first), one row a member.
+		/// </summary>
+		private bool SendRecords(bool isBatting, PERSONAL_RECORD_TYPE key)
+		{
+			if (mPlayer == null) return true;
+			List<League.RecordRow> records = mPlayer.League.Records(isBatting);
+			IEnumerable<League.RecordRow> sorted = (key == PERSONAL_RECORD_TYPE.BOUGYO_RITSU) ? records.OrderBy(r => r.Get(key)) : records.OrderByDescending(r => r.Get(key));
+			GroupAllMemberData[] all = sorted.Select(r => new GroupAllMemberData { idx = r.Idx, member_data = new[] { r.Member }, member_record_info = new[] { r.ToInfo() } }).ToArray();
+			GroupAllMemberData[] my = all.Where(r => r.idx == mPlayer.Data.idx).ToArray();
+			if (isBatting)
+			{
+				mock_send_get_group_all_batter_member_data_notify(new CJsonMockSendParamGetGroupAllBatterMemberDataNotify { group_all_member_data = all });
+				return mock_send_get_group_my_batter_member_data_notify(new CJsonMockSendParamGetGroupMyBatterMemberDataNotify { group_all_member_data = my });
+			}
+			mock_send_get_group_all_pitcher_member_data_notify(new CJsonMockSendParamGetGroupAllPitcherMemberDataNotify { group_all_member_data = all });
+			return mock_send_get_group_my_pitcher_member_data_notify(new CJsonMockSendParamGetGroupMyPitcherMemberDataNotify { group_all_member_data = my });
+		}
+
+		public override bool mock_recv_get_group_all_member_data(CJsonMockRecvParamGetGroupAllMemberData param)
+		{
+			SendRecords(true, PERSONAL_RECORD_TYPE.DA_RITSU);
+			return SendRecords(false, PERSONAL_RECORD_TYPE.BOUGYO_RITSU);
+		}
+
+		public override bool mock_recv_get_group_all_member_data_by_batter_record_sort_type(CJsonMockRecvParamGetGroupAllMemberDataByBatterRecordSortType param)
+		{
+			return SendRecords(true, SortKey((BATTING_RECORD_SORT_TYPE)param.batting_record_sort_type));
+		}
+
+		public override bool mock_recv_get_group_all_member_data_by_pitcher_record_sort_type(CJsonMockRecvParamGetGroupAllMemberDataByPitcherRecordSortType param)
+		{
+			return SendRecords(false, SortKey((PITCHER_RECORD_SORT_TYPE)param.pitcher_record_sort_type));
 		}
 
 		public override bool mock_recv_get_match_result(CJsonMockRecvParamGetMatchResult param) { return SendMatchResult(param.schedule_id); }

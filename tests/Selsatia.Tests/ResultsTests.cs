@@ -28,9 +28,8 @@ namespace Selsatia.Tests
 			Assert.True(until());
 		}
 
-		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
-		[Fact]
-		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()
+		/// <summary>A server stand-in on a free port and a client logged in to it, which the body uses.</summary>
+		private static void WithClient(string platformId, Action<Client> body)
 		{
 			var probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
@@ -43,14 +42,28 @@ namespace Selsatia.Tests
 				var client = new Client();
 				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
 				client.getEngine().setSeqMax(1000);
-				RecvNewGetMatchScheduleNotify schedule = null;
-				RecvGetMatchResultNotify result = null;
 				bool login = false;
 				client.Recv_login_r_completed += r => login = true;
+				client.send_login(new Authentication(platformId, "test", "test"));
+				Run(client, () => login);
+				body(client);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
+		[Fact]
+		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()
+		{
+			WithClient("platform-results", client =>
+			{
+				RecvNewGetMatchScheduleNotify schedule = null;
+				RecvGetMatchResultNotify result = null;
 				client.Recv_new_get_match_schedule_notify_completed += n => schedule = n;
 				client.Recv_get_match_result_notify_completed += n => result = n;
-				client.send_login(new Authentication("platform-results", "test", "test"));
-				Run(client, () => login);
 				client.send_load();
 				Run(client, () => schedule != null);
 
@@ -64,11 +77,29 @@ namespace Selsatia.Tests
 				Assert.Equal(played.bottom_score, bottom.RecordData.Score);
 				Assert.Equal(top.RecordData.Score, top.ScoreList.Sum(c => c.Score));
 				Assert.NotEqual(0u, top.DpData.TotalDp);
-			}
-			finally
+			});
+		}
+
+		/// <summary>PersonalRecord: the batting records sorted by home runs list the league's batters most home runs first.</summary>
+		[Fact]
+		public void BattingRecordsSortedByHomeRunsComeMostHomeRunsFirst()
+		{
+			WithClient("platform-records", client =>
 			{
-				server.Stop();
-			}
+				RecvGetGroupAllBatterMemberDataNotify records = null;
+				client.Recv_get_group_all_batter_member_data_notify_completed += n => records = n;
+				client.send_get_group_all_member_data_by_batter_record_sort_type((int)BATTING_RECORD_SORT_TYPE.HOME_RUN_COUNT);
+				Run(client, () => records != null);
+
+				var rows = records.group_all_member_data
+					.Select(g => g.member_record_info[0].record_info.Select(c => new RecordInfoWithMst(c)).ToList()).ToList();
+				Assert.NotEmpty(rows);
+				int[] homers = rows.Select(r => r.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.HONRUIDA_SUU)).ToArray();
+				Assert.Equal(homers.OrderByDescending(c => c), homers);
+				Assert.True(homers[0] > 0);
+				Assert.All(rows, r => Assert.Equal((float)(1000 * r.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.ANDA_SUU) / Math.Max(1, r.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DA_SUU))) / 1000f,
+					r.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.DA_RITSU), 3));
+			});
 		}
 	}
 }
