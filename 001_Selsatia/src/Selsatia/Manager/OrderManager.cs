@@ -20,7 +20,7 @@ namespace Selsatia.Manager
         /// </summary>
         private static readonly Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>> mDefenceCondition = new Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>>()
         {
-            {DEF_POSITION.PH, (member) => -member.PHitPower},
+            {DEF_POSITION.DH, (member) => -member.PHitPower},
             {DEF_POSITION.NO_9_RIGHT, (member) => -member.PHitPower},
             {DEF_POSITION.NO_7_LEFT, (member) => -member.PHitTech},
             {DEF_POSITION.NO_8_CENTER, (member) => -member.PHitTech},
@@ -343,7 +343,7 @@ namespace Selsatia.Manager
             {
                 //通常オーダーの場合のみ
                 starterNoneBatters[0].PitcherOrder = 0;
-                starterNoneBatters[0].MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                starterNoneBatters[0].MemberType = MATCH_MEMBER_TYPE.STARTING;
 
                 starterNoneBatters[0].BatterOrder = batterOderType;
             }
@@ -354,7 +354,7 @@ namespace Selsatia.Manager
 
                 // The lowest Idx wins the regular spot. The rest go to the bench, and PitcherOrder
                 // is renumbered 0, 1, 2... in Idx order.
-                starterNoneBatters[0].MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                starterNoneBatters[0].MemberType = MATCH_MEMBER_TYPE.STARTING;
                 //補正時に打者
                 starterNoneBatters[0].BatterOrder = batterOderType;
 
@@ -370,7 +370,7 @@ namespace Selsatia.Manager
                 {
                     //先発投手がいない場合
                     starterList.Sort(c => c.Idx);
-                    starterList[0].MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                    starterList[0].MemberType = MATCH_MEMBER_TYPE.STARTING;
 
                     starterList[0].PitcherOrder = 0;
                     //打者の設定がない場合
@@ -885,7 +885,7 @@ namespace Selsatia.Manager
             // フィールダー
             startingMemberList.ForEach((member, index) =>
             {
-                member.MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                member.MemberType = MATCH_MEMBER_TYPE.STARTING;
                 // confirmList and defensePosConfirm grew in step, so index i pairs the i-th chosen
                 // player with the position that player was chosen for.
                 member.DefPosition = defensePosConfirm[index];
@@ -909,7 +909,7 @@ namespace Selsatia.Manager
                 // Bench Idx runs 0, 1, 2... by TotalParamValue, highest first. BenchType is set
                 // afterwards for each group.
                 member.MemberType = MATCH_MEMBER_TYPE.BENCH;
-                member.DefPosition = DEF_POSITION.UNSELECTED;
+                member.DefPosition = DEF_POSITION.NONE;
                 member.BatterOrder = 0;
                 member.Idx = (uint)index;
             });
@@ -925,7 +925,7 @@ namespace Selsatia.Manager
                 member.MemberType = MATCH_MEMBER_TYPE.TRAINING;
                 member.BatterOrder = 0;
                 member.BenchType = BENCH_TYPE.NONE;
-                member.DefPosition = DEF_POSITION.UNSELECTED;
+                member.DefPosition = DEF_POSITION.NONE;
                 member.Idx = (uint)index;
             });
         }
@@ -1028,7 +1028,7 @@ namespace Selsatia.Manager
             var element0 = substarter.ElementAtOrDefault(0);
             if (element0 != null)
             {
-                element0.MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                element0.MemberType = MATCH_MEMBER_TYPE.STARTING;
                 element0.BatterOrder = batterOrder;
             }
             setupper.ForEach((member) =>
@@ -1096,7 +1096,7 @@ namespace Selsatia.Manager
 
             var num = totalSlot - list.Count;
 
-            if (num.IsMinus())
+            if (num < 0)
             {
                 return;
             }
@@ -1192,7 +1192,7 @@ namespace Selsatia.Manager
                 sellMember.PitcherType = pitcher.PitcherType;
                 sellMember.Idx = pitcher.Idx;
 
-                pitcher.MemberType = MATCH_MEMBER_TYPE.REGULAR;
+                pitcher.MemberType = MATCH_MEMBER_TYPE.STARTING;
                 pitcher.PitcherType = PITCHER_TYPE.STARTER;
                 pitcher.PitcherOrder = 0;
                 pitcher.BatterOrder = tempBatter;
@@ -1312,12 +1312,12 @@ namespace Selsatia.Manager
                     break;
 
                 // オーダーの送信に失敗しました
-                case RESULT_CODE.ERR_IVD_PRM_OPP_DF:
+                case RESULT_CODE.ERROR_MISMATCH_ORDER:
                     OkDialogUI.Open(SYSTEM_TEXT_ID.OrderSettings_ErrorServerOrder.ToText(), () =>{LoadingManager.BackToMyPage();});
                     break;
 
                 // オーダーの送信に失敗しました（再度オーダー画面から行なってください）
-                case RESULT_CODE.ERR_OPP_DF_UPD:
+                case RESULT_CODE.ERROR_DATA_MISMATCH:
                     OkDialogUI.Open(SYSTEM_TEXT_ID.OrderSettings_ErrorBackMypage.ToText(), () => { LoadingManager.BackToMyPage(); });
                     break;
             }

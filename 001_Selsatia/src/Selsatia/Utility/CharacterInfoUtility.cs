@@ -33,7 +33,7 @@ namespace Selsatia.Utility
         /// fixed.
         /// </summary>
         private static readonly List<PARAM_TYPE> mPitcherParam = new List<PARAM_TYPE>() { //投手
-            PARAM_TYPE.THROW_POWER, PARAM_TYPE.THROW_TECH, PARAM_TYPE.THROW_CUT_BALL, PARAM_TYPE.DEFENSE       
+            PARAM_TYPE.THROW_POWER, PARAM_TYPE.THROW_TECH, PARAM_TYPE.THROW_CHANGE_BALL, PARAM_TYPE.DEFENSE       
         };
         
         private static readonly List<PARAM_TYPE> mBatterParam = new List<PARAM_TYPE>() { //野手
@@ -164,7 +164,7 @@ namespace Selsatia.Utility
 
 		    returnVal.Add( PARAM_TYPE.THROW_POWER, GetLevelAndParamTable( member.ThrowPowerMin, member.ThrowPowerLvMax, MaxLevel( member, PARAM_TYPE.THROW_POWER ), member.ThrowPowerGrowth ) );
 		    returnVal.Add( PARAM_TYPE.THROW_TECH, GetLevelAndParamTable( member.ThrowTechMin, member.ThrowTechLvMax, MaxLevel( member, PARAM_TYPE.THROW_TECH ), member.ThrowTechGrowth ) );
-		    returnVal.Add( PARAM_TYPE.THROW_CUT_BALL, GetLevelAndParamTable( member.ThrowChangeBallMin, member.ThrowChangeBallLvMax, MaxLevel( member, PARAM_TYPE.THROW_CUT_BALL ), member.ThrowChangeBallGrowth ) );
+		    returnVal.Add( PARAM_TYPE.THROW_CHANGE_BALL, GetLevelAndParamTable( member.ThrowChangeBallMin, member.ThrowChangeBallLvMax, MaxLevel( member, PARAM_TYPE.THROW_CHANGE_BALL ), member.ThrowChangeBallGrowth ) );
 
 		    returnVal.Add( PARAM_TYPE.DEFENSE, GetLevelAndParamTable( member.DefenseMin, member.DefenseLvMax, MaxLevel( member, PARAM_TYPE.DEFENSE ), member.DefenseGrowth ) );
 
@@ -249,7 +249,7 @@ namespace Selsatia.Utility
 			case PARAM_TYPE.SPEED: return mst.SpeedLvMax;
 			case PARAM_TYPE.THROW_POWER: return mst.ThrowPowerLvMax;
 			case PARAM_TYPE.THROW_TECH: return mst.ThrowTechLvMax;
-			case PARAM_TYPE.THROW_CUT_BALL: return mst.ThrowChangeBallLvMax;
+			case PARAM_TYPE.THROW_CHANGE_BALL: return mst.ThrowChangeBallLvMax;
 			case PARAM_TYPE.DEFENSE: return mst.DefenseLvMax;
 			}	
 			
@@ -268,7 +268,7 @@ namespace Selsatia.Utility
 			case PARAM_TYPE.SPEED: return mst.SpeedMin;
 			case PARAM_TYPE.THROW_POWER: return mst.ThrowPowerMin;
 			case PARAM_TYPE.THROW_TECH: return mst.ThrowTechMin;
-			case PARAM_TYPE.THROW_CUT_BALL: return mst.ThrowChangeBallMin;
+			case PARAM_TYPE.THROW_CHANGE_BALL: return mst.ThrowChangeBallMin;
 			case PARAM_TYPE.DEFENSE: return mst.DefenseMin;
 			}	
 			
@@ -301,7 +301,7 @@ namespace Selsatia.Utility
                 case PARAM_TYPE.SPEED: value = mst.SpeedMaxLv; break;
                 case PARAM_TYPE.THROW_POWER: value = mst.ThrowPowerMaxLv; break;
                 case PARAM_TYPE.THROW_TECH: value = mst.ThrowTechMaxLv; break;
-                case PARAM_TYPE.THROW_CUT_BALL: value = mst.ThrowChangeBallMaxLv; break;
+                case PARAM_TYPE.THROW_CHANGE_BALL: value = mst.ThrowChangeBallMaxLv; break;
                 case PARAM_TYPE.DEFENSE: value = mst.DefenseMaxLv; break;
             }
 
@@ -338,7 +338,7 @@ namespace Selsatia.Utility
                 case PARAM_TYPE.SPEED :         return levelMst.SpeedMaxLv;
                 case PARAM_TYPE.THROW_POWER:    return levelMst.ThrowPowerMaxLv;
                 case PARAM_TYPE.THROW_TECH :    return levelMst.ThrowTechMaxLv;
-                case PARAM_TYPE.THROW_CUT_BALL :return levelMst.ThrowChangeBallMaxLv;
+                case PARAM_TYPE.THROW_CHANGE_BALL :return levelMst.ThrowChangeBallMaxLv;
                 case PARAM_TYPE.DEFENSE :       return levelMst.DefenseMaxLv;
             }
             return basic;
@@ -472,7 +472,7 @@ namespace Selsatia.Utility
         public static int GetMaxPersonalPower(MemberDataWithMst data, DEF_POSITION defPosition) {
             // Evaluated as a starter with no bench type, using max stat values and the card's
             // proper pitcher type, whatever the current lineup is.
-            var rateMst = GetPersonalPowerRateMst(defPosition, MATCH_MEMBER_TYPE.STARTER, BENCH_TYPE.NONE, data.PitcherProper);
+            var rateMst = GetPersonalPowerRateMst(defPosition, MATCH_MEMBER_TYPE.STARTING, BENCH_TYPE.NONE, data.PitcherProper);
             if (rateMst == null)
                 return 0;
             
@@ -486,7 +486,7 @@ namespace Selsatia.Utility
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.SPEED) * (100f + positionCorrect)* (100f + rateMst.Speed) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.THROW_POWER) * (100f + positionCorrect)* (100f + rateMst.ThrowPower) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.THROW_TECH) * (100f + positionCorrect)* (100f + rateMst.ThrowTech) / 10000f);
-            result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.THROW_CUT_BALL) * (100f + positionCorrect)* (100f + rateMst.ThrowChangeBall) / 10000f);
+            result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.THROW_CHANGE_BALL) * (100f + positionCorrect)* (100f + rateMst.ThrowChangeBall) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.DEFENSE) * (100f + positionCorrect)* (100f + rateMst.Defense) / 10000f);
             result += Mathf.FloorToInt(data.MaxStamina * (100f + positionCorrect)* (100f + rateMst.Stamina) / 10000f);
             return Mathf.FloorToInt(result);
