@@ -21,6 +21,12 @@ namespace SydeRel
 			return default(T);
 		}
 
+		/// <summary>Puts the item at the head of the list.</summary>
+		public static void InsertFirst<T>(this IList<T> self, T item)
+		{
+			self.Insert(0, item);
+		}
+
 		/// <summary>Empties the list and fills it with the items.</summary>
 		public static void Set<T>(this List<T> self, IEnumerable<T> items)
 		{

@@ -37,6 +37,12 @@ namespace SydeRel
 			return !string.IsNullOrWhiteSpace(self);
 		}
 
+		/// <summary>The string with the extension added, unless it already ends with it.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension, StringComparison.Ordinal) ? self : self + extension;
+		}
+
 		/// <summary>string.Format with the string as the format.</summary>
 		public static string fmt(this string self, params object[] args)
 		{
@@ -135,6 +141,18 @@ namespace SydeRel
 				list.Add(self.Substring(i, Math.Min(count, self.Length - i)));
 			}
 			return list;
+		}
+
+		/// <summary>The string with every occurrence of the part removed.</summary>
+		public static string ReplaceEmpty(this string self, string part)
+		{
+			return self.Replace(part, string.Empty);
+		}
+
+		/// <summary>The path with the extension added, unless it ends with it already.</summary>
+		public static string SafeAddExtension(this string self, string extension)
+		{
+			return self.EndsWith(extension) ? self : self + extension;
 		}
 	}
 }
