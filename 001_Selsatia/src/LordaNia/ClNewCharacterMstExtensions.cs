@@ -9,5 +9,24 @@ namespace LordaNia
 		{
 			return self == null ? string.Empty : self.FullName;
 		}
+
+		/// <summary>
+		/// The largest skill slot count of the cards (0 for none).
+		/// </summary>
+		public static int GetMaxSkillSlotNum(System.Collections.Generic.IList<ClNewCharacterMst> items)
+		{
+			var max = 0;
+			if (items != null)
+			{
+				foreach (var mst in items)
+				{
+					if (mst.SkillSlotNum > max)
+					{
+						max = mst.SkillSlotNum;
+					}
+				}
+			}
+			return max;
+		}
 	}
 }
