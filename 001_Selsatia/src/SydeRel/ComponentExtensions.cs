@@ -10,14 +10,6 @@ namespace SydeRel
 			self.gameObject.SetActive(isActive);
 		}
 
-		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
-		{
-			if (self != null)
-			{
-				self.gameObject.SetActive(isActive);
-			}
-		}
-
 		public static Vector3 GetLocalPosition(this Component self)
 		{
 			return self.transform.localPosition;

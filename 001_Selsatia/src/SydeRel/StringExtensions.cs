@@ -148,11 +148,5 @@ namespace SydeRel
 		{
 			return self.Replace(part, string.Empty);
 		}
-
-		/// <summary>The path with the extension added, unless it ends with it already.</summary>
-		public static string SafeAddExtension(this string self, string extension)
-		{
-			return self.EndsWith(extension) ? self : self + extension;
-		}
 	}
 }
