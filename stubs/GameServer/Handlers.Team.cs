@@ -20,6 +20,14 @@ namespace GameServer
 
 	public partial class Handlers
 	{
+		/// <summary>The rows of a master table under downloads (headerless CSV, columns in constructor order).</summary>
+		private static string[][] MasterRows(string table)
+		{
+			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
+			if (!File.Exists(file)) return new string[0][];
+			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
+		}
+
 		/// <summary>Makes the player's warehouse and equipment once: a depot member per character and an equipment per equipment row.</summary>
 		private void MakeTeamStock()
 		{
