@@ -1096,7 +1096,7 @@ namespace Selsatia.Manager
 
             var num = totalSlot - list.Count;
 
-            if (num.IsMinus())
+            if (num < 0)
             {
                 return;
             }
