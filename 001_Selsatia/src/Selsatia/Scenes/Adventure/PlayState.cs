@@ -682,7 +682,7 @@ namespace Selsatia.Scenes.Adventure
                             {
                                 OnEnded.Call();
                             };
-                            DraftResultScene.PlayStart(DRAFT_START_TYPE.TUTORIAL);
+                            DraftResultScene.PlayStart();
                         });
                     break;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Selsatia.Systems;
 using Selsatia.Common;
+using Selsatia.Common.Users;
 
 namespace Selsatia.Scenes.DraftDesignated
 {

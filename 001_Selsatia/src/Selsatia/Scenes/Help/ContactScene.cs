@@ -1,4 +1,5 @@
 using Selsatia.Common;
+using Selsatia.Manager;
 using SydeRel;
 using UnityEngine;
 

@@ -214,7 +214,7 @@ namespace Selsatia.Scenes.Shop
                 FooterMenuManager.LoadSceneButton(FooterMenuConst.BUTTON_NUM.BUTTON_02, SceneName.OrderSetting),
                 FooterMenuManager.LoadSceneButton(FooterMenuConst.BUTTON_NUM.BUTTON_03, SceneName.Warehouse),
                 FooterMenuManager.LoadSceneButton(FooterMenuConst.BUTTON_NUM.BUTTON_04, SceneName.ItemList),
-                FooterMenuManager.LegalButton(),
+                FooterMenuManager.LegalButton(5),
                 FooterMenuManager.MenuButton()
             };
 
