@@ -10,6 +10,14 @@ namespace SydeRel
 			self.gameObject.SetActive(isActive);
 		}
 
+		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.gameObject.SetActive(isActive);
+			}
+		}
+
 		public static Vector3 GetLocalPosition(this Component self)
 		{
 			return self.transform.localPosition;
@@ -81,6 +89,58 @@ namespace SydeRel
 		public static void SetLocalScale(this Component self, Vector3 scale)
 		{
 			self.transform.localScale = scale;
+		}
+
+		/// <summary>Puts the component's object under the parent (if both are there).</summary>
+		public static void SafeSetParent(this Component self, GameObject parent)
+		{
+			if (self != null)
+			{
+				self.gameObject.SafeSetParent(parent);
+			}
+		}
+
+		public static void SafeSetParent(this Component self, Component parent)
+		{
+			if (self != null && parent != null)
+			{
+				self.gameObject.SafeSetParent(parent.gameObject);
+			}
+		}
+
+		public static void ToggleActive(this Component self, bool isActive)
+		{
+			self.gameObject.SetActive(isActive);
+		}
+
+		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.gameObject.SetActive(isActive);
+			}
+		}
+
+		/// <summary>A copy of the component's object beside it (see GameObjectUtils.Clone).</summary>
+		public static T Clone<T>(this T self) where T : Component
+		{
+			return GameObjectUtils.Clone(self);
+		}
+
+		public static GameObject FindGameObjectWithLog(this Component self, string path)
+		{
+			return self.gameObject.FindGameObjectWithLog(path);
+		}
+
+		public static void DestroyGameObject(this Component self)
+		{
+			Object.Destroy(self.gameObject);
+		}
+
+		public static void AddLocalEulerAngleZ(this Component self, float z)
+		{
+			Vector3 a = self.transform.localEulerAngles;
+			self.transform.localEulerAngles = new Vector3(a.x, a.y, a.z + z);
 		}
 	}
 }
