@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Selsatia.Common.Schedule.OtherTeamInfoDialog;
 using Selsatia.Common.Users;
 using Selsatia.Scenes.Order;
 using SydeRel;

@@ -16,7 +16,7 @@ namespace Selsatia.Scenes.DebugMenu
 		/// <summary>
 		/// 施設一覧に出す状態
 		/// </summary>
-		public static string GetStatus(BuildingBaseData data)
+		public static string GetStatus(Selsatia.Common.Users.BuildingBaseData data)
 		{
 			var status = new List<string>();
 			if (data.IsCollapsing) status.Add("撤去中");
@@ -109,7 +109,7 @@ namespace Selsatia.Scenes.DebugMenu
 			Play(task);
 		}
 
-		private static void Remove(IEnumerable<BuildingBaseData> buildings)
+		private static void Remove(IEnumerable<Selsatia.Common.Users.BuildingBaseData> buildings)
 		{
 			var task = new SingleTask();
 			foreach (var data in buildings.ToArray())
