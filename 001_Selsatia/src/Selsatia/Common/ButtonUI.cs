@@ -10,7 +10,7 @@ namespace Selsatia.Common
 	/// while the button is enabled and every mCanRelease answers true.
 	/// </summary>
 	[Serializable]
-	public partial class ButtonUI : UIBase
+	public partial class ButtonUI : UIBase, IButtonEvent
 	{
 		/// <summary>Seconds of pressing before mHold fires.</summary>
 		private const float HOLD_TIME = 1.0f;
@@ -24,6 +24,7 @@ namespace Selsatia.Common
 		private Action mOnDragStart;
 		private Action mOnDragEnd;
 		private Action<GameObject, bool> mOnDragOver;
+		private Action<bool> mOnHover;
 		private bool mEnable = true;
 
 		public ButtonUI()
@@ -65,6 +66,13 @@ namespace Selsatia.Common
 					mOnHold();
 				}
 			});
+			mButtonEvent.mOnHover += isOver =>
+			{
+				if (mOnHover != null)
+				{
+					mOnHover(isOver);
+				}
+			};
 			mButtonEvent.mOnDragStart += () =>
 			{
 				if (mOnDragStart != null)
@@ -178,6 +186,12 @@ namespace Selsatia.Common
 		{
 			get { Init(); return mOnDragOver; }
 			set { Init(); mOnDragOver = value; }
+		}
+
+		public Action<bool> mHover
+		{
+			get { Init(); return mOnHover; }
+			set { Init(); mOnHover = value; }
 		}
 
 		/// <summary>A disabled button fires no release events.</summary>

@@ -1,5 +1,6 @@
 using SydeRel;
 using System;
+using System.Linq;
 using UnityEngine;
 
 namespace Selsatia.Scenes.DebugMenu
@@ -32,7 +33,7 @@ namespace Selsatia.Scenes.DebugMenu
 
         public string Name => this.IsExists ? this.mGameObject.name : string.Empty;
 
-        public int ParentCount => this.IsExists ? this.mGameObject.GetAllParent().Length : 0;
+        public int ParentCount => this.IsExists ? this.mGameObject.transform.GetAllParent().Count() : 0;
 
         public bool IsActive => this.IsExists ? this.mGameObject.activeInHierarchy : false;
 
