@@ -16,8 +16,7 @@ namespace GameServer
 
 		public override bool mock_recv_update_tutorial_id(CJsonMockRecvParamUpdateTutorialId param)
 		{
-			int id;
-			if (mPlayer != null && param.args.Length > 0 && int.TryParse(param.args[0], out id)) mPlayer.Data.tutorial_id = id;
+			if (mPlayer != null) UpdateTutorialId(param.args ?? new string[0]);
 			return true;
 		}
 
@@ -36,7 +35,7 @@ namespace GameServer
 
 		public override bool mock_recv_end_tutorial(CJsonMockRecvParamEndTutorial param)
 		{
-			if (mPlayer != null) mPlayer.EndTutorial = true;
+			if (mPlayer != null) EndTutorial();
 			return true;
 		}
 
@@ -110,24 +109,6 @@ namespace GameServer
 		{
 			if (mPlayer != null) mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
 			return true;
-		}
-
-		/// <summary>The stand-in offers no shop lineup (get_shop_list tells none), so no buy goes through.</summary>
-		public override bool mock_recv_shop_buy(CJsonMockRecvParamShopBuy param)
-		{
-			var reply = new CJsonMockSendParamShopBuyR();
-			reply.setResult(RESULT_CODE.ERROR_GENERIC);
-			mRefused = true;
-			return mock_send_shop_buy_r(reply);
-		}
-
-		/// <summary>The stand-in offers no gacha (get_gacha_order_list tells none), so no lottery goes through.</summary>
-		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
-		{
-			var reply = new CJsonMockSendParamGachaLotteryR();
-			reply.setResult(RESULT_CODE.ERROR_GENERIC);
-			mRefused = true;
-			return mock_send_gacha_lottery_r(reply);
 		}
 
 		/// <summary>Sold items bring what the item master gives for them, in money or draft points.</summary>
