@@ -10,7 +10,7 @@ namespace Selsatia.Common
 	/// while the button is enabled and every mCanRelease answers true.
 	/// </summary>
 	[Serializable]
-	public partial class ButtonUI : UIBase, IButtonEvent
+	public partial class ButtonUI : UIBase
 	{
 		/// <summary>Seconds of pressing before mHold fires.</summary>
 		private const float HOLD_TIME = 1.0f;
@@ -24,7 +24,6 @@ namespace Selsatia.Common
 		private Action mOnDragStart;
 		private Action mOnDragEnd;
 		private Action<GameObject, bool> mOnDragOver;
-		private Action<bool> mOnHover;
 		private bool mEnable = true;
 
 		public ButtonUI()
@@ -66,13 +65,6 @@ namespace Selsatia.Common
 					mOnHold();
 				}
 			});
-			mButtonEvent.mOnHover += isOver =>
-			{
-				if (mOnHover != null)
-				{
-					mOnHover(isOver);
-				}
-			};
 			mButtonEvent.mOnDragStart += () =>
 			{
 				if (mOnDragStart != null)
@@ -186,12 +178,6 @@ namespace Selsatia.Common
 		{
 			get { Init(); return mOnDragOver; }
 			set { Init(); mOnDragOver = value; }
-		}
-
-		public Action<bool> mHover
-		{
-			get { Init(); return mOnHover; }
-			set { Init(); mOnHover = value; }
 		}
 
 		/// <summary>A disabled button fires no release events.</summary>
