@@ -11,12 +11,6 @@ namespace SydeRel
 			return min <= self && self <= max;
 		}
 
-		/// <summary>The value moved by step and wrapped into 0 to max - 1: 0 moved by -1 with max 3 gives 2, 2 moved by 1 gives 0.</summary>
-		public static int Repeat(this int self, int step, int max)
-		{
-			return ((self + step) % max + max) % max;
-		}
-
 		public static void Times(this int self, Action act)
 		{
 			for (int i = 0; i < self; i++)

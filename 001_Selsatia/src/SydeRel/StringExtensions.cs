@@ -37,13 +37,6 @@ namespace SydeRel
 			return !string.IsNullOrWhiteSpace(self);
 		}
 
-		/// <summary>A SNAKE_CASE name (an enum value's) in UpperCamel: HIT_AVE gives HitAve; child objects are named so.</summary>
-		public static string SnakeToUpperCamel(this object self)
-		{
-			return string.Concat(self.ToString().Split('_').Where(c => c.Length > 0)
-				.Select(c => char.ToUpperInvariant(c[0]) + c.Substring(1).ToLowerInvariant()));
-		}
-
 		/// <summary>The string with the extension added, unless it already ends with it.</summary>
 		public static string SafeAddExtension(this string self, string extension)
 		{
