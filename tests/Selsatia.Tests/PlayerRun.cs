@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 
+// The client's protocol, engine loop and settings are process-wide, as in the game: tests take turns.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Selsatia.Tests
 {
 	/// <summary>Runs the player program with a script, in its own process, and returns what it printed.</summary>
