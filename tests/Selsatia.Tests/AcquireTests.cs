@@ -5,62 +5,24 @@ using System.Net.Sockets;
 using System.Threading;
 using LordaNia;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
 	/// <summary>The acquire jobs' requests (gacha, shop, buy-it-now, draft bets) against the game server stand-in, through the client's own protocol.</summary>
 	public class AcquireTests
 	{
-		private sealed class Client : CGameClientProtocol
+		/// <summary>A logged-in new player whose state is loaded.</summary>
+		private static void WithLoadedPlayer(string platformId, Action<Client> test)
 		{
-			public PlayerData Player;
-
-			public Client()
+			WithPlayer(platformId, client =>
 			{
-				Recv_get_player_info_notify_completed += n => Player = n.player_data;
-			}
-
-			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
-		}
-
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-			Assert.True(until());
-		}
-
-		/// <summary>Starts a server, logs a new player in, loads his state and hands the client to the test.</summary>
-		private static void WithPlayer(string platformId, Action<Client> test)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
-			{
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
-				RecvLoginR login = null;
-				client.Recv_login_r_completed += r => login = r;
-				client.send_login(new Authentication(platformId, "test", "test"));
-				Run(client, () => login != null);
 				client.send_load();
 				Run(client, () => client.Player != null);
 				test(client);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
+
 
 		private static GachaOrderData[] GachaOrders(Client client)
 		{
@@ -74,7 +36,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void GachaDrawnWithGameMoneyBringsItsCountOfCards()
 		{
-			WithPlayer("acquire-gacha", client =>
+			WithLoadedPlayer("acquire-gacha", client =>
 			{
 				GachaOrderData order = GachaOrders(client).First(o => o.getConsumptionType() == CONSUMPTION_TYPE.MONEY);
 				uint money = client.Player.money;
@@ -93,7 +55,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void UnpaidGachaDrawLeavesBalancesUnchanged()
 		{
-			WithPlayer("acquire-unpaid", client =>
+			WithLoadedPlayer("acquire-unpaid", client =>
 			{
 				GachaOrderData order = GachaOrders(client).First(o => o.getConsumptionType() == CONSUMPTION_TYPE.MOBA_COIN);
 				PlayerData before = client.Player;
@@ -116,7 +78,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void ShopBuyWithGameMoneyAddsTheItem()
 		{
-			WithPlayer("acquire-shop", client =>
+			WithLoadedPlayer("acquire-shop", client =>
 			{
 				ShopLineupData[] lineups = null;
 				client.Recv_shop_lineup_data_list_notify_completed += n => lineups = n.shop_lineup_data;
@@ -139,7 +101,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void BuyItNowOfferIsSignedForItsDraftPoints()
 		{
-			WithPlayer("acquire-buy-it-now", client =>
+			WithLoadedPlayer("acquire-buy-it-now", client =>
 			{
 				RecvGetSummaryCharaNotify offers = null;
 				client.Recv_get_summary_chara_notify_completed += n => offers = n;
@@ -173,7 +135,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void DraftBetShowsInTheBetsStanding()
 		{
-			WithPlayer("acquire-draft", client =>
+			WithLoadedPlayer("acquire-draft", client =>
 			{
 				NewDraftCharaData[] candidates = null;
 				client.Recv_new_get_draft_chara_notify_completed += n => candidates = n.draft_chara_data;

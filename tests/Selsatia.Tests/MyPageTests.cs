@@ -4,54 +4,13 @@ using System.Net.Sockets;
 using System.Threading;
 using LordaNia;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
 	/// <summary>The MyPage jobs' requests (login bonus, missions) against the game server stand-in, through the client's own protocol.</summary>
 	public class MyPageTests
 	{
-		private sealed class Client : CGameClientProtocol
-		{
-			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
-		}
-
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-			Assert.True(until());
-		}
-
-		/// <summary>Starts a server, logs a new player in and hands the client to the test.</summary>
-		private static void WithPlayer(string platformId, Action<Client> test)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
-			{
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
-				RecvLoginR login = null;
-				client.Recv_login_r_completed += r => login = r;
-				client.send_login(new Authentication(platformId, "test", "test"));
-				Run(client, () => login != null);
-				test(client);
-			}
-			finally
-			{
-				server.Stop();
-			}
-		}
-
 		[Fact]
 		public void LoginBonusComesWithTheFirstCheckOfTheDayOnly()
 		{

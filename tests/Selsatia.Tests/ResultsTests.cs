@@ -6,59 +6,19 @@ using System.Threading;
 using LordaNia;
 using Selsatia.Common;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
 	/// <summary>Season results: what the schedule and ranking screens are given, through the client's protocol.</summary>
 	public class ResultsTests
 	{
-		private sealed class Client : CGameClientProtocol
-		{
-			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
-		}
-
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-			Assert.True(until());
-		}
-
-		/// <summary>A server stand-in on a free port and a client logged in to it, which the body uses.</summary>
-		private static void WithClient(string platformId, Action<Client> body)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
-			{
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
-				bool login = false;
-				client.Recv_login_r_completed += r => login = true;
-				client.send_login(new Authentication(platformId, "test", "test"));
-				Run(client, () => login);
-				body(client);
-			}
-			finally
-			{
-				server.Stop();
-			}
-		}
 
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
 		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()
 		{
-			WithClient("platform-results", client =>
+			WithPlayer("platform-results", client =>
 			{
 				RecvNewGetMatchScheduleNotify schedule = null;
 				RecvGetMatchResultNotify result = null;
@@ -84,7 +44,7 @@ namespace Selsatia.Tests
 		[Fact]
 		public void BattingRecordsSortedByHomeRunsComeMostHomeRunsFirst()
 		{
-			WithClient("platform-records", client =>
+			WithPlayer("platform-records", client =>
 			{
 				RecvGetGroupAllBatterMemberDataNotify records = null;
 				client.Recv_get_group_all_batter_member_data_notify_completed += n => records = n;

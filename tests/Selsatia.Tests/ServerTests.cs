@@ -4,29 +4,13 @@ using System.Net.Sockets;
 using System.Threading;
 using LordaNia;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
 	/// <summary>The game server stand-in, spoken to through the client's own generated protocol.</summary>
 	public class ServerTests
 	{
-		/// <summary>Keeps the session as the client's Protocol does: the connect.sid piece of Set-Cookie.</summary>
-		private sealed class Client : CGameClientProtocol
-		{
-			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
-		}
-
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-			Assert.True(until());
-		}
-
 		[Fact]
 		public void LoginThenLoadBringsThePlayerAndKeepsTheTutorialStep()
 		{

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 using LordaNia;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
@@ -19,15 +20,6 @@ namespace Selsatia.Tests
 	{
 		private const string NotBuilt = "StartScene, Protocol, FirstStarting and Global do not compile yet (build/NotYetBuilt.props)";
 
-		private static int FreePort()
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			return port;
-		}
-
 		/// <summary>Plays the script with the client's setting pointed at 127.0.0.1:port.</summary>
 		private static string PlayAgainst(int port, string script)
 		{
@@ -41,22 +33,6 @@ namespace Selsatia.Tests
 			{
 				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
 			}
-		}
-
-		private sealed class Client : CGameClientProtocol
-		{
-			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
-		}
-
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-			Assert.True(until());
 		}
 
 		/// <summary>

@@ -1,0 +1,70 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using LordaNia;
+using Xunit;
+
+namespace Selsatia.Tests
+{
+	/// <summary>The game server stand-in on a free port, spoken to through the client's own generated protocol.</summary>
+	public static class ServerRun
+	{
+		/// <summary>Keeps the session as the client's Protocol does: the connect.sid piece of Set-Cookie.</summary>
+		public sealed class Client : CGameClientProtocol
+		{
+			public PlayerData Player;
+
+			public Client()
+			{
+				Recv_get_player_info_notify_completed += n => Player = n.player_data;
+			}
+
+			public override void onCookieProcess(string cookie) { setSessionID(cookie.Split(';')[0]); }
+		}
+
+		public static int FreePort()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		/// <summary>Runs the client's frames until the condition holds (20 s at most), then asserts it.</summary>
+		public static void Run(CGameClientProtocol protocol, Func<bool> until)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(20);
+			while (!until() && DateTime.UtcNow < end)
+			{
+				protocol.Heartbeat();
+				Thread.Sleep(5);
+			}
+			Assert.True(until());
+		}
+
+		/// <summary>Starts a server, logs a new player in and hands the client to the test.</summary>
+		public static void WithPlayer(string platformId, Action<Client> test)
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				var client = new Client();
+				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+				client.getEngine().setSeqMax(1000);
+				RecvLoginR login = null;
+				client.Recv_login_r_completed += r => login = r;
+				client.send_login(new Authentication(platformId, "test", "test"));
+				Run(client, () => login != null);
+				test(client);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
