@@ -30,7 +30,7 @@ namespace UnityEngine
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
-	public class PropertyAttribute : Attribute { }
+	public class PropertyAttribute : Attribute { public int order { get; set; } }
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public class TooltipAttribute : PropertyAttribute
