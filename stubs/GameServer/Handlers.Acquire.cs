@@ -57,7 +57,7 @@ namespace GameServer
 			mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1 });
 		}
 
-		private static uint[] CardIds()
+		internal static uint[] CardIds()
 		{
 			return MasterRows("cl_new_character").Select(c => uint.Parse(c[0])).ToArray();
 		}

@@ -2,7 +2,6 @@
 // player's state and the shipped master tables.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -19,14 +18,6 @@ namespace GameServer
 
 	public partial class Handlers
 	{
-		/// <summary>The rows of a master table under the served downloads, split into columns.</summary>
-		private static IEnumerable<string[]> MyPageMasterRows(string table)
-		{
-			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
-			if (!File.Exists(file)) return Enumerable.Empty<string[]>();
-			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','));
-		}
-
 		/// <summary>
 		/// The player's missions with their progress: a mission of the TUTORIAL category is done once the
 		/// tutorial has ended; the stand-in counts nothing else, so the others stay at zero.
@@ -34,8 +25,8 @@ namespace GameServer
 		private List<MissionData> Missions()
 		{
 			if (mPlayer.Missions == null)
-				mPlayer.Missions = MyPageMasterRows("cl_mission").Select(c => new MissionData { mission_id = uint.Parse(c[0]), progress_max = 1, mission_end_time = "0" }).ToList();
-			Dictionary<uint, string> categories = MyPageMasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[4]);
+				mPlayer.Missions = MasterRows("cl_mission").Select(c => new MissionData { mission_id = uint.Parse(c[0]), progress_max = 1, mission_end_time = "0" }).ToList();
+			Dictionary<uint, string> categories = MasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[4]);
 			foreach (MissionData mission in mPlayer.Missions)
 			{
 				mission.progress = categories[mission.mission_id] == "TUTORIAL" && mPlayer.EndTutorial ? 1u : 0u;
@@ -54,7 +45,7 @@ namespace GameServer
 		public override bool mock_recv_read_mission_data(CJsonMockRecvParamReadMissionData param)
 		{
 			if (mPlayer == null) return true;
-			Dictionary<uint, string> types = MyPageMasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[3]);
+			Dictionary<uint, string> types = MasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[3]);
 			foreach (MissionData mission in Missions())
 			{
 				MISSION_TYPE type;
@@ -81,7 +72,7 @@ namespace GameServer
 			foreach (MissionData mission in missions)
 			{
 				mission.is_recv_reward = 1;
-				foreach (string[] reward in MyPageMasterRows("cl_mission_reward").Where(c => uint.Parse(c[0]) == mission.mission_id))
+				foreach (string[] reward in MasterRows("cl_mission_reward").Where(c => uint.Parse(c[0]) == mission.mission_id))
 				{
 					uint num = uint.Parse(reward[3]);
 					if (reward[1] == "DRAFT_POINT") mPlayer.Data.draft_point += num;
@@ -105,7 +96,7 @@ namespace GameServer
 			var reply = new CJsonMockSendParamCheckLoginBonusR();
 			if (mPlayer.LoginBonusDay.Date != now.Date)
 			{
-				string[] schedule = MyPageMasterRows("cl_login_bonus_schedule").FirstOrDefault();
+				string[] schedule = MasterRows("cl_login_bonus_schedule").FirstOrDefault();
 				mPlayer.LoginBonusDay = now;
 				mPlayer.LoginBonusNum++;
 				if (schedule != null)

@@ -4,7 +4,6 @@
 // records always agree. Answers the schedule, standings, group-team and match-result requests.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -45,11 +44,7 @@ namespace GameServer
 		private readonly DateTime mStart;
 		private readonly Dictionary<uint, Game> mGames = new Dictionary<uint, Game>();
 		/// <summary>The card ids of the character master, which the computer teams field.</summary>
-		private static readonly Lazy<uint[]> MasterCards = new Lazy<uint[]>(() =>
-		{
-			string file = Path.Combine(Assets.FindDownloads(), "Master", "cl_new_character.csv");
-			return File.Exists(file) ? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => uint.Parse(l.Split(',')[0])).ToArray() : new uint[0];
-		});
+		private static readonly Lazy<uint[]> MasterCards = new Lazy<uint[]>(Handlers.CardIds);
 
 		/// <summary>The player's team and five computer teams; three rounds are already played at the first login.</summary>
 		public League(Player player)

@@ -21,7 +21,7 @@ namespace GameServer
 	public partial class Handlers
 	{
 		/// <summary>The rows of a master table under downloads (headerless CSV, columns in constructor order).</summary>
-		private static string[][] MasterRows(string table)
+		internal static string[][] MasterRows(string table)
 		{
 			string file = Path.Combine(Assets.FindDownloads(), "Master", table + ".csv");
 			if (!File.Exists(file)) return new string[0][];
