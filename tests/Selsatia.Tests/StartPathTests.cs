@@ -8,14 +8,7 @@ using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
-	/// <summary>Runs on its own, after the tests that run side by side: its server and players add no load to theirs.</summary>
-	[CollectionDefinition("Start path", DisableParallelization = true)]
-	public class StartPathCollection
-	{
-	}
-
 	/// <summary>The start as a phone plays it, from Splash, against the game server stand-in (or none).</summary>
-	[Collection("Start path")]
 	public class StartPathTests
 	{
 		private const string NotBuilt = "StartScene, Protocol, FirstStarting and Global do not compile yet (build/NotYetBuilt.props)";
