@@ -1,10 +1,10 @@
 using System;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using LordaNia;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
@@ -21,10 +21,7 @@ namespace Selsatia.Tests
 
 		private static HttpListener Listen(Action<HttpListenerContext> answer, out string url)
 		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
+			int port = FreePort();
 			url = "http://127.0.0.1:" + port + "/api/";
 			var listener = new HttpListener();
 			listener.Prefixes.Add(url);
