@@ -89,7 +89,7 @@ public static class CheatProtocol
         Protocol.Sync.SendCheatCommand(CHEAT_ID.ADD_DUMMY_EQUIP, new object[]{ }, onCompleted);
     }
 
-    public static void SendAddAllRewardType(long limitTime, Action onCompleted = null)
+    public static void SendAddAllRewardType(long limitTime = 0, Action onCompleted = null)
     {
         // データをまとめて取得
         ClItemMst[] itemList = ClItemTable.Items;
@@ -127,17 +127,17 @@ public static class CheatProtocol
         task.Play(onCompleted);
     }
     
-    public static void SendAddCharaPresentAtRandom(long limitTime, Action onCompleted = null)
+    public static void SendAddCharaPresentAtRandom(long limitTime = 0, Action onCompleted = null)
     {
         SendAddPresent(PRESENT_TYPE.CHARA, 1, PRESENT_MESSAGE, limitTime, (uint)ClNewCharacterTable.GetCardIdAtRandom(), onCompleted);
     }
 
-    public static void SendAddItemPresentAtRandom(long limitTime, Action onCompleted = null)
+    public static void SendAddItemPresentAtRandom(long limitTime = 0, Action onCompleted = null)
     {
         SendAddPresent(PRESENT_TYPE.ITEM, 1, PRESENT_MESSAGE, limitTime, ClItemTable.Items.ElementAtRandom().ItemId, onCompleted);
     }
     
-    public static void SendAddBuildingPresentAtRandom(long limitTime, Action onCompleted = null)
+    public static void SendAddBuildingPresentAtRandom(long limitTime = 0, Action onCompleted = null)
     {
         // The random pick leaves the stadium out.
         SendAddPresent(PRESENT_TYPE.BUILDING, 1, PRESENT_MESSAGE, limitTime, ClBuildingBaseTable.ListWithoutStadium.ElementAtRandom().BuildingId, onCompleted);
@@ -148,7 +148,7 @@ public static class CheatProtocol
         SendAddGameMoneyPresent((uint)RandomUtils.Range(1, 99999), limitTime, onCompleted);
     }
 
-    public static void SendAddGameMoneyPresent(string value, long limitTime, Action onCompleted = null)
+    public static void SendAddGameMoneyPresent(string value, long limitTime = 0, Action onCompleted = null)
     {
         // A string that fails to parse falls back to 1.
         SendAddGameMoneyPresent(value.ToUIntOrDefault(1u), limitTime, onCompleted);
@@ -165,7 +165,7 @@ public static class CheatProtocol
         SendAddBillingPointPresent((uint)RandomUtils.Range(1, 999999), limitTime, onCompleted);
     }
 
-    public static void SendAddBillingPointPresent(string value, long limitTime, Action onCompleted = null)
+    public static void SendAddBillingPointPresent(string value, long limitTime = 0, Action onCompleted = null)
     {
         SendAddBillingPointPresent(value.ToUIntOrDefault(1u), limitTime, onCompleted);
     }
@@ -180,7 +180,7 @@ public static class CheatProtocol
         SendAddDraftPointPresent((uint)RandomUtils.Range(1, 999999999), limitTime, onCompleted);
     }
 
-    public static void SendAddDraftPointPresentAtRandom(int count, long limitTime, Action onCompleted = null)
+    public static void SendAddDraftPointPresentAtRandom(int count, long limitTime = 0, Action onCompleted = null)
     {
         MultiTask task = new MultiTask();
         // Sends count separate presents of value 1 each, not one present worth count. Example:
@@ -189,7 +189,7 @@ public static class CheatProtocol
         task.Play(onCompleted);
     }
     
-    public static void SendAddDraftPointPresent(string value, long limitTime, Action onCompleted = null)
+    public static void SendAddDraftPointPresent(string value, long limitTime = 0, Action onCompleted = null)
     {
         // A string that fails to parse falls back to 1.
         SendAddDraftPointPresent(value.ToUIntOrDefault(1u), limitTime, onCompleted);

@@ -197,7 +197,7 @@ namespace Selsatia.Scenes.DebugMenu
       else
       {
         this.mScrollUI.SetLimitSafe(members.Length);
-        this.mScrollUI.mInitializedItem = (MultilineScrollUI<SubmitButtonUI>.OnInitializeItem) (n =>
+        this.mScrollUI.mInitializedItem = (Action<MultilineScrollUI<SubmitButtonUI>.Item>) (n =>
         {
           SubmitButtonUI mValue = n.mValue;
           int mIndex = n.mIndex;

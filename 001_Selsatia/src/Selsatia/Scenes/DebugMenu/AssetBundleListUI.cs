@@ -80,7 +80,7 @@ namespace Selsatia.Scenes.DebugMenu
       else
       {
         this.mScrollUI.SetLimitSafe(filteredList.Length);
-        this.mScrollUI.mInitializedItem = (MultilineScrollUI<AssetBundleButtonUI>.OnInitializeItem) (n =>
+        this.mScrollUI.mInitializedItem = (Action<MultilineScrollUI<AssetBundleButtonUI>.Item>) (n =>
         {
           AssetBundleButtonUI mValue = n.mValue;
           int mIndex = n.mIndex;

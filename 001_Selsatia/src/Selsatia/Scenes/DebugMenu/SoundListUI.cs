@@ -132,7 +132,7 @@ namespace Selsatia.Scenes.DebugMenu
 			// The limit and item handler are set before ClearAndCreate, which builds the rows with
 			// them.
 			this.mScrollUI.SetLimitSafe(list.Length);
-			this.mScrollUI.mInitializedItem = delegate(MultilineScrollUI<SubmitButtonUI>.OnInitializeItemData n)
+			this.mScrollUI.mInitializedItem = delegate(MultilineScrollUI<SubmitButtonUI>.Item n)
 			{
 				SubmitButtonUI value = n.mValue;
 				int index = n.mIndex;

@@ -147,7 +147,7 @@ namespace Selsatia.Scenes.DebugMenu
 		private void AddParam(int index, int value)
 		{
 			var paramType = PlayerData.MemberData.UseParamList[index];
-			SugorokuManager.AddParamPoint(paramType, value, isUpdateUI: false);
+			SugorokuManager.AddParamPoint(paramType, value);
 		}
 
 		/// <summary>経験値をMAXまで増加</summary>
@@ -160,7 +160,7 @@ namespace Selsatia.Scenes.DebugMenu
 				// at or above the max adds 0.
 				var addValue = Mathf.Clamp(maxExp - exp, 0, maxExp);
 				// 加算
-				SugorokuManager.AddParamPoint(paramType, value: addValue, isUpdateUI: false);
+				SugorokuManager.AddParamPoint(paramType, add: addValue);
 			});
 		}
 
@@ -198,7 +198,7 @@ namespace Selsatia.Scenes.DebugMenu
 		/// <summary>スカウト演出</summary>
 		private void OpenDraftEffect()
 		{
-			SugorokuManager.OpenDraftDialog(onCompleted: null, isDebug: true);
+			SugorokuManager.OpenDraftDialog(onEnded: null, isDummy: true);
 			// The debug menu is closed once the effect has started.
 			Close();
 		}
@@ -208,8 +208,8 @@ namespace Selsatia.Scenes.DebugMenu
 		{
 			// Only lines that are not alive are recovered and faded in.
 			var mapLines = Selsatia.Common.Users.MngSugorokuInfo.MapLineDataList.List.FindAll(c => { return !c.IsAlive; });
-			mapLines.ForEach(c => { c.Recover(line: 1); });
-			SugorokuManager.FadeInLine(mapLines, onCompleted: null);
+			mapLines.ForEach(c => { c.Recover(value: 1); });
+			SugorokuManager.FadeInLine(mapLines, onComplete: null);
 			Close();
 		}
 
@@ -220,7 +220,7 @@ namespace Selsatia.Scenes.DebugMenu
 			
 			// Only plus cells of the source type are changed. Other cells keep their type.
 			var panelData = SugorokuManager.MapPanelManager.PanelDataList.FindAll(c => { return c.IsPlusCell && c.ParamType == fromType; });
-			SugorokuManager.ExchangeCellParamType(panelData, toType, onCompleted: null);
+			SugorokuManager.ExchangeCellParamType(panelData, toType, onComplete: null);
 			Close();
 		}
 
@@ -231,9 +231,9 @@ namespace Selsatia.Scenes.DebugMenu
 			var topArray = PlayerData.MemberData.UseParamListAtTopPosition.Take(count);
 			topArray.ForEach(paramType => {
 				// Every queued rank-up goes from C to A.
-				SugorokuManager.AddRankUpData(paramType, PARAM_RANK.C, PARAM_RANK.A, isUpdateUI: false);
+				SugorokuManager.AddRankUpData(paramType, PARAM_RANK.C, PARAM_RANK.A, isLevelMax: false);
 			});
-			SugorokuManager.OpenParamUp(onCompleted: null);
+			SugorokuManager.OpenParamUp(onComplete: null);
 			Close();
 		}
 
