@@ -244,13 +244,13 @@ namespace Selsatia
 				public bool isOwnDiscover { get { return mData.discover_bonus_rate != 0; } }
 
 				//秒数にキューを置くかどうか
-				public bool IsPeriod { get { return PeriodStart != SEASON_DELIMITER_TYPE.NOTHING || PeriodEnd != SEASON_DELIMITER_TYPE.NOTHING; } }
+				public bool IsPeriod { get { return PeriodStart != SEASON_DELIMITER_TYPE.NONE || PeriodEnd != SEASON_DELIMITER_TYPE.NONE; } }
 
 				public SEASON_DELIMITER_TYPE PeriodStart
 				{
 					get
 					{
-                        return SEASON_DELIMITER_TYPE.NOTHING;
+                        return SEASON_DELIMITER_TYPE.NONE;
 					}
 				}
 
@@ -258,7 +258,7 @@ namespace Selsatia
 				{
 					get
 					{
-                        return SEASON_DELIMITER_TYPE.NOTHING;
+                        return SEASON_DELIMITER_TYPE.NONE;
 					}
 				}
 

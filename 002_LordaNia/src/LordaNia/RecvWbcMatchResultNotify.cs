@@ -2,20 +2,6 @@ using SydeRel;
 
 namespace LordaNia
 {
-	/// <summary>
-	/// Values rise from NONE = 0 to BEST_1 = 6 as the bracket narrows, so reordering changes the
-	/// stored ints.
-	/// </summary>
-	public enum WBC_RANK_TYPE
-	{
-		WBC_RANK_TYPE_NONE = 0,
-		WBC_RANK_TYPE_BEST_32,
-		WBC_RANK_TYPE_BEST_16,
-		WBC_RANK_TYPE_BEST_8,
-		WBC_RANK_TYPE_BEST_4,
-		WBC_RANK_TYPE_BEST_2,
-		WBC_RANK_TYPE_BEST_1
-	}
 	public class RecvWbcMatchResultNotify
 	{
 		public uint all_round_num;
@@ -37,9 +23,9 @@ namespace LordaNia
 			this.own_round_num = 0;
 			this.first_round_num = 0;
 			// Both ranks start at NONE (0), as do the round counters.
-			this.wbc_rank_type = (int)WBC_RANK_TYPE.WBC_RANK_TYPE_NONE;
+			this.wbc_rank_type = (int)WBC_RANK_TYPE.NONE;
 			this.rank_attribute = 0;
-			this.prev_wbc_rank_type = (int)WBC_RANK_TYPE.WBC_RANK_TYPE_NONE;
+			this.prev_wbc_rank_type = (int)WBC_RANK_TYPE.NONE;
 			this.prev_rank_attribute = 0;
 			
 			this.wbc_match_result_info = new LordaNia.WbcMatchResultInfo[0];

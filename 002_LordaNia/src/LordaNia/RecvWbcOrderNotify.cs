@@ -2,39 +2,6 @@ using SydeRel;
 
 namespace LordaNia
 {
-	public enum WBC_BULLETINS_TYPE
-	{
-		/// <summary>
-		/// Later members count up from 0 in order, so inserting or reordering a member shifts every
-		/// value after it.
-		/// </summary>
-		WBC_BULLETINS_TYPE_TEAM_ENTRY = 0,
-		WBC_BULLETINS_TYPE_TEAM_APPROVAL,
-		WBC_BULLETINS_TYPE_TEAM_RETURN,
-		WBC_BULLETINS_TYPE_CREATE_ORDER,
-		WBC_BULLETINS_TYPE_CREATE_ORDER_FIRST,
-		WBC_BULLETINS_TYPE_CREATE_ORDER_REMAIN,
-		WBC_BULLETINS_TYPE_ORDER_SUCCMIT,
-		WBC_BULLETINS_TYPE_ORDER_MATCHING,
-		WBC_BULLETINS_TYPE_MATCH_DIVID_FIRST,
-		WBC_BULLETINS_TYPE_MATCH_DIVID,
-		WBC_BULLETINS_TYPE_MATCH_FIRST,
-		WBC_BULLETINS_TYPE_MATCH_NONE,
-		WBC_BULLETINS_TYPE_MATCH_LEAVE,
-		WBC_BULLETINS_TYPE_MATCH_LOSE,
-		WBC_BULLETINS_TYPE_MATCH_REMAIN,
-		WBC_BULLETINS_TYPE_MATCH_WIN,
-		WBC_BULLETINS_TYPE_TEAM_LEAVE,
-		WBC_BULLETINS_TYPE_TEAM_REMAIN,
-		WBC_BULLETINS_TYPE_TEAM_SUPPORT_STRENGTH,
-		WBC_BULLETINS_TYPE_TEAM_SUPPORT_TECHNIQUE,
-		WBC_BULLETINS_TYPE_TEAM_SUPPORT_STAMINA,
-		
-		/// <summary>
-		/// Equals the count of real types (21); keep it last.
-		/// </summary>
-		WBC_BULLETINS_TYPE_MAX,
-	}
     public class RecvWbcOrderNotify
 	{
 		/// <summary>
@@ -48,7 +15,7 @@ namespace LordaNia
 		
 		public RecvWbcOrderNotify()
 		{
-			this.wbc_bulletins_type = (int)WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_TEAM_ENTRY;
+			this.wbc_bulletins_type = (int)WBC_BULLETINS_TYPE.NONE;
 			this.wbc_team_info = new LordaNia.WbcTeamInfo();
 			this.wbc_team_user_info = new LordaNia.WbcTeamUserInfo[0];
 			this.wbc_order = new LordaNia.WbcOrder();

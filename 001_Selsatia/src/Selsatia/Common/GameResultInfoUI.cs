@@ -48,18 +48,18 @@ namespace Selsatia.Common
         public void UpdateUI(DigestDataWithMst digestData)
         {
             // Only a strictly higher score gets the WIN sprite type, and on a tie both teams use
-            // NORMAL. Example: 5 to 2 gives the top team WIN, and 3 to 3 gives both NORMAL.
+            // LOSE. Example: 5 to 2 gives the top team WIN, and 3 to 3 gives both LOSE.
             int topTeamNumberSpiryeType = (digestData.TopTeamScore > digestData.BottomTeamScore)
-                ? (int)NumberSpriteUI.Type.DIGEST_POINT_TEAM_WIN
-                : (int)NumberSpriteUI.Type.DIGEST_POINT_TEAM_NORMAL;
+                ? (int)NumberSpriteUI.Type.DIGEST_SCORE_WIN
+                : (int)NumberSpriteUI.Type.DIGEST_SCORE_LOSE;
 
             mTopScoreNumberUI.SetType((NumberSpriteUI.Type)topTeamNumberSpiryeType);
             mTopScoreNumberUI.SetText(digestData.TopTeamScore);
 
             
             int bottomTeamNumberSpiryeType = (digestData.BottomTeamScore > digestData.TopTeamScore)
-                ? (int)NumberSpriteUI.Type.DIGEST_POINT_TEAM_WIN
-                : (int)NumberSpriteUI.Type.DIGEST_POINT_TEAM_NORMAL;
+                ? (int)NumberSpriteUI.Type.DIGEST_SCORE_WIN
+                : (int)NumberSpriteUI.Type.DIGEST_SCORE_LOSE;
 
             mBottomScoreNumberUI.SetType((NumberSpriteUI.Type)bottomTeamNumberSpiryeType);
             mBottomScoreNumberUI.SetText(digestData.BottomTeamScore);

@@ -35,7 +35,7 @@ namespace Selsatia.Common
 		/// </summary>
 		public static int GetDrawCount( this IList<RoundDataWithMst> self )
 		{
-			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.NO_SHOW );
+			return self.Count ( c => c.mVictoryOrDefeats == MATCH_RESULT.DRAW );
 		}
 
 		#endregion

@@ -114,7 +114,7 @@ namespace Selsatia.Common {
 				return;
 			}
 
-			DigestScene.CurrentMatchType = MATCH_TYPE.FREE_BATTLE;
+			DigestScene.CurrentMatchType = MATCH_TYPE.PENNANT;
 
 			#region ダイアログクローズ時に Send する処理を登録し、ダイアログクローズ中か。
 			// The return value is not used. While the confirm dialog animates closing, OnClosing

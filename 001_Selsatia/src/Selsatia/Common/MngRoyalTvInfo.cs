@@ -19,7 +19,7 @@ namespace Selsatia.Common
         static SEASON_DELIMITER_TYPE mSeasonDelimiter = SEASON_DELIMITER_TYPE.NONE;
 
         /// <summary>
-        /// mPrevSeasonData drives the SEASON_START and SEASON_OFF scenes. mSeasonData drives the
+        /// mPrevSeasonData drives the MONTH_3_4 and SEASON_OFF scenes. mSeasonData drives the
         /// ranking and climax series scenes.
         /// </summary>
         static readonly SeasonData mPrevSeasonData = new SeasonData();
@@ -135,21 +135,21 @@ namespace Selsatia.Common
         {
             switch( mSeasonDelimiter )
             {
-                case SEASON_DELIMITER_TYPE.SEASON_START:
+                case SEASON_DELIMITER_TYPE.MONTH_3_4:
                 case SEASON_DELIMITER_TYPE.SEASON_OFF:
                     AddPrevSeasonAdventure();
                     break;
-                case SEASON_DELIMITER_TYPE.RANKING_1:
-                case SEASON_DELIMITER_TYPE.RANKING_2:
-                case SEASON_DELIMITER_TYPE.RANKING_4:
-                case SEASON_DELIMITER_TYPE.RANKING_5:
-                case SEASON_DELIMITER_TYPE.RANKING_6:
+                case SEASON_DELIMITER_TYPE.MONTH_5:
+                case SEASON_DELIMITER_TYPE.MONTH_6:
+                case SEASON_DELIMITER_TYPE.MONTH_8:
+                case SEASON_DELIMITER_TYPE.MONTH_9:
+                case SEASON_DELIMITER_TYPE.MONTH_10:
                     AddPennantAdventure();
                     break;
-                case SEASON_DELIMITER_TYPE.RANKING_6_FIX:
+                case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
                     AddPennantResultAdventure();
                     break;
-                case SEASON_DELIMITER_TYPE.CS_FINAL:
+                case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
                     AddClimaxSeriesAdventure();
                     break;
             }

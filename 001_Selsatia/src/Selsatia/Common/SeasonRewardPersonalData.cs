@@ -82,17 +82,17 @@ namespace Selsatia.Common
             // One entry per reward type except the two per-position types, each with a random
             // position.
             var firstSeasonRewardPersonalDataWithMsts = CEnumSeasonRewardType.ListWithoutNone
-                .Where(c => !c.ContainsAny(SEASON_REWARD_TYPE.GoldenGlovesPitcher, SEASON_REWARD_TYPE.BestNineDHP))
+                .Where(c => !c.ContainsAny(SEASON_REWARD_TYPE.GOLDEN_GLOVE, SEASON_REWARD_TYPE.BEST_NINE))
                 .Select(c => CreateSeasonRewardPersonalDataAtRandom(c, CEnumDefPosition.ListWithoutNone.ElementAtRandom()))
                 .Select(c => new SeasonRewardPersonalDataWithMst(c))
                 .ToArray();
             // The two per-position types get one entry for every position instead.
             var secondSeasonRewardPersonalDataWithMst = CEnumDefPosition.ListWithoutNone
-                .Select(c => CreateSeasonRewardPersonalDataAtRandom(SEASON_REWARD_TYPE.GoldenGlovesPitcher, c))
+                .Select(c => CreateSeasonRewardPersonalDataAtRandom(SEASON_REWARD_TYPE.GOLDEN_GLOVE, c))
                 .Select(c => new SeasonRewardPersonalDataWithMst(c))
                 .ToArray();
             var thirdSeasonRewardPersonalDataWithMst = CEnumDefPosition.ListWithoutNone
-                .Select(c => CreateSeasonRewardPersonalDataAtRandom(SEASON_REWARD_TYPE.BestNineDHP, c))
+                .Select(c => CreateSeasonRewardPersonalDataAtRandom(SEASON_REWARD_TYPE.BEST_NINE, c))
                 .Select(c => new SeasonRewardPersonalDataWithMst(c))
                 .ToArray();
 
@@ -202,31 +202,31 @@ namespace Selsatia.Common
         {
             switch (mSeasonRewardType)
             {
-                case SEASON_REWARD_TYPE.TriplePlayTitle:
-                case SEASON_REWARD_TYPE.SinglePlayTitle:
-                case SEASON_REWARD_TYPE.GoldenGlovesPitcher:
-                case SEASON_REWARD_TYPE.BestNineDHP:
+                case SEASON_REWARD_TYPE.MVP:
+                case SEASON_REWARD_TYPE.ROOKIE:
+                case SEASON_REWARD_TYPE.GOLDEN_GLOVE:
+                case SEASON_REWARD_TYPE.BEST_NINE:
                     return SYSTEM_TEXT_ID.Common_None.ToText();
 
-                case SEASON_REWARD_TYPE.RisingMVP:
-                case SEASON_REWARD_TYPE.DefenseStarRate:
+                case SEASON_REWARD_TYPE.BEST_PITCHER:
+                case SEASON_REWARD_TYPE.BEST_WHIP:
                     return SelsatiaUtils.ToZeroPlaceholder(mFloatValue);
 
-                case SEASON_REWARD_TYPE.RegularMVP:
-                case SEASON_REWARD_TYPE.StrongBattingRate:
-                case SEASON_REWARD_TYPE.StrongPitcherRate:
-                case SEASON_REWARD_TYPE.StableBattingRate:
-                case SEASON_REWARD_TYPE.StablePitcherRate:
+                case SEASON_REWARD_TYPE.HIGHEST_WIN_RATE:
+                case SEASON_REWARD_TYPE.BEST_BATTER:
+                case SEASON_REWARD_TYPE.HIGHEST_BASE_RATE:
+                case SEASON_REWARD_TYPE.HIGHEST_BATTING_AVERAGE:
+                case SEASON_REWARD_TYPE.OPS:
                     return SelsatiaUtils.ToDigitPlaceholder(mFloatValue);
 
-                case SEASON_REWARD_TYPE.PennantWinNum:
-                case SEASON_REWARD_TYPE.ClimaxSeriesWinNum:
-                case SEASON_REWARD_TYPE.ClibampionshipSeriesWinNum:
-                case SEASON_REWARD_TYPE.WorldBaseballClassicWbcWinNum:
-                case SEASON_REWARD_TYPE.AllStarGameWinNum:
-                case SEASON_REWARD_TYPE.TripleCrownH:
+                case SEASON_REWARD_TYPE.MOST_WIN:
+                case SEASON_REWARD_TYPE.BEST_RELIEVER:
+                case SEASON_REWARD_TYPE.BEST_SAVE:
+                case SEASON_REWARD_TYPE.MOST_STRIKEOUTS:
+                case SEASON_REWARD_TYPE.MOST_SACRIFICE:
+                case SEASON_REWARD_TYPE.MOST_HIT:
                 case SEASON_REWARD_TYPE.MOST_STOLEN_BASE:
-                case SEASON_REWARD_TYPE.MostRunNum:
+                case SEASON_REWARD_TYPE.MOST_DATEN:
                 case SEASON_REWARD_TYPE.MOST_HOMERUN:
                     return mIntValue.ToString();
 
@@ -243,17 +243,17 @@ namespace Selsatia.Common
         /// </summary>
         public static SeasonRewardPersonalDataWithMst[] GetTitleList(this IList<SeasonRewardPersonalDataWithMst> self)
         {
-            return self.Where(c => !c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.GoldenGlovesPitcher, SEASON_REWARD_TYPE.BestNineDHP)).ToArray();
+            return self.Where(c => !c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.GOLDEN_GLOVE, SEASON_REWARD_TYPE.BEST_NINE)).ToArray();
         }
 
         public static SeasonRewardPersonalDataWithMst[] GetGoldenGlovesList(this IList<SeasonRewardPersonalDataWithMst> self)
         {
-            return self.Where(c => c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.GoldenGlovesPitcher)).ToArray();
+            return self.Where(c => c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.GOLDEN_GLOVE)).ToArray();
         }
 
         public static SeasonRewardPersonalDataWithMst[] GetBestNineList(this IList<SeasonRewardPersonalDataWithMst> self)
         {
-            return self.Where(c => c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.BestNineDHP)).ToArray();
+            return self.Where(c => c.SeasonRewardType.ContainsAny(SEASON_REWARD_TYPE.BEST_NINE)).ToArray();
         }
     }
 

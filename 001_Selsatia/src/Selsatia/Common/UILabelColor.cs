@@ -179,6 +179,20 @@ namespace Selsatia.Common {
             [EnumLabel("固有スキルフォント")]
             PROPER_SKILL_FONT,
 
+
+            /// <summary>
+            /// 達成（順位報酬の項目名）.
+            /// </summary>
+            [EnumLabel("達成")]
+            Achieve,
+
+
+            /// <summary>
+            /// 名前（明るい下地）.
+            /// </summary>
+            [EnumLabel("名前（明るい下地）")]
+            Friends_NameLight,
+
         }
 
         /// <summary>

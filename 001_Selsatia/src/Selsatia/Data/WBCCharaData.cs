@@ -47,7 +47,7 @@ namespace Selsatia.Data
                     }
 
                 // ボックスリフレッシュ（大会終了）
-                case WBC_BULLETINS_TYPE.WEFAREBOXREFRESH:
+                case WBC_BULLETINS_TYPE.RESULT:
                     {
                         // A box refresh sets talk message 3 only at WBC_END; in any other phase
                         // the previous message stays.

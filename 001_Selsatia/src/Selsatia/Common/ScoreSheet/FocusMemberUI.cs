@@ -192,8 +192,8 @@ namespace Selsatia.Common.ScoreSheet
                 case PITCHER_TYPE.STARTER:
                     return GetPitcherFocusParam(data) >= mst.WinNum;
 
-                case PITCHER_TYPE.MIDDLE:
-                case PITCHER_TYPE.SET:
+                case PITCHER_TYPE.RELIEF:
+                case PITCHER_TYPE.SETUPPER:
                     return GetPitcherFocusParam(data) >= mst.HoldNum;
 
                 case PITCHER_TYPE.CLOSER:
@@ -218,8 +218,8 @@ namespace Selsatia.Common.ScoreSheet
                 case PITCHER_TYPE.STARTER:
                     return data.WinNum;
 
-                case PITCHER_TYPE.MIDDLE:
-                case PITCHER_TYPE.SET:
+                case PITCHER_TYPE.RELIEF:
+                case PITCHER_TYPE.SETUPPER:
                     return data.HoldNum;
 
                 case PITCHER_TYPE.CLOSER:

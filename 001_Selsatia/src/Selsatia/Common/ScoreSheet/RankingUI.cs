@@ -52,7 +52,7 @@ namespace Selsatia.Common.ScoreSheet
         {
             switch (seasonDelimiterType)
             {
-                case SEASON_DELIMITER_TYPE.CS:
+                case SEASON_DELIMITER_TYPE.CLIMAX_SERIES:
                     return mCsUI;
                 case SEASON_DELIMITER_TYPE.JAPAN_SERIES:
                     return mJsUI;

@@ -66,9 +66,9 @@ namespace Selsatia.Common.Users
             }));
             // The tab order is fixed here. It must run after every lineup is added because the
             // counts are read now. Types not listed are stored but get no tab.
-            AddLineupType(LINEUP_TYPE.LINEUP_TYPE_TEAMWORK);
-            AddLineupType(LINEUP_TYPE.LINEUP_TYPE_CHARACTER_SS);
-            AddLineupType(LINEUP_TYPE.LINEUP_TYPE_SPECIAL);
+            AddLineupType(LINEUP_TYPE.BILLING);
+            AddLineupType(LINEUP_TYPE.NONE);
+            AddLineupType(LINEUP_TYPE.CONSUMABLE);
         }
 
         private static void AddLineupType(LINEUP_TYPE lineupType)
@@ -89,7 +89,7 @@ namespace Selsatia.Common.Users
             }
             // Teamwork offers are kept only when a store product with the same ID exists. Their
             // type list is still created, so it may stay empty.
-            if (lineupData.mLineupType == LINEUP_TYPE.LINEUP_TYPE_TEAMWORK)
+            if (lineupData.mLineupType == LINEUP_TYPE.BILLING)
             {
                 if (SakashoManager.ProductDataList.Any<ProductData>(c => c.Id == (long) lineupData.mLineupID))
                 {

@@ -246,7 +246,7 @@ namespace Selsatia.Scenes.DebugMenu
 
         /// <summary>
         /// ALL never reaches this mapping because the filter short-circuits on it first. OTHER maps
-        /// to NODISP.
+        /// to NONE.
         /// </summary>
         private static MATCH_MEMBER_TYPE ToMemberType(MemberTypeTabType self)
         {
@@ -263,7 +263,7 @@ namespace Selsatia.Scenes.DebugMenu
                     return MATCH_MEMBER_TYPE.TRAINING;
                 // 非出場
                 case MemberTypeTabType.OTHER:
-                    return MATCH_MEMBER_TYPE.NODISP;
+                    return MATCH_MEMBER_TYPE.NONE;
             }
             // ALL, and any value not listed above, gives the default member type.
             return default(MATCH_MEMBER_TYPE);

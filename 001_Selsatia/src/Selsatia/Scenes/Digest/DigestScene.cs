@@ -25,11 +25,11 @@ namespace Selsatia.Scenes.Digest
 		/// </summary>
 		public static DigestDataWithMst PickupDigestData = null;
 		/// <summary>
-		/// These three are reset to NONE, REGULAR and NONE when END is reached; Init does not reset
+		/// These three are reset to NONE, PENNANT and NONE when END is reached; Init does not reset
 		/// them.
 		/// </summary>
 		public static SEASON_DELIMITER_TYPE CurrentDelimiterType = SEASON_DELIMITER_TYPE.NONE;
-		public static MATCH_TYPE CurrentMatchType = MATCH_TYPE.REGULAR;
+		public static MATCH_TYPE CurrentMatchType = MATCH_TYPE.PENNANT;
 		public static DIGEST_IF_CATEGORY CurrentDigestIfCategory = DIGEST_IF_CATEGORY.NONE;
 		public static bool mIsMe = true;
 		/// <summary>
@@ -178,7 +178,7 @@ namespace Selsatia.Scenes.Digest
 
 				// ダイジェストが終わると最初から再生状態になってびっくりするので、一端決め打ちで対応
 				CurrentDelimiterType = SEASON_DELIMITER_TYPE.NONE;
-				CurrentMatchType = MATCH_TYPE.REGULAR;
+				CurrentMatchType = MATCH_TYPE.PENNANT;
 				CurrentDigestIfCategory = DIGEST_IF_CATEGORY.NONE;
 			});
 		}

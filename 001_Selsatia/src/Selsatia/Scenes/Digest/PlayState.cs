@@ -154,7 +154,7 @@ namespace Selsatia.Scenes.Digest
                 var useHandType = data.FindAtAtkPosType(type).BattingSide;
                 // A switch hitter bats on the side opposite the pitcher. A right-handed pitcher
                 // gives LEFT, and any other pitcher side gives RIGHT.
-                if (useHandType == USE_HAND_TYPE.SWITCH)
+                if (useHandType == USE_HAND_TYPE.BOTH)
                 {
                     useHandType = data.FindAtDefPosType(DEF_POSITION.NO_1_PITCHER).ThrowSide == USE_HAND_TYPE.RIGHT ? USE_HAND_TYPE.LEFT : USE_HAND_TYPE.RIGHT;
                 }
@@ -273,7 +273,7 @@ namespace Selsatia.Scenes.Digest
             that.SceneData.FindAllMotionSetData(that.BallManager.GetType()).ForEach(c =>
                 {
                     // Each option that parses as a defensive position gives that fielder's hand
-                    // type. Any other option gives SWITCH. ToList collects them before queuing.
+                    // type. Any other option gives BOTH. ToList collects them before queuing.
                     var useHandTypes = CreateUseHandTypes(that.DefCharaManager, c.ToOptionList()).ToList();
                     that.BallManager.PlayQueued(c.MotionNameSetList, useHandTypes);
                 });
@@ -339,7 +339,7 @@ namespace Selsatia.Scenes.Digest
                 // parse.
                 yield return UnitUtility.TryParsePosition(option) 
                     ? manager.GetUseHandType(UnitUtility.GetPosition<DEF_POSITION>(option)) 
-                    : USE_HAND_TYPE.SWITCH;
+                    : USE_HAND_TYPE.BOTH;
             }
         }
 

@@ -62,15 +62,15 @@ namespace Selsatia.Scenes.Digest
         /// <param name="inningScoreList">得点リスト</param>
         public void UpdateUI(int teamId, int inning, ScoreBoardState.InningState state, bool isTop, List<ushort> inningScoreList)
         {
-            // For a bottom-half START the displayed inning is one more than the value passed in.
+            // For a bottom-half TOP the displayed inning is one more than the value passed in.
             // Example: 3 becomes 4.
-            if (!isTop && state == ScoreBoardState.InningState.START)
+            if (!isTop && state == ScoreBoardState.InningState.TOP)
             {
                 inning++;
             }
 
             // イニング数表示
-            if (isTop && state == ScoreBoardState.InningState.START)
+            if (isTop && state == ScoreBoardState.InningState.TOP)
             {
                 InitPickupInningSprite(inning); // 表開始
 

@@ -124,16 +124,16 @@ namespace Selsatia.Scenes.Digest
         }
 
         /// <summary>
-        /// Perennial rows always match. Other rows must equal the scene's delimiter type, or
-        /// MatchingManager.Current when the scene's type is itself perennial.
+        /// NONE rows always match. Other rows must equal the scene's delimiter type, or
+        /// MatchingManager.Current when the scene's type is itself NONE.
         /// </summary>
         private bool IsSeasonDelimiter(ClDigestVsMst mst)
         {
-            if (mst.SeasonDelimiterType == SEASON_DELIMITER_TYPE.PERENNIAL)
+            if (mst.SeasonDelimiterType == SEASON_DELIMITER_TYPE.NONE)
                 return true;
 
             return mst.SeasonDelimiterType ==
-                ((DigestScene.CurrentDelimiterType == SEASON_DELIMITER_TYPE.PERENNIAL) ?
+                ((DigestScene.CurrentDelimiterType == SEASON_DELIMITER_TYPE.NONE) ?
                     MatchingManager.Current :
                     DigestScene.CurrentDelimiterType);
         }

@@ -83,16 +83,16 @@ namespace Selsatia.Scenes.Ranking
                                 {
                                     var matchData = csData.SeriesSeasonMatchDataList[index];
                                     // The zero-based index becomes the one-based game count, e.g.
-                                    // index 0 is game 1; CS games go out as REGULAR with the
+                                    // index 0 is game 1; CS games go out as PENNANT with the
                                     // stage's own digest category.
-                                    LoadAdditiveGameResult(mGameDetailDataSender.SendGetCsGameDetailData, index + 1, csData.TopTeamData.GroupIndex, csData.BottomTeamData.GroupIndex, matchData, SEASON_DELIMITER_TYPE.REGULAR_SEASON, MATCH_TYPE.REGULAR, csData.DigestIfCategory);
+                                    LoadAdditiveGameResult(mGameDetailDataSender.SendGetCsGameDetailData, index + 1, csData.TopTeamData.GroupIndex, csData.BottomTeamData.GroupIndex, matchData, SEASON_DELIMITER_TYPE.NONE, MATCH_TYPE.PENNANT, csData.DigestIfCategory);
                                 };
                             },
                         index =>
                             {
                                 // Japan Series games use the JAPAN_SERIES match type and no digest
                                 // category; index + 1 gives the game count as for CS.
-                                LoadAdditiveGameResult(mGameDetailDataSender.SendGetJsGameDetailData, index + 1, japanSeriesData.TopTeamData.GroupIndex, japanSeriesData.BottomTeamData.GroupIndex, japanSeriesData.SeriesSeasonMatchDataList[index], SEASON_DELIMITER_TYPE.REGULAR_SEASON, MATCH_TYPE.JAPAN_SERIES, DIGEST_IF_CATEGORY.NONE);
+                                LoadAdditiveGameResult(mGameDetailDataSender.SendGetJsGameDetailData, index + 1, japanSeriesData.TopTeamData.GroupIndex, japanSeriesData.BottomTeamData.GroupIndex, japanSeriesData.SeriesSeasonMatchDataList[index], SEASON_DELIMITER_TYPE.NONE, MATCH_TYPE.JAPAN_SERIES, DIGEST_IF_CATEGORY.NONE);
                             },
                             true);
 

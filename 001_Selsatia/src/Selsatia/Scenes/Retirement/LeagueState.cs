@@ -148,10 +148,10 @@ namespace Selsatia.Scenes.Retirement
         {
             // シーズンがNoneの場合は終了メッセージ
             SYSTEM_TEXT_ID id = SYSTEM_TEXT_ID.Retirement_Start_Prev;
-            // The Current greeting is used only when the progress is ALL_ARIVED. Every other value
+            // The Current greeting is used only when the progress is SEASON_OFF. Every other value
             // gets the Prev greeting.
             SEASON_DELIMITER_TYPE type = MngSeasonTimer.MonthResultProgress;
-            if (SEASON_DELIMITER_TYPE.ALL_ARIVED == type)
+            if (SEASON_DELIMITER_TYPE.SEASON_OFF == type)
             {
                 id = SYSTEM_TEXT_ID.Retirement_Start_Current;
             }

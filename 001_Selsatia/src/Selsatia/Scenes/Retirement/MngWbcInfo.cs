@@ -36,9 +36,9 @@ namespace Selsatia.Scenes.Retirement
 		{
 			// This reads mRecvGetWbcOrderR and mOrderNotify, so call it only after Send has
 			// received both. It skips unless every result succeeded and the bulletin is the
-			// 10-minute-before type.
+			// RESULT type.
 			return mRecvGetWbcOrderR.getResult() != RESULT_CODE.SUCCESS ||
-				   mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_10_MINUTE_BEFORE ||
+				   mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.RESULT ||
 				   mResultCode != (int)RESULT_CODE.SUCCESS;
 		}
 

@@ -236,7 +236,7 @@ namespace Selsatia.Scenes.Schedule
                             nameSeason.TopGroupIndex,
                             nameSeason.BottomGroupIndex,
                             default(SEASON_DELIMITER_TYPE),
-                            MATCH_TYPE.CLIMAX,
+                            MATCH_TYPE.JAPAN_SERIES,
                             DIGEST_IF_CATEGORY.NONE);
                     }
                     else if(type == TabType.CS)
@@ -249,7 +249,7 @@ namespace Selsatia.Scenes.Schedule
                             nameSeason.TopGroupIndex,
                             nameSeason.BottomGroupIndex,
                             default(SEASON_DELIMITER_TYPE),
-                            MATCH_TYPE.NORMAL,
+                            MATCH_TYPE.PENNANT,
                             nameSeason.DigestIfCategory);
                     }
                     else
@@ -328,7 +328,7 @@ namespace Selsatia.Scenes.Schedule
                 m.TopGroupIndex,
                 m.BottomGroupIndex,
                 ToDelimiterType(SelectedMonthIndex),
-                MATCH_TYPE.STANDARD,
+                MATCH_TYPE.PENNANT,
                 DIGEST_IF_CATEGORY.NONE);
         }
 
@@ -415,13 +415,13 @@ namespace Selsatia.Scenes.Schedule
         {
             switch(monthIndex)
             {
-                case 0: return SEASON_DELIMITER_TYPE.APRIL;
+                case 0: return SEASON_DELIMITER_TYPE.MONTH_3_4;
                 case 1: return SEASON_DELIMITER_TYPE.MONTH_5;
                 case 2: return SEASON_DELIMITER_TYPE.MONTH_6;
                 case 3: return SEASON_DELIMITER_TYPE.MONTH_7;
                 case 4: return SEASON_DELIMITER_TYPE.MONTH_8;
-                case 5: return SEASON_DELIMITER_TYPE.SEPTEMBER;
-                case 6: return SEASON_DELIMITER_TYPE.CLIMAX;
+                case 5: return SEASON_DELIMITER_TYPE.MONTH_9;
+                case 6: return SEASON_DELIMITER_TYPE.CLIMAX_SERIES;
                 case 7: return SEASON_DELIMITER_TYPE.JAPAN_SERIES;
                 default: return SEASON_DELIMITER_TYPE.NONE;
             }
@@ -434,13 +434,13 @@ namespace Selsatia.Scenes.Schedule
         {
             switch(type)
             {
-                case SEASON_DELIMITER_TYPE.APRIL: return TabType.APRIL;
+                case SEASON_DELIMITER_TYPE.MONTH_3_4: return TabType.APRIL;
                 case SEASON_DELIMITER_TYPE.MONTH_5: return TabType.MAY;
                 case SEASON_DELIMITER_TYPE.MONTH_6: return TabType.JUNE;
                 case SEASON_DELIMITER_TYPE.MONTH_7: return TabType.JULY;
                 case SEASON_DELIMITER_TYPE.MONTH_8: return TabType.AUGUST;
-                case SEASON_DELIMITER_TYPE.SEPTEMBER: return TabType.SEPTEMBER;
-                case SEASON_DELIMITER_TYPE.CLIMAX: return TabType.CS;
+                case SEASON_DELIMITER_TYPE.MONTH_9: return TabType.SEPTEMBER;
+                case SEASON_DELIMITER_TYPE.CLIMAX_SERIES: return TabType.CS;
                 case SEASON_DELIMITER_TYPE.JAPAN_SERIES: return TabType.JS;
                 default: return TabType.APRIL;
             }

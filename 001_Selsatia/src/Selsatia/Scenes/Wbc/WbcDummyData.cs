@@ -251,10 +251,10 @@ namespace Selsatia.Scenes.Wbc
 		{
 			bool isFirstOrder = false;
 			int rest = allMatchCount - ownMatchCount;
-			WBC_RANK_TYPE resultRank = WBC_RANK_TYPE.NEXT_RANK_5;
+			WBC_RANK_TYPE resultRank = WBC_RANK_TYPE.ROUND_LOST;
 
 			// rest 0 ends in first or second place, rest 1 in third or fourth, and rest 2 to 5 in
-			// NEXT_RANK_1 to NEXT_RANK_4.
+			// BEST_8 to BEST_64.
 			switch (rest)
 			{
 			case 0:
@@ -262,13 +262,13 @@ namespace Selsatia.Scenes.Wbc
 				isFirstOrder = resultRank == WBC_RANK_TYPE.RANK_1;
 				break;
 			case 1: resultRank = Random.Range(0, 2) == 1 ? WBC_RANK_TYPE.RANK_3 : WBC_RANK_TYPE.RANK_4; break;
-			case 2: resultRank = WBC_RANK_TYPE.NEXT_RANK_1; break;
-			case 3: resultRank = WBC_RANK_TYPE.NEXT_RANK_2; break;
-			case 4: resultRank = WBC_RANK_TYPE.NEXT_RANK_3; break;
-			case 5: resultRank = WBC_RANK_TYPE.NEXT_RANK_4; break;
+			case 2: resultRank = WBC_RANK_TYPE.BEST_8; break;
+			case 3: resultRank = WBC_RANK_TYPE.BEST_16; break;
+			case 4: resultRank = WBC_RANK_TYPE.BEST_32; break;
+			case 5: resultRank = WBC_RANK_TYPE.BEST_64; break;
 			}
 			// Any rest below zero is clamped to a first-place finish, and the round count is cut
-			// to allMatchCount. A rest above 5 keeps NEXT_RANK_5.
+			// to allMatchCount. A rest above 5 keeps ROUND_LOST.
 			if (rest < 0)
 			{
 				resultRank = WBC_RANK_TYPE.RANK_1;

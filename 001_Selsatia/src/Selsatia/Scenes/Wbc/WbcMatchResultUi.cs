@@ -103,9 +103,9 @@ namespace Selsatia.Scenes.Wbc
             gameObject.SetActive(true);
             Init();
             
-            // Any bulletin type other than DUTY_RESULTS counts as no match. In that case no rank
+            // Any bulletin type other than RESULT counts as no match. In that case no rank
             // type, rewards or card are set.
-            mIsNoMatch = orderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.DUTY_RESULTS;
+            mIsNoMatch = orderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.RESULT;
             if(mIsNoMatch) { return; }
 
             var wbcRewardMst = rewardNotify.wbc_reward;
@@ -125,29 +125,29 @@ namespace Selsatia.Scenes.Wbc
 
             // resultUI
             mCutinResultLabel.SetText(GetWbcResultMessage(matchResultNotify));
-            // Exactly one of the two cut-ins is active: victory for WIN, defeat for every other
+            // Exactly one of the two cut-ins is active: victory for RANK_1, defeat for every other
             // rank.
-            mVictoryCutin.SetActive(matchResultNotify.getWbcRankType() == WBC_RANK_TYPE.WIN);
-            mDefeatCutin.SetActive(matchResultNotify.getWbcRankType() != WBC_RANK_TYPE.WIN);
+            mVictoryCutin.SetActive(matchResultNotify.getWbcRankType() == WBC_RANK_TYPE.RANK_1);
+            mDefeatCutin.SetActive(matchResultNotify.getWbcRankType() != WBC_RANK_TYPE.RANK_1);
 
             gameObject.SetActive(enabled);
         }
 
         /// <summary>
         /// Picks the result comment. A lower rank enum value counts as a better rank, since current
-        /// &lt; previous is treated as a rank up. Between two LOSE results, a higher rank_attribute
-        /// counts as up. Every case not matched, including LOSE with a lower attribute, falls
+        /// &lt; previous is treated as a rank up. Between two ROUND_LOST results, a higher rank_attribute
+        /// counts as up. Every case not matched, including ROUND_LOST with a lower attribute, falls
         /// through to rank down.
         /// </summary>
         private string GetWbcResultMessage(LordaNia.RecvWbcMatchResultNotify matchResultNotify) {
             var currentRankType = matchResultNotify.getWbcRankType();
-            if(currentRankType == WBC_RANK_TYPE.WIN) { return SYSTEM_TEXT_ID.Wbc_ResultCommentVictory.ToText(); }
+            if(currentRankType == WBC_RANK_TYPE.RANK_1) { return SYSTEM_TEXT_ID.Wbc_ResultCommentVictory.ToText(); }
             
             var prevRankType = matchResultNotify.getPrevWbcRankType();
             if(prevRankType == WBC_RANK_TYPE.NONE) { return SYSTEM_TEXT_ID.Wbc_ResultCommentFirstEntry.ToText(); }
             if(currentRankType < prevRankType) { return SYSTEM_TEXT_ID.Wbc_ResultCommentRankUp.ToText(); }
             if(prevRankType == currentRankType) {
-                if(currentRankType == WBC_RANK_TYPE.LOSE) {
+                if(currentRankType == WBC_RANK_TYPE.ROUND_LOST) {
                     if(matchResultNotify.prev_rank_attribute < matchResultNotify.rank_attribute) { return SYSTEM_TEXT_ID.Wbc_ResultCommentRankUp.ToText(); }
                     if(matchResultNotify.prev_rank_attribute == matchResultNotify.rank_attribute) { return SYSTEM_TEXT_ID.Wbc_ResultCommentRankKeep.ToText(); }
                 } else {
@@ -253,15 +253,15 @@ namespace Selsatia.Scenes.Wbc
         {
             Action playLwf = () => {
                 switch(type) {
-                    case WBC_RANK_TYPE.WIN: mFinalResultLwf.Label1Start(); break;
-                    case WBC_RANK_TYPE.WBF_LEAGE_SF: mFinalResultLwf.Label2Start(); break;
-                    case WBC_RANK_TYPE.WBF_LEAGE_TOP: mFinalResultLwf.Label3Start(); break;
-                    case WBC_RANK_TYPE.WBF_LEAGE_A: mFinalResultLwf.Label4Start(); break;
+                    case WBC_RANK_TYPE.RANK_1: mFinalResultLwf.Label1Start(); break;
+                    case WBC_RANK_TYPE.RANK_2: mFinalResultLwf.Label2Start(); break;
+                    case WBC_RANK_TYPE.RANK_3: mFinalResultLwf.Label3Start(); break;
+                    case WBC_RANK_TYPE.RANK_4: mFinalResultLwf.Label4Start(); break;
                     case WBC_RANK_TYPE.BEST_8: mFinalResultLwf.Label8Start(); break;
                     case WBC_RANK_TYPE.BEST_16: mFinalResultLwf.Label16Start(); break;
                     case WBC_RANK_TYPE.BEST_32: mFinalResultLwf.Label32Start(); break;
                     case WBC_RANK_TYPE.BEST_64: mFinalResultLwf.Label64Start(); break;
-                    case WBC_RANK_TYPE.LOSE: mFinalResultLwf.LabelLoseStart(); break;
+                    case WBC_RANK_TYPE.ROUND_LOST: mFinalResultLwf.LabelLoseStart(); break;
                     default: break;
                 }
             };

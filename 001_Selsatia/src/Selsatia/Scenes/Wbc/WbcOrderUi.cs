@@ -162,7 +162,7 @@ namespace Selsatia.Scenes.Wbc
             mBenchPlayerDataCollection.Clear();
             
             memberDataCollection.ForEach(data => {
-                if(data.MemberData.MemberType == MATCH_MEMBER_TYPE.HITTER) {
+                if(data.MemberData.MemberType == MATCH_MEMBER_TYPE.STARTING) {
                     mBattingOrderCollection.Add(data);
                 } else {
                     // Non-hitting pitchers are left out of the bench lists. They appear only on
@@ -196,7 +196,7 @@ namespace Selsatia.Scenes.Wbc
         }
         
         /// <summary>
-        /// Members whose pitcher type is not STARTER, MIDDLE or CLOSER are ignored. Setuppers have
+        /// Members whose pitcher type is not STARTER, RELIEF or CLOSER are ignored. Setuppers have
         /// no type of their own and are taken from the relievers.
         /// </summary>
         private void SetupPitcherData(List<ElectedMemberData> memberDataCollection)
@@ -213,7 +213,7 @@ namespace Selsatia.Scenes.Wbc
                     case PITCHER_TYPE.STARTER:
                         mStarterDataCollection.Add(member);
                         break;
-                    case PITCHER_TYPE.MIDDLE:
+                    case PITCHER_TYPE.RELIEF:
                         mReliefDataCollection.Add(member);
                         break;
                     case PITCHER_TYPE.CLOSER:

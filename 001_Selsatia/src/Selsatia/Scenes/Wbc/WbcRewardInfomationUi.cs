@@ -36,7 +36,7 @@ namespace Selsatia.Scenes.Wbc
             mRewad.text = amount;
             mWidget.enabled = baseEnable;
             mCardUi.SetDisp(mst.PresentType, 0);
-			mCupUi.SetActive(mst.RewardType == WBC_REWARD_TYPE.RANKING);
+			mCupUi.SetActive(mst.RewardType == WBC_REWARD_TYPE.RANK);
 			switch (mst.RankType)
 			{
 				case WBC_RANK_TYPE.RANK_1:

@@ -6,8 +6,8 @@ using LordaNia;
 namespace Selsatia.Scenes.Wbc
 {
     /// <summary>
-    /// Reward tab holding two scroll lists built from ClWbcRewardTable: RANKING rewards on the
-    /// result tab and PLAY rewards on the active tab.
+    /// Reward tab holding two scroll lists built from ClWbcRewardTable: RANK rewards on the
+    /// result tab and RECORD rewards on the active tab.
     /// </summary>
     public class WbcRewardUi : WbcTabUi
     {
@@ -76,7 +76,7 @@ namespace Selsatia.Scenes.Wbc
             gameObject.SetActive(true);
             mScrollItemOrigin.SetActive(true);
             Transform resultGridTransform = mResultRewardScrollGrid.transform;
-            ClWbcRewardMst[] itemCollection = ClWbcRewardTable.FindAllAtRewardType(ClWbcRewardTable.Items, WBC_REWARD_TYPE.RANKING);
+            ClWbcRewardMst[] itemCollection = ClWbcRewardTable.FindAllAtRewardType(ClWbcRewardTable.Items, WBC_REWARD_TYPE.RANK);
 
             // Rows are only appended and never cleared, so calling SetUi again duplicates every
             // entry.
@@ -98,7 +98,7 @@ namespace Selsatia.Scenes.Wbc
             mResultRewardScroll.ResetPosition();
 
             Transform activeGridTransform = mActiveRewardScrollGrid.transform;
-            ClWbcRewardMst[] itemCollection2 = ClWbcRewardTable.FindAllAtRewardType(ClWbcRewardTable.Items, WBC_REWARD_TYPE.PLAY);
+            ClWbcRewardMst[] itemCollection2 = ClWbcRewardTable.FindAllAtRewardType(ClWbcRewardTable.Items, WBC_REWARD_TYPE.RECORD);
             itemCollection2.ForEach((mst, index) =>
             {
                 WbcRewardInfomationUi viewItem = AddChild(mScrollItemOrigin, activeGridTransform);

@@ -32,7 +32,7 @@ namespace Selsatia.Scenes.Wbc
 
 		[SerializeField]
 		[Label( "ダミー:発表期間" )]
-		private WBC_BULLETINS_TYPE mDummyWbcBulletinsType = WBC_BULLETINS_TYPE.BETWEEN_TEAM;
+		private WBC_BULLETINS_TYPE mDummyWbcBulletinsType = WBC_BULLETINS_TYPE.MIDDLE;
 
 		[SerializeField]
 		[Label( "ダミー:groupId" )]
@@ -102,9 +102,9 @@ namespace Selsatia.Scenes.Wbc
 
 		/// <summary>
 		/// Tournament content is shown only when the order notify arrived and its bulletins type is
-		/// not NO. A failed fetch leaves the notify null, which hides everything.
+		/// not NONE. A failed fetch leaves the notify null, which hides everything.
 		/// </summary>
-		private bool CanShowWbc { get { return mOrderNotify != null && mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.NO; } }
+		private bool CanShowWbc { get { return mOrderNotify != null && mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.NONE; } }
 
 
 
@@ -136,14 +136,14 @@ namespace Selsatia.Scenes.Wbc
 			task.Add( SendGetProtocol );
 			task.Add( SetUi );
 			// Applies the current tab directly, because the default Order tab was set in the
-			// constructor and not by assignment. Outside ELECT_MEMBERS and BEFORE_STEP_MEMBERS the
+			// constructor and not by assignment. Outside FINALLY and BEFORE_STEP_MEMBERS the
 			// Order tab is grayed out, so the screen opens on Ranking instead.
 			task.Add( end => this.CallWaitForEndOfFrame( () =>
 			{
 				SwitchUi( mTopTabType.Value );
 				if ( mOrderNotify != null )
 				{
-					if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.ELECT_MEMBERS
+					if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.FINALLY
 					  && mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
 					{
 						mTopTabType.Value = TopTabType.Ranking;
@@ -153,13 +153,13 @@ namespace Selsatia.Scenes.Wbc
 			} ) );
 			task.Add( LoadingManager.StartWhiteFadeIn );
 			// The first-visit explanation comes first. The election explanation is then forced,
-			// but only during ELECT_MEMBERS.
+			// but only during FINALLY.
 			task.Add( end => MngExplainCutInData.Open( EXPLAIN_CUT_IN_TYPE.WBC_FIRST, end ) );
 			task.Add( end =>
 			{
 				if ( mOrderNotify != null )
 				{
-					if ( mOrderNotify.getWbcBulletinsType() == WBC_BULLETINS_TYPE.ELECT_MEMBERS )
+					if ( mOrderNotify.getWbcBulletinsType() == WBC_BULLETINS_TYPE.FINALLY )
 					{
 						MngExplainCutInData.OpenForce( EXPLAIN_CUT_IN_TYPE.WBC_ELECT, end );
 						return;
@@ -351,7 +351,7 @@ namespace Selsatia.Scenes.Wbc
 
 			mNationalTeamInformationUi.SetUi( mOrderNotify );
 
-			if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.ELECT_MEMBERS &&
+			if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.FINALLY &&
 				 mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
 			{
 				//メンバー発表前まではタブボタンを押せない

@@ -130,7 +130,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
                                 .ToArray(),
                             digestList.ToArray(),
                             false,
-                            SEASON_DELIMITER_TYPE.SEASON_1,
+                            SEASON_DELIMITER_TYPE.MONTH_3_4,
                             MATCH_TYPE.WBC,
                             DIGEST_IF_CATEGORY.NONE);
                     GameResult.GameResultScene.LoadAdditive(this.mSceneRoot, gameResultSceneData);

@@ -79,7 +79,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
                         new OneMatchResultDataWithMst(mMatchResultInfo),
                         digestData.IsNotNullOrEmpty() ? digestData.ElementAtOrDefault(0) : null,
                         false,
-                        SEASON_DELIMITER_TYPE.SEASON_1,
+                        SEASON_DELIMITER_TYPE.MONTH_3_4,
                         MATCH_TYPE.WBC, DIGEST_IF_CATEGORY.NONE);
                     GameResult.GameResultScene.LoadAdditive(mSceneRoot, gameResultSceneData);
                 });

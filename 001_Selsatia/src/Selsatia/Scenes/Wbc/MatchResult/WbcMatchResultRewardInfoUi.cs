@@ -168,16 +168,16 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 		public uint MoneyTotal { get; private set; }
 
 		/// <summary>
-		/// With no rank type, the INVALIDITY entry with the highest VictoryCount not above
+		/// With no rank type, the NONE entry with the highest VictoryCount not above
 		/// rank_attribute is used. For example, counts 0, 3 and 5 with rank_attribute 4 give the 3
 		/// entry. First() throws if none qualify.
 		/// </summary>
 		public WbcMatchResultRewardInfoUiParameter(WbcRewardRank rewardRank, int electedCount)
 		{
-			var rewardMst = rewardRank.getWbcRankType() != WBC_RANK_TYPE.WBC_RANK_INVALIDITY
+			var rewardMst = rewardRank.getWbcRankType() != WBC_RANK_TYPE.NONE
                 ? ClWbcRewardTable.FindAtRankType(ClWbcRewardTable.Items, rewardRank.getWbcRankType())
                 : ClWbcRewardTable.Items.FindAll(item => item.VictoryCount <= rewardRank.rank_attribute
-                                                    && item.RankType == WBC_RANK_TYPE.WBC_RANK_INVALIDITY)
+                                                    && item.RankType == WBC_RANK_TYPE.NONE)
                                          .OrderByDescending(item => item.VictoryCount).First();
 			// For example, amount 100 with electedCount 3 gives 300.
 			var totalCount = (uint)(rewardRank.amount * electedCount);
@@ -190,7 +190,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 
 			this.TitleName = SYSTEM_TEXT_ID.Wbc_RewardTitleRank.ToText();
 			// This flag picks the sprite and colour set used in SetUi.
-			this.IsRankReward = rewardMst.RewardType == WBC_REWARD_TYPE.REWARD_RANK;
+			this.IsRankReward = rewardMst.RewardType == WBC_REWARD_TYPE.RANK;
 			this.RewardList = new[] { reward };
             this.AddAmount(totalCount, rewardMst.PresentType);
 			this.TotalReward = new[]
