@@ -162,7 +162,7 @@ namespace GameServer
 		public override bool mock_recv_get_shop_list(CJsonMockRecvParamGetShopList param)
 		{
 			if (mPlayer == null) return true;
-			return mock_send_shop_lineup_data_list_notify(new CJsonMockSendParamShopLineupDataListNotify { shop_lineup_data = ShopLineups().ToArray() });
+			return mock_send_shop_lineup_data_list_notify(new CJsonMockSendParamShopLineupDataListNotify { shop_lineup_data = ShopLineups().Concat(BillingLineups()).ToArray() });
 		}
 
 		/// <summary>Buys buy_amount of a lineup with game money; its items join the player's.</summary>

@@ -104,10 +104,19 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>A draft bet: added to the bets standing, which the draft WebSocket tells every client.</summary>
+		/// <summary>A draft bet: paid from the player's draft points and added to the bets standing, which the draft WebSocket tells every client; a bet beyond the points held is refused.</summary>
 		public override bool mock_recv_new_add_bet_draft_point(CJsonMockRecvParamNewAddBetDraftPoint param)
 		{
-			if (mPlayer != null) mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
+			if (mPlayer == null) return true;
+			if (mPlayer.Data.draft_point < param.add_point)
+			{
+				var reply = new CJsonMockSendParamNewAddBetDraftPointR();
+				reply.setResult(RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY);
+				mRefused = true;
+				return mock_send_new_add_bet_draft_point_r(reply);
+			}
+			mPlayer.Data.draft_point -= param.add_point;
+			mPlayers.AddBet(mPlayer, (byte)param.idx, param.add_point);
 			return true;
 		}
 

@@ -29,6 +29,7 @@ namespace GameServer
 				else if (f.Name == "session_id" && f.FieldType == typeof(string)) f.SetValue(param, "connect.sid=s%3A" + player.SessionId + ".stand-in");
 			}
 			player.FillLeague(param);
+			player.FillSeason(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>

@@ -1,0 +1,232 @@
+// Stand-in for the game server: the season's end. The post-season is played from the standings of the
+// league's games so far: in each league (CENTRAL or PACIFIC, the team's real team in cl_real_team) the
+// second and third meet in the Climax Series' first stage (two wins), its winner and the first in the
+// final stage (four wins), and the two leagues' winners in the Japan Series (four wins); a series still
+// even after its games goes to the better-ranked team. The season is over once the last round's hour
+// has come. At the switch the members in the last year of their contract retire, as many new members of
+// the character master come in their places, the title holders learn a skill of the skill master, and
+// the next year begins with a new league.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>What the season's end brings, made at the first look and applied at the switch.</summary>
+		public sealed class SeasonEnd
+		{
+			public readonly List<NewMemberData> Retire = new List<NewMemberData>();
+			public readonly List<NewMemberData> Supply = new List<NewMemberData>();
+			public readonly List<SeasonGetSkillData> Skills = new List<SeasonGetSkillData>();
+		}
+
+		private SeasonEnd mSeasonEnd;
+		/// <summary>The ranking and teams of the season before the switch (empty before the first).</summary>
+		public SeasonRankingData PrevRanking = new SeasonRankingData();
+		public NewTeamData[] PrevTeams = new NewTeamData[0];
+
+		public SeasonEnd End
+		{
+			get
+			{
+				if (mSeasonEnd != null) return mSeasonEnd;
+				mSeasonEnd = new SeasonEnd();
+				uint[] cards = Handlers.CardIds();
+				Dictionary<uint, byte> contract = Handlers.MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => byte.Parse(r[24]));
+				foreach (NewMemberData member in Members.Where(m => m.contract_period == 1))
+				{
+					mSeasonEnd.Retire.Add(member);
+					if (cards.Length == 0) continue;
+					uint card = cards[(int)(NextUniqueId % (ulong)cards.Length)];
+					byte years;
+					contract.TryGetValue(card, out years);
+					mSeasonEnd.Supply.Add(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1, def_position = member.def_position, contract_period = years });
+				}
+				uint[] skills = Handlers.MasterRows("cl_skill").Select(r => uint.Parse(r[0])).ToArray();
+				foreach (SeasonRewardPersonalData title in League.Titles().Where(t => t.idx == Data.idx && skills.Length > 0))
+				{
+					NewMemberData member = Members.FirstOrDefault(m => m.card_id == title.card_id);
+					uint skill = skills[title.season_reward_type % skills.Length];
+					if (member == null || member.skill.Contains(skill) || mSeasonEnd.Skills.Any(s => s.member_id == member.member_id && s.skill_id == skill)) continue;
+					mSeasonEnd.Skills.Add(new SeasonGetSkillData(member.member_id, member.card_id, skill));
+				}
+				return mSeasonEnd;
+			}
+		}
+
+		/// <summary>Whether the last round's hour has come (match times as the league writes them).</summary>
+		public bool IsSeasonOver
+		{
+			get { return League.Rounds.Last().match_time <= (uint)(DateTime.Now - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds; }
+		}
+
+		/// <summary>The next year: the retirees go, the new members and the skills come, and a new league begins.</summary>
+		public void SwitchSeason()
+		{
+			SeasonEnd end = End;
+			PrevRanking = Handlers.Ranking(this).Ranking;
+			PrevTeams = League.Teams.ToArray();
+			Members.RemoveAll(m => end.Retire.Contains(m));
+			foreach (NewMemberData member in Members.Where(m => m.contract_period > 1)) member.contract_period--;
+			foreach (NewMemberData member in end.Supply)
+			{
+				member.idx = (uint)Members.Count + 1;
+				Members.Add(member);
+			}
+			foreach (SeasonGetSkillData got in end.Skills)
+			{
+				NewMemberData member = Members.FirstOrDefault(m => m.member_id == got.member_id);
+				if (member != null) member.skill = member.skill.Concat(new[] { got.skill_id }).ToArray();
+			}
+			Data.year++;
+			mSeasonEnd = null;
+			mLeague = null;
+		}
+
+		/// <summary>The season's part of a frame the client waits for (Values.Fill hands each frame here).</summary>
+		public void FillSeason(object param)
+		{
+			var confirm = param as CGameClientProtocol.CJsonMockSendParamSwitchSeasonConfirmNotify;
+			if (confirm != null) confirm.is_switch_season = (byte)(IsSeasonOver ? 1 : 0);
+			var ranking = param as CGameClientProtocol.CJsonMockSendParamSeasonRankingNotify;
+			if (ranking != null) ranking.season_ranking_data = Handlers.Ranking(this).Ranking;
+			var csjs = param as CGameClientProtocol.CJsonMockSendParamGetCsJsResultDataNotify;
+			if (csjs != null) csjs.season_ranking_data = Handlers.Ranking(this).Ranking;
+			var prev = param as CGameClientProtocol.CJsonMockSendParamPrevSeasonRankingNotify;
+			if (prev != null) prev.season_ranking_data = PrevRanking;
+			var prevTeams = param as CGameClientProtocol.CJsonMockSendParamPrevGetTeamInfoNotify;
+			if (prevTeams != null) prevTeams.team_data = PrevTeams;
+			var teams = param as CGameClientProtocol.CJsonMockSendParamGetTeamInfoNotify;
+			if (teams != null)
+			{
+				Handlers.Ranking(this);
+				teams.team_data = League.Teams.ToArray();
+			}
+			var retire = param as CGameClientProtocol.CJsonMockSendParamSeasonRetireNotify;
+			if (retire != null) retire.season_retire_data = End.Retire.Select(m => new SeasonRetireData(m.member_id, m.card_id, m.def_position, 0, 0)).ToArray();
+			var retireMembers = param as CGameClientProtocol.CJsonMockSendParamSeasonRetireMemberDataNotify;
+			if (retireMembers != null) retireMembers.member_data = End.Retire.ToArray();
+			var supply = param as CGameClientProtocol.CJsonMockSendParamSeasonSupplyNotify;
+			if (supply != null) supply.season_supply_data = End.Supply.Select(m => new SeasonSupplyData(m.member_id, m.card_id, m.def_position)).ToArray();
+			var skill = param as CGameClientProtocol.CJsonMockSendParamSeasonSkillNotify;
+			if (skill != null) skill.season_get_skill_data = End.Skills.ToArray();
+		}
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>The season's ranking and the post-season's games, by schedule id.</summary>
+		public sealed class PostSeason
+		{
+			public readonly SeasonRankingData Ranking = new SeasonRankingData();
+			public readonly Dictionary<uint, Game> Games = new Dictionary<uint, Game>();
+		}
+
+		private const uint SERIES_ID = 1000;
+
+		/// <summary>The league (cl_real_team) of a team id; an id the master lacks goes by odd (CENTRAL) or even (PACIFIC).</summary>
+		private static LEAGUE_TYPE LeagueOf(byte teamId)
+		{
+			string[] row = MasterRows("cl_real_team").FirstOrDefault(r => r[0] == teamId.ToString());
+			return row != null ? Enum.Parse<LEAGUE_TYPE>(row[9]) : (teamId % 2 == 1 ? LEAGUE_TYPE.CENTRAL : LEAGUE_TYPE.PACIFIC);
+		}
+
+		/// <summary>The standings with each team's results against each other, and the Climax and Japan Series played from them.</summary>
+		public static PostSeason Ranking(Player player)
+		{
+			var post = new PostSeason();
+			League league = player.League;
+			foreach (NewTeamData team in league.Teams) team.setLeagueType(LeagueOf(team.team_id));
+			Game[] games = league.PlayedGames().ToArray();
+			NewTeamResultData[] standings = league.Standings();
+			post.Ranking.league = standings.Select(s => new PennantSeasonRankingData(s.idx, s.rank, league.Teams.Where(t => t.idx != s.idx).Select(t =>
+			{
+				var vs = games.Where(g => (g.TopIdx == s.idx && g.BottomIdx == t.idx) || (g.TopIdx == t.idx && g.BottomIdx == s.idx))
+					.Select(g => g.TopIdx == s.idx ? g.Top.match_record_data.score - g.Bottom.match_record_data.score : g.Bottom.match_record_data.score - g.Top.match_record_data.score).ToArray();
+				return new PennantSeasonMatchData(t.idx, 0, (uint)vs.Count(d => d > 0), (uint)vs.Count(d => d < 0), (uint)vs.Count(d => d == 0));
+			}).ToArray())).ToArray();
+			var climax = new List<SeriesSeasonRankingData>();
+			var champions = new List<byte>();
+			foreach (LEAGUE_TYPE type in new[] { LEAGUE_TYPE.CENTRAL, LEAGUE_TYPE.PACIFIC })
+			{
+				byte[] ranked = standings.Where(s => league.Teams.First(t => t.idx == s.idx).getLeagueType() == type).Select(s => s.idx).ToArray();
+				if (ranked.Length == 0) continue;
+				byte champion = ranked[0];
+				if (ranked.Length >= 3)
+				{
+					byte first = Series(post, league, climax, ranked[1], ranked[2], 2, 1, type);
+					champion = Series(post, league, climax, ranked[0], first, 4, 2, type);
+				}
+				else if (ranked.Length == 2) champion = Series(post, league, climax, ranked[0], ranked[1], 4, 2, type);
+				champions.Add(champion);
+			}
+			post.Ranking.climax_series = climax.ToArray();
+			var japan = new List<SeriesSeasonRankingData>();
+			if (champions.Count == 2) Series(post, league, japan, champions[0], champions[1], 4, 1, LEAGUE_TYPE.NONE);
+			post.Ranking.japan_series = japan.ToArray();
+			return post;
+		}
+
+		/// <summary>Plays a series until one side has its wins (at most two games more than that for draws); returns the side that goes through.</summary>
+		private static byte Series(PostSeason post, League league, List<SeriesSeasonRankingData> list, byte better, byte other, int wins, uint num, LEAGUE_TYPE type)
+		{
+			Func<byte, uint[]> lineup = idx => { NewMemberData[] m = league.Members(idx); return Enumerable.Range(0, 10).Select(i => m.Length == 0 ? 0 : m[i % m.Length].card_id).ToArray(); };
+			var matches = new List<SeriesSeasonMatchData>();
+			int betterWins = 0, otherWins = 0;
+			for (int n = 0; betterWins < wins && otherWins < wins && n < 2 * wins + 1; n++)
+			{
+				uint id = SERIES_ID + (uint)post.Games.Count + 1;
+				var game = new Game(id, better, other, lineup(better), lineup(other));
+				post.Games[id] = game;
+				int diff = game.Top.match_record_data.score - game.Bottom.match_record_data.score;
+				if (diff > 0) betterWins++; else if (diff < 0) otherWins++;
+				matches.Add(new SeriesSeasonMatchData(id, game.Top.match_record_data.score, game.Bottom.match_record_data.score));
+			}
+			list.Add(new SeriesSeasonRankingData(better, other, matches.ToArray(), num, (int)type));
+			return otherWins >= wins ? other : better;
+		}
+
+		/// <summary>A post-season game's box score; a schedule id of none gets error_notify.</summary>
+		private bool SendSeriesResult(uint scheduleId, bool digest)
+		{
+			Game game = null;
+			if (mPlayer == null || !Ranking(mPlayer).Games.TryGetValue(scheduleId, out game))
+				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_INVALID_SCHEDULE_ID });
+			mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
+			return !digest || mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
+		}
+
+		public override bool mock_recv_get_cs_match_result_scene_data(CJsonMockRecvParamGetCsMatchResultSceneData param) { return SendSeriesResult(param.schedule_id, false); }
+
+		public override bool mock_recv_get_js_match_result_scene_data(CJsonMockRecvParamGetJsMatchResultSceneData param) { return SendSeriesResult(param.schedule_id, false); }
+
+		public override bool mock_recv_get_cs_one_digest(CJsonMockRecvParamGetCsOneDigest param) { return SendSeriesResult(param.schedule_id, true); }
+
+		public override bool mock_recv_get_js_one_digest(CJsonMockRecvParamGetJsOneDigest param) { return SendSeriesResult(param.schedule_id, true); }
+
+		/// <summary>The switch seen: the next year begins; its teams and standings go back with the reply.</summary>
+		public override bool mock_recv_show_switch_season(CJsonMockRecvParamShowSwitchSeason param)
+		{
+			if (mPlayer != null) mPlayer.SwitchSeason();
+			return true;
+		}
+
+		/// <summary>Forgets one of a member's skills (the retirement's skill dialog, when a new one has no free slot).</summary>
+		public override bool mock_recv_delete_member_skill(CJsonMockRecvParamDeleteMemberSkill param)
+		{
+			if (mPlayer == null) return true;
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.member_id);
+			if (member == null || !member.skill.Contains(param.skill_id))
+			{
+				var reply = new CJsonMockSendParamDeleteMemberSkillR();
+				reply.setResult(RESULT_CODE.ERROR_MEMBER_SKILL_NOT_FOUND);
+				return Refuse(() => mock_send_delete_member_skill_r(reply));
+			}
+			member.skill = member.skill.Where(s => s != param.skill_id).ToArray();
+			return true;
+		}
+	}
+}
