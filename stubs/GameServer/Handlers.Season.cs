@@ -5,7 +5,9 @@
 // even after its games goes to the better-ranked team. The season is over once the last round's hour
 // has come. At the switch the members in the last year of their contract retire, as many new members of
 // the character master come in their places, the title holders learn a skill of the skill master, and
-// the next year begins with a new league.
+// the next year begins with a new league. The WBC is played from the season's records too: the league's
+// best nine batters and best pitcher make the player's national team, which plays a knockout of four
+// rounds against national teams of the character master until it loses; its rewards are cl_wbc_reward's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -206,6 +208,145 @@ namespace GameServer
 		public override bool mock_recv_get_cs_one_digest(CJsonMockRecvParamGetCsOneDigest param) { return SendSeriesResult(param.schedule_id, true); }
 
 		public override bool mock_recv_get_js_one_digest(CJsonMockRecvParamGetJsOneDigest param) { return SendSeriesResult(param.schedule_id, true); }
+
+		/// <summary>The WBC: the national team, its order, its rounds and its games by schedule id.</summary>
+		public sealed class Wbc
+		{
+			public WbcTeamInfo Team;
+			public WbcTeamUserInfo[] Users;
+			public WbcMemberInfo[] Order;
+			public readonly List<WbcMatchResultInfo> Rounds = new List<WbcMatchResultInfo>();
+			public readonly Dictionary<uint, Game> Games = new Dictionary<uint, Game>();
+			public WBC_RANK_TYPE Rank;
+			public uint Wins;
+		}
+
+		public const uint WBC_ROUND_NUM = 4;
+		private const uint WBC_ID = 3000;
+
+		/// <summary>The national team picked by the season's records (batting: hits, home runs and runs batted in; pitching: ten a win and the strikeouts), then its tournament.</summary>
+		public static Wbc PlayWbc(Player player)
+		{
+			League league = player.League;
+			Func<List<League.RecordRow>, Func<League.RecordRow, double>, League.RecordRow[]> best = (rows, point) => rows.OrderByDescending(point).ToArray();
+			League.RecordRow[] batters = best(league.Records(true), r => r.Get(PERSONAL_RECORD_TYPE.ANDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.HONRUIDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATEN_SUU));
+			League.RecordRow[] pitchers = best(league.Records(false), r => 10 * r.Get(PERSONAL_RECORD_TYPE.SYOURI_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU));
+			var wbc = new Wbc { Team = new WbcTeamInfo(player.Data.idx, player.Data.team_name ?? string.Empty, player.Data.team_logo_id, player.Data.team_color_id, 0, 0) };
+			var order = new List<WbcMemberInfo>();
+			Action<League.RecordRow[], int, double[]> pick = (rows, take, points) =>
+			{
+				for (int i = 0; i < rows.Length; i++)
+				{
+					NewTeamData team = league.Teams.First(t => t.idx == rows[i].Idx);
+					order.Add(new WbcMemberInfo(rows[i].Member, (uint)points[i], (byte)(i < take ? 1 : 0), team.team_logo_id, team.team_color_id, (uint)i + 1));
+				}
+			};
+			pick(batters, 9, batters.Select(r => r.Get(PERSONAL_RECORD_TYPE.ANDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.HONRUIDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATEN_SUU)).ToArray());
+			pick(pitchers, 1, pitchers.Select(r => 10 * r.Get(PERSONAL_RECORD_TYPE.SYOURI_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU)).ToArray());
+			wbc.Order = order.ToArray();
+			WbcMemberInfo[] chosen = order.Where(m => m.is_wbc_member == 1).ToArray();
+			wbc.Users = league.Teams.Select(t => new WbcTeamUserInfo { idx = t.idx, team_name = t.team_name, team_logo = t.team_logo_id, team_color = t.team_color_id, team_prefecture = t.team_prefecture_id,
+				pickup_num = (uint)chosen.Count(m => league.Members(t.idx).Any(x => x.member_id == m.member_data.member_id)) }).ToArray();
+			uint[] ours = Enumerable.Range(0, 10).Select(i => chosen.Length == 0 ? 0 : chosen[i % chosen.Length].member_data.card_id).ToArray();
+			wbc.Rank = WBC_RANK_TYPE.RANK_1;
+			for (uint round = 1; round <= WBC_ROUND_NUM; round++)
+			{
+				byte rival = (byte)(220 + round);
+				NewMemberData[] members = league.Members(rival);
+				uint[] theirs = Enumerable.Range(0, 10).Select(i => members.Length == 0 ? 0 : members[i % members.Length].card_id).ToArray();
+				var other = new WbcTeamInfo(rival, string.Empty, round, round, 0, 0);
+				uint id = WBC_ID + round;
+				Game game = new Game(id, rival, player.Data.idx, theirs, ours);
+				// A draw is played again (under the next free id) until one side wins: a knockout has no draws.
+				while (game.Top.match_record_data.score == game.Bottom.match_record_data.score && id < WBC_ID + 100)
+					game = new Game(id += 10, rival, player.Data.idx, theirs, ours);
+				wbc.Games[id] = game;
+				wbc.Rounds.Add(new WbcMatchResultInfo(round,
+					new[] { new WbcOneMatchSimpleResultInfo(id, other, wbc.Team, (short)game.Top.match_record_data.score, (short)game.Bottom.match_record_data.score) },
+					new[] { new WbcOneMatchResultInfo(id, other, wbc.Team, game.Top, game.Bottom) }));
+				if (game.Bottom.match_record_data.score <= game.Top.match_record_data.score)
+				{
+					wbc.Rank = round == WBC_ROUND_NUM ? WBC_RANK_TYPE.RANK_2 : round == WBC_ROUND_NUM - 1 ? WBC_RANK_TYPE.RANK_3 : round == 2 ? WBC_RANK_TYPE.BEST_8 : WBC_RANK_TYPE.BEST_16;
+					break;
+				}
+				wbc.Wins++;
+			}
+			return wbc;
+		}
+
+		/// <summary>The WBC's notifies: each of its requests is answered with those the client waits for (Notifies.Map).</summary>
+		private bool SendWbc(bool withMatchResult)
+		{
+			if (mPlayer == null) return true;
+			Wbc wbc = PlayWbc(mPlayer);
+			if (withMatchResult) SendWbcMatchResult(wbc);
+			SendWbcOrder(wbc);
+			return SendWbcReward(wbc);
+		}
+
+		public override bool mock_recv_get_wbc_order(CJsonMockRecvParamGetWbcOrder param) { return SendWbc(false); }
+
+		public override bool mock_recv_get_wbc_reward(CJsonMockRecvParamGetWbcReward param) { return SendWbc(true); }
+
+		public override bool mock_recv_get_wbc_match_result(CJsonMockRecvParamGetWbcMatchResult param) { return SendWbc(true); }
+
+		private bool SendWbcOrder(Wbc wbc)
+		{
+			var notify = new CJsonMockSendParamWbcOrderNotify { wbc_team_info = wbc.Team, wbc_team_user_info = wbc.Users, wbc_order = new WbcOrder { member_data = wbc.Order } };
+			// Before the season's end the team is entered; after it, the tournament is over, won or lost.
+			notify.setWbcBulletinsType(!mPlayer.IsSeasonOver ? LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_TEAM_ENTRY
+				: wbc.Rank == WBC_RANK_TYPE.RANK_1 ? LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_MATCH_WIN : LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_MATCH_LOSE);
+			return mock_send_wbc_order_notify(notify);
+		}
+
+		/// <summary>cl_wbc_reward's rank and record rewards, and each national team member's count of each record rewarded.</summary>
+		private bool SendWbcReward(Wbc wbc)
+		{
+			string[][] rows = MasterRows("cl_wbc_reward");
+			MatchResultData[] ours = wbc.Games.Values.Select(g => g.Bottom).ToArray();
+			MatchBatterData[] batting = ours.SelectMany(r => r.match_batter_data).ToArray();
+			Func<WBC_RECORD_TYPE, Dictionary<uint, uint>> counts = type =>
+			{
+				switch (type)
+				{
+					case WBC_RECORD_TYPE.HOMERUN: return batting.GroupBy(b => b.card_id).ToDictionary(g => g.Key, g => (uint)g.Sum(b => b.homerun_num));
+					case WBC_RECORD_TYPE.ANDA: return batting.GroupBy(b => b.card_id).ToDictionary(g => g.Key, g => (uint)g.Sum(b => b.hit_num));
+					case WBC_RECORD_TYPE.DATEN: return batting.GroupBy(b => b.card_id).ToDictionary(g => g.Key, g => (uint)g.Sum(b => b.score_num));
+					case WBC_RECORD_TYPE.MULTI_HIT: return batting.GroupBy(b => b.card_id).ToDictionary(g => g.Key, g => (uint)g.Count(b => b.hit_num >= 2));
+					case WBC_RECORD_TYPE.WIN: return ours.SelectMany(r => r.match_pitcher_data).GroupBy(p => p.card_id).ToDictionary(g => g.Key, g => (uint)g.Sum(p => p.win_pitcher_num));
+					case WBC_RECORD_TYPE.MVP:
+						MatchBatterData mvp = batting.GroupBy(b => b.card_id).Select(g => new MatchBatterData { card_id = g.Key, score_num = (ushort)g.Sum(b => b.score_num), hit_num = (ushort)g.Sum(b => b.hit_num) })
+							.OrderByDescending(b => b.score_num).ThenByDescending(b => b.hit_num).FirstOrDefault();
+						return mvp == null ? new Dictionary<uint, uint>() : new Dictionary<uint, uint> { { mvp.card_id, 1 } };
+					default: return new Dictionary<uint, uint>();
+				}
+			};
+			var reward = new WbcReward();
+			reward.wbc_reward_rank = rows.Where(r => r[1] == "RANK").Select(r => new WbcRewardRank { wbc_rank_type = (int)Enum.Parse<WBC_RANK_TYPE>(r[3]), rank_attribute = uint.Parse(r[6]),
+				present_type = (int)Enum.Parse<PRESENT_TYPE>(r[4]), amount = uint.Parse(r[5]) }).ToArray();
+			string[][] records = rows.Where(r => r[1] == "RECORD").ToArray();
+			reward.wbc_reward_record = records.Select(r => new WbcRewardRecord { wbc_record_type = (int)Enum.Parse<WBC_RECORD_TYPE>(r[2]), present_type = (int)Enum.Parse<PRESENT_TYPE>(r[4]), amount = uint.Parse(r[5]) }).ToArray();
+			reward.wbc_reward_record_member = records.SelectMany(r => counts(Enum.Parse<WBC_RECORD_TYPE>(r[2])).Where(c => c.Value > 0).Select(c => new WbcRewardRecordMember { card_id = c.Key,
+				wbc_record_type = (int)Enum.Parse<WBC_RECORD_TYPE>(r[2]), record_count = c.Value, present_type = (int)Enum.Parse<PRESENT_TYPE>(r[4]), amount = uint.Parse(r[5]) * c.Value })).ToArray();
+			return mock_send_wbc_reward_notify(new CJsonMockSendParamWbcRewardNotify { wbc_reward = reward });
+		}
+
+		private bool SendWbcMatchResult(Wbc wbc)
+		{
+			var notify = new CJsonMockSendParamWbcMatchResultNotify { all_round_num = WBC_ROUND_NUM, own_round_num = (uint)wbc.Rounds.Count, first_round_num = 1,
+				rank_attribute = wbc.Wins, wbc_match_result_info = wbc.Rounds.ToArray() };
+			notify.wbc_rank_type = (int)wbc.Rank;
+			return mock_send_wbc_match_result_notify(notify);
+		}
+
+		public override bool mock_recv_get_wbc_one_digest(CJsonMockRecvParamGetWbcOneDigest param)
+		{
+			Game game = null;
+			if (mPlayer == null || !PlayWbc(mPlayer).Games.TryGetValue(param.schedule_id, out game))
+				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_WBC_NOT_DATA });
+			mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
+			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
+		}
 
 		/// <summary>The switch seen: the next year begins; its teams and standings go back with the reply.</summary>
 		public override bool mock_recv_show_switch_season(CJsonMockRecvParamShowSwitchSeason param)
