@@ -348,6 +348,13 @@ namespace GameServer
 			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
 		}
 
+		/// <summary>Whether the season is to switch: the client reads it from switch_season_confirm_notify once the reply is in.</summary>
+		public override bool mock_recv_get_switch_season(CJsonMockRecvParamGetSwitchSeason param)
+		{
+			if (mPlayer != null) Send("switch_season_confirm_notify");
+			return true;
+		}
+
 		/// <summary>The switch seen: the next year begins; its teams and standings go back with the reply.</summary>
 		public override bool mock_recv_show_switch_season(CJsonMockRecvParamShowSwitchSeason param)
 		{

@@ -84,8 +84,13 @@ namespace Selsatia.Tests
 				Assert.Equal(lastYear.depot_member_id, Assert.Single(retire).member_id);
 				SeasonSupplyData newcomer = Assert.Single(supply);
 
+				RecvSwitchSeasonConfirmNotify confirm = null;
+				client.Recv_switch_season_confirm_notify_completed_once += n => confirm = n;
+				client.send_get_switch_season();
 				client.send_load();
-				Run(client, () => client.Player != null);
+				Run(client, () => confirm != null && client.Player != null);
+				// Three of the league's twenty rounds are played at the first login: the season goes on.
+				Assert.Equal(0, confirm.is_switch_season);
 				uint year = client.Player.year;
 				bool shown = false;
 				client.Recv_show_switch_season_r_completed_once += r => shown = true;
