@@ -33,11 +33,8 @@ namespace Selsatia.Tests
 				Assert.Contains(ranking.climax_series, s => s.num == 2);
 				SeriesSeasonRankingData japan = Assert.Single(ranking.japan_series);
 				// The Japan Series is between the teams that won the two leagues' final stages.
-				uint[] finalists = ranking.climax_series.Where(s => s.num == 2).Select(s =>
-				{
-					int top = s.series_season_match_data.Count(m => m.top_score > m.bot_score), bot = s.series_season_match_data.Count(m => m.bot_score > m.top_score);
-					return bot >= 4 ? s.bot_idx : s.top_idx;
-				}).ToArray();
+				uint[] finalists = ranking.climax_series.Where(s => s.num == 2)
+					.Select(s => s.series_season_match_data.Count(m => m.bot_score > m.top_score) >= 4 ? s.bot_idx : s.top_idx).ToArray();
 				Assert.Equal(finalists.OrderBy(i => i), new[] { japan.top_idx, japan.bot_idx }.OrderBy(i => i));
 			});
 		}
