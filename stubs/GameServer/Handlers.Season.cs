@@ -293,9 +293,8 @@ namespace GameServer
 		private bool SendWbcOrder(Wbc wbc)
 		{
 			var notify = new CJsonMockSendParamWbcOrderNotify { wbc_team_info = wbc.Team, wbc_team_user_info = wbc.Users, wbc_order = new WbcOrder { member_data = wbc.Order } };
-			// Before the season's end the team is entered; after it, the tournament is over, won or lost.
-			notify.setWbcBulletinsType(!mPlayer.IsSeasonOver ? LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_TEAM_ENTRY
-				: wbc.Rank == WBC_RANK_TYPE.RANK_1 ? LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_MATCH_WIN : LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_MATCH_LOSE);
+			// Before the season's end the members are elected; after it, the tournament's results stand.
+			notify.setWbcBulletinsType(!mPlayer.IsSeasonOver ? WBC_BULLETINS_TYPE.FINALLY : WBC_BULLETINS_TYPE.RESULT);
 			return mock_send_wbc_order_notify(notify);
 		}
 
