@@ -104,11 +104,11 @@ public static class CheatProtocol
         
         // 希少度が最初と記念のピッチャーとバッターのカードIDを取得
         uint[] cardIdList = new []{
-            (uint)charaList.Find(c => c.Rare == RARE.FIRST && c.IsTopPositionPitcher).CardId,
-            (uint)charaList.Find(c => c.Rare == RARE.COMMEMORATIVE && c.IsTopPositionPitcher).CardId,
+            (uint)charaList.Find(c => c.Rare == RARE.RARE_1 && c.IsTopPositionPitcher).CardId,
+            (uint)charaList.Find(c => c.Rare == RARE.RARE_2 && c.IsTopPositionPitcher).CardId,
             
-            (uint)charaList.Find(c => c.Rare == RARE.FIRST && c.IsTopPositionFielder).CardId,
-            (uint)charaList.Find(c => c.Rare == RARE.COMMEMORATIVE && c.IsTopPositionFielder).CardId,
+            (uint)charaList.Find(c => c.Rare == RARE.RARE_1 && c.IsTopPositionFielder).CardId,
+            (uint)charaList.Find(c => c.Rare == RARE.RARE_2 && c.IsTopPositionFielder).CardId,
         };
         
         // 建物は球場
@@ -157,7 +157,7 @@ public static class CheatProtocol
     public static void SendAddGameMoneyPresent(uint value, long limitTime, Action onCompleted = null)
     {
         // Currency presents have no detail id, so 0 is passed.
-        SendAddPresent(PRESENT_TYPE.GOLD, value, PRESENT_MESSAGE, limitTime, 0, onCompleted);
+        SendAddPresent(PRESENT_TYPE.MONEY, value, PRESENT_MESSAGE, limitTime, 0, onCompleted);
     }
 
     public static void SendAddBillingPointPresentAtRandom(long limitTime, Action onCompleted = null)
@@ -197,13 +197,13 @@ public static class CheatProtocol
     
     public static void SendAddDraftPointPresent(uint value, long limitTime, Action onCompleted = null)
     {
-        SendAddPresent(PRESENT_TYPE.BATTLE_POINT, value, PRESENT_MESSAGE, limitTime, 0, onCompleted);
+        SendAddPresent(PRESENT_TYPE.DRAFT_POINT, value, PRESENT_MESSAGE, limitTime, 0, onCompleted);
     }
 
     public static void SendAddDraftPointPresentWithMessage(string message, Action onCompleted = null)
     {
         // Amount, limit time and detail id are all 0, so only the message varies.
-        SendAddPresent(PRESENT_TYPE.BATTLE_POINT, 0, message, 0, 0, onCompleted);
+        SendAddPresent(PRESENT_TYPE.DRAFT_POINT, 0, message, 0, 0, onCompleted);
     }
     
     public static void SendAddPresent(PRESENT_TYPE presentType, uint amount, string message, long limitTime, uint presentDetailId, Action onCompleted = null)

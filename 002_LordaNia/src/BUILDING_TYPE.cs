@@ -7,4 +7,7 @@ public enum BUILDING_TYPE
 	LOCK,
 	POOL,
 	PRODUCT,
+	GENERAL,
+	STAR,
+	SPECIAL,
 }

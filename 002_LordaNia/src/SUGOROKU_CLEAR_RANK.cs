@@ -7,4 +7,5 @@ public enum SUGOROKU_CLEAR_RANK
 	NORMAL,
 	GOOD,
 	VERY_GOOD,
+	NONE,
 }

@@ -10,4 +10,5 @@ public enum TOWN_CHARA_MESSAGE_SCENE_TYPE
 	GACHA,
 	MISSION,
 	WBC,
+	Reaction_Eat,
 }

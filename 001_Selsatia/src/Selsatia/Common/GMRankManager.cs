@@ -91,7 +91,7 @@ namespace Selsatia.Common
             // Gathers the CL_MST_MD_7 trigger rows tied to each rank's mission. Rank rows without
             // such a trigger are dropped.
             var missionTriggerList = ClGmRankTable.Items
-                .Select(rankMst => ClMissionTriggerTable.Items.Find(triggerMst => triggerMst.MissionId == rankMst.MissionId && triggerMst.MissionTriggerType == MISSION_TRIGGER_TYPE.CL_MST_MD_7)).Where(triggerMst => null != triggerMst).ToList();
+                .Select(rankMst => ClMissionTriggerTable.Items.Find(triggerMst => triggerMst.MissionId == rankMst.MissionId && triggerMst.MissionTriggerType == MISSION_TRIGGER_TYPE.SUCCESS)).Where(triggerMst => null != triggerMst).ToList();
 
             // True when any cleared, unclaimed mission is either a rank mission itself or falls
             // inside a trigger's inclusive Condition1..Condition2 id range. For example, "100" and

@@ -274,6 +274,15 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>
+		/// ステータスの色を返す
+		/// </summary>
+		public static ParamColorType GetParamColorType( this PARAM_TYPE self )
+		{
+			// The colours follow GetIndex from 1, so an unknown type (-1) gives NONE.
+			return (ParamColorType)( self.GetIndex() + 1 );
+		}
+
+		/// <summary>
 		/// 日本語名を返す.
 		/// </summary>
 		public static string ToName( this PARAM_TYPE self )

@@ -35,7 +35,7 @@ namespace Selsatia.Common
 			// Array.Find gives null when no DETAIL trigger matches. The rank then becomes NONE and
 			// the title is empty.
 			var mission = Array.Find(ClMissionTriggerTable.Items, c =>
-				c.MissionId == mst.MissionId && c.MissionTriggerType == MISSION_TRIGGER_TYPE.DETAIL);
+				c.MissionId == mst.MissionId && c.MissionTriggerType == MISSION_TRIGGER_TYPE.SUCCESS);
 			var rank = ToReliabilityRank(mission);
 			var isClear = storyEventData.IsClear(rank);
 			mClearUI.SetActive(isClear);

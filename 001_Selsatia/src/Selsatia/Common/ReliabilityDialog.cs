@@ -49,7 +49,7 @@ namespace Selsatia.Common
             {
                 // The Mission tab is preselected before the fade so the Mission scene opens on
                 // story-event missions.
-                MissionScene.DefaultSelectedTabType = MISSION_TYPE.STORY_EVENT;
+                MissionScene.DefaultSelectedTabType = MISSION_TYPE.EVENT;
                 LoadingManager.StartWhiteFadeOutMoveTo(SceneName.Mission);
             };
             mSugorokuButton.mReleased += Close;

@@ -259,9 +259,9 @@ namespace Selsatia.Common
 		/// <param name="self">Self.</param>
 		public static ClTownCharaMessageMst[] FindTalkClTownCharaMessageMst(this TownCharacterBaseData self)
 		{
-			// Only COMMON messages of this character count; with none, every NONE-type message is
+			// Only TALK messages of this character count; with none, every NONE-type message is
 			// returned instead.
-			var findMessages = ClTownCharaMessageTable.Items.FindAll(c => c.TownCharaId == self.CharaId && c.TownCharaMessageType == TOWN_CHARA_MESSAGE_TYPE.COMMON);
+			var findMessages = ClTownCharaMessageTable.Items.FindAll(c => c.TownCharaId == self.CharaId && c.TownCharaMessageType == TOWN_CHARA_MESSAGE_TYPE.TALK);
 			if (findMessages.Length > 0) {
 				return findMessages;
 			}

@@ -29,7 +29,7 @@ namespace Selsatia.Data
 		/// </summary>
 		public float PriceDownNum { get { return mTownCharaData == null ? 1 : mTownCharaData.Mst.EffectNum; } }
 		public float PriceDownRate { get { return mTownCharaData == null ? 1 : -mTownCharaData.Mst.EffectNumRate; } }
-		public bool IsPriceDown { get { return mTownCharaData == null ? false : TOWN_CHARA_EFFECT_TYPE.PRICE_DOWN == mTownCharaData.CharaEffectType; } }
+		public bool IsPriceDown { get { return mTownCharaData == null ? false : TOWN_CHARA_EFFECT_TYPE.TOWN_BUILDING_SALE == mTownCharaData.CharaEffectType; } }
 
 		/// <summary>現在のカテゴリー</summary>
 		public BUILDING_CATEGORY CurrentCategory { get; private set; }

@@ -114,7 +114,7 @@ namespace Selsatia.Data
         {
             get
             {
-                return mList.Find(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.PROTAGONIST);
+                return mList.Find(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP);
             }
         }
 
@@ -180,7 +180,7 @@ namespace Selsatia.Data
         {
             get
             {
-                return mList.Any(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.WBC);
+                return mList.Any(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.NONE_WBC);
             }
         }
         #endregion
@@ -325,9 +325,9 @@ namespace Selsatia.Data
                 ClBuildingRangeEffectTownCharaMst nextMst = ClBuildingRangeEffectTownCharaTable.FindAtNextTownCharaId(ClBuildingRangeEffectTownCharaTable.Items, nextCharaId);
                 int nextCharaNum = (nextMst == null) ? 0 : nextMst.ToMaterialBuildingIdList().Count;
 
-                // Equal counts give REMOVE. For example, 2 to 3 gives ADD, while 2 to 2 or 3 to 2
-                // gives REMOVE.
-                TOWN_CHARA_CHANGE_TYPE changeType = (nextCharaNum > prevCharaNum) ? TOWN_CHARA_CHANGE_TYPE.NONE : TOWN_CHARA_CHANGE_TYPE.REMOVE;
+                // Equal counts give REGRESS. For example, 2 to 3 gives EVOLVE, while 2 to 2 or 3 to 2
+                // gives REGRESS.
+                TOWN_CHARA_CHANGE_TYPE changeType = (nextCharaNum > prevCharaNum) ? TOWN_CHARA_CHANGE_TYPE.EVOLVE : TOWN_CHARA_CHANGE_TYPE.REGRESS;
 
                 // The new data replaces the old entry in mList without being queued in mAddList.
                 Add(param.town_chara_list.Where(c => c.town_chara_unique_id == changeCharaData.UniqueId).ToArray(), false, changeType);

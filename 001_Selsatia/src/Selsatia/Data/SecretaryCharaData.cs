@@ -121,7 +121,7 @@ namespace Selsatia.Data
                 {
                     // Draws paid with SB are checked before gold ones. The first kind with any
                     // affordable single draw decides the message.
-                    GachaData[] pointGachas = MngGachaInfo.List.FindAll(c => c.ConsumptionType == CONSUMPTION_TYPE.SB);
+                    GachaData[] pointGachas = MngGachaInfo.List.FindAll(c => c.ConsumptionType == CONSUMPTION_TYPE.BILLING);
                     if (pointGachas.Any(c => SakashoManager.BillingPoint >= c.SingleCost))
                     {
                         base.SetTalkMessage(5, new object[0]);

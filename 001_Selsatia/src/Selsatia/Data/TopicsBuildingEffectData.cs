@@ -25,13 +25,13 @@ namespace Selsatia.Data {
 		}
 
 		/// <summary>
-		/// The query runs again each time it is enumerated. It only covers BUILDING products in the
+		/// The query runs again each time it is enumerated. It only covers DRAFT_POINT products in the
 		/// TOP area.
 		/// </summary>
 		public IEnumerable<TopicsData> GetTopicsData() {
 			return MngMyTownData.BuildingDataList
 				.Where( c => c.AreaId == (uint)AREA_TYPE.TOP ) 
-				.Where( c => c.ProductType == PRODUCT_TYPE.BUILDING ) 
+				.Where( c => c.ProductType == PRODUCT_TYPE.DRAFT_POINT ) 
 				.Select( c => GetBuildingEffectData( c ) )
 				.Where( c => c != null );
 		}
@@ -48,7 +48,7 @@ namespace Selsatia.Data {
 
 			var topicsData = ClTopicsTable.Items.Find(
 				( x ) => ( x.TopicsCategoryType == TOPICS_CATEGORY_TYPE.BUILDING_EFFECT ) &&
-				( x.TopicsParamType == BUILDING_RANGE_EFFECT_TYPE.UP.toUpper() ) );
+				( x.TopicsParamType == BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT.toUpper() ) );
 			if ( topicsData == null ) {
 				return null;
 			}

@@ -733,10 +733,10 @@ namespace Selsatia.Common.Users
             get
             {
                 LordaNia.ClBuildingTrainingInfoMst mst = this.TrainingInfoMst;
-                // For SP charas the param type is PT_SP and the colour is always None; otherwise
+                // For SP charas (ADD_ALL_PARAM cells) the param type is NONE and the colour is always None; otherwise
                 // the colour follows the batter param type.
-                bool isSpChara = mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.SCEL_UP_PARAM_SP;
-                PARAM_TYPE paramType = isSpChara ? PARAM_TYPE.PT_SP : mst.BatterParamType;
+                bool isSpChara = mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.ADD_ALL_PARAM;
+                PARAM_TYPE paramType = isSpChara ? PARAM_TYPE.NONE : mst.BatterParamType;
                 Selsatia.Common.ParamColorType ret = isSpChara ?
                     Selsatia.Common.ParamColorType.NONE : paramType.GetParamColorType();
                 return ret;

@@ -47,14 +47,14 @@ namespace Selsatia.Common.Users
 		/// Each flag is true when at least one active event has the matching effect type, no matter
 		/// which member the event belongs to.
 		/// </summary>
-		public static bool IsEventNPC { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.FORCE_TAG ); } }
-		public static bool IsHitPoweCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.BOOST_BUNT ); } }
-		public static bool IsHitTechCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.IMPROVE_BUNT ); } }
-		public static bool IsSpeedCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.BOOST_RUN ); } }
-		public static bool IsThrowPowerCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.BOOST_PITCH_VEL ); } }
-		public static bool IsThrowTechCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.IMPROVE_PITCH_STABILITY ); } }
-		public static bool IsThrowChangeBallCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.IMPROVE_PITCH_SUBTLE_CONTROL ); } }
-		public static bool IsDefenceCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.BOOST_FIELD ); } }
+		public static bool IsEventNPC { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.EVENT_NPC ); } }
+		public static bool IsHitPoweCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.HIT_POWER_CELL_UP ); } }
+		public static bool IsHitTechCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.HIT_TECH_CELL_UP ); } }
+		public static bool IsSpeedCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.SPEED_CELL_UP ); } }
+		public static bool IsThrowPowerCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.THROW_POWER_CELL_UP ); } }
+		public static bool IsThrowTechCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.THROW_TECH_CELL_UP ); } }
+		public static bool IsThrowChangeBallCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.THROW_CHANGE_BALL_CELL_UP ); } }
+		public static bool IsDefenceCellUp { get { return mList.Any( c => c.Mst.CharaEventEffectType == CHARA_EVENT_EFFECT_TYPE.DEFENSE_CELL_UP ); } }
 
 		/// <summary>
 		/// ゲーム起動時に呼ばれる

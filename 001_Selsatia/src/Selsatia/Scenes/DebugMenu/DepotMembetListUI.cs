@@ -218,7 +218,7 @@ namespace Selsatia.Scenes.DebugMenu
 					this.mIsSend = true;
 
 					CheatProtocol.SendAddPresent(
-						PRESENT_TYPE.MEMBER,
+						PRESENT_TYPE.CHARA,
 						c.ToUIntOrDefault( 1 ),
 						"デバッグメニューから付与",
 						(uint)DateManager.GetTomorrow(),

@@ -170,7 +170,7 @@ namespace Selsatia.Scenes.DebugMenu
                 {
                     // Set before sending so that DoBack reloads even if the send has not finished.
                     mIsSend = true;
-                    CheatProtocol.SendAddPresent(PRESENT_TYPE.LIMITED, 
+                    CheatProtocol.SendAddPresent(PRESENT_TYPE.ITEM, 
                         c.ToUIntOrDefault(1), "デバッグメニューから付与", 
                         (uint)DateManager.GetTomorrow(), data.ItemId);
                 };
@@ -195,7 +195,7 @@ namespace Selsatia.Scenes.DebugMenu
             // ALL and any unlisted value return 0.
             switch (self)
             {
-                case TabType.CONSUMPTION: return ITEM_TYPE.CONSUME;
+                case TabType.CONSUMPTION: return ITEM_TYPE.CONSUMPTION;
                 case TabType.SUGOROKU:    return ITEM_TYPE.SUGOROKU;
                 case TabType.OTHER:       return ITEM_TYPE.OTHER;
                 case TabType.RECOVER:     return ITEM_TYPE.RECOVER;

@@ -74,14 +74,14 @@ namespace Selsatia.Scenes.DebugMenu
 
 
         /// <summary>
-        /// Only STEP and BALLOON_TAP are formatted, and every other type yields "不正なデータ".
+        /// Only TUTORIAL and BALOON_TAP are formatted, and every other type yields "不正なデータ".
         /// </summary>
         public string ToString(MngKPI.KPILogData kpiData)
         {
             LOGICOMA_LOG_TYPE type = kpiData.LogicomaType;
             LogicomaParamData data = kpiData.LogicomaData;
 
-            if(type == LOGICOMA_LOG_TYPE.STEP)
+            if(type == LOGICOMA_LOG_TYPE.TUTORIAL)
             {
                 string logType = "Step";
                 // Blank params are skipped. "、" precedes params 2 to 5 only, so param1="a",

@@ -114,7 +114,7 @@ namespace Selsatia.Scenes.DebugMenu
             mMissionList.Set(missionList);
 
             var type = mSelectedTabType.Value;
-            // ALL must skip the type filter, because ToTabType maps ALL to BEGINNER.
+            // ALL must skip the type filter, because ToTabType maps ALL to NONE.
             var isAll = type == TabType.ALL;
             var list = mMissionList
                 .Where(c => isAll || c.MissionType == ToTabType(type))
@@ -153,7 +153,7 @@ namespace Selsatia.Scenes.DebugMenu
         }
 
         /// <summary>
-        /// ALL, and any value not listed, maps to BEGINNER. Beginner missions therefore appear only
+        /// ALL, and any value not listed, maps to NONE. Missions of type NONE therefore appear only
         /// under ALL.
         /// </summary>
         private static MISSION_TYPE ToTabType(TabType self)
@@ -167,7 +167,7 @@ namespace Selsatia.Scenes.DebugMenu
                 case TabType.EVENT:
                     return MISSION_TYPE.EVENT;
                 default:
-                    return MISSION_TYPE.BEGINNER;
+                    return MISSION_TYPE.NONE;
             }
         }
     }

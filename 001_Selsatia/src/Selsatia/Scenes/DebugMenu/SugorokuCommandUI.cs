@@ -181,7 +181,7 @@ namespace Selsatia.Scenes.DebugMenu
 		private void IdleAllNPC()
 		{
 			SugorokuManager.EnemyManager.EnableList.ForEach(enemy => {
-				enemy.AI.SetDirectionType(SUGOROKU_NPC_MOVE_TYPE.STOP);
+				enemy.AI.SetDirectionType(SUGOROKU_NPC_MOVE_TYPE.STAY);
 			});
 		}
 		

@@ -33,8 +33,8 @@ namespace Selsatia.Scenes.GameEvent
             GameEventBannerUI.Create(StoryEventData.ToOneArray());
 
             // The member plate shows the first card whose Pitcher is RANK.NONE and whose Rare is
-            // RARE.LR.
-            MemberDataWithMst memberData = new MemberDataWithMst(ClNewCharacterTable.Items.Find(c => c.Pitcher == RANK.NONE && c.Rare == RARE.LR).CardId);
+            // RARE.RARE_6.
+            MemberDataWithMst memberData = new MemberDataWithMst(ClNewCharacterTable.Items.Find(c => c.Pitcher == RANK.NONE && c.Rare == RARE.RARE_6).CardId);
             MemberPlateUI.SetActive(true);
             MemberPlateUI.SetDisp(memberData, true);
         }

@@ -429,9 +429,9 @@ namespace Selsatia.Scenes.MyPage2
         private void ChangeActiveButton(TOWN_CHARA_MESSAGE_SCENE_TYPE sceneType)
         {
             // 遷移先によって表示をOFFにしましょう
-            bool isActiveOKButton = sceneType != TOWN_CHARA_MESSAGE_SCENE_TYPE.Undefined;
+            bool isActiveOKButton = sceneType != TOWN_CHARA_MESSAGE_SCENE_TYPE.NONE;
 
-            // The OK button is hidden only for Undefined.
+            // The OK button is hidden only for NONE.
             mOKButton.Active = isActiveOKButton;
 
             // 種別によってはボタンを広げる

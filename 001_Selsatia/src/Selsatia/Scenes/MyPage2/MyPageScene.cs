@@ -1053,7 +1053,7 @@ namespace Selsatia.Scenes.MyPage2
         private void SetActiveBuildingUI(bool isActive)
         {
             //区画表示かつ、建物表示モードか
-            if (isActive && mChangeTownViewButtonUI.TownStatusViewType != TOWN_STATUS_VIEW_TYPE.Building)
+            if (isActive && mChangeTownViewButtonUI.TownStatusViewType != TOWN_STATUS_VIEW_TYPE.NONE)
             {
                 return; 
             }

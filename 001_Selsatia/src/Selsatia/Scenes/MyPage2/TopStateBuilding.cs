@@ -66,10 +66,10 @@ namespace Selsatia.Scenes.MyPage2
 
             // 挑戦中は生産建物だけ作成終了チェックをおこなう
             var checkBuildingDatas = MngMyTownData.BuildingDataList.Where(c => c.Row == this.mUpdateRow);
-            // While the tutorial is unfinished, only PRODUCT-category buildings are checked.
+            // While the tutorial is unfinished, only PRODUCT-type buildings are checked.
             if (MngTutorialInfo.IsEnd == false)
             {
-                checkBuildingDatas = checkBuildingDatas.Where(c => c.BuildingCategory == BUILDING_CATEGORY.PRODUCT);
+                checkBuildingDatas = checkBuildingDatas.Where(c => c.BuildingType == BUILDING_TYPE.PRODUCT);
             }
             // 処理中の建物は除く
             checkBuildingDatas = checkBuildingDatas.Where(c => That.ProcessTable.IsExist(c.AreaId, c.Row, c.Column) == false);
@@ -318,8 +318,8 @@ namespace Selsatia.Scenes.MyPage2
 
                 iconUI.SetUIAtlas(uiAtlas);
                 iconUI.SetSpriteName(spriteName);
-                // The flag passed to PlayStart is true only for BASE-category buildings.
-                iconUI.PlayStart(buildingData.BuildingCategory == BUILDING_CATEGORY.BASE);
+                // The flag passed to PlayStart is true only for BASEBALL-category buildings.
+                iconUI.PlayStart(buildingData.BuildingCategory == BUILDING_CATEGORY.BASEBALL);
             });
         }
 

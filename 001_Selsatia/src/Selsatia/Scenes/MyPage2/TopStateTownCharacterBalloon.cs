@@ -44,7 +44,7 @@ namespace Selsatia.Scenes.MyPage2
 		/// </summary>
 		protected override void OnUpdate()
 		{
-			if (That.ChangeTownViewButtonUI.TownStatusViewType != TOWN_STATUS_VIEW_TYPE.SP) return;
+			if (That.ChangeTownViewButtonUI.TownStatusViewType != TOWN_STATUS_VIEW_TYPE.NONE) return;
 
 			// 抽選ダイアログ開いているかどうか
 			var isShrink = UIScalingDialog.AnyOpen;
@@ -193,7 +193,7 @@ namespace Selsatia.Scenes.MyPage2
 
 			#region Explain
 			// WBC吹き出し初回表示時の案内
-			if (townCharacterData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.WBC)
+			if (townCharacterData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.NONE_WBC)
 			{
 				// 案内フラグ
 				if (MngExplainCutInData.IsCompleted(EXPLAIN_CUT_IN_TYPE.WBC_CHARA_BALLOON_FIRST))

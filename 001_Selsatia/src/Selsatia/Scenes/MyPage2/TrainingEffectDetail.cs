@@ -41,8 +41,8 @@ namespace Selsatia.Scenes.MyPage2
 				mCellEffect1UI.SetSpriteName( SugorokuUtility.GetSpriteName( mst.BatterParamType, mst.SugorokuCellEffectType1, true, false, false ) );
 			} );
 
-			// A dice-seed cell shows the event icon in place of the batter's status icon.
-			var showDice = (mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.DICE_SEED );
+			// An EVENT cell shows the event icon in place of the batter's status icon.
+			var showDice = (mst.SugorokuCellEffectType1 == SUGOROKU_CELL_EFFECT_TYPE.EVENT );
 			string dice_sprite = AtlasConst.FrontUI.buildinglist_icon_training_event;
 			string type_sprite = mst.BatterParamType.ToStatusIconSpriteName();
 			var atlasKey = ( showDice )? dice_sprite : type_sprite;

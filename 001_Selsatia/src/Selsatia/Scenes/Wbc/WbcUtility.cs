@@ -170,8 +170,8 @@ namespace Selsatia.Scenes.Wbc
 		{
 			switch ( type )
 			{
-				case PRESENT_TYPE.COMMON_RESOURCE_BP: return SYSTEM_TEXT_ID.Wbc_RewardDraftPointFormat.FormatWith( amount );
-				case PRESENT_TYPE.COMMON_RESOURCE_MEDAL: return SYSTEM_TEXT_ID.Wbc_RewardRingFormat.FormatWith( amount );
+				case PRESENT_TYPE.DRAFT_POINT: return SYSTEM_TEXT_ID.Wbc_RewardDraftPointFormat.FormatWith( amount );
+				case PRESENT_TYPE.MONEY: return SYSTEM_TEXT_ID.Wbc_RewardRingFormat.FormatWith( amount );
 				// Other present types show the bare number.
 				default: return amount.ToString();
 			}

@@ -340,16 +340,16 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             var members = MngMemberData.List.FindAll(c => c.CanSugoroku);
             var effectType = townCharaData == null ? TOWN_CHARA_EFFECT_TYPE.NONE :townCharaData.CharaEffectType;
             // A pitcher or fielder effect limits the list to members whose top position matches.
-            var targetChara = effectType.ContainsAny(TOWN_CHARA_EFFECT_TYPE.FOR_PITCHER,TOWN_CHARA_EFFECT_TYPE.FOR_FIELDER);
+            var targetChara = effectType.ContainsAny(TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PITCHER_PARAM_UP,TOWN_CHARA_EFFECT_TYPE.SUGOROKU_BATTER_PARAM_UP);
             if (targetChara)
             {
-                var targetPitcher = effectType == TOWN_CHARA_EFFECT_TYPE.FOR_PITCHER;
+                var targetPitcher = effectType == TOWN_CHARA_EFFECT_TYPE.SUGOROKU_PITCHER_PARAM_UP;
                 members = targetPitcher
                     ? members.FindAll(c => c.IsTopPositionPitcher)
                     : members.FindAll(c => c.IsTopPositionFielder);
             }
             //対象者投手or野手がOBで特訓易するのはRareCharaEventDataから取得したキャラに対してなので育成キャラではないです。
-            var targetEventChara = effectType.ContainsAny(TOWN_CHARA_EFFECT_TYPE.TARGET_EVENT_CHARA_ADD_CAPACITY_OR_EXP);
+            var targetEventChara = effectType.ContainsAny(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
             // This effect takes the position from the event character's member, not from any team
             // member.
             if (targetEventChara)
@@ -430,7 +430,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         }
 
         /// <summary>
-        /// With empty stamina, this looks for an owned stamina item of the ADD_STAMINA_MIN type.
+        /// With empty stamina, this looks for an owned stamina item of the SUGOROKU_USER_STAMINA type.
         /// The header shows the owned count and the count after one use, for example 3 and 2. With
         /// no item, the button goes to the shop's consumables. Otherwise one item is used and the
         /// start request follows.
@@ -440,8 +440,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             if (MngStamina.IsEmpty)
             {
                 var itemData = MngItemData.HaveList.Find(c =>
-                    c.ItemType == ITEM_TYPE.STAMINA &&
-                    c.ItemEffectType == ITEM_EFFECT_TYPE.ADD_STAMINA_MIN);
+                    c.ItemType == ITEM_TYPE.RECOVER &&
+                    c.ItemEffectType == ITEM_EFFECT_TYPE.SUGOROKU_USER_STAMINA);
                 
                 var lackItem = itemData == null;
                 

@@ -49,7 +49,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
                 StartTransitionAtDraft();
                 break;
 
-            case TOWN_CHARA_MESSAGE_SCENE_TYPE.ORDER_EDIT:
+            case TOWN_CHARA_MESSAGE_SCENE_TYPE.ORDER:
                 StartTransitionOrder(townCharaData);
                 break;
 
@@ -58,7 +58,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
                 LoadingManager.StartFadeOutTransition(SceneName.Mission);
                 break;
 
-            case TOWN_CHARA_MESSAGE_SCENE_TYPE.BUILDING_STATUS:
+            case TOWN_CHARA_MESSAGE_SCENE_TYPE.SHOP:
                 StartTransitionAtBuildingList(townCharaData);
                 break;
 
@@ -103,7 +103,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         {
             // お話イベントだった
             if (townCharaData.CharaEffectType !=
-                TOWN_CHARA_EFFECT_TYPE.INFO_CHARA_ORDER_EDIT
+                TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION
             ) {
                 // 遷移
                 LoadingManager.StartFadeOutTransition(SceneName.OrderSetting);
@@ -126,9 +126,9 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         /// </summary>
         void StartTransitionAtBuildingList(TownCharacterBaseData townCharaData)
         {
-            // Only month-delimiter characters record the current season delimiter before the
+            // Only TOWN_ADVISER characters record the current season delimiter before the
             // building list opens.
-            if (townCharaData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.MONTH_DELIMITER) {
+            if (townCharaData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER) {
                 GameData.SceneData.MyPageData.SetWomanSeasonDelimiter(
                     Common.MngSeasonTimer.SeasonDelimiter);
             }

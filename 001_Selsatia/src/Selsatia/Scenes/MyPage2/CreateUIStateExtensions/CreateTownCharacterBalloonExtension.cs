@@ -80,9 +80,9 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         /// </summary>
         void OnTopState()
         {
-            // Each return to TOP re-arms STORY_PLAYER_NO4 balloons, but only for characters whose
+            // Each return to TOP re-arms NONE_OB balloons, but only for characters whose
             // balloon time has passed.
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.STORY_PLAYER_NO4);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         /// </summary>
         void OnUpdateGameEvent()
         {
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NOTICE_NEW_STORYEVENT_READ);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.EVENT_STORY);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         /// <param name="param"></param>
         void OnUpdateMission(RecvUpdateMissionDataNotify param)
         {
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MISSION);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.OWNER);
         }
 
         /// <summary>
@@ -108,15 +108,15 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         void OnChangedMonth()
         {
             // 月区切りバルーン
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MONTH_DELIMITER);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER);
 
             // 一味OB系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.STORY_PLAYER_NO4);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
 
             AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MONTHLY_INFO);
 
             // 戦略指示系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.INFO_CHARA_ORDER_EDIT);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION);
         }
 
         /// <summary>
@@ -125,14 +125,14 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         void OnDraftEnd()
         {
             // ドラフト系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.DRAFT);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP);
 
             // スケジュールの再設定
             AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.RESETTING_SCHEDULE);
 
             // 建造物商人
             MngTownCharaInfo.List
-                .Where(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.CAN_BUILD)
+                .Where(c => c.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.TOWN_BUILDING_SALE)
                 .ForEach((c) => {
                     // 商人のバルーンUI
                     var balloonUI = That.TownUI.TownCharacterList.FindBalloonUI(c.UniqueId);
@@ -153,10 +153,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         void OnBuild()
         {
             // 月区切りバルーン
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MONTH_DELIMITER);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER);
 
             // 一味OB系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.STORY_PLAYER_NO4);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
         }
 
         /// <summary>
@@ -165,10 +165,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         void OnCollapse()
         {
             // 月区切りバルーン
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MONTH_DELIMITER);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER);
 
             // 一味OB系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.STORY_PLAYER_NO4);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
         }
 
         /// <summary>
@@ -177,10 +177,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
         void OnRemove()
         {
             // 月区切りバルーン
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.MONTH_DELIMITER);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.TOWN_ADVISER);
 
             // 一味OB系
-            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.STORY_PLAYER_NO4);
+            AddBalloonTime(TOWN_CHARA_EFFECT_TYPE.NONE_OB);
         }
 
         /// <summary>
@@ -301,29 +301,29 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             // 街キャラの効果タイプ
             switch (data.CharaEffectType) {
             // オーナーだった
-            case TOWN_CHARA_EFFECT_TYPE.MISSION:
-                // The MISSION effect type is the owner character, which may open the Road to GM
+            case TOWN_CHARA_EFFECT_TYPE.OWNER:
+                // The owner character may open the Road to GM
                 // tutorial instead.
                 OpenOwnerMeaage(data);
                 break;
 
             // OBだった
-            case TOWN_CHARA_EFFECT_TYPE.OB:
+            case TOWN_CHARA_EFFECT_TYPE.NONE_OB:
                 OpenOBMeaage(data);
                 break;
 
             // 情報キャラだった
-            case TOWN_CHARA_EFFECT_TYPE.INFO_CHARA_ORDER_EDIT:
+            case TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION:
                 OpenInfoCharaMeaage(data);
                 break;
 
             // プレイバックだった
-            case TOWN_CHARA_EFFECT_TYPE.INFO_CHARA_PREV_SUGOROKU_MEMBER:
+            case TOWN_CHARA_EFFECT_TYPE.TOWN_PREV_SUGOROKU_MEMBER:
                 OpenPrevSugorokuMemberMeaage(data);
                 break;
 
             // ストーリーイベントだった
-            case TOWN_CHARA_EFFECT_TYPE.NOTICE_NEW_STORYEVENT_READ:
+            case TOWN_CHARA_EFFECT_TYPE.EVENT_STORY:
                 OpenStoryEventCharaMeaage(data);
                 break;
 
@@ -434,7 +434,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
             // The KPI taps collected here are sent once on destroy, and only if at least one tap
             // was recorded.
             if (mLogicomaDataList.Count > 0) {
-                MngKPI.Send(LOGICOMA_LOG_TYPE.APP_TOWN, mLogicomaDataList.ToArray());
+                MngKPI.Send(LOGICOMA_LOG_TYPE.BALOON_TAP, mLogicomaDataList.ToArray());
             }
 
             #endregion

@@ -251,7 +251,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 		{
 			switch ( townCharaEffectType ) {
 			// 支配人情報キャラ監督
-			case TOWN_CHARA_EFFECT_TYPE.MANAGE_INFO:
+			case TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION:
 				return MngMyTownData.RoadInfo.Find(
 					areaId,
 					TownCharacterSettings.StartRow_Info,
@@ -259,7 +259,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				);
 
 			// 双六デモ
-			case TOWN_CHARA_EFFECT_TYPE.PREV_SUGOROKU_HISTORY:
+			case TOWN_CHARA_EFFECT_TYPE.TOWN_PREV_SUGOROKU_MEMBER:
 				return MngMyTownData.RoadInfo.Find(
 					areaId,
 					TownCharacterSettings.StartRow_PrevSugoroku,
@@ -267,7 +267,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				);
 
 			// チーム選手練習キャラ
-			case TOWN_CHARA_EFFECT_TYPE.PLAYER_TRAINING_SCENE:
+			case TOWN_CHARA_EFFECT_TYPE.NONE_TRAINING_MEMBER:
 				return MngMyTownData.RoadInfo.Find(
 					areaId,
 					TownCharacterSettings.StartRow_Training,
@@ -312,8 +312,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				// the newcomer entrance.
 				townCharaData.SetNewBalloon( true );
 				// ドラフトかつ新規コメントは初回起動限定
-				if ( townCharaData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.DRAFT_UP ) {
-					// A DRAFT_UP character may not be a DraftBetUpCharaData, so the cast is
+				if ( townCharaData.CharaEffectType == TOWN_CHARA_EFFECT_TYPE.DRAFT_BET_UP ) {
+					// A DRAFT_BET_UP character may not be a DraftBetUpCharaData, so the cast is
 					// checked.
 					var draftBetUpCharaData = townCharaData as DraftBetUpCharaData;
 					if ( draftBetUpCharaData != null ) {
@@ -328,7 +328,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 
 			switch ( townCharaData.CharaEffectType ) {
 			// 支配人情報キャラ監督
-			case TOWN_CHARA_EFFECT_TYPE.MANAGE_INFO:
+			case TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION:
 				// With a null next action, nothing follows the long wait.
 				StartLongWait(
 					data: townCharaData,
@@ -337,11 +337,11 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				);
 				break;
 			// 双六デモ
-			case TOWN_CHARA_EFFECT_TYPE.PREV_SUGOROKU_HISTORY:
+			case TOWN_CHARA_EFFECT_TYPE.TOWN_PREV_SUGOROKU_MEMBER:
 				StartLongWait( townCharaData, 0.0f, null );
 				break;
 			// チーム選手練習キャラ
-			case TOWN_CHARA_EFFECT_TYPE.PLAYER_TRAINING_SCENE:
+			case TOWN_CHARA_EFFECT_TYPE.NONE_TRAINING_MEMBER:
 				var startRoadData = RoadInfo.Find(
 					townCharaData.AreaId,
 					TownCharacterSettings.StartRow_Training,

@@ -88,10 +88,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				ChangeSugorokuTownView(MngSugorokuInfo.PitcherCellDataList, true);
 				break;
 			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
-				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.BATTER_RANGE_NUM);
+				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT);
 				break;
 			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
-				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.PITCHER_RANGE_NUM);
+				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS);
 				break;
 			}
 		}
@@ -113,10 +113,10 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				ChangeSugorokuTownView(MngSugorokuInfo.PitcherCellDataList, true);
 				break;
 			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_DP:
-				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.BATTER_RANGE_NUM);
+				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.GET_BUILDING_DRAFT_POINT);
 				break;
 			case TOWN_STATUS_VIEW_TYPE.RANGE_EFFECT_SUGOROKU:
-				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.PITCHER_RANGE_NUM);
+				ChangeRangeEffectTownView(BUILDING_RANGE_EFFECT_TYPE.SUGOROKU_STATUS);
 				break;
 			}
 		}

@@ -133,7 +133,7 @@ namespace Selsatia.Scenes.MyPage2.SugorokuDialog
             if (isExpression) return; 
 
             var defaultText = SYSTEM_TEXT_ID.MyPage_DialogSugoroku_PanelUITextDefault.ToText();
-            SetInfoUI(index, AtlasConst.CommonUI.ATLAS_NAME,PARAM_TYPE.COMMON_SUGOROKU_EFFECT_DEFAULT.ToSugorokuEffectSpriteName(), defaultText);
+            SetInfoUI(index, AtlasConst.CommonUI.ATLAS_NAME,PARAM_TYPE.NONE.ToSugorokuEffectSpriteName(), defaultText);
         }
 
         private void SetInfoUI(int index, string atlasName, string spriteName,string text)

@@ -227,7 +227,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 						{
 							addMoney = true;
 						}
-						if (presentType == PRESENT_TYPE.PRESENT_DRAFT_TICKET)
+						if (presentType == PRESENT_TYPE.DRAFT_POINT)
 						{
 							addDraft = true;
 						}
@@ -253,8 +253,8 @@ namespace Selsatia.Scenes.Wbc.MatchResult
                 totalRewardList.Add(new RewardParameter(
                     string.Empty
                     , addMoney ? string.Empty : SYSTEM_TEXT_ID.Wbc_RewardTotalFormat.ToText()
-                    , WbcUtility.GetAmountString(this.DraftPointTotal, PRESENT_TYPE.PRESENT_DRAFT_TICKET)
-                    , PRESENT_TYPE.PRESENT_DRAFT_TICKET));
+                    , WbcUtility.GetAmountString(this.DraftPointTotal, PRESENT_TYPE.DRAFT_POINT)
+                    , PRESENT_TYPE.DRAFT_POINT));
             }
             this.TitleName = playerName;
             this.TotalReward = totalRewardList.ToArray();
@@ -276,7 +276,7 @@ namespace Selsatia.Scenes.Wbc.MatchResult
 				case PRESENT_TYPE.MONEY:
 					this.MoneyTotal += value;
 					break;
-				case PRESENT_TYPE.PRESENT_DRAFT_TICKET:
+				case PRESENT_TYPE.DRAFT_POINT:
 					this.DraftPointTotal += value;
 					break;
 				default:
