@@ -276,6 +276,25 @@ public static class CEnumTutorialId {
         case TUTORIAL_ID.LOTTERY_DRAFT_3:		return "ドラフト抽選3人目";	
         case TUTORIAL_ID.LAST:		return "オフシーズン(最後)";	
         case TUTORIAL_ID.MAX:		return "終了";	
+        // The debug menu's steps after MAX have no text of their own, so they are labelled by name.
+        case TUTORIAL_ID.MTML_1:		return "MTML_1";	
+        case TUTORIAL_ID.MTML_2:		return "MTML_2";	
+        case TUTORIAL_ID.MTML_3:		return "MTML_3";	
+        case TUTORIAL_ID.GUID_IntroduceLeagueStatus:		return "GUID_IntroduceLeagueStatus";	
+        case TUTORIAL_ID.GUID_IntroducePennantRace:		return "GUID_IntroducePennantRace";	
+        case TUTORIAL_ID.GUID_IntroduceMemberDepot:		return "GUID_IntroduceMemberDepot";	
+        case TUTORIAL_ID.GUID_IntroduceDigest:		return "GUID_IntroduceDigest";	
+        case TUTORIAL_ID.HIRO1:		return "HIRO1";	
+        case TUTORIAL_ID.HIRO2:		return "HIRO2";	
+        case TUTORIAL_ID.HIRO3:		return "HIRO3";	
+        case TUTORIAL_ID.HIRO4:		return "HIRO4";	
+        case TUTORIAL_ID.HIRO5:		return "HIRO5";	
+        case TUTORIAL_ID.HIRO6:		return "HIRO6";	
+        case TUTORIAL_ID.HIRO7:		return "HIRO7";	
+        case TUTORIAL_ID.KENTA_LASTPART:		return "KENTA_LASTPART";	
+        case TUTORIAL_ID.STEP_A_STRENGTHEN:		return "STEP_A_STRENGTHEN";	
+        case TUTORIAL_ID.STEP_B_OPPONENT_1:		return "STEP_B_OPPONENT_1";	
+        case TUTORIAL_ID.STEP_B_EARN_BP:		return "STEP_B_EARN_BP";	
         default:
             return System.String.Empty;
         }
