@@ -5,3 +5,12 @@ public partial class UISpriteData
 {
 	public int x, y;
 }
+
+/// <summary>UITweener.AddOnFinished (UITweener is not partial here): one more callback for the tween's end.</summary>
+public static class UITweenerNeedsMyPage
+{
+	public static void AddOnFinished(this UITweener self, EventDelegate.Callback del)
+	{
+		EventDelegate.Add(self.onFinished, del);
+	}
+}

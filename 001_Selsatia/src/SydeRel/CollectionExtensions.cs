@@ -85,5 +85,15 @@ namespace SydeRel
 				self[i] = sorted[i];
 			}
 		}
+
+		/// <summary>Sorts the list in place by the first key, then the second, ascending; items with equal keys keep their order.</summary>
+		public static void Sort<T, TKey1, TKey2>(this IList<T> self, Func<T, TKey1> keySelector, Func<T, TKey2> thenKeySelector)
+		{
+			var sorted = self.OrderBy(keySelector).ThenBy(thenKeySelector).ToList();
+			for (int i = 0; i < sorted.Count; i++)
+			{
+				self[i] = sorted[i];
+			}
+		}
 	}
 }

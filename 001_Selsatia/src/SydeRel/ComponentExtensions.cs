@@ -105,6 +105,24 @@ namespace SydeRel
 			self.gameObject.SetActive(isActive);
 		}
 
+		public static void ToggleActiveIfNotNull(this Component self, bool isActive)
+		{
+			if (self != null)
+			{
+				self.gameObject.SetActive(isActive);
+			}
+		}
+
+		public static void SetLayerRecursively(this Component self, int layer)
+		{
+			self.gameObject.SetLayerRecursively(layer);
+		}
+
+		public static float GetLocalScaleX(this Component self)
+		{
+			return self.transform.localScale.x;
+		}
+
 		/// <summary>A copy of the component's object beside it (see GameObjectUtils.Clone).</summary>
 		public static T Clone<T>(this T self) where T : Component
 		{

@@ -6,7 +6,7 @@ namespace SydeRel
 	public static class EnumUtils
 	{
 		/// <summary>The members of the enum in declaration order.</summary>
-		public static T[] GetValues<T>() where T : struct
+		public static T[] GetValues<T>()
 		{
 			return Enum.GetValues(typeof(T)).Cast<T>().ToArray();
 		}

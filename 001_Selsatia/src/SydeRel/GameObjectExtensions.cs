@@ -55,6 +55,14 @@ namespace SydeRel
 			}
 		}
 
+		public static void SafeSetParent(this GameObject self, Component parent)
+		{
+			if (parent != null)
+			{
+				self.SafeSetParent(parent.gameObject);
+			}
+		}
+
 		public static void ToggleActive(this GameObject self, bool isActive)
 		{
 			self.SetActive(isActive);
@@ -78,6 +86,19 @@ namespace SydeRel
 				return null;
 			}
 			return child.gameObject;
+		}
+
+		/// <summary>The child at the path below the object; null when there is none.</summary>
+		public static GameObject FindGameObject(this GameObject self, string path)
+		{
+			Transform child = self.transform.Find(path);
+			return child == null ? null : child.gameObject;
+		}
+
+		/// <summary>FindGameObject on an object that may be null (null then).</summary>
+		public static GameObject SafeFindGameObject(this GameObject self, string path)
+		{
+			return self == null ? null : self.FindGameObject(path);
 		}
 
 		/// <summary>GetComponent on an object that may be null (null then).</summary>

@@ -64,6 +64,12 @@ namespace SydeRel
 		}
 
 		/// <summary>Equal within the tolerance; without one, as Mathf.Approximately compares.</summary>
+		/// <summary>True when the value is set: a finite number other than 0.</summary>
+		public static bool IsValidated(this float self)
+		{
+			return self != 0f && !float.IsNaN(self) && !float.IsInfinity(self);
+		}
+
 		public static bool SafeEquals(this float self, float value)
 		{
 			return Mathf.Approximately(self, value);

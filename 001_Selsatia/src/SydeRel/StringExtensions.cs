@@ -32,6 +32,12 @@ namespace SydeRel
 			return string.IsNullOrWhiteSpace(self);
 		}
 
+		/// <summary>The text, or the default when it is null or empty.</summary>
+		public static string DefaultIfEmpty(this string self, string defaultValue)
+		{
+			return string.IsNullOrEmpty(self) ? defaultValue : self;
+		}
+
 		public static bool IsNotNullOrWhiteSpace(this string self)
 		{
 			return !string.IsNullOrWhiteSpace(self);

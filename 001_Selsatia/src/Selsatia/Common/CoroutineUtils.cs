@@ -45,9 +45,19 @@ namespace Selsatia.Common
 			return StartCoroutine(Wait(new WaitForEndOfFrame(), 1, action));
 		}
 
-		public static Coroutine CallWaitForSecondFrame(Action action)
+		public static void CallWaitForSecondFrame(Action action)
 		{
-			return StartCoroutine(Wait(null, 2, action));
+			StartCoroutine(Wait(null, 2, action));
+		}
+
+		public static Coroutine CallWaitForSeconds(this MonoBehaviour self, float seconds, Action action)
+		{
+			return self.StartCoroutine(Wait(new WaitForSeconds(seconds), 1, action));
+		}
+
+		public static Coroutine CallWaitForSecondFrame(this MonoBehaviour self, Action action)
+		{
+			return self.StartCoroutine(Wait(null, 2, action));
 		}
 
 		/// <summary>Calls action once the condition holds; checked at once, then every frame.</summary>

@@ -39,6 +39,16 @@ namespace Selsatia.Common
 			get { return TabLabelButtonUI.Type.DEFAULT; }
 		}
 
+		/// <summary>The tab of the type.</summary>
+		public TabLabelButtonUI this[T type]
+		{
+			get
+			{
+				Init();
+				return mTabUIList[type];
+			}
+		}
+
 		/// <summary>Makes the tabs once.</summary>
 		public void Init()
 		{

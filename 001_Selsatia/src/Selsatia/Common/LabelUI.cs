@@ -27,6 +27,11 @@ namespace Selsatia.Common
 		{
 		}
 
+		public LabelUI(UILabel label)
+			: this(label.gameObject)
+		{
+		}
+
 		protected UILabel Label
 		{
 			get { return GetOrAdd<UILabel>(); }
@@ -70,6 +75,12 @@ namespace Selsatia.Common
 		public void SetText(string format, params object[] args)
 		{
 			SetText(string.Format(format, args));
+		}
+
+		/// <summary>The system text of the id, filled with the arguments.</summary>
+		public void SetText(SYSTEM_TEXT_ID id, params object[] args)
+		{
+			SetText(id.ToText(), args);
 		}
 
 		/// <summary>Fills the label's own text, taken as a format, with the arguments.</summary>

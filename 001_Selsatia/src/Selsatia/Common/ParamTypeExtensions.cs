@@ -274,6 +274,15 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>
+		/// The colour of the ability, in the same pairing as GetIndex; NONE for any other type.
+		/// </summary>
+		public static ParamColorType GetParamColorType( this PARAM_TYPE self )
+		{
+			int index = self.GetIndex();
+			return index < 0 ? ParamColorType.NONE : (ParamColorType)( index + 1 );
+		}
+
+		/// <summary>
 		/// 日本語名を返す.
 		/// </summary>
 		public static string ToName( this PARAM_TYPE self )

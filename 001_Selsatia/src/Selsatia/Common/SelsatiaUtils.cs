@@ -94,13 +94,13 @@ namespace Selsatia.Common
 		}
 
 		/// <summary>A rate with three decimals and no leading zero, as batting averages are written (".300").</summary>
-		public static string ToDigitPlaceholder(float value)
+		public static string ToDigitPlaceholder(this float value)
 		{
 			return value.ToString("#.000");
 		}
 
 		/// <summary>A rate with two decimals and a leading zero ("0.00"), as earned run averages are written.</summary>
-		public static string ToZeroPlaceholder(float value)
+		public static string ToZeroPlaceholder(this float value)
 		{
 			return value.ToString("0.00");
 		}

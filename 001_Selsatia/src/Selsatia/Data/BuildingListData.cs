@@ -203,7 +203,7 @@ namespace Selsatia.Data
 		public int GetBuildingCount(uint buildingId)
 		{
 			// Ids with no placed building return 0.
-			return SydeRel.DictionaryExtensions.GetOrDefault(mBuildingCountDictionary, buildingId, 0);
+			return SydeRel.CollectionExtensions.GetOrDefault(mBuildingCountDictionary, buildingId, 0);
 		}
 		#endregion
 	}

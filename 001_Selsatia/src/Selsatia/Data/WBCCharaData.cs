@@ -41,13 +41,13 @@ namespace Selsatia.Data
 
             switch (wbcOrderNotify.getWbcBulletinsType())
             {
-                case WBC_BULLETINS_TYPE.NONE:
+                case LordaNia.WBC_BULLETINS_TYPE.NONE:
                     {
                         return;
                     }
 
                 // ボックスリフレッシュ（大会終了）
-                case WBC_BULLETINS_TYPE.WEFAREBOXREFRESH:
+                case LordaNia.WBC_BULLETINS_TYPE.WEFAREBOXREFRESH:
                     {
                         // A box refresh sets talk message 3 only at WBC_END; in any other phase
                         // the previous message stays.
@@ -59,7 +59,7 @@ namespace Selsatia.Data
                     }
 
                 // 称号ガチャ調査（大会開催中）
-                case WBC_BULLETINS_TYPE.TITLEBOX_INVESTIGATION_ENABLE:
+                case LordaNia.WBC_BULLETINS_TYPE.TITLEBOX_INVESTIGATION_ENABLE:
                     {
                         // Title box investigation sets talk message 0 only at WBC_MAIN_START.
                         if (MngSeasonTimer.SeasonDelimiter == SEASON_DELIMITER_TYPE.WBC_MAIN_START)

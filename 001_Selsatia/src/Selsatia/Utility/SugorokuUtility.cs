@@ -54,6 +54,10 @@ namespace Selsatia.Utility
 
             return returnString;
         }
+        public static string GetSpriteName( PARAM_TYPE paramType, SUGOROKU_CELL_EFFECT_TYPE cellType )
+        {
+            return GetSpriteName( paramType, cellType, false, false, false );
+        }
         // フィーバー用アイコン
         public static string GetFeverSpriteName( PARAM_TYPE paramType ) 
         {
