@@ -10,7 +10,7 @@ namespace Selsatia.Common
 	/// How many rows there are is set by SetLimit or by the count given to ClearAndCreate.
 	/// </summary>
 	[Serializable]
-	public partial class MultilineScrollUI<T> where T : ScrollItemBehaviour
+	public partial class MultilineScrollUI<T> : IScrollUI where T : ScrollItemBehaviour
 	{
 		/// <summary>A row and the index it shows.</summary>
 		public sealed class Item
@@ -213,6 +213,15 @@ namespace Selsatia.Common
 				var view = isHorizontal ? size.x : size.y;
 				var cell = isHorizontal ? mGrid.cellWidth : mGrid.cellHeight;
 				return cell <= 0f ? 0 : Mathf.FloorToInt(view / cell);
+			}
+		}
+
+		public void Scroll(float delta)
+		{
+			var scrollView = ScrollView;
+			if (scrollView != null)
+			{
+				scrollView.Scroll(delta);
 			}
 		}
 

@@ -10,6 +10,14 @@ namespace Selsatia.Common
 			return self == null || self.IsNull;
 		}
 
+		public static void SetActive(this System.Collections.Generic.IEnumerable<UIBase> self, bool isActive)
+		{
+			foreach (var ui in self)
+			{
+				ui.SetActive(isActive);
+			}
+		}
+
 		public static void SetActiveIfNotNull(this UIBase self, bool isActive)
 		{
 			if (IsMissing(self))
