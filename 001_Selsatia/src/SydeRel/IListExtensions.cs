@@ -42,6 +42,11 @@ namespace SydeRel
 			self.AddRange(items);
 		}
 
+		public static void Set<T>(this List<T> self, params T[] items)
+		{
+			self.Set((IEnumerable<T>)items);
+		}
+
 		public static T[] FindAll<T>(this IList<T> self, Predicate<T> match)
 		{
 			var found = new List<T>();
