@@ -72,12 +72,6 @@ namespace Selsatia.Common
 			}
 		}
 
-		/// <summary>Shows the selector's current tab as selected.</summary>
-		public void SetDisp(Selectable<T> selected)
-		{
-			SetDisp(selected.Value);
-		}
-
 		/// <summary>Shows the tab of the type as selected and the others as not.</summary>
 		public void SetDisp(T selectedType)
 		{

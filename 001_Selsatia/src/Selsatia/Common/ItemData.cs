@@ -497,4 +497,14 @@ namespace Selsatia.Common
             sync.send_get_item_inventory();
         }
     }
+
+    /// <summary>Filters on lists of owned items.</summary>
+    public static class ItemDataWithMstExtensions
+    {
+        /// <summary>The items the player has at least one of.</summary>
+        public static ItemDataWithMst[] FindAllAtWithoutEmpty(this System.Collections.Generic.IList<ItemDataWithMst> self)
+        {
+            return self.FindAll(c => c.IsHave);
+        }
+    }
 }

@@ -85,6 +85,14 @@ namespace Selsatia.Common
     public static class SelectableExtensions
     {
         /// <summary>
+        /// 値に置き換わったセレクター: shows the selector's current tab as selected.
+        /// </summary>
+        public static void SetDisp<T>(this DefaultTabButtonUIList<T> self, Selectable<T> selected)
+        {
+            self.SetDisp(selected.Value);
+        }
+
+        /// <summary>
         /// int.MaxValueでのループ処理
         /// <para>range分ずらして max数を超えたらmodで０に補正したValueを設定する</para>
         /// <para>range が -なら最大値から加算される</para>

@@ -43,15 +43,6 @@ namespace Selsatia.Common
 			return self.getSugorokuCellEffectType();
 		}
 
-		/// <summary>
-		/// The cell's sprite name; the start and goal sprites only where asked for and the cell is one.
-		/// </summary>
-		public static string GetSpriteName(this SugorokuCellData self, bool isBuilding, bool isViewStart, bool isViewGoal)
-		{
-			var paramType = Selsatia.Utility.SugorokuUtility.CreateParamData(self.sugoroku_cell_status).ParamType;
-			return Selsatia.Utility.SugorokuUtility.GetSpriteName(paramType, self.CellType(), isBuilding, isViewStart && self.IsStart(), isViewGoal && self.IsGoal());
-		}
-
 		/// <summary>A cell carries fever when the server sent fever parameters for it.</summary>
 		public static bool IsFeverCell(this SugorokuCellData self)
 		{

@@ -58,6 +58,12 @@ namespace Selsatia.Utility
         {
             return GetSpriteName( paramType, cellType, false, false, false );
         }
+        // The cell's sprite; the start and goal sprites only where asked for and the cell is one.
+        public static string GetSpriteName( this SugorokuCellData cellData, bool isBuilding, bool isViewStart, bool isViewGoal )
+        {
+            var paramType = CreateParamData( cellData.sugoroku_cell_status ).ParamType;
+            return GetSpriteName( paramType, cellData.CellType(), isBuilding, isViewStart && cellData.IsStart(), isViewGoal && cellData.IsGoal() );
+        }
         // フィーバー用アイコン
         public static string GetFeverSpriteName( PARAM_TYPE paramType ) 
         {

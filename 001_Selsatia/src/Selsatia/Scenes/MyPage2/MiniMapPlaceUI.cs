@@ -1,6 +1,7 @@
 using UnityEngine;
 using LordaNia;
 using Selsatia.Common;
+using Selsatia.Utility;
 using DG.Tweening;
 
 namespace Selsatia.Scenes.MyPage2
