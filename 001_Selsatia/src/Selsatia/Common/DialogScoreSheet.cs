@@ -173,7 +173,7 @@ namespace Selsatia.Common
 
                 // This is the pause before closing automatically. It is cut to 0.1 seconds while
                 // tutorial messages are being skipped.
-                var adjust = ScoreSheetSettings.Ranking_Wait;
+                float adjust = ScoreSheetSettings.Ranking_Wait;
                 if (TutorialMessageUI.IsSkip)
                 {
                     adjust = 0.1f;

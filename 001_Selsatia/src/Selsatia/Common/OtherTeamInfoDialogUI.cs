@@ -82,7 +82,7 @@ namespace Selsatia.Common
 
 		private void UpdateDisp()
 		{
-			mTabButtonUIList.SetDisp(mSelectedTabType);
+			mTabButtonUIList.SetDisp(mSelectedTabType.Value);
 			mOrderUIList.SetActive(mSelectedTabType);
 		}
 

@@ -217,6 +217,17 @@ namespace Selsatia.Common.ScoreSheet
 			singleTask.Play(onComplated);
 		}
 
+		/// <summary>
+		/// Reveals one card. A card with pickup data plays the cut-in before its result shows; the
+		/// digest's own pickup match shows its result at once.
+		/// </summary>
+		void _Play(ScoreScrollItemUI scoreScrollItemUI, Action onEnded)
+		{
+			scoreScrollItemUI.Play(
+				(scheduleId, onPlayEnd) => onPlayEnd.Call(),
+				(scheduleId, onCutInEnd) => PlayCutInEvent(scheduleId, scoreScrollItemUI, onCutInEnd),
+				onEnded);
+		}
 
 		/// <summary>
 		/// Runs in this order: the highlight plays at the card's position, its end starts the
@@ -297,6 +308,18 @@ namespace Selsatia.Common.ScoreSheet
 
 
 
+
+		/// <summary>
+		/// Slides this sheet and the result UI out along x with the iTweenSlideOut settings.
+		/// </summary>
+		public void Move()
+		{
+			gameObject.iTweenValueTo(ScoreSheetSettings.iTweenSlideOut, (value) =>
+			{
+				gameObject.SetLocalPositionX(value);
+				mDigestGameResultUI.SetLocalPositionX(value);
+			});
+		}
 
 		/// <summary>
 		/// Jumps straight to the slide-out end position without tweening, and resets the scroll.

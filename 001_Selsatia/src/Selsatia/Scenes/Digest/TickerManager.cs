@@ -87,9 +87,9 @@ namespace Selsatia.Scenes.Digest
 				from: mDefaultLocalPositioinX,
 				to: 0.0f,
 				time: 0.5f,
-				easetype: iTween.EaseType.easeOutCubic,
+				easeType: iTween.EaseType.easeOutCubic,
 				loopType: iTween.LoopType.none,
-				action: value =>
+				onUpdate: value =>
 			{
 				mTickerLabel.SetLocalPositionX(value);
 			},

@@ -51,7 +51,7 @@ namespace Selsatia.Scenes.PersonalTitle
             mWarningUI.SetActive(!isActive);
             // The callback captures this call's list, so rows set up later still read the latest
             // data.
-            mScrollUI.mInitializedItem = delegate(MultilineScrollUI<GoldenGlovesItemUI>.OnInitializeItemData n)
+            mScrollUI.mInitializedItem = delegate(MultilineScrollUI<GoldenGlovesItemUI>.Item n)
             {
                 var index = n.mIndex;
                 var value = n.mValue;

@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.PersonalTitle
             mBaseUI.SetActive(isActive);
             mWarningUI.SetActive(!isActive);
             // The callback captures this call's list, so rows set up later read the latest data.
-            mScrollUI.mInitializedItem = delegate(MultilineScrollUI<TitleItemUI>.OnInitializeItemData n)
+            mScrollUI.mInitializedItem = delegate(MultilineScrollUI<TitleItemUI>.Item n)
             {
                 var index = n.mIndex;
                 var value = n.mValue;

@@ -5,6 +5,7 @@ using Selsatia.Common;
 using Selsatia.Common.Users;
 using Selsatia.Systems;
 using Selsatia.Scenes.Retirement;
+using SydeRel;
 
 namespace Selsatia.Scenes.Retirement
 {

@@ -10,7 +10,7 @@ namespace Selsatia.Scenes.Wbc
 	{
 		#region 自分のグループを設定
 
-		public static RecvWbcOrderNotify CreateOrderNotify( WBC_BULLETINS_TYPE bulletinsType, int myTeamGroup )
+		public static RecvWbcOrderNotify CreateOrderNotify( LordaNia.WBC_BULLETINS_TYPE bulletinsType, int myTeamGroup )
 		{
 			var notify = new RecvWbcOrderNotify();
 
@@ -134,18 +134,18 @@ namespace Selsatia.Scenes.Wbc
 			// all 7 of the first block plus the first 2 starting pitchers. Reordering the blocks
 			// changes who bats.
 			memberInfoCollection.Where(x => { return x.is_wbc_member == 1; }).Take(9).Select((x, i) => new { value = x, index = i }).ToList().ForEach(x => {
-				x.value.member_data.member_type = (uint) MemberType.BATTER;
+				x.value.member_data.member_type = (uint) MATCH_MEMBER_TYPE.STARTING;
 				x.value.member_data.batter_order = (byte) x.index;
 			});
 
 			// Batters are skipped, so these 4 are starting pitchers 3 to 6. They get RIGHT, LEFT,
 			// MIDDLE and MIDDLE.
-			memberInfoCollection.Where(x => { return x.is_wbc_member == 1; }).Where(x => { return x.member_data.member_type != (uint) MemberType.BATTER; }).Take(4).Select((x, i) => new { value = x, index = i }).ToList().ForEach(x => {
+			memberInfoCollection.Where(x => { return x.is_wbc_member == 1; }).Where(x => { return x.member_data.member_type != (uint) MATCH_MEMBER_TYPE.STARTING; }).Take(4).Select((x, i) => new { value = x, index = i }).ToList().ForEach(x => {
 				switch (x.index)
 				{
-				case 0: x.value.member_data.bench_type = (uint) BenchType.RIGHT; break;
-				case 1: x.value.member_data.bench_type = (uint) BenchType.LEFT; break;
-				default: x.value.member_data.bench_type = (uint) BenchType.MIDDLE; break;
+				case 0: x.value.member_data.bench_type = (uint) BENCH_TYPE.RIGHT; break;
+				case 1: x.value.member_data.bench_type = (uint) BENCH_TYPE.LEFT; break;
+				default: x.value.member_data.bench_type = (uint) BENCH_TYPE.MIDDLE; break;
 				};
 			});
 			#endregion
@@ -408,7 +408,7 @@ namespace Selsatia.Scenes.Wbc
 			newMemberData.bench_type = (byte)benchType;
 			newMemberData.level = (byte)lv;
 			// The batter and bench passes rely on every member starting as RESERVE.
-			newMemberData.member_type = (uint)MemberType.RESERVE;	// とりあえず控えに入れとく
+			newMemberData.member_type = (uint)MATCH_MEMBER_TYPE.BENCH;	// とりあえず控えに入れとく
 			return newMemberData;
 		}
 
