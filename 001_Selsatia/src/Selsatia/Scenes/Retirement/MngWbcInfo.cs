@@ -38,7 +38,7 @@ namespace Selsatia.Scenes.Retirement
 			// received both. It skips unless every result succeeded and the bulletin is the
 			// 10-minute-before type.
 			return mRecvGetWbcOrderR.getResult() != RESULT_CODE.SUCCESS ||
-				   mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_10_MINUTE_BEFORE ||
+				   mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.WBC_BULLETINS_TYPE_10_MINUTE_BEFORE ||
 				   mResultCode != (int)RESULT_CODE.SUCCESS;
 		}
 

@@ -10,7 +10,7 @@ namespace Selsatia.Scenes.Wbc
 	{
 		#region 自分のグループを設定
 
-		public static RecvWbcOrderNotify CreateOrderNotify( LordaNia.WBC_BULLETINS_TYPE bulletinsType, int myTeamGroup )
+		public static RecvWbcOrderNotify CreateOrderNotify( WBC_BULLETINS_TYPE bulletinsType, int myTeamGroup )
 		{
 			var notify = new RecvWbcOrderNotify();
 

@@ -105,11 +105,11 @@ namespace Selsatia.Scenes.Wbc
             
             // Any bulletin type other than DUTY_RESULTS counts as no match. In that case no rank
             // type, rewards or card are set.
-            mIsNoMatch = orderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.DUTY_RESULTS;
+            mIsNoMatch = orderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.DUTY_RESULTS;
             if(mIsNoMatch) { return; }
 
             var wbcRewardMst = rewardNotify.wbc_reward;
-            mRankType = (WBC_RANK_TYPE)matchResultNotify.wbc_rank_type;
+            mRankType = matchResultNotify.getWbcRankType();
             
             mEranRewardUi.SetUi(new WbcMatchResultEranRewardUiParameter(orderNotify, wbcRewardMst, matchResultNotify));
             mAllGameResultUi.SetUi(new WbcMatchResultAllGameResultUiParameter(sceneRoot, matchResultNotify, orderNotify.wbc_team_info.group_id, myTeamLogoMst, myTeamColorMst));
@@ -127,8 +127,8 @@ namespace Selsatia.Scenes.Wbc
             mCutinResultLabel.SetText(GetWbcResultMessage(matchResultNotify));
             // Exactly one of the two cut-ins is active: victory for WIN, defeat for every other
             // rank.
-            mVictoryCutin.SetActive((WBC_RANK_TYPE)matchResultNotify.wbc_rank_type == WBC_RANK_TYPE.WIN);
-            mDefeatCutin.SetActive((WBC_RANK_TYPE)matchResultNotify.wbc_rank_type != WBC_RANK_TYPE.WIN);
+            mVictoryCutin.SetActive(matchResultNotify.getWbcRankType() == WBC_RANK_TYPE.WIN);
+            mDefeatCutin.SetActive(matchResultNotify.getWbcRankType() != WBC_RANK_TYPE.WIN);
 
             gameObject.SetActive(enabled);
         }
@@ -140,10 +140,10 @@ namespace Selsatia.Scenes.Wbc
         /// through to rank down.
         /// </summary>
         private string GetWbcResultMessage(LordaNia.RecvWbcMatchResultNotify matchResultNotify) {
-            var currentRankType = (WBC_RANK_TYPE)matchResultNotify.wbc_rank_type;
+            var currentRankType = matchResultNotify.getWbcRankType();
             if(currentRankType == WBC_RANK_TYPE.WIN) { return SYSTEM_TEXT_ID.Wbc_ResultCommentVictory.ToText(); }
             
-            var prevRankType = (WBC_RANK_TYPE)matchResultNotify.prev_wbc_rank_type;
+            var prevRankType = matchResultNotify.getPrevWbcRankType();
             if(prevRankType == WBC_RANK_TYPE.NONE) { return SYSTEM_TEXT_ID.Wbc_ResultCommentFirstEntry.ToText(); }
             if(currentRankType < prevRankType) { return SYSTEM_TEXT_ID.Wbc_ResultCommentRankUp.ToText(); }
             if(prevRankType == currentRankType) {

@@ -37,7 +37,7 @@ namespace Selsatia.Scenes.Wbc
             mWidget.enabled = baseEnable;
             mCardUi.SetDisp(mst.PresentType, 0);
 			mCupUi.SetActive(mst.RewardType == WBC_REWARD_TYPE.RANKING);
-			switch ((WBC_RANK_TYPE)mst.RankType)
+			switch (mst.RankType)
 			{
 				case WBC_RANK_TYPE.RANK_1:
 					mCupUi.SetSpriteName(AtlasConst.FrontUI.wbc_ranking_icon_1);

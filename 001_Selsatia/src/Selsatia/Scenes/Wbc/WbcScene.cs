@@ -32,7 +32,7 @@ namespace Selsatia.Scenes.Wbc
 
 		[SerializeField]
 		[Label( "ダミー:発表期間" )]
-		private LordaNia.WBC_BULLETINS_TYPE mDummyWbcBulletinsType = LordaNia.WBC_BULLETINS_TYPE.BETWEEN_TEAM;
+		private WBC_BULLETINS_TYPE mDummyWbcBulletinsType = WBC_BULLETINS_TYPE.BETWEEN_TEAM;
 
 		[SerializeField]
 		[Label( "ダミー:groupId" )]
@@ -104,7 +104,7 @@ namespace Selsatia.Scenes.Wbc
 		/// Tournament content is shown only when the order notify arrived and its bulletins type is
 		/// not NO. A failed fetch leaves the notify null, which hides everything.
 		/// </summary>
-		private bool CanShowWbc { get { return mOrderNotify != null && mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.NO; } }
+		private bool CanShowWbc { get { return mOrderNotify != null && mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.NO; } }
 
 
 
@@ -143,8 +143,8 @@ namespace Selsatia.Scenes.Wbc
 				SwitchUi( mTopTabType.Value );
 				if ( mOrderNotify != null )
 				{
-					if ( mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.ELECT_MEMBERS
-					  && mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
+					if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.ELECT_MEMBERS
+					  && mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
 					{
 						mTopTabType.Value = TopTabType.Ranking;
 					}
@@ -159,7 +159,7 @@ namespace Selsatia.Scenes.Wbc
 			{
 				if ( mOrderNotify != null )
 				{
-					if ( mOrderNotify.getWbcBulletinsType() == LordaNia.WBC_BULLETINS_TYPE.ELECT_MEMBERS )
+					if ( mOrderNotify.getWbcBulletinsType() == WBC_BULLETINS_TYPE.ELECT_MEMBERS )
 					{
 						MngExplainCutInData.OpenForce( EXPLAIN_CUT_IN_TYPE.WBC_ELECT, end );
 						return;
@@ -342,7 +342,7 @@ namespace Selsatia.Scenes.Wbc
 
 			mWbcOrderUi.SetUi( wbcMemberDataCollection );
 			// The second argument is true only during the LOTTERY period.
-			mWbcRankingUi.SetUi( wbcCandidateMemberDataCollection, mOrderNotify.getWbcBulletinsType() == LordaNia.WBC_BULLETINS_TYPE.LOTTERY );
+			mWbcRankingUi.SetUi( wbcCandidateMemberDataCollection, mOrderNotify.getWbcBulletinsType() == WBC_BULLETINS_TYPE.LOTTERY );
 
 			mWbcRewardUi.SetUi();
 			// Only mOrderNotify is checked above; the reward and match result notifies are passed
@@ -351,8 +351,8 @@ namespace Selsatia.Scenes.Wbc
 
 			mNationalTeamInformationUi.SetUi( mOrderNotify );
 
-			if ( mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.ELECT_MEMBERS &&
-				 mOrderNotify.getWbcBulletinsType() != LordaNia.WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
+			if ( mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.ELECT_MEMBERS &&
+				 mOrderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.BEFORE_STEP_MEMBERS )
 			{
 				//メンバー発表前まではタブボタンを押せない
 				mTabOrderButton.SetGrayout( true );
