@@ -82,7 +82,7 @@ namespace Selsatia.Common
 
 		private void UpdateDisp()
 		{
-			mTabButtonUIList.SetDisp(mSelectedTabType.Value);
+			mTabButtonUIList.SetDisp(mSelectedTabType);
 			mOrderUIList.SetActive(mSelectedTabType);
 		}
 

@@ -354,7 +354,7 @@ namespace Selsatia.Scenes.GameResult
                     mMyPageButtonUI.ToggleActive(true);
                     mMenuButtonUI.ToggleActive(true);
                     // Draft point detail parts are shown only when the scene data asks for them.
-                    mDraftPointDetailUIList.ForEach(c => c.SetActive(mGameResultSceneData.mIsDraftPointDetail));
+                    mDraftPointDetailUIList.SetActive(mGameResultSceneData.mIsDraftPointDetail);
                     LoadingManager.StartWhiteFadeIn();
                 });
             });

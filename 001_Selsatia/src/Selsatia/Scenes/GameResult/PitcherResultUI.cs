@@ -38,7 +38,7 @@ namespace Selsatia.Scenes.GameResult
             mNameLabelUI.SetActive(false);
             mMemberPlateUI.SetDisp(data.CharacterMst);
             // The format receives win, loss and save counts in that order.
-            mRecordLabelUI.SetText(SYSTEM_TEXT_ID.GameResult_0018.FormatWith(data.WinPitcherNum,data.LosePitcherNum,data.SavePitcherNum));
+            mRecordLabelUI.SetText(SYSTEM_TEXT_ID.GameResult_0018, data.WinPitcherNum,data.LosePitcherNum,data.SavePitcherNum);
         }
         #endregion
     }

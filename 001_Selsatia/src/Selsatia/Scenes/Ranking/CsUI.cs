@@ -90,14 +90,14 @@ namespace Selsatia.Scenes.Ranking
         private void Awake()
         {
             this.mCsTeamItemUIList.Set
-            (new[] {
+            (
                 this.mCentral1TeamItemUI,
                 this.mCentral2TeamItemUI,
                 this.mCentral3TeamItemUI,
                 this.mPacific1TeamItemUI,
                 this.mPacific2TeamItemUI,
                 this.mPacific3TeamItemUI
-            });
+            );
 
             // Each stage tap reports its own stage type to mReleasedStageItemUI.
             this.mCentral1stStageItemUI.mReleased += () => this.mReleasedStageItemUI.Call(CsStageType.CENTRAL_FIRST);

@@ -52,8 +52,8 @@ namespace Selsatia.Scenes.Retirement
             // Per-opening state is reset here, because the single instance is reused.
             mList.Clear();
             mMemberData = memberData;
-            mInfoLabelUI.SetText(SYSTEM_TEXT_ID.Retirement_DestroySkillInfo.FormatWith(memberData.FullName));
-            mAddSkillList.Set(new[] { newSkillData });
+            mInfoLabelUI.SetText(SYSTEM_TEXT_ID.Retirement_DestroySkillInfo, memberData.FullName);
+            mAddSkillList.Set(newSkillData);
 
             gameObject.SetActive(true);
 

@@ -56,7 +56,7 @@ namespace Selsatia.Common.Schedule.OtherTeamInfoDialog
 			mTeamNameLabelUI.SetText(teamData.TeamName);
 			mTeamParamUI.SetTeamPower(teamPower);
 			// The GM nickname is shown in both branches.
-			mGMNameLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0001.FormatWith(teamDetailData.Nickname));
+			mGMNameLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0001, teamDetailData.Nickname);
 			if (isEnableCustomTeam)
 			{
 				string none = SYSTEM_TEXT_ID.Common_NameNone.ToText();
@@ -70,14 +70,14 @@ namespace Selsatia.Common.Schedule.OtherTeamInfoDialog
 			}
 			else
 			{
-				mTeamYearLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0002.FormatWith(teamDetailData.Year));
-				mTotalWinPercentLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0003.FormatWith(teamDetailData.TotalWinRate.ToDigitPlaceholder()));
-				mTotalBattingAverageLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0004.FormatWith(teamDetailData.TotalHitRate.ToDigitPlaceholder()));
-				mTotalERALabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0005.FormatWith(teamDetailData.TotalDefenseRate.ToZeroPlaceholder()));
-				mSeasonVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0006.FormatWith(teamDetailData.PennantWinNum));
+				mTeamYearLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0002, teamDetailData.Year);
+				mTotalWinPercentLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0003, teamDetailData.TotalWinRate.ToDigitPlaceholder());
+				mTotalBattingAverageLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0004, teamDetailData.TotalHitRate.ToDigitPlaceholder());
+				mTotalERALabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0005, teamDetailData.TotalDefenseRate.ToZeroPlaceholder());
+				mSeasonVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0006, teamDetailData.PennantWinNum);
 				// Shows CS wins together with CS appearances.
-				mCSVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0007.FormatWith(teamDetailData.CsWinNum, teamDetailData.CsJoinNum));
-				mJapanSeriesVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0008.FormatWith(teamDetailData.JsWinNum));
+				mCSVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0007, teamDetailData.CsWinNum, teamDetailData.CsJoinNum);
+				mJapanSeriesVictoryCountLabelUI.SetText(SYSTEM_TEXT_ID.OtherTeamInfo_0008, teamDetailData.JsWinNum);
 			}
 		}
 	}
