@@ -233,8 +233,8 @@ namespace Selsatia.Scenes.Schedule
                             mGameDetailDataSender.SendGetJsGameDetailData,
                             index + 1,
                             nameSeason.ScheduleId,
-                            nameSeason.TopGroupIndex,
-                            nameSeason.BottomGroupIndex,
+                            (int)nameSeason.TopGroupIndex,
+                            (int)nameSeason.BottomGroupIndex,
                             default(SEASON_DELIMITER_TYPE),
                             MATCH_TYPE.JAPAN_SERIES,
                             DIGEST_IF_CATEGORY.NONE);
@@ -246,8 +246,8 @@ namespace Selsatia.Scenes.Schedule
                             mGameDetailDataSender.SendGetCsGameDetailData,
                             index + 1,
                             nameSeason.ScheduleId,
-                            nameSeason.TopGroupIndex,
-                            nameSeason.BottomGroupIndex,
+                            (int)nameSeason.TopGroupIndex,
+                            (int)nameSeason.BottomGroupIndex,
                             default(SEASON_DELIMITER_TYPE),
                             MATCH_TYPE.PENNANT,
                             nameSeason.DigestIfCategory);

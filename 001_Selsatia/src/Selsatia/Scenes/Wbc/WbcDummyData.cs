@@ -134,7 +134,7 @@ namespace Selsatia.Scenes.Wbc
 			// all 7 of the first block plus the first 2 starting pitchers. Reordering the blocks
 			// changes who bats.
 			memberInfoCollection.Where(x => { return x.is_wbc_member == 1; }).Take(9).Select((x, i) => new { value = x, index = i }).ToList().ForEach(x => {
-				x.value.member_data.member_type = (uint) MATCH_MEMBER_TYPE.STARTING;
+				x.value.member_data.member_type = (byte) MATCH_MEMBER_TYPE.STARTING;
 				x.value.member_data.batter_order = (byte) x.index;
 			});
 
@@ -143,9 +143,9 @@ namespace Selsatia.Scenes.Wbc
 			memberInfoCollection.Where(x => { return x.is_wbc_member == 1; }).Where(x => { return x.member_data.member_type != (uint) MATCH_MEMBER_TYPE.STARTING; }).Take(4).Select((x, i) => new { value = x, index = i }).ToList().ForEach(x => {
 				switch (x.index)
 				{
-				case 0: x.value.member_data.bench_type = (uint) BENCH_TYPE.RIGHT; break;
-				case 1: x.value.member_data.bench_type = (uint) BENCH_TYPE.LEFT; break;
-				default: x.value.member_data.bench_type = (uint) BENCH_TYPE.MIDDLE; break;
+				case 0: x.value.member_data.bench_type = (byte) BENCH_TYPE.RIGHT; break;
+				case 1: x.value.member_data.bench_type = (byte) BENCH_TYPE.LEFT; break;
+				default: x.value.member_data.bench_type = (byte) BENCH_TYPE.MIDDLE; break;
 				};
 			});
 			#endregion
@@ -408,7 +408,7 @@ namespace Selsatia.Scenes.Wbc
 			newMemberData.bench_type = (byte)benchType;
 			newMemberData.level = (byte)lv;
 			// The batter and bench passes rely on every member starting as RESERVE.
-			newMemberData.member_type = (uint)MATCH_MEMBER_TYPE.BENCH;	// とりあえず控えに入れとく
+			newMemberData.member_type = (byte)MATCH_MEMBER_TYPE.BENCH;	// とりあえず控えに入れとく
 			return newMemberData;
 		}
 
