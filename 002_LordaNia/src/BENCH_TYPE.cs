@@ -1,5 +1,6 @@
 /*----------------------------------------------------------------------------------------
-	BENCH_TYPE: members in the order EnumDef.cs lists them
+	BENCH_TYPE: members in the order EnumDef.cs lists them, then the bench roles the WBC dummy
+	order hands its pitchers (RIGHT, LEFT, MIDDLE)
 ----------------------------------------------------------------------------------------*/
 public enum BENCH_TYPE
 {
@@ -7,4 +8,7 @@ public enum BENCH_TYPE
 	PINCH_HITTER,
 	SUBSTITUTE_RUNNER,
 	DEFENSE_PERSONNEL,
+	RIGHT,
+	LEFT,
+	MIDDLE,
 }
