@@ -297,7 +297,7 @@ namespace Selsatia.Scenes.Wbc
 		private void SetDummyProtocolData()
 		{
 			mOrderNotify = WbcDummyData.CreateOrderNotify( mDummyWbcBulletinsType, mDummyGroupId );
-			mRewardNotify = WbcDummyData.CreateRewardNotify( rankOfRewardCount: 5 );
+			mRewardNotify = WbcDummyData.CreateRewardNotify( electedMemeberCount: 5 );
 			mMatchResultNotify = WbcDummyData.CreateMatchResultNotify( mDummyOwnMatchCount, mDummyAllMatchCount, mDummyPrevRank, mDummyPrevAttribute, mDummyGroupId );
 		}
 
