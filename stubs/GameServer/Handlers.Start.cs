@@ -16,6 +16,12 @@ namespace GameServer
 
 	public partial class Handlers
 	{
+		/// <summary>Asked before login: both platforms stand at the version the client's setting names.</summary>
+		public override bool mock_recv_get_version(CJsonMockRecvParamGetVersion param)
+		{
+			return mock_send_get_version_r(new CJsonMockSendParamGetVersionR { android_ver = new GameVersion { version = Values.AppVersion }, ios_ver = new GameVersion { version = Values.AppVersion } });
+		}
+
 		private void UpdateTutorialId(string[] args)
 		{
 			int id;
