@@ -49,6 +49,11 @@ namespace WebViewLibrary
 
 		private IEnumerator Load(string url)
 		{
+			if (string.IsNullOrEmpty(url))
+			{
+				mPageText = string.Empty;
+				yield break;
+			}
 			Task<string> page = mHttp.GetStringAsync(url);
 			while (!page.IsCompleted)
 			{
