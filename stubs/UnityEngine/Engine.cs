@@ -182,8 +182,9 @@ namespace UnityEngine
 		{
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
+			// Like Unity's serializer, a class with no parameterless constructor is made without one.
 			try { o = Activator.CreateInstance(ft, true); }
-			catch (MissingMethodException) { return null; }
+			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
 			Fill(o, host);
 			return o;
 		}
