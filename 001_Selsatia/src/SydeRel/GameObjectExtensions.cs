@@ -101,12 +101,10 @@ namespace SydeRel
 			return self == null ? null : self.FindGameObject(path);
 		}
 
-		/// <summary>The object's component of the type, added when it has none (null on a null object).</summary>
-		public static T SafeGetComponent<T>(this GameObject self) where T : Component
+		/// <summary>GetComponent on an object that may be null (null then).</summary>
+		public static T SafeGetComponent<T>(this GameObject self)
 		{
-			if (self == null) return null;
-			T component = self.GetComponent<T>();
-			return component != null ? component : self.AddComponent<T>();
+			return self == null ? default(T) : self.GetComponent<T>();
 		}
 
 		/// <summary>A copy beside the object (see GameObjectUtils.Clone).</summary>
