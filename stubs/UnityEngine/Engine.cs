@@ -30,6 +30,9 @@ namespace UnityEngine
 		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
 		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
 
+		/// <summary>Told of each plain serializable object made for a scene's field, once filled: the player puts on its objects what the scene's objects carry.</summary>
+		public static Action<object> SerializableMade;
+
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
 		internal static void Register(GameObject go) { sObjects.Add(go); }
@@ -186,6 +189,7 @@ namespace UnityEngine
 			try { o = Activator.CreateInstance(ft, true); }
 			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
 			Fill(o, host);
+			SerializableMade?.Invoke(o);
 			return o;
 		}
 
