@@ -25,6 +25,12 @@ namespace Selsatia.Player
 			mOut = output;
 			mGame = Assembly.Load("Selsatia");
 			Application.SceneLoader = LoadScene;
+			// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
+			Engine.SerializableMade = o =>
+			{
+				var lwf = o as Selsatia.Common.LWFBase;
+				if (lwf != null && lwf.GameObject != null && lwf.GameObject.GetComponent<LwfUI>() == null) lwf.GameObject.AddComponent<LwfUI>();
+			};
 		}
 
 		/// <summary>Creates the root objects of a scene (scene loads go through the engine stand-in).</summary>

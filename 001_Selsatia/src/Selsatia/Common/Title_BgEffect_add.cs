@@ -40,7 +40,7 @@ namespace Selsatia.Common
 		public override void Load(System.Action act = null) {
 			Load("LWF/Title_BgEffect_add.lwfdata/Title_BgEffect_add", () => {
 				SetEvent("EndEvent", () => {
-					mEndEvent();
+					mEndEvent.Call();
 					// Cleared before the call, so the one-shot runs once per assignment even if
 					// EndEvent fires again.
 					var tmp = mEndEventOnce;
@@ -54,7 +54,7 @@ namespace Selsatia.Common
 		public override void LoadFromLocal(System.Action act = null) {
 			LoadFromLocal("LWF/Title_BgEffect_add.lwfdata/Title_BgEffect_add", () => {
 				SetEvent("EndEvent", () => {
-					mEndEvent();
+					mEndEvent.Call();
 					var tmp = mEndEventOnce;
 					mEndEventOnce = () => {};
 					tmp.Call();
