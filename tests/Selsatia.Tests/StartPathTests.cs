@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -11,16 +14,17 @@ namespace Selsatia.Tests
 	/// <summary>The start as a phone plays it, from Splash, against the game server stand-in (or none).</summary>
 	public class StartPathTests
 	{
-		private const string NotBuilt = "StartScene, Protocol, FirstStarting and Global do not compile yet (build/NotYetBuilt.props)";
+		/// <summary>A first launch: the terms ticked and agreed, the Wi-Fi dialog's download chosen, the opening played to the Title.</summary>
+		private const string ToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\n";
 
 		/// <summary>Plays the script with the client's setting pointed at 127.0.0.1:port.</summary>
-		private static string PlayAgainst(int port, string script)
+		private static string PlayAgainst(int port, string script, string dataDir = null)
 		{
 			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
 			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
 			try
 			{
-				return PlayerRun.Play(script);
+				return PlayerRun.Play(script, null, dataDir);
 			}
 			finally
 			{
@@ -62,7 +66,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>A fresh cache has not seen the opening: Start hands on to FirstStarting, which asks the server.</summary>
-		[Fact(Skip = NotBuilt)]
+		[Fact]
 		public void FirstLaunchGoesFromStartToFirstStarting()
 		{
 			int port = FreePort();
@@ -83,14 +87,108 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>With no server listening the version check and login fail: the network error dialog shows and the player goes on running.</summary>
-		[Fact(Skip = NotBuilt)]
+		[Fact]
 		public void RefusedLoginShowsTheErrorDialog()
 		{
 			string output = PlayAgainst(FreePort(), "wait 10\nscreen\nquit\n");
 			int screen = output.IndexOf("screen: ");
 			Assert.True(screen >= 0, output);
-			Assert.Contains("Error 004", output.Substring(screen));
+			// The local texts are read first by the Title: on a first launch the dialog shows the text's id.
+			Assert.Contains("Error_004", output.Substring(screen));
 			Assert.DoesNotContain("Unhandled exception", output);
+		}
+
+		/// <summary>Starts a server stand-in on a free port for the test and stops it after.</summary>
+		private static void WithServer(Action<int> test)
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				test(port);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		/// <summary>FirstStarting signs in and logs in, the terms and Wi-Fi dialogs are answered, the opening plays and the Title shows its buttons.</summary>
+		[Fact]
+		public void FirstLaunchAnswersTheDialogsAndPlaysTheOpeningToTitle()
+		{
+			WithServer(port =>
+			{
+				string output = PlayAgainst(port, ToTitle + "screen\nquit\n");
+				int first = output.IndexOf("scene: FirstStarting\n");
+				int opening = output.IndexOf("scene: PlayOpening\n");
+				int title = output.IndexOf("scene: Title\n");
+				Assert.True(first >= 0 && opening > first && title > opening, output);
+				Assert.Contains("mNextButtonUI", output.Substring(output.IndexOf("screen: Title")));
+			});
+		}
+
+		/// <summary>Tapping start logs in, asks before downloading, shows the Download scene and hands on to Global.StartUp.</summary>
+		[Fact]
+		public void TapStartLogsInDownloadsAndStartsUp()
+		{
+			WithServer(port =>
+			{
+				string output = PlayAgainst(port, ToTitle + "tap mNextButtonUI\nwait 20\nscreen\ntap mOkButtonUI\nwait 10\nquit\n");
+				int screen = output.IndexOf("screen: Title");
+				Assert.True(screen >= 0, output);
+				Assert.Contains("Title 002", output.Substring(screen));
+				int download = output.IndexOf("scene: Download\n");
+				int global = output.IndexOf("scene: Global\n");
+				Assert.True(download > screen && global > download, output);
+			});
+		}
+
+		/// <summary>Once the opening has been seen, a second start goes from Start straight to the Title.</summary>
+		[Fact]
+		public void SecondStartGoesFromStartToTitle()
+		{
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayAgainst(port, ToTitle + "quit\n", data);
+				string output = PlayAgainst(port, "wait 5\nquit\n", data);
+				Assert.Contains("scene: Title\n", output);
+				Assert.DoesNotContain("scene: FirstStarting", output);
+			});
+		}
+
+		/// <summary>The Title shows the account's transfer passphrase; entering it takes the account over.</summary>
+		[Fact]
+		public void TitleShowsThePassphraseAndTakesAnEnteredOneOver()
+		{
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayAgainst(port, ToTitle + "quit\n", data);
+				string view = PlayAgainst(port, "wait 10\ntap mInheritViewButtonUI\nwait 3\nscreen\nquit\n", data);
+				Match shown = Regex.Match(view, "mPassphraseUI \"([a-z0-9]{10})\"");
+				Assert.True(shown.Success, view);
+				string input = "wait 10\ntap mInheritInputButtonUI\nwait 2\ntype mInputUI {0}\ntap mInheritButton\nwait 3\nscreen\nquit\n";
+				Assert.Contains("Inherit failed", PlayAgainst(port, string.Format(input, "aaaaaaaaaa"), data));
+				Assert.Contains("Inherit success", PlayAgainst(port, string.Format(input, shown.Groups[1].Value), data));
+			});
+		}
+
+		/// <summary>The Title's cache clear asks, empties the bundle cache and says so.</summary>
+		[Fact]
+		public void TitleCacheClearEmptiesTheBundleCache()
+		{
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayAgainst(port, ToTitle + "quit\n", data);
+				Assert.True(Directory.Exists(Path.Combine(data, "Caching")));
+				string output = PlayAgainst(port, "wait 10\ntap mCleanCacheButtonUI\nwait 2\ntap mOkButtonUI\nwait 3\nscreen\nquit\n", data);
+				Assert.Contains("Title 001", output);
+				Assert.False(Directory.Exists(Path.Combine(data, "Caching")) && Directory.EnumerateFileSystemEntries(Path.Combine(data, "Caching")).Any(), output);
+			});
 		}
 	}
 }
