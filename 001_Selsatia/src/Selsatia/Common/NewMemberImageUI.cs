@@ -69,21 +69,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				0f,
-				MemberImageSettings.SpriteCount,
-				MemberImageSettings.Duration)
-				.SetEase(Ease.Linear)
-				.SetLoops(-1, LoopType.Restart);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				0f, MemberImageSettings.SpriteCount, MemberImageSettings.Duration, Ease.Linear, LoopType.Restart);
 		}
 	}
 }

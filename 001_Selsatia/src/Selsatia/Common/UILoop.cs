@@ -1,8 +1,25 @@
 using DG.Tweening;
+using DG.Tweening.Core;
 using UnityEngine;
 
 namespace Selsatia.Common
 {
+	/// <summary>
+	/// Starts, once a run, the endless tween that all objects of one loop class follow.
+	/// </summary>
+	public static class UILoop
+	{
+		public static void Play(ref bool isPlaying, DOSetter<float> setter, float from, float to, float duration, Ease ease, LoopType loopType)
+		{
+			if (isPlaying)
+			{
+				return;
+			}
+			isPlaying = true;
+			DOTween.To(setter, from, to, duration).SetEase(ease).SetLoops(-1, loopType);
+		}
+	}
+
 	/// <summary>
 	/// Scales its object with the one endless scale loop all of them share (CommonSettings.LoopScale*).
 	/// </summary>
@@ -33,21 +50,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				Settings.CommonSettings.LoopScaleMinScale,
-				Settings.CommonSettings.LoopScaleMaxScale,
-				Settings.CommonSettings.LoopScaleDuration)
-				.SetEase(Ease.Linear)
-				.SetLoops(-1, LoopType.Yoyo);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				Settings.CommonSettings.LoopScaleMinScale, Settings.CommonSettings.LoopScaleMaxScale, Settings.CommonSettings.LoopScaleDuration, Ease.Linear, LoopType.Yoyo);
 		}
 	}
 
@@ -74,21 +78,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				Settings.CommonSettings.LoopFlashMinScale,
-				Settings.CommonSettings.LoopFlashMaxScale,
-				Settings.CommonSettings.LoopFlashDuration)
-				.SetEase(Ease.Linear)
-				.SetLoops(-1, LoopType.Restart);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				Settings.CommonSettings.LoopFlashMinScale, Settings.CommonSettings.LoopFlashMaxScale, Settings.CommonSettings.LoopFlashDuration, Ease.Linear, LoopType.Restart);
 		}
 	}
 
@@ -115,21 +106,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				0f,
-				Settings.CommonSettings.LoopMoveDistance,
-				Settings.CommonSettings.LoopMoveDuration)
-				.SetEase(Ease.Linear)
-				.SetLoops(-1, LoopType.Yoyo);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				0f, Settings.CommonSettings.LoopMoveDistance, Settings.CommonSettings.LoopMoveDuration, Ease.Linear, LoopType.Yoyo);
 		}
 	}
 
@@ -156,21 +134,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				-Settings.CommonSettings.LoopShakeRate,
-				Settings.CommonSettings.LoopShakeRate,
-				Settings.CommonSettings.LoopShakeDuration)
-				.SetEase(Settings.CommonSettings.LoopShakeEaseType)
-				.SetLoops(-1, LoopType.Yoyo);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				-Settings.CommonSettings.LoopShakeRate, Settings.CommonSettings.LoopShakeRate, Settings.CommonSettings.LoopShakeDuration, Settings.CommonSettings.LoopShakeEaseType, LoopType.Yoyo);
 		}
 	}
 
@@ -199,21 +164,8 @@ namespace Selsatia.Common
 
 		public static void Play()
 		{
-			if (mIsPlaying)
-			{
-				return;
-			}
-			mIsPlaying = true;
-			DOTween.To(
-				value =>
-				{
-					mValue = value;
-				},
-				0f,
-				1f,
-				Settings.CommonSettings.RangeEffectAnimDuration)
-				.SetEase(Settings.CommonSettings.RangeEffectAnimEase)
-				.SetLoops(-1, LoopType.Yoyo);
+			UILoop.Play(ref mIsPlaying, value => mValue = value,
+				0f, 1f, Settings.CommonSettings.RangeEffectAnimDuration, Settings.CommonSettings.RangeEffectAnimEase, LoopType.Yoyo);
 		}
 	}
 }

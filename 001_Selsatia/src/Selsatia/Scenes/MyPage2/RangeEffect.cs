@@ -33,21 +33,8 @@ namespace Selsatia.Scenes.MyPage2
 
 			public static void Play()
 			{
-				if (mIsPlaying)
-				{
-					return;
-				}
-				mIsPlaying = true;
-				DOTween.To(
-					value =>
-					{
-						mValue = value;
-					},
-					0f,
-					Common.Settings.CommonSettings.RangeEffectArrowAnimDistance,
-					Common.Settings.CommonSettings.RangeEffectArrowAnimDuration)
-					.SetEase(Common.Settings.CommonSettings.RangeEffectArrowAnimEase)
-					.SetLoops(-1, LoopType.Yoyo);
+				UILoop.Play(ref mIsPlaying, value => mValue = value,
+					0f, Common.Settings.CommonSettings.RangeEffectArrowAnimDistance, Common.Settings.CommonSettings.RangeEffectArrowAnimDuration, Common.Settings.CommonSettings.RangeEffectArrowAnimEase, LoopType.Yoyo);
 			}
 		}
 	}
