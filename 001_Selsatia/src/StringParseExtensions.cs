@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Numerics;
 
 /// <summary>
 /// Reads numbers, flags and enum values from text (master CSV columns, adventure parameters,
@@ -7,46 +8,45 @@ using System.Globalization;
 /// </summary>
 public static class StringParseExtensions
 {
+	private static T ParseOrDefault<T>(string self, NumberStyles style, T defaultValue) where T : INumberBase<T>
+	{
+		T value;
+		return T.TryParse(self, style, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+	}
+
 	public static int ToIntOrDefault(this string self, int defaultValue = 0)
 	{
-		int value;
-		return int.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static uint ToUIntOrDefault(this string self, uint defaultValue = 0)
 	{
-		uint value;
-		return uint.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static long ToLongOrDefault(this string self, long defaultValue = 0)
 	{
-		long value;
-		return long.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static ulong ToULongOrDefault(this string self, ulong defaultValue = 0)
 	{
-		ulong value;
-		return ulong.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static ushort ToUShortOrDefault(this string self, ushort defaultValue = 0)
 	{
-		ushort value;
-		return ushort.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static byte ToByteOrDefault(this string self, byte defaultValue = 0)
 	{
-		byte value;
-		return byte.TryParse(self, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Integer, defaultValue);
 	}
 
 	public static float ToFloatOrDefault(this string self, float defaultValue = 0f)
 	{
-		float value;
-		return float.TryParse(self, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+		return ParseOrDefault(self, NumberStyles.Float, defaultValue);
 	}
 
 	/// <summary>"true"/"false" in any case, or a number (0 is false).</summary>
