@@ -79,20 +79,28 @@ namespace SydeRel
 		/// <summary>Sorts the list in place by the key, ascending; items with equal keys keep their order.</summary>
 		public static void Sort<T, TKey>(this IList<T> self, Func<T, TKey> keySelector)
 		{
-			var sorted = self.OrderBy(keySelector).ToList();
-			for (int i = 0; i < sorted.Count; i++)
-			{
-				self[i] = sorted[i];
-			}
+			SetSorted(self, self.OrderBy(keySelector));
 		}
 
 		/// <summary>Sorts the list in place by the first key, then the second, ascending; items with equal keys keep their order.</summary>
 		public static void Sort<T, TKey1, TKey2>(this IList<T> self, Func<T, TKey1> keySelector, Func<T, TKey2> thenKeySelector)
 		{
-			var sorted = self.OrderBy(keySelector).ThenBy(thenKeySelector).ToList();
-			for (int i = 0; i < sorted.Count; i++)
+			SetSorted(self, self.OrderBy(keySelector).ThenBy(thenKeySelector));
+		}
+
+		/// <summary>Sorts the items in place by the key, largest first; equal keys keep their order.</summary>
+		public static void SortDescending<T, TKey>(this IList<T> self, Func<T, TKey> selector)
+		{
+			SetSorted(self, self.OrderByDescending(selector));
+		}
+
+		/// <summary>Writes the items, in the order given, back into the list.</summary>
+		private static void SetSorted<T>(IList<T> self, IEnumerable<T> sorted)
+		{
+			var items = sorted.ToList();
+			for (int i = 0; i < items.Count; i++)
 			{
-				self[i] = sorted[i];
+				self[i] = items[i];
 			}
 		}
 	}

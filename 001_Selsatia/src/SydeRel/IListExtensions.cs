@@ -59,7 +59,7 @@ namespace SydeRel
 			}
 			return found.ToArray();
 		}
-			/// <summary>The index of the first item that matches, or -1.</summary>
+		/// <summary>The index of the first item that matches, or -1.</summary>
 		public static int FindIndex<T>(this IList<T> self, Predicate<T> match)
 		{
 			for (int i = 0; i < self.Count; i++)
@@ -76,16 +76,6 @@ namespace SydeRel
 		public static T ElementAtOrDefault<T>(this IList<T> self, int index, T defaultValue)
 		{
 			return self != null && index >= 0 && index < self.Count ? self[index] : defaultValue;
-		}
-
-		/// <summary>Sorts the items in place by the key, largest first; equal keys keep their order.</summary>
-		public static void SortDescending<T, TKey>(this IList<T> self, Func<T, TKey> selector)
-		{
-			var sorted = new List<T>(System.Linq.Enumerable.OrderByDescending(self, selector));
-			for (int i = 0; i < sorted.Count; i++)
-			{
-				self[i] = sorted[i];
-			}
 		}
 
 		/// <summary>Removes the first item that matches; false when none does.</summary>
