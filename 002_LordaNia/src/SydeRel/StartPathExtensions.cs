@@ -6,12 +6,6 @@ namespace SydeRel
 	/// <summary>Shortcuts on objects, components, names and numbers that the start scenes and their widgets call.</summary>
 	public static class StartPathExtensions
 	{
-		/// <summary>Destroys the object at the end of the frame, as Object.DestroyObject does.</summary>
-		public static void DestroyObject(this UnityEngine.Object self)
-		{
-			if (self != null) UnityEngine.Object.Destroy(self);
-		}
-
 		public static void DestroyImmediate(this UnityEngine.Object self)
 		{
 			if (self != null) UnityEngine.Object.DestroyImmediate(self);
@@ -47,7 +41,7 @@ namespace SydeRel
 		/// <summary>Destroys the GameObject of this name, if there is one.</summary>
 		public static void DestoryIfExist(this string name)
 		{
-			GameObject.Find(name).DestroyObject();
+			GameObject.Find(name).Destroy();
 		}
 
 		/// <summary>Adds value and wraps the result into 0 .. max-1 (2 + 1 with max 3 gives 0, 0 - 1 gives 2).</summary>

@@ -28,7 +28,7 @@ namespace Selsatia.Common
 				// from this object.
 				id = ConfigManager.Instance.PlarformID;
 				Warning ("SakashoのIDが取得出来ていないので仮でConfigのIDを割当てました");
-				this.gameObject.DestroyObject();
+				this.gameObject.Destroy();
 				mInstance = null;
 				return;
 			}

@@ -51,7 +51,7 @@ namespace Selsatia.Scenes.Digest
 			public void Dispose()
 			{
 				mLwfData.Dispose();
-				mGameObject.DestroyObject();
+				mGameObject.Destroy();
 			}
 		}
 
