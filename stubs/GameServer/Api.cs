@@ -22,9 +22,9 @@ namespace GameServer
 
 		public readonly Players Players;
 
-		public Api(string downloads)
+		public Api()
 		{
-			Players = new Players(downloads);
+			Players = new Players();
 		}
 
 		public Reply Handle(byte[] body, string cookie)

@@ -3,7 +3,6 @@
 // client of a change go with the reply.
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -110,12 +109,9 @@ namespace GameServer
 		public override bool mock_recv_test_draft_entry_simulation(CJsonMockRecvParamTestDraftEntrySimulation param)
 		{
 			uint seasons = (uint)Math.Max(0, param.season_count);
-			string file = Path.Combine(Assets.FindDownloads(), "Master", "cl_new_character.csv");
-			DraftEntryData[] entries = File.Exists(file)
-				? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','))
-					.Where(c => c.Length > 4 && c[4] == ROUTE_TYPE.DRAFT.ToString())
-					.Select(c => new DraftEntryData(uint.Parse(c[0], CultureInfo.InvariantCulture), seasons)).ToArray()
-				: new DraftEntryData[0];
+			DraftEntryData[] entries = MasterRows("cl_new_character")
+				.Where(c => c.Length > 4 && c[4] == ROUTE_TYPE.DRAFT.ToString())
+				.Select(c => new DraftEntryData(uint.Parse(c[0], CultureInfo.InvariantCulture), seasons)).ToArray();
 			return mock_send_test_draft_entry_simulation_r(new CJsonMockSendParamTestDraftEntrySimulationR { draft_entyr_list = entries });
 		}
 	}

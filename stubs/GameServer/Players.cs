@@ -2,7 +2,6 @@
 // by each request. Kept in memory while the server runs.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -53,29 +52,17 @@ namespace GameServer
 	{
 		private readonly Dictionary<string, Player> mByPlatform = new Dictionary<string, Player>();
 		private uint mNextUserId = 1;
-		private readonly string mMaster;
-
-		/// <summary>The players of one server; a new player's buildings and members are the ids of the master data under downloads.</summary>
-		public Players(string downloads)
-		{
-			mMaster = Path.Combine(downloads, "Master");
-		}
 
 		/// <summary>What selling one of an item brings (cl_item: sell_point_type, sell_num), by item id.</summary>
 		public Dictionary<uint, KeyValuePair<string, uint>> ItemPrices()
 		{
-			string file = Path.Combine(mMaster, "cl_item.csv");
-			if (!File.Exists(file)) return new Dictionary<uint, KeyValuePair<string, uint>>();
-			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','))
-				.ToDictionary(c => uint.Parse(c[0]), c => new KeyValuePair<string, uint>(c[13], uint.Parse(c[14])));
+			return Handlers.MasterRows("cl_item").ToDictionary(c => uint.Parse(c[0]), c => new KeyValuePair<string, uint>(c[13], uint.Parse(c[14])));
 		}
 
 		/// <summary>The ids (first column) of a master table.</summary>
 		private IEnumerable<uint> MasterIds(string table)
 		{
-			string file = Path.Combine(mMaster, table + ".csv");
-			if (!File.Exists(file)) return Enumerable.Empty<uint>();
-			return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => uint.Parse(l.Split(',')[0]));
+			return Handlers.MasterRows(table).Select(c => uint.Parse(c[0]));
 		}
 
 		/// <summary>The player of a platform id; a new one starts with the values a new team has.</summary>

@@ -34,7 +34,7 @@ namespace GameServer
 		public Server(int port, string downloads)
 		{
 			mListener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			mApi = new Api(downloads);
+			mApi = new Api();
 			mAssets = new Assets(downloads);
 			mDraft = new Draft(mApi.Players);
 		}

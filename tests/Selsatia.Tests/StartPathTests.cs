@@ -35,30 +35,16 @@ namespace Selsatia.Tests
 		[Fact]
 		public void TutorialIdMovesOnAfterEachPartAndEndsPastTheLast()
 		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
+			WithPlayer("platform-start", client =>
 			{
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
 				int id = -1;
-				bool login = false;
-				client.Recv_login_r_completed += r => login = true;
 				client.Recv_get_player_tutorial_id_notify_completed += n => id = n.tutorial_id;
-				client.send_login(new Authentication("platform-start", "test", "test"));
-				Run(client, () => login);
 				client.send_update_tutorial_id(new string[0]);
 				Run(client, () => id != -1);
 				Assert.Equal((int)TUTORIAL_ID.DESIGNATED_DRAFT_1, id);
 				client.send_end_tutorial();
 				Run(client, () => id == (int)TUTORIAL_ID.MAX);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 
 		/// <summary>A fresh cache has not seen the opening: Start hands on to FirstStarting, which asks the server.</summary>
