@@ -61,13 +61,7 @@ namespace Selsatia.Common
 				var buttonUI = new TabLabelButtonUI(mGameObject, type.SnakeToUpperCamel());
 				buttonUI.SetType(ButtonType);
 				var tabType = type;
-				buttonUI.mReleased += () =>
-				{
-					if (mReleasedImpl != null)
-					{
-						mReleasedImpl(tabType);
-					}
-				};
+				buttonUI.mReleased += () => mReleasedImpl.Call(tabType);
 				mTabUIList.Add(type, buttonUI);
 			}
 		}
