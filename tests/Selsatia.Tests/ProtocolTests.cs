@@ -39,16 +39,6 @@ namespace Selsatia.Tests
 			return listener;
 		}
 
-		private static void Run(CGameClientProtocol protocol, Func<bool> until)
-		{
-			DateTime end = DateTime.UtcNow.AddSeconds(20);
-			while (!until() && DateTime.UtcNow < end)
-			{
-				protocol.Heartbeat();
-				Thread.Sleep(5);
-			}
-		}
-
 		/// <summary>
 		/// A 500, garbage that is not packed, or a packed answer with no frame in it: each reaches
 		/// the retry/cancel step once; the unreadable answers also count as result errors
