@@ -49,12 +49,6 @@ namespace SydeRel
 			return self.EndsWith(extension, StringComparison.Ordinal) ? self : self + extension;
 		}
 
-		/// <summary>string.Format with the string as the format.</summary>
-		public static string fmt(this string self, params object[] args)
-		{
-			return string.Format(self, args);
-		}
-
 		/// <summary>True when the text contains one of the given parts.</summary>
 		public static bool IncludeAny(this string self, IEnumerable<string> parts)
 		{

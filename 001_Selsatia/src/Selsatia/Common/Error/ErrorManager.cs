@@ -241,7 +241,7 @@ namespace Selsatia.Common.Error
 			{
 				onClosedFromCancelButtonUI.Call();
 			};
-			mOkCancelDialogUI.SetMessage("[000000]{0}[-]".fmt(msg));
+			mOkCancelDialogUI.SetMessage("[000000]{0}[-]".FormatWith(msg));
 			mOkCancelDialogUI.Open();
 		}
 		
@@ -266,7 +266,7 @@ namespace Selsatia.Common.Error
 			SelsatiaUtils.InvisibleWebViewAll();
 			
 			mOkDialogUI.mClosed = () => onClosed.Call();
-			mOkDialogUI.SetMessage("[000000]{0}[-]".fmt(message));
+			mOkDialogUI.SetMessage("[000000]{0}[-]".FormatWith(message));
 			mOkDialogUI.Open();
 		}
 		
@@ -287,20 +287,20 @@ namespace Selsatia.Common.Error
 			builder.AppendLine();
 			
 			// 共通.
-			builder.AppendLine("os:{0}".fmt(SystemInfo.operatingSystem));
-			builder.AppendLine("user_id:{0}".fmt(MngPlayerInfo.UserID));
+			builder.AppendLine("os:{0}".FormatWith(SystemInfo.operatingSystem));
+			builder.AppendLine("user_id:{0}".FormatWith(MngPlayerInfo.UserID));
 			builder.AppendLine("platform_id:{0}"
-				.fmt(ConfigManager.Instance.PlarformID));
+				.FormatWith(ConfigManager.Instance.PlarformID));
 			
-			builder.AppendLine("job_name:{0}".fmt(BuildInfoUtils.JobName));
-			builder.AppendLine("build_date:{0}".fmt(BuildInfoUtils.BuildDate));
+			builder.AppendLine("job_name:{0}".FormatWith(BuildInfoUtils.JobName));
+			builder.AppendLine("build_date:{0}".FormatWith(BuildInfoUtils.BuildDate));
 			builder.AppendLine("build_number:{0}"
-				.fmt(BuildInfoUtils.BuildNumber));
-			builder.AppendLine("r:{0}".fmt(BuildInfoUtils.SvnRevision));
+				.FormatWith(BuildInfoUtils.BuildNumber));
+			builder.AppendLine("r:{0}".FormatWith(BuildInfoUtils.SvnRevision));
 			builder.AppendLine("current_scene_name:{0}"
-				.fmt(LoadSceneManager.CurrentSceneName));
+				.FormatWith(LoadSceneManager.CurrentSceneName));
 			builder.AppendLine("before_scene_name:{0}"
-				.fmt(LoadSceneManager.BeforeSceneName));
+				.FormatWith(LoadSceneManager.BeforeSceneName));
 			
 			// Two trailing blank lines separate this block from the "-Condition" block appended
 			// after it.
