@@ -137,14 +137,7 @@ namespace Selsatia.Tests
 		{
 			WithLoadedPlayer("acquire-draft", client =>
 			{
-				NewDraftCharaData[] candidates = null;
-				client.Recv_new_get_draft_chara_notify_completed += n => candidates = n.draft_chara_data;
-				client.send_new_get_draft_start_data();
-				Run(client, () => candidates != null);
-				bool given = false;
-				client.Recv_cheat_command_r_completed_once += r => given = true;
-				client.send_cheat_command((uint)CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT, new[] { "5" });
-				Run(client, () => given);
+				NewDraftCharaData[] candidates = DraftCandidatesWithPoints(client, 5);
 				bool bet = false;
 				client.Recv_new_add_bet_draft_point_r_completed += r => bet = true;
 				client.send_new_add_bet_draft_point(candidates[0].idx, 5, 0);

@@ -143,14 +143,7 @@ namespace Selsatia.Tests
 		{
 			WithPlayer("season-bet", client =>
 			{
-				NewDraftCharaData[] candidates = null;
-				client.Recv_new_get_draft_chara_notify_completed_once += n => candidates = n.draft_chara_data;
-				client.send_new_get_draft_start_data();
-				Run(client, () => candidates != null);
-				bool given = false;
-				client.Recv_cheat_command_r_completed_once += r => given = true;
-				client.send_cheat_command((uint)CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT, new[] { "10" });
-				Run(client, () => given);
+				NewDraftCharaData[] candidates = DraftCandidatesWithPoints(client, 10);
 
 				RecvNewAddBetDraftPointR reply = null;
 				client.Recv_new_add_bet_draft_point_r_completed += r => reply = r;

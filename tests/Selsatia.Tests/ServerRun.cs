@@ -44,6 +44,20 @@ namespace Selsatia.Tests
 			Assert.True(until());
 		}
 
+		/// <summary>Asks for the draft's candidates and gives the player draft points through the debug cheat.</summary>
+		public static NewDraftCharaData[] DraftCandidatesWithPoints(Client client, uint draftPoints)
+		{
+			NewDraftCharaData[] candidates = null;
+			client.Recv_new_get_draft_chara_notify_completed_once += n => candidates = n.draft_chara_data;
+			client.send_new_get_draft_start_data();
+			Run(client, () => candidates != null);
+			bool given = false;
+			client.Recv_cheat_command_r_completed_once += r => given = true;
+			client.send_cheat_command((uint)CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT, new[] { draftPoints.ToString() });
+			Run(client, () => given);
+			return candidates;
+		}
+
 		/// <summary>Starts a server, logs a new player in and hands the client to the test.</summary>
 		public static void WithPlayer(string platformId, Action<Client> test)
 		{
