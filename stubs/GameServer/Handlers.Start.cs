@@ -16,6 +16,18 @@ namespace GameServer
 
 	public partial class Handlers
 	{
+		/// <summary>Test hook: only a test's own call sets it; then the server is under maintenance and refuses every login.</summary>
+		public static bool MaintenanceForTest;
+
+		private bool RefuseLogin()
+		{
+			if (!MaintenanceForTest) return false;
+			var reply = new CJsonMockSendParamLoginR();
+			reply.setResult(RESULT_CODE.ERROR_MAINTENANCE);
+			mRefused = true;
+			return mock_send_login_r(reply);
+		}
+
 		/// <summary>Asked before login: both platforms stand at the version the client's setting names.</summary>
 		public override bool mock_recv_get_version(CJsonMockRecvParamGetVersion param)
 		{

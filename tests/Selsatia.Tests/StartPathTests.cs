@@ -176,5 +176,31 @@ namespace Selsatia.Tests
 				Assert.False(Directory.Exists(Path.Combine(data, "Caching")) && Directory.EnumerateFileSystemEntries(Path.Combine(data, "Caching")).Any(), output);
 			});
 		}
+
+		/// <summary>A login the server refuses (under maintenance) shows the error dialog; the player stays on the Title.</summary>
+		[Fact]
+		public void LoginTheServerRefusesShowsTheErrorDialogAndStaysOnTitle()
+		{
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayAgainst(port, ToTitle + "quit\n", data);
+				string output;
+				GameServer.Handlers.MaintenanceForTest = true;
+				try
+				{
+					output = PlayAgainst(port, "wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", data);
+				}
+				finally
+				{
+					GameServer.Handlers.MaintenanceForTest = false;
+				}
+				int screen = output.IndexOf("screen: Title");
+				Assert.True(screen >= 0, output);
+				Assert.Contains("Error 012", output.Substring(screen));
+				Assert.DoesNotContain("Title 002", output);
+				Assert.DoesNotContain("scene: Download", output);
+			});
+		}
 	}
 }
