@@ -64,7 +64,7 @@ namespace Selsatia.Tests
 				int start = output.IndexOf("scene: Start\n");
 				int first = output.IndexOf("scene: FirstStarting\n");
 				Assert.True(start >= 0 && first > start, output);
-				Assert.DoesNotContain("Error 004", output);
+				Assert.DoesNotContain("Error_004", output);
 			}
 			finally
 			{
