@@ -166,16 +166,26 @@ namespace UnityEngine
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
-			if (ft == typeof(GameObject)) return host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+			if (ft == typeof(GameObject)) return Place(host, fieldName);
 			if (typeof(Component).IsAssignableFrom(ft))
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
 				if (sFilling.Count(t => t == ft) > 0) return null;
-				GameObject go = host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+				GameObject go = Place(host, fieldName);
 				if (ft == typeof(Transform)) return go.transform;
 				return go.GetComponent(ft) ?? AddComponent(go, ft);
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The object a field points at: the plain object's own object, or a child named after the field.
+		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child.
+		/// </summary>
+		private static GameObject Place(Host host, string fieldName)
+		{
+			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0) return host.Own;
+			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
 		}
 
 		private static object Instantiate(Type ft, Host host)
@@ -349,7 +359,8 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly && !IsSerialized(f) && f.FieldType.IsValueType == false && f.GetValue(to) != null) continue;
+					// As Unity's serializer does, only serialized fields are copied (never a delegate): the rest keep the copy's own start values.
+					if (!IsSerialized(f) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map, f));
 				}
 		}
