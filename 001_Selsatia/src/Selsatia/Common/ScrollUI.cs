@@ -12,6 +12,7 @@ namespace Selsatia.Common
     /// 中央に来たスクロールアイテムをセンタリング出来る
     /// </summary>
     [DisallowMultipleComponent]
+    [RequireComponent(typeof(UIScrollView))]
     public sealed class ScrollUI : CachableMonoBehaviour, IScrollUI
     {
         #region Field

@@ -132,7 +132,7 @@ namespace Selsatia.Scenes.DebugMenu
 				{
 					return;
 				}
-				var script = go.GetComponentWithLog<SimpleButtonUI>();
+				var script = go.SafeGetComponent<SimpleButtonUI>();
 				script.SetDisp(list[index]);
 				mButtonUIList.Add(script);
 			};
