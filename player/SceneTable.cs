@@ -69,6 +69,20 @@ namespace Selsatia.Player
 			["CommonTapEffect"] = new[] { "Selsatia.Scenes.CommonTapEffect.CommonTapEffectScene" },
 			["FOXTest"] = new[] { "Assets.Scripts.FOXTest" },
 			["PushNotificationTest"] = new[] { "PushNotificationTest" },
+			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene" },
+			["EquipmentDialogUITestScene"] = new[] { "Selsatia.Common.EquipmentDialogUITestScene" },
+			["MemberDetailUITestScene"] = new[] { "Selsatia.Common.MemberDetailUITestScene" },
+			["MiniMapTestScene"] = new[] { "Selsatia.Common.MiniMapTestScene" },
+			["OtherTeamInfoDialogTestScene"] = new[] { "Selsatia.Common.OtherTeamInfoDialogTestScene" },
+			["TeamRankUpTestScene"] = new[] { "Selsatia.Scenes.TeamRankUpTestScene" },
+			["Test3DScene"] = new[] { "Selsatia.Scenes.Test3DScene.Test3DScene" },
+			["ScrollBannerSampleScene"] = new[] { "Sample.ScrollBanner.ScrollBannerSampleScene" },
+			["LWFTest"] = new[] { "LWFTest" },
+			["LocalNotificationTest"] = new[] { "Assets.Scripts.Debug.LocalNotificationTest" },
+			["DebugUrlSelectScene"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
+			["TeamSnapScene"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapScene" },
+			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene" },
+			["GameEventScene"] = new[] { "Selsatia.Scenes.GameEvent.GameEventScene" },
 		};
 	}
 }
