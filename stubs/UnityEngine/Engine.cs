@@ -203,7 +203,20 @@ namespace UnityEngine
 		{
 			var go = new GameObject(fieldName);
 			go.transform.SetParent(host.transform, false);
+			sMadeForScene.Add(go);
 			return go;
+		}
+
+		/// <summary>The objects the stand-in made for the scene's serialized fields.</summary>
+		private static readonly HashSet<GameObject> sMadeForScene = new HashSet<GameObject>();
+
+		/// <summary>
+		/// A child looked up by name under an object made for the scene: the scene holds it, so it is
+		/// made on the first look-up (the tabs a list finds by their enum names); null elsewhere.
+		/// </summary>
+		internal static Transform SceneChild(Transform parent, string name)
+		{
+			return sMadeForScene.Contains(parent.gameObject) ? Child(parent.gameObject, name).transform : null;
 		}
 
 		// ---- messages ----

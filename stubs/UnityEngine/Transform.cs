@@ -116,7 +116,7 @@ namespace UnityEngine
 			Transform t = this;
 			foreach (string part in n.Split('/'))
 			{
-				t = t.mChildren.FirstOrDefault(c => c.name == part);
+				t = t.mChildren.FirstOrDefault(c => c.name == part) ?? Engine.SceneChild(t, part);
 				if (t == null) return null;
 			}
 			return t;
