@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Selsatia.Common;
 using Selsatia.Common.Users;
@@ -43,6 +44,31 @@ namespace Selsatia.Scenes.DebugMenu
         private NotifyData mSelectedData;
         private readonly List<NotifyData> mList = new List<NotifyData>();
 
+
+        protected override void DoInit()
+        {
+            mHierarchyUIList.Add(HierarchyType.MAIN, mMainUI);
+            mHierarchyUIList.Add(HierarchyType.DETAIL, mDetailUI);
+
+            // Every protocol is listed; the detail shows the last data received for it.
+            mList.Set(EnumUtils.GetValues<FUNCTIONS>().Select(c => new NotifyData(c)));
+            mMainUI.SetDisp(mList.ToArray());
+            mMainUI.mReleased += (data) =>
+            {
+                // Stored before the hierarchy change because UpdateDisp reads it when DETAIL is shown.
+                mSelectedData = data;
+                mSelectedHierarchyType.SetValueIfNotEqual(HierarchyType.DETAIL);
+            };
+            mDetailUI.mReleasedBackButtonUI += () =>
+            {
+                mSelectedHierarchyType.SetValueIfNotEqual(HierarchyType.MAIN);
+            };
+
+            mSelectedHierarchyType.mChanged += _ =>
+            {
+                UpdateDisp();
+            };
+        }
 
         protected override void DoActive()
         {
