@@ -107,6 +107,9 @@ namespace UnityEngine
 
 			public bool IsOwn { get { return Name != null; } }
 
+			/// <summary>The component kinds the plain object's fields put on its own object.</summary>
+			public readonly HashSet<Type> Placed = new HashSet<Type>();
+
 			public GameObject Own
 			{
 				get
@@ -171,7 +174,7 @@ namespace UnityEngine
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
 				if (sFilling.Count(t => t == ft) > 0) return null;
-				GameObject go = Place(host, fieldName);
+				GameObject go = Place(host, fieldName, ft);
 				if (ft == typeof(Transform)) return go.transform;
 				return go.GetComponent(ft) ?? AddComponent(go, ft);
 			}
@@ -180,11 +183,12 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The object a field points at: the plain object's own object, or a child named after the field.
-		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child.
+		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child; so does
+		/// a second component of a kind the plain object already placed (six inputs are six objects).
 		/// </summary>
-		private static GameObject Place(Host host, string fieldName)
+		private static GameObject Place(Host host, string fieldName, Type kind = null)
 		{
-			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0) return host.Own;
+			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
 			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
 		}
 
@@ -207,6 +211,9 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>Set while the player looks an object up (GameObject.Find): that makes nothing.</summary>
+		internal static bool sLookingUp;
+
 		/// <summary>The objects the stand-in made for the scene's serialized fields.</summary>
 		private static readonly HashSet<GameObject> sMadeForScene = new HashSet<GameObject>();
 
@@ -216,6 +223,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static Transform SceneChild(Transform parent, string name)
 		{
+			if (sLookingUp) return null;
 			return sMadeForScene.Contains(parent.gameObject) ? Child(parent.gameObject, name).transform : null;
 		}
 

@@ -147,7 +147,10 @@ namespace UnityEngine
 				string[] parts = name.Trim('/').Split('/');
 				foreach (GameObject root in Engine.AllGameObjects().Where(g => g.transform.parent == null && g.name == parts[0] && g.activeInHierarchy))
 				{
-					Transform t = root.transform.Find(string.Join("/", parts.Skip(1)));
+					Engine.sLookingUp = true;
+					Transform t;
+					try { t = root.transform.Find(string.Join("/", parts.Skip(1))); }
+					finally { Engine.sLookingUp = false; }
 					if (parts.Length == 1) return root;
 					if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 				}
