@@ -85,12 +85,12 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Sets the player's server clock to the time given ("yyyy/MM/dd HH:mm:ss"); the new time goes with the reply.</summary>
+		/// <summary>Sets the player's server clock to the time given ("yyyy/M/d H:m:s", padded or not, as the debug menu writes it); the new time goes with the reply.</summary>
 		public override bool mock_recv_test_set_server_time(CJsonMockRecvParamTestSetServerTime param)
 		{
 			DateTime time;
 			if (mPlayer == null) return true;
-			if (!DateTime.TryParseExact(param.time, "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+			if (!DateTime.TryParseExact(param.time, "yyyy/M/d H:m:s", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
 			{
 				var reply = new CJsonMockSendParamTestSetServerTimeR();
 				reply.setResult(RESULT_CODE.ERROR_GENERIC);
