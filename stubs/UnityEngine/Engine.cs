@@ -110,6 +110,9 @@ namespace UnityEngine
 
 			public bool IsOwn { get { return Name != null; } }
 
+			/// <summary>The component kinds the plain object's fields put on its own object.</summary>
+			public readonly HashSet<Type> Placed = new HashSet<Type>();
+
 			public GameObject Own
 			{
 				get
@@ -169,16 +172,27 @@ namespace UnityEngine
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
-			if (ft == typeof(GameObject)) return host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+			if (ft == typeof(GameObject)) return Place(host, fieldName);
 			if (typeof(Component).IsAssignableFrom(ft))
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
 				if (sFilling.Count(t => t == ft) > 0) return null;
-				GameObject go = host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+				GameObject go = Place(host, fieldName, ft);
 				if (ft == typeof(Transform)) return go.transform;
 				return go.GetComponent(ft) ?? AddComponent(go, ft);
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The object a field points at: the plain object's own object, or a child named after the field.
+		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child; so does
+		/// a second component of a kind the plain object already placed (six inputs are six objects).
+		/// </summary>
+		private static GameObject Place(Host host, string fieldName, Type kind = null)
+		{
+			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
+			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
 		}
 
 		private static object Instantiate(Type ft, Host host)
@@ -197,7 +211,24 @@ namespace UnityEngine
 		{
 			var go = new GameObject(fieldName);
 			go.transform.SetParent(host.transform, false);
+			sMadeForScene.Add(go);
 			return go;
+		}
+
+		/// <summary>Set while the player looks an object up (GameObject.Find): that makes nothing.</summary>
+		internal static bool sLookingUp;
+
+		/// <summary>The objects the stand-in made for the scene's serialized fields.</summary>
+		private static readonly HashSet<GameObject> sMadeForScene = new HashSet<GameObject>();
+
+		/// <summary>
+		/// A child looked up by name under an object made for the scene: the scene holds it, so it is
+		/// made on the first look-up (the tabs a list finds by their enum names); null elsewhere.
+		/// </summary>
+		internal static Transform SceneChild(Transform parent, string name)
+		{
+			if (sLookingUp) return null;
+			return sMadeForScene.Contains(parent.gameObject) ? Child(parent.gameObject, name).transform : null;
 		}
 
 		// ---- messages ----
@@ -353,7 +384,8 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly && !IsSerialized(f) && f.FieldType.IsValueType == false && f.GetValue(to) != null) continue;
+					// As Unity's serializer does, only serialized fields are copied (never a delegate): the rest keep the copy's own start values.
+					if (!IsSerialized(f) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map, f));
 				}
 		}
