@@ -53,7 +53,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },

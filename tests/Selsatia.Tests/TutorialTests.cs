@@ -1,0 +1,50 @@
+using System;
+using Xunit;
+using static Selsatia.Tests.ServerRun;
+
+namespace Selsatia.Tests
+{
+	/// <summary>The tutorial after Global.StartUp, as a first launch plays it, against the game server stand-in.</summary>
+	public class TutorialTests
+	{
+		private const string GameLoginStalls = "Global.GameLogin stops before BootChecker.IsLoaded: WebSocketManager.Init divides by the WebSocket URL list that Global.Awake's MngLogInInfo.Init has emptied, and get_next_schedule_info answers no season_time/draft_time (global part)";
+
+		/// <summary>First launch to the Title and tap start: the same steps as StartPathTests.</summary>
+		private const string ToGlobal = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\ntap mNextButtonUI\nwait 40\n";
+
+		private static string PlayAgainst(int port, string script)
+		{
+			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
+			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
+			try
+			{
+				return PlayerRun.Play(script);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
+			}
+		}
+
+		/// <summary>A new player's tutorial plays its prologue act in the Adventure scene; a tap ends the talk and the act opens TeamSelect.</summary>
+		[Fact(Skip = GameLoginStalls)]
+		public void PrologueActIsTappedThroughToTeamSelect()
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				string output = PlayAgainst(port, ToGlobal + "screen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n");
+				int adventure = output.IndexOf("scene: Adventure\n");
+				int talk = output.IndexOf("\"Tutorial: prologue.\"");
+				int teamSelect = output.IndexOf("scene: TeamSelect\n");
+				Assert.True(adventure >= 0 && talk > adventure && teamSelect > talk, output);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
