@@ -343,8 +343,9 @@ namespace UnityEngine
 				map[c] = nc;
 				created.Add((c, nc));
 			}
+			// A copy placed inside its own original is not copied again (Unity copies the original as it was).
 			foreach (Transform child in source.transform.mChildren.ToArray())
-				CopyObjects(child.gameObject, copy.transform, map, created, false);
+				if (!map.ContainsValue(child)) CopyObjects(child.gameObject, copy.transform, map, created, false);
 			return copy;
 		}
 
