@@ -55,10 +55,30 @@ namespace Selsatia.Player
 			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
 		}
 
-		private static void Create(Type type)
+		private void Create(Type type)
 		{
 			var go = new GameObject(type.Name);
 			go.AddComponent(type);
+			FillSlots(go);
+		}
+
+		/// <summary>Gives the scene's empty serialized lists the slots its scene file holds (SceneTable.ListSlots).</summary>
+		private void FillSlots(GameObject root)
+		{
+			foreach (Component c in root.GetComponentsInChildren<Component>(true))
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+				{
+					(int Count, string[] Carries) slots;
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
+					Type item = f.FieldType.GetGenericArguments()[0];
+					for (int i = 0; i < slots.Count; i++)
+					{
+						var slot = new GameObject(f.Name + i);
+						slot.transform.SetParent(c.transform, false);
+						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
+						list.Add(slot.AddComponent(item));
+					}
+				}
 		}
 
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>

@@ -18,6 +18,12 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
+		/// <summary>Serialized lists a scene file fills with child objects (class.field → count of slots, the other components each slot carries).</summary>
+		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
+		{
+			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+		};
+
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },
