@@ -134,6 +134,19 @@ namespace UnityEngine
 				{
 					object value = f.GetValue(target);
 					Type ft = f.FieldType;
+					// A component's field of its own type is the scene's reference to that component.
+					if (value == null && ft == type && target is Component)
+					{
+						f.SetValue(target, target);
+						continue;
+					}
+					// An array made with its slots (new T[7]) gets a child component in each empty slot.
+					if (value is Array slots && typeof(Component).IsAssignableFrom(ft.GetElementType()))
+					{
+						for (int i = 0; i < slots.Length; i++)
+							if (slots.GetValue(i) == null) slots.SetValue(MakeValue(ft.GetElementType(), f.Name + i, host), i);
+						continue;
+					}
 					if (value != null && !(value is Object uo && !uo))
 					{
 						if (value is Array || !IsPlainSerializable(ft)) continue;
