@@ -25,7 +25,7 @@ namespace SydeRel
 
 		public static T SafeGetComponent<T>(this Component self)
 		{
-			return self == null ? default(T) : self.GetComponent<T>();
+			return self == null ? default(T) : self.gameObject.SafeGetComponent<T>();
 		}
 
 		public static float GetLocalPositionX(this Component self)
