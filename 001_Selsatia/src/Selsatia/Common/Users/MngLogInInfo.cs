@@ -11,11 +11,11 @@ namespace Selsatia.Common.Users
 	public static class MngLogInInfo
 	{
 		/// <summary>Addresses of the draft WebSocket servers; one is chosen by the player id.</summary>
-		public static string[] WebSocketUrlList { get; private set; }
+		public static string[] WebSocketUrlList { get; private set; } = new string[0];
 
+		/// <summary>Global's InitProtocolData runs after Title has fetched the addresses: they are kept.</summary>
 		public static void Init()
 		{
-			WebSocketUrlList = new string[0];
 		}
 
 		/// <summary>
