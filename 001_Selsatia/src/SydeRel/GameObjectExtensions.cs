@@ -101,10 +101,12 @@ namespace SydeRel
 			return self == null ? null : self.FindGameObject(path);
 		}
 
-		/// <summary>GetComponent on an object that may be null (null then).</summary>
+		/// <summary>The component of the object, added when it has none (null on a null object).</summary>
 		public static T SafeGetComponent<T>(this GameObject self)
 		{
-			return self == null ? default(T) : self.GetComponent<T>();
+			if (self == null) return default(T);
+			T found = self.GetComponent<T>();
+			return found != null ? found : (T)(object)self.AddComponent(typeof(T));
 		}
 
 		/// <summary>A copy beside the object (see GameObjectUtils.Clone).</summary>
