@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -14,6 +15,11 @@ namespace UnityEngine
 	public partial class WWW : IDisposable, IPendingYield
 	{
 		private static readonly HttpClient sClient = new HttpClient(new HttpClientHandler { UseCookies = false });
+
+		private static int sInFlight;
+
+		/// <summary>Downloads under way (the player runs frames at a phone's pace while there are any).</summary>
+		public static int InFlight { get { return sInFlight; } }
 
 		private volatile bool mDone;
 		private volatile float mProgress;
@@ -34,6 +40,7 @@ namespace UnityEngine
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
 			this.url = url;
+			Interlocked.Increment(ref sInFlight);
 			Task.Run(() => Fetch(url, postData, headers));
 		}
 
@@ -42,7 +49,11 @@ namespace UnityEngine
 			this.url = url;
 			mCachePath = cachePath;
 			if (File.Exists(cachePath)) Task.Run(() => { Read(cachePath); mDone = true; });
-			else Task.Run(() => Fetch(url, null, null));
+			else
+			{
+				Interlocked.Increment(ref sInFlight);
+				Task.Run(() => Fetch(url, null, null));
+			}
 		}
 
 		/// <summary>The bundle at url: from the cache folder when this version is there, else downloaded and kept there.</summary>
@@ -111,6 +122,7 @@ namespace UnityEngine
 					Read(path);
 					KeepInCache();
 					mDone = true;
+					Interlocked.Decrement(ref sInFlight);
 					return;
 				}
 				using var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, address);
@@ -146,6 +158,7 @@ namespace UnityEngine
 				mError = e is TaskCanceledException ? "Request timeout" : e.InnerException?.Message ?? e.Message;
 			}
 			mDone = true;
+			Interlocked.Decrement(ref sInFlight);
 		}
 	}
 
