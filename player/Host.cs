@@ -104,7 +104,9 @@ namespace Selsatia.Player
 			for (int i = 0; i < frames && !Application.Quitting; i++)
 			{
 				Engine.Frame(FrameTime);
-				Thread.Sleep(1);
+				// Frames run as fast as they can, but at a phone's pace while a download is under way,
+				// so an answer takes as many frames as on the phone.
+				Thread.Sleep(WWW.InFlight > 0 ? (int)(FrameTime * 1000) : 1);
 			}
 		}
 
