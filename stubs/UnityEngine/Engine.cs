@@ -134,6 +134,19 @@ namespace UnityEngine
 				{
 					object value = f.GetValue(target);
 					Type ft = f.FieldType;
+					if (value is Component[] slots && host != null)
+					{
+						// A fixed-size array of scene references: each empty slot gets its own child.
+						for (int i = 0; i < slots.Length; i++)
+							if (slots[i] == null) slots[i] = (Component)MakeValue(ft.GetElementType(), f.Name + i, host);
+						continue;
+					}
+					if (value == null && target is Component self && ft == self.GetType())
+					{
+						// A reference to its own kind in a scene is the object itself.
+						f.SetValue(target, self);
+						continue;
+					}
 					if (value != null && !(value is Object uo && !uo))
 					{
 						if (value is Array || !IsPlainSerializable(ft)) continue;
@@ -183,7 +196,14 @@ namespace UnityEngine
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
 			try { o = Activator.CreateInstance(ft, true); }
-			catch (MissingMethodException) { return null; }
+			catch (MissingMethodException)
+			{
+				// A wrapper with no blank constructor (an LWF animation) is built around the object it stands for.
+				ConstructorInfo byObject = ft.GetConstructor(new[] { typeof(GameObject) });
+				if (byObject == null || host == null || !host.IsOwn) return null;
+				try { o = byObject.Invoke(new object[] { host.Own }); }
+				catch (TargetInvocationException) { return null; }
+			}
 			Fill(o, host);
 			return o;
 		}
