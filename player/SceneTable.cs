@@ -34,7 +34,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
