@@ -93,6 +93,8 @@ namespace GameServer
 				player.Data.stamina = 10;
 				player.Data.stamina_max = 10;
 				player.Data.stadium_level = 1;
+				player.Data.team_home_id = MasterIds("cl_prefecture").FirstOrDefault();
+				player.Data.team_home_id_2 = MasterIds("cl_municipality").FirstOrDefault();
 				foreach (uint building in MasterIds("cl_building_base")) player.Stock(building).stack_num = 1;
 				foreach (uint item in MasterIds("cl_item")) player.Items.Add(new ItemData(player.NextUniqueId++, item, 1));
 				foreach (uint card in MasterIds("cl_new_character"))
