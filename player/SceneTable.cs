@@ -18,6 +18,12 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
+		/// <summary>Serialized lists a scene file fills with child objects (class.field → count of slots, the other components each slot carries).</summary>
+		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
+		{
+			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+		};
+
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },
@@ -34,7 +40,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
@@ -53,7 +59,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },
@@ -69,6 +75,20 @@ namespace Selsatia.Player
 			["CommonTapEffect"] = new[] { "Selsatia.Scenes.CommonTapEffect.CommonTapEffectScene" },
 			["FOXTest"] = new[] { "Assets.Scripts.FOXTest" },
 			["PushNotificationTest"] = new[] { "PushNotificationTest" },
+			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene" },
+			["EquipmentDialogUITestScene"] = new[] { "Selsatia.Common.EquipmentDialogUITestScene" },
+			["MemberDetailUITestScene"] = new[] { "Selsatia.Common.MemberDetailUITestScene" },
+			["MiniMapTestScene"] = new[] { "Selsatia.Common.MiniMapTestScene" },
+			["OtherTeamInfoDialogTestScene"] = new[] { "Selsatia.Common.OtherTeamInfoDialogTestScene" },
+			["TeamRankUpTestScene"] = new[] { "Selsatia.Scenes.TeamRankUpTestScene" },
+			["Test3DScene"] = new[] { "Selsatia.Scenes.Test3DScene.Test3DScene" },
+			["ScrollBannerSampleScene"] = new[] { "Sample.ScrollBanner.ScrollBannerSampleScene" },
+			["LWFTest"] = new[] { "LWFTest" },
+			["LocalNotificationTest"] = new[] { "Assets.Scripts.Debug.LocalNotificationTest" },
+			["DebugUrlSelectScene"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
+			["TeamSnapScene"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapScene" },
+			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene" },
+			["GameEventScene"] = new[] { "Selsatia.Scenes.GameEvent.GameEventScene" },
 		};
 	}
 }

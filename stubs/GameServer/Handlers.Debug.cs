@@ -3,7 +3,6 @@
 // client of a change go with the reply.
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using LordaNia;
 
@@ -86,12 +85,12 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Sets the player's server clock to the time given ("yyyy/MM/dd HH:mm:ss"); the new time goes with the reply.</summary>
+		/// <summary>Sets the player's server clock to the time given ("yyyy/M/d H:m:s", padded or not, as the debug menu writes it); the new time goes with the reply.</summary>
 		public override bool mock_recv_test_set_server_time(CJsonMockRecvParamTestSetServerTime param)
 		{
 			DateTime time;
 			if (mPlayer == null) return true;
-			if (!DateTime.TryParseExact(param.time, "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+			if (!DateTime.TryParseExact(param.time, "yyyy/M/d H:m:s", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
 			{
 				var reply = new CJsonMockSendParamTestSetServerTimeR();
 				reply.setResult(RESULT_CODE.ERROR_GENERIC);
@@ -110,12 +109,9 @@ namespace GameServer
 		public override bool mock_recv_test_draft_entry_simulation(CJsonMockRecvParamTestDraftEntrySimulation param)
 		{
 			uint seasons = (uint)Math.Max(0, param.season_count);
-			string file = Path.Combine(Assets.FindDownloads(), "Master", "cl_new_character.csv");
-			DraftEntryData[] entries = File.Exists(file)
-				? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => l.Split(','))
-					.Where(c => c.Length > 4 && c[4] == ROUTE_TYPE.DRAFT.ToString())
-					.Select(c => new DraftEntryData(uint.Parse(c[0], CultureInfo.InvariantCulture), seasons)).ToArray()
-				: new DraftEntryData[0];
+			DraftEntryData[] entries = MasterRows("cl_new_character")
+				.Where(c => c.Length > 4 && c[4] == ROUTE_TYPE.DRAFT.ToString())
+				.Select(c => new DraftEntryData(uint.Parse(c[0], CultureInfo.InvariantCulture), seasons)).ToArray();
 			return mock_send_test_draft_entry_simulation_r(new CJsonMockSendParamTestDraftEntrySimulationR { draft_entyr_list = entries });
 		}
 	}

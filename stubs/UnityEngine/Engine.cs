@@ -30,6 +30,9 @@ namespace UnityEngine
 		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
 		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
 
+		/// <summary>Told of each plain serializable object made for a scene's field, once filled: the player puts on its objects what the scene's objects carry.</summary>
+		public static Action<object> SerializableMade;
+
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
 		internal static void Register(GameObject go) { sObjects.Add(go); }
@@ -107,6 +110,9 @@ namespace UnityEngine
 
 			public bool IsOwn { get { return Name != null; } }
 
+			/// <summary>The component kinds the plain object's fields put on its own object.</summary>
+			public readonly HashSet<Type> Placed = new HashSet<Type>();
+
 			public GameObject Own
 			{
 				get
@@ -134,17 +140,17 @@ namespace UnityEngine
 				{
 					object value = f.GetValue(target);
 					Type ft = f.FieldType;
-					if (value is Component[] slots && host != null)
+					// A component's field of its own type is the scene's reference to that component.
+					if (value == null && ft == type && target is Component)
 					{
-						// A fixed-size array of scene references: each empty slot gets its own child.
-						for (int i = 0; i < slots.Length; i++)
-							if (slots[i] == null) slots[i] = (Component)MakeValue(ft.GetElementType(), f.Name + i, host);
+						f.SetValue(target, target);
 						continue;
 					}
-					if (value == null && target is Component self && ft == self.GetType())
+					// An array made with its slots (new T[7]) gets a child component in each empty slot.
+					if (value is Array slots && typeof(Component).IsAssignableFrom(ft.GetElementType()))
 					{
-						// A reference to its own kind in a scene is the object itself.
-						f.SetValue(target, self);
+						for (int i = 0; i < slots.Length; i++)
+							if (slots.GetValue(i) == null) slots.SetValue(MakeValue(ft.GetElementType(), f.Name + i, host), i);
 						continue;
 					}
 					if (value != null && !(value is Object uo && !uo))
@@ -179,32 +185,38 @@ namespace UnityEngine
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
-			if (ft == typeof(GameObject)) return host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+			if (ft == typeof(GameObject)) return Place(host, fieldName);
 			if (typeof(Component).IsAssignableFrom(ft))
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
 				if (sFilling.Count(t => t == ft) > 0) return null;
-				GameObject go = host.IsOwn ? host.Own : Child(host.Parent, fieldName);
+				GameObject go = Place(host, fieldName, ft);
 				if (ft == typeof(Transform)) return go.transform;
 				return go.GetComponent(ft) ?? AddComponent(go, ft);
 			}
 			return null;
 		}
 
+		/// <summary>
+		/// The object a field points at: the plain object's own object, or a child named after the field.
+		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child; so does
+		/// a second component of a kind the plain object already placed (six inputs are six objects).
+		/// </summary>
+		private static GameObject Place(Host host, string fieldName, Type kind = null)
+		{
+			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
+			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
+		}
+
 		private static object Instantiate(Type ft, Host host)
 		{
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
+			// Like Unity's serializer, a class with no parameterless constructor is made without one.
 			try { o = Activator.CreateInstance(ft, true); }
-			catch (MissingMethodException)
-			{
-				// A wrapper with no blank constructor (an LWF animation) is built around the object it stands for.
-				ConstructorInfo byObject = ft.GetConstructor(new[] { typeof(GameObject) });
-				if (byObject == null || host == null || !host.IsOwn) return null;
-				try { o = byObject.Invoke(new object[] { host.Own }); }
-				catch (TargetInvocationException) { return null; }
-			}
+			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
 			Fill(o, host);
+			SerializableMade?.Invoke(o);
 			return o;
 		}
 
@@ -212,7 +224,24 @@ namespace UnityEngine
 		{
 			var go = new GameObject(fieldName);
 			go.transform.SetParent(host.transform, false);
+			sMadeForScene.Add(go);
 			return go;
+		}
+
+		/// <summary>Set while the player looks an object up (GameObject.Find): that makes nothing.</summary>
+		internal static bool sLookingUp;
+
+		/// <summary>The objects the stand-in made for the scene's serialized fields.</summary>
+		private static readonly HashSet<GameObject> sMadeForScene = new HashSet<GameObject>();
+
+		/// <summary>
+		/// A child looked up by name under an object made for the scene: the scene holds it, so it is
+		/// made on the first look-up (the tabs a list finds by their enum names); null elsewhere.
+		/// </summary>
+		internal static Transform SceneChild(Transform parent, string name)
+		{
+			if (sLookingUp) return null;
+			return sMadeForScene.Contains(parent.gameObject) ? Child(parent.gameObject, name).transform : null;
 		}
 
 		// ---- messages ----
@@ -358,8 +387,9 @@ namespace UnityEngine
 				map[c] = nc;
 				created.Add((c, nc));
 			}
+			// A copy placed inside its own original is not copied again (Unity copies the original as it was).
 			foreach (Transform child in source.transform.mChildren.ToArray())
-				CopyObjects(child.gameObject, copy.transform, map, created, false);
+				if (!map.ContainsValue(child)) CopyObjects(child.gameObject, copy.transform, map, created, false);
 			return copy;
 		}
 
@@ -368,7 +398,8 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly && !IsSerialized(f) && f.FieldType.IsValueType == false && f.GetValue(to) != null) continue;
+					// As Unity's serializer does, only serialized fields are copied (never a delegate): the rest keep the copy's own start values.
+					if (!IsSerialized(f) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map, f));
 				}
 		}

@@ -101,12 +101,12 @@ namespace SydeRel
 			return self == null ? null : self.FindGameObject(path);
 		}
 
-		/// <summary>The component of the object, added when it has none (null on a null object).</summary>
+		/// <summary>The object's T, added when it has none (null on a null object).</summary>
 		public static T SafeGetComponent<T>(this GameObject self)
 		{
 			if (self == null) return default(T);
-			T found = self.GetComponent<T>();
-			return found != null ? found : (T)(object)self.AddComponent(typeof(T));
+			T component = self.GetComponent<T>();
+			return component != null ? component : (T)(object)self.AddComponent(typeof(T));
 		}
 
 		/// <summary>A copy beside the object (see GameObjectUtils.Clone).</summary>
