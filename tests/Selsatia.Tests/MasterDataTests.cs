@@ -31,7 +31,7 @@ namespace Selsatia.Tests
 		/// The local tables load through MasterDataManager.LoadLocalAll (Loader.LoadResources); every
 		/// downloadable table parses its shipped CSV through its own LoadFromCsv. Each must hold every row.
 		/// </summary>
-		[Fact(Skip = "MasterDataManager and some of its tables wait on the ring of data classes around MemberDataWithMst (Selsatia.Common.Error, the two BuildingBaseData) in build/NotYetBuilt.props")]
+		[Fact]
 		public void EveryTableLoadsItsShippedRows()
 		{
 			string assets = UnityEngine.Application.dataPath;
