@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using LordaNia;
 
 namespace GameServer
@@ -14,6 +15,20 @@ namespace GameServer
 		/// <summary>Days the login bonus has been given, and the last day it was.</summary>
 		public uint LoginBonusNum;
 		public DateTime LoginBonusDay = DateTime.MinValue;
+
+		/// <summary>
+		/// The next schedule a frame tells (get_next_schedule_info's reply and notify): the season switches
+		/// after the league's last round; the draft ends with the month, as its candidates' end_time says.
+		/// </summary>
+		public void FillSchedule(object param)
+		{
+			FieldInfo season = param.GetType().GetField("season_time");
+			FieldInfo draft = param.GetType().GetField("draft_time");
+			if (season == null || draft == null) return;
+			DateTime now = DateTime.Now;
+			season.SetValue(param, new DateTime(1970, 1, 1, 9, 0, 0).AddSeconds(League.Rounds.Last().match_time).ToString("yyyy/MM/dd HH:mm:ss"));
+			draft.SetValue(param, new DateTime(now.Year, now.Month, 1).AddMonths(1).ToString("yyyy/MM/dd HH:mm:ss"));
+		}
 	}
 
 	public partial class Handlers

@@ -30,6 +30,7 @@ namespace GameServer
 			}
 			player.FillLeague(param);
 			player.FillSeason(param);
+			player.FillSchedule(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>

@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LordaNia;
 using Xunit;
@@ -11,6 +13,66 @@ namespace Selsatia.Tests
 	/// <summary>The MyPage jobs' requests (login bonus, missions) against the game server stand-in, through the client's own protocol.</summary>
 	public class MyPageTests
 	{
+		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then the scene it hands on to.</summary>
+		private const string TapStart = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		private static string PlayAgainst(int port, string script, string dataDir)
+		{
+			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
+			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
+			try
+			{
+				return PlayerRun.Play(script, null, dataDir);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
+			}
+		}
+
+		/// <summary>
+		/// A player who has played the tutorial (a first launch to the Title, then the tutorial ended on the
+		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage.
+		/// </summary>
+		[Fact]
+		public void SecondStartOfAPlayerPastTheTutorialGoesFromTitleToMyPage()
+		{
+			int port = FreePort();
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			server.Start();
+			try
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayAgainst(port, FirstLaunchToTitle, data);
+				string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+				var client = new Client();
+				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+				client.getEngine().setSeqMax(1000);
+				bool login = false, ended = false;
+				client.Recv_login_r_completed += r => login = true;
+				client.Recv_end_tutorial_r_completed += r => ended = true;
+				client.send_login(new Authentication(platformId, "test", "test"));
+				Run(client, () => login);
+				client.send_end_tutorial();
+				Run(client, () => ended);
+
+				string output = PlayAgainst(port, TapStart + "quit\n", data);
+				int start = output.IndexOf("scene: Start\n");
+				int title = output.IndexOf("scene: Title\n");
+				int myPage = output.IndexOf("scene: MyPage\n");
+				Assert.True(start >= 0 && title > start && myPage > title, output);
+				Assert.DoesNotContain("scene: FirstStarting", output);
+				Assert.DoesNotContain("scene: Adventure", output);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
 		[Fact]
 		public void LoginBonusComesWithTheFirstCheckOfTheDayOnly()
 		{
