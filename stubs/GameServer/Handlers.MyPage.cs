@@ -16,6 +16,28 @@ namespace GameServer
 		public uint LoginBonusNum;
 		public DateTime LoginBonusDay = DateTime.MinValue;
 
+		/// <summary>The unique id of the town's stadium (0 until the town is first told).</summary>
+		public ulong StadiumUniqueId;
+
+		/// <summary>
+		/// The town's pool buildings a frame tells (get_pool_building_data_list_notify): the stadium, the
+		/// STADIUM row of cl_building_base that every town has from the start, and the POOL buildings placed.
+		/// </summary>
+		public void FillTown(object param)
+		{
+			var pool = param as CGameClientProtocol.CJsonMockSendParamGetPoolBuildingDataListNotify;
+			if (pool == null) return;
+			Dictionary<uint, string[]> rows = Handlers.MasterRows("cl_building_base").ToDictionary(c => uint.Parse(c[0]));
+			if (StadiumUniqueId == 0)
+			{
+				StadiumUniqueId = NextUniqueId++;
+				Placed[StadiumUniqueId] = uint.Parse(rows.Values.First(c => c[9] == "STADIUM")[0]);
+			}
+			pool.pool_building_data_list = Placed.Where(p => rows[p.Value][9] == "STADIUM" || rows[p.Value][7] == "POOL")
+				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, 0, 0, 0, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
+				.ToArray();
+		}
+
 		/// <summary>
 		/// The next schedule a frame tells (get_next_schedule_info's reply and notify): the season switches
 		/// after the league's last round; the draft ends with the month, as its candidates' end_time says.

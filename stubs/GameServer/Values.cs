@@ -31,6 +31,7 @@ namespace GameServer
 			player.FillLeague(param);
 			player.FillSeason(param);
 			player.FillSchedule(param);
+			player.FillTown(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>
