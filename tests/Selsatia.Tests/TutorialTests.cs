@@ -7,8 +7,6 @@ namespace Selsatia.Tests
 	/// <summary>The tutorial after Global.StartUp, as a first launch plays it, against the game server stand-in.</summary>
 	public class TutorialTests
 	{
-		private const string GameLoginStalls = "Global.GameLogin stops before BootChecker.IsLoaded: new_get_draft_chara_notify throws in MemberDataWithMst.InitSkill (cl_new_character's skill_slot_num is above the six default skills), and get_next_schedule_info answers no season_time/draft_time (global part)";
-
 		/// <summary>First launch to the Title, tap start and agree to the download: the steps of .ci/run.</summary>
 		private const string ToGlobal = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
@@ -27,7 +25,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>A new player's tutorial plays its prologue act in the Adventure scene; a tap ends the talk and the act opens TeamSelect.</summary>
-		[Fact(Skip = GameLoginStalls)]
+		[Fact]
 		public void PrologueActIsTappedThroughToTeamSelect()
 		{
 			int port = FreePort();
