@@ -3,6 +3,8 @@
 // bundle ("AssetBundle") holds a text entry "AssetBundleManifest": one line per bundle,
 // "<bundle name>\t<hash, 32 hex digits>\t<dependency>,<dependency>...".
 // Text and .bytes entries load as TextAsset, images as Texture2D, settings types from their JSON fields.
+// A .prefab or .fbx entry stands for art the bundles do not hold: it lists, one a line, the type names of
+// the components its blank GameObject carries (e.g. an atlas prefab's "UIAtlas"); none for a blank model.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +96,20 @@ namespace UnityEngine
 				?? mEntries.Keys.FirstOrDefault(k => string.Equals(Path.GetFileNameWithoutExtension(k), name, StringComparison.OrdinalIgnoreCase));
 		}
 
+		/// <summary>A blank prefab: a GameObject in no scene, like an asset, with the named components.</summary>
+		private static GameObject Prefab(string name, string components)
+		{
+			var go = new GameObject(name);
+			Engine.Unregister(go);
+			foreach (string line in components.Split('\n'))
+			{
+				string typeName = line.Trim();
+				Type t = typeName.Length == 0 ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null);
+				if (t != null) go.AddComponent(t);
+			}
+			return go;
+		}
+
 		private static string Stem(string key) { int dot = key.LastIndexOf('.'); return dot > key.LastIndexOf('/') ? key.Substring(0, dot) : key; }
 
 		private Object Load(string key, Type type)
@@ -106,6 +122,8 @@ namespace UnityEngine
 			Object made = null;
 			if (type == typeof(AssetBundleManifest) || (type == typeof(Object) && stem == "AssetBundleManifest"))
 				made = AssetBundleManifest.Parse(Encoding.UTF8.GetString(data));
+			else if ((ext == ".prefab" || ext == ".fbx") && type.IsAssignableFrom(typeof(GameObject)))
+				made = Prefab(stem, Encoding.UTF8.GetString(data));
 			else if (type.IsAssignableFrom(typeof(Texture2D)) && (image || type != typeof(Object)))
 			{
 				var t = new Texture2D(0, 0);
