@@ -58,6 +58,18 @@ namespace Selsatia.Player
 		private void Create(Type type)
 		{
 			var go = new GameObject(type.Name);
+			string[] paths;
+			if (SceneTable.Paths.TryGetValue(type.FullName, out paths))
+				foreach (string path in paths)
+				{
+					Transform t = go.transform;
+					foreach (string name in path.Split('/'))
+					{
+						Transform child = t.Find(name);
+						if (child == null) { child = new GameObject(name).transform; child.SetParent(t, false); }
+						t = child;
+					}
+				}
 			go.AddComponent(type);
 			FillSlots(go);
 		}

@@ -24,6 +24,12 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
+		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
+		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
+		{
+			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
+		};
+
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },

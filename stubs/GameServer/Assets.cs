@@ -11,7 +11,7 @@ using System.Text;
 
 namespace GameServer
 {
-	public sealed class Assets
+	public sealed partial class Assets
 	{
 		/// <summary>Every bundle is needed from the tutorial on, so every one carries the client's tutorial tag.</summary>
 		private const string GROUP = "tutorial";
@@ -64,12 +64,11 @@ namespace GameServer
 			IEnumerable<string> files = Directory.Exists(mRoot)
 				? Directory.GetFiles(mRoot, "*", SearchOption.AllDirectories).Where(f => !f.EndsWith(".meta")).OrderBy(f => f, StringComparer.Ordinal)
 				: Enumerable.Empty<string>();
-			foreach (string file in files)
+			foreach (var (assetPath, data) in files.Select(f => (Path.GetRelativePath(mRoot, f).Replace('\\', '/'), (byte[])null)).Concat(Placeholders()))
 			{
-				string assetPath = Path.GetRelativePath(mRoot, file).Replace('\\', '/');
 				if (assetPath.StartsWith("html/")) continue;
 				string name = BundleName(assetPath);
-				byte[] bundle = Zip(new[] { (assetPath, File.ReadAllBytes(file)) });
+				byte[] bundle = Zip(new[] { (assetPath, data ?? File.ReadAllBytes(Path.Combine(mRoot, assetPath))) });
 				mBundles[name] = bundle;
 				list.Append(name).Append(',').Append(assetPath).Append(',').Append(GROUP).Append('\n');
 				manifest.Append(name).Append('\t').Append(Convert.ToHexString(MD5.HashData(bundle)).ToLowerInvariant()).Append('\t').Append('\n');
