@@ -33,6 +33,9 @@ namespace UnityEngine
 		/// <summary>Told of each plain serializable object made for a scene's field, once filled: the player puts on its objects what the scene's objects carry.</summary>
 		public static Action<object> SerializableMade;
 
+		/// <summary>Called as a GameObject field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
+		public static Action<Type, string, GameObject> GameObjectFieldMade;
+
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
 		internal static void Register(GameObject go) { sObjects.Add(go); }
@@ -159,7 +162,7 @@ namespace UnityEngine
 						Fill(value, Inner(host, f.Name));
 						continue;
 					}
-					object made = MakeValue(ft, f.Name, host);
+					object made = MakeValue(ft, f.Name, host, type);
 					if (made != null) f.SetValue(target, made);
 				}
 			}
@@ -178,14 +181,19 @@ namespace UnityEngine
 				&& !typeof(Delegate).IsAssignableFrom(t) && t != typeof(string) && !t.IsGenericTypeDefinition;
 		}
 
-		private static object MakeValue(Type ft, string fieldName, Host host)
+		private static object MakeValue(Type ft, string fieldName, Host host, Type owner = null)
 		{
 			if (ft == typeof(string)) return "";
 			if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
-			if (ft == typeof(GameObject)) return Place(host, fieldName);
+			if (ft == typeof(GameObject))
+			{
+				GameObject placed = Place(host, fieldName);
+				GameObjectFieldMade?.Invoke(owner, fieldName, placed);
+				return placed;
+			}
 			if (typeof(Component).IsAssignableFrom(ft))
 			{
 				if (ft.IsAbstract || ft.ContainsGenericParameters) return null;
