@@ -25,6 +25,12 @@ namespace Selsatia.Player
 			mOut = output;
 			mGame = Assembly.Load("Selsatia");
 			Application.SceneLoader = LoadScene;
+			Engine.GameObjectFieldMade = (owner, field, go) =>
+			{
+				string[] carries;
+				if (owner != null && SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
+					foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+			};
 			// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
 			Engine.SerializableMade = o =>
 			{

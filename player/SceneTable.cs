@@ -24,6 +24,12 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
+		/// <summary>Components the object of a GameObject field carries in the scene file (class.field → component classes).</summary>
+		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
+		{
+			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
+		};
+
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{

@@ -16,6 +16,9 @@ namespace GameServer
 		public uint LoginBonusNum;
 		public DateTime LoginBonusDay = DateTime.MinValue;
 
+		/// <summary>The area the client keeps for the stadium (PlaceInfo's stadium area); the stadium stands at its first plot.</summary>
+		private const uint StadiumArea = 100;
+
 		/// <summary>The unique id of the town's stadium (0 until the town is first told).</summary>
 		public ulong StadiumUniqueId;
 
@@ -34,7 +37,7 @@ namespace GameServer
 				Placed[StadiumUniqueId] = uint.Parse(rows.Values.First(c => c[9] == "STADIUM")[0]);
 			}
 			pool.pool_building_data_list = Placed.Where(p => rows[p.Value][9] == "STADIUM" || rows[p.Value][7] == "POOL")
-				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, 0, 0, 0, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
+				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, rows[p.Value][9] == "STADIUM" ? StadiumArea : 0u, 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
 				.ToArray();
 		}
 
