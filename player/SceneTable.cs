@@ -28,6 +28,9 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
+			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
+			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
+			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
 		};
 
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
