@@ -18,24 +18,14 @@ namespace Selsatia.Tests
 		[Fact]
 		public void StartUpLogsInLoadsTheDataAndHandsOnToTheTutorial()
 		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
-			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
-			try
+			WithServer(port =>
 			{
-				string output = PlayerRun.Play(ToStartUp);
+				string output = PlayerRun.Play(ToStartUp, port: port);
 				int global = output.IndexOf("scene: Global\n");
 				int topUI = output.IndexOf("scene: TopUI\n");
 				int adventure = output.IndexOf("scene: Adventure\n");
 				Assert.True(global >= 0 && topUI > global && adventure > topUI, output);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
-				server.Stop();
-			}
+			});
 		}
 	}
 }

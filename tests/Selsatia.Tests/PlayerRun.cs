@@ -7,10 +7,10 @@ using System.IO;
 
 namespace Selsatia.Tests
 {
-	/// <summary>Runs the player program with a script, in its own process, and returns what it printed.</summary>
+	/// <summary>Runs the player program with a script, in its own process (pointed at the server stand-in on port, if given), and returns what it printed.</summary>
 	public static class PlayerRun
 	{
-		public static string Play(string script, string scene = null, string dataDir = null)
+		public static string Play(string script, string scene = null, string dataDir = null, int port = 0)
 		{
 			string scriptFile = Path.GetTempFileName();
 			File.WriteAllText(scriptFile, script);
@@ -30,6 +30,7 @@ namespace Selsatia.Tests
 			psi.ArgumentList.Add("--script");
 			psi.ArgumentList.Add(scriptFile);
 			psi.Environment["SELSATIA_DATA"] = dataDir;
+			if (port != 0) psi.Environment["SELSATIA_SERVER"] = "127.0.0.1:" + port;
 			using var p = Process.Start(psi);
 			var err = p.StandardError.ReadToEndAsync();
 			string output = p.StandardOutput.ReadToEnd();

@@ -58,13 +58,26 @@ namespace Selsatia.Tests
 			return candidates;
 		}
 
-		/// <summary>Starts a server, logs a new player in and hands the client to the test.</summary>
-		public static void WithPlayer(string platformId, Action<Client> test)
+		/// <summary>Starts a server stand-in on a free port for the test and stops it after.</summary>
+		public static void WithServer(Action<int> test)
 		{
 			int port = FreePort();
 			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
 			server.Start();
 			try
+			{
+				test(port);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		/// <summary>Starts a server, logs a new player in and hands the client to the test.</summary>
+		public static void WithPlayer(string platformId, Action<Client> test)
+		{
+			WithServer(port =>
 			{
 				var client = new Client();
 				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
@@ -74,11 +87,7 @@ namespace Selsatia.Tests
 				client.send_login(new Authentication(platformId, "test", "test"));
 				Run(client, () => login != null);
 				test(client);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 	}
 }

@@ -17,21 +17,6 @@ namespace Selsatia.Tests
 		/// <summary>A first launch: the terms ticked and agreed, the Wi-Fi dialog's download chosen, the opening played to the Title.</summary>
 		private const string ToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\n";
 
-		/// <summary>Plays the script with the client's setting pointed at 127.0.0.1:port.</summary>
-		private static string PlayAgainst(int port, string script, string dataDir = null)
-		{
-			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
-			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
-			try
-			{
-				return PlayerRun.Play(script, null, dataDir);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
-			}
-		}
-
 		/// <summary>
 		/// The tutorial plays the part of the player's tutorial id, then sends update_tutorial_id with no id:
 		/// the server moves it on one part and tells it back; end_tutorial puts it past the last part.
@@ -55,49 +40,26 @@ namespace Selsatia.Tests
 		[Fact]
 		public void FirstLaunchGoesFromStartToFirstStarting()
 		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
+			WithServer(port =>
 			{
-				string output = PlayAgainst(port, "wait 5\nscreen\nquit\n");
+				string output = PlayerRun.Play("wait 5\nscreen\nquit\n", port: port);
 				int start = output.IndexOf("scene: Start\n");
 				int first = output.IndexOf("scene: FirstStarting\n");
 				Assert.True(start >= 0 && first > start, output);
 				Assert.DoesNotContain("Error_004", output);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 
 		/// <summary>With no server listening the version check and login fail: the network error dialog shows and the player goes on running.</summary>
 		[Fact]
 		public void RefusedLoginShowsTheErrorDialog()
 		{
-			string output = PlayAgainst(FreePort(), "wait 10\nscreen\nquit\n");
+			string output = PlayerRun.Play("wait 10\nscreen\nquit\n", port: FreePort());
 			int screen = output.IndexOf("screen: ");
 			Assert.True(screen >= 0, output);
 			// The local texts are read first by the Title: on a first launch the dialog shows the text's id.
 			Assert.Contains("Error_004", output.Substring(screen));
 			Assert.DoesNotContain("Unhandled exception", output);
-		}
-
-		/// <summary>Starts a server stand-in on a free port for the test and stops it after.</summary>
-		private static void WithServer(Action<int> test)
-		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
-			{
-				test(port);
-			}
-			finally
-			{
-				server.Stop();
-			}
 		}
 
 		/// <summary>FirstStarting signs in and logs in, the terms and Wi-Fi dialogs are answered, the opening plays and the Title shows its buttons.</summary>
@@ -106,7 +68,7 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string output = PlayAgainst(port, ToTitle + "screen\nquit\n");
+				string output = PlayerRun.Play(ToTitle + "screen\nquit\n", port: port);
 				int first = output.IndexOf("scene: FirstStarting\n");
 				int opening = output.IndexOf("scene: PlayOpening\n");
 				int title = output.IndexOf("scene: Title\n");
@@ -121,7 +83,7 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string output = PlayAgainst(port, ToTitle + "tap mNextButtonUI\nwait 20\nscreen\ntap mOkButtonUI\nwait 10\nquit\n");
+				string output = PlayerRun.Play(ToTitle + "tap mNextButtonUI\nwait 20\nscreen\ntap mOkButtonUI\nwait 10\nquit\n", port: port);
 				int screen = output.IndexOf("screen: Title");
 				Assert.True(screen >= 0, output);
 				Assert.Contains("Title 002", output.Substring(screen));
@@ -138,8 +100,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayAgainst(port, ToTitle + "quit\n", data);
-				string output = PlayAgainst(port, "wait 5\nquit\n", data);
+				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
+				string output = PlayerRun.Play("wait 5\nquit\n", null, data, port);
 				Assert.Contains("scene: Title\n", output);
 				Assert.DoesNotContain("scene: FirstStarting", output);
 			});
@@ -152,13 +114,13 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayAgainst(port, ToTitle + "quit\n", data);
-				string view = PlayAgainst(port, "wait 10\ntap mInheritViewButtonUI\nwait 3\nscreen\nquit\n", data);
+				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
+				string view = PlayerRun.Play("wait 10\ntap mInheritViewButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Match shown = Regex.Match(view, "mPassphraseUI \"([a-z0-9]{10})\"");
 				Assert.True(shown.Success, view);
 				string input = "wait 10\ntap mInheritInputButtonUI\nwait 2\ntype mInputUI {0}\ntap mInheritButton\nwait 3\nscreen\nquit\n";
-				Assert.Contains("Inherit failed", PlayAgainst(port, string.Format(input, "aaaaaaaaaa"), data));
-				Assert.Contains("Inherit success", PlayAgainst(port, string.Format(input, shown.Groups[1].Value), data));
+				Assert.Contains("Inherit failed", PlayerRun.Play(string.Format(input, "aaaaaaaaaa"), null, data, port));
+				Assert.Contains("Inherit success", PlayerRun.Play(string.Format(input, shown.Groups[1].Value), null, data, port));
 			});
 		}
 
@@ -169,9 +131,9 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayAgainst(port, ToTitle + "quit\n", data);
+				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
 				Assert.True(Directory.Exists(Path.Combine(data, "Caching")));
-				string output = PlayAgainst(port, "wait 10\ntap mCleanCacheButtonUI\nwait 2\ntap mOkButtonUI\nwait 3\nscreen\nquit\n", data);
+				string output = PlayerRun.Play("wait 10\ntap mCleanCacheButtonUI\nwait 2\ntap mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("Title 001", output);
 				Assert.False(Directory.Exists(Path.Combine(data, "Caching")) && Directory.EnumerateFileSystemEntries(Path.Combine(data, "Caching")).Any(), output);
 			});
@@ -184,12 +146,12 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayAgainst(port, ToTitle + "quit\n", data);
+				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
 				string output;
 				GameServer.Handlers.MaintenanceForTest = true;
 				try
 				{
-					output = PlayAgainst(port, "wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", data);
+					output = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", null, data, port);
 				}
 				finally
 				{

@@ -10,39 +10,18 @@ namespace Selsatia.Tests
 		/// <summary>First launch to the Title, tap start and agree to the download: the steps of .ci/run.</summary>
 		private const string ToGlobal = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
-		private static string PlayAgainst(int port, string script)
-		{
-			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
-			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
-			try
-			{
-				return PlayerRun.Play(script);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
-			}
-		}
-
 		/// <summary>A new player's tutorial plays its prologue act in the Adventure scene; a tap ends the talk and the act opens TeamSelect.</summary>
 		[Fact]
 		public void PrologueActIsTappedThroughToTeamSelect()
 		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
+			WithServer(port =>
 			{
-				string output = PlayAgainst(port, ToGlobal + "screen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n");
+				string output = PlayerRun.Play(ToGlobal + "screen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", port: port);
 				int adventure = output.IndexOf("scene: Adventure\n");
 				int talk = output.IndexOf("\"Tutorial: prologue.\"");
 				int teamSelect = output.IndexOf("scene: TeamSelect\n");
 				Assert.True(adventure >= 0 && talk > adventure && teamSelect > talk, output);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 	}
 }
