@@ -19,20 +19,6 @@ namespace Selsatia.Tests
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then the scene it hands on to.</summary>
 		private const string TapStart = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
-		private static string PlayAgainst(int port, string script, string dataDir)
-		{
-			string before = Environment.GetEnvironmentVariable("SELSATIA_SERVER");
-			Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
-			try
-			{
-				return PlayerRun.Play(script, null, dataDir);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("SELSATIA_SERVER", before);
-			}
-		}
-
 		/// <summary>
 		/// A player who has played the tutorial (a first launch to the Title, then the tutorial ended on the
 		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage.
@@ -40,13 +26,10 @@ namespace Selsatia.Tests
 		[Fact]
 		public void SecondStartOfAPlayerPastTheTutorialGoesFromTitleToMyPage()
 		{
-			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
-			server.Start();
-			try
+			WithServer(port =>
 			{
 				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayAgainst(port, FirstLaunchToTitle, data);
+				PlayerRun.Play(FirstLaunchToTitle, null, data, port);
 				string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
 				var client = new Client();
 				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
@@ -59,18 +42,14 @@ namespace Selsatia.Tests
 				client.send_end_tutorial();
 				Run(client, () => ended);
 
-				string output = PlayAgainst(port, TapStart + "quit\n", data);
+				string output = PlayerRun.Play(TapStart + "quit\n", null, data, port);
 				int start = output.IndexOf("scene: Start\n");
 				int title = output.IndexOf("scene: Title\n");
 				int myPage = output.IndexOf("scene: MyPage\n");
 				Assert.True(start >= 0 && title > start && myPage > title, output);
 				Assert.DoesNotContain("scene: FirstStarting", output);
 				Assert.DoesNotContain("scene: Adventure", output);
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 
 		[Fact]
