@@ -27,15 +27,12 @@ namespace Selsatia.Player
 			Application.SceneLoader = LoadScene;
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
+				if (owner == null) return;
+				// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
+				if (typeof(Selsatia.Common.LWFBase).IsAssignableFrom(owner) && field == "mGameObject" && go.GetComponent<LwfUI>() == null) go.AddComponent<LwfUI>();
 				string[] carries;
-				if (owner != null && SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
+				if (SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
 					foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
-			};
-			// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
-			Engine.SerializableMade = o =>
-			{
-				var lwf = o as Selsatia.Common.LWFBase;
-				if (lwf != null && lwf.GameObject != null && lwf.GameObject.GetComponent<LwfUI>() == null) lwf.GameObject.AddComponent<LwfUI>();
 			};
 		}
 

@@ -30,9 +30,6 @@ namespace UnityEngine
 		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
 		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
 
-		/// <summary>Told of each plain serializable object made for a scene's field, once filled: the player puts on its objects what the scene's objects carry.</summary>
-		public static Action<object> SerializableMade;
-
 		/// <summary>Called as a GameObject field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
 		public static Action<Type, string, GameObject> GameObjectFieldMade;
 
@@ -224,7 +221,6 @@ namespace UnityEngine
 			try { o = Activator.CreateInstance(ft, true); }
 			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
 			Fill(o, host);
-			SerializableMade?.Invoke(o);
 			return o;
 		}
 
