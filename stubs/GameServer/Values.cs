@@ -18,7 +18,7 @@ namespace GameServer
 			{
 				if (f.FieldType == typeof(PlayerData)) f.SetValue(param, player.Data);
 				else if (f.FieldType == typeof(GameVersion)) f.SetValue(param, new GameVersion { version = AppVersion });
-				else if ((f.Name == "server_time" || f.Name == "season_time" || f.Name == "draft_time") && f.FieldType == typeof(string)) f.SetValue(param, player.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+				else if (f.Name == "server_time" && f.FieldType == typeof(string)) f.SetValue(param, player.Now.ToString("yyyy/MM/dd HH:mm:ss"));
 				else if (f.FieldType == typeof(NewWorldData) && f.GetValue(param) == null) f.SetValue(param, new NewWorldData());
 				else if (f.Name == "member_data" && f.FieldType == typeof(NewMemberData[])) f.SetValue(param, player.Members.ToArray());
 				else if (f.Name == "building_inventory_data_list" && f.FieldType == typeof(BuildingInventoryData[])) f.SetValue(param, player.Inventory.ToArray());
