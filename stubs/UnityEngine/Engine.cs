@@ -36,6 +36,8 @@ namespace UnityEngine
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
 		internal static void Register(GameObject go) { sObjects.Add(go); }
+		/// <summary>Takes an object out of the scene: an asset (a prefab loaded from a bundle) is in no scene.</summary>
+		internal static void Unregister(GameObject go) { sObjects.Remove(go); }
 
 		public static IEnumerable<GameObject> AllGameObjects() { return sObjects.Where(g => !g.mDestroyed).ToArray(); }
 
