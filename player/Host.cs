@@ -30,9 +30,14 @@ namespace Selsatia.Player
 				if (owner == null) return;
 				// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
 				if (typeof(Selsatia.Common.LWFBase).IsAssignableFrom(owner) && field == "mGameObject" && go.GetComponent<LwfUI>() == null) go.AddComponent<LwfUI>();
+				var keys = new List<string> { owner.FullName + "." + field };
+				// A field of a component whose object is itself another class's field is keyed by that field too.
+				Transform holder = go.transform.parent;
+				if (holder != null && holder.parent != null) keys.AddRange(holder.parent.GetComponents<Component>().Select(o => o.GetType().FullName + "." + holder.name + "." + field));
 				string[] carries;
-				if (SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
-					foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+				foreach (string key in keys)
+					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
+						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
 			};
 		}
 

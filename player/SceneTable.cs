@@ -24,9 +24,15 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
-		/// <summary>Components the object of a GameObject field carries in the scene file (class.field → component classes).</summary>
+		/// <summary>
+		/// Components the object of a GameObject field carries in the scene file (class.field → component classes;
+		/// class.field.field where the field's class stands on the object of another class's field).
+		/// </summary>
 		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
 		{
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
+			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
