@@ -37,7 +37,14 @@ namespace Selsatia.Player
 				string[] carries;
 				foreach (string key in keys)
 					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
-						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+						foreach (string c in carries)
+						{
+							// "Child/Class": the object's child of that name (made on look-up) carries the class.
+							int slash = c.LastIndexOf('/');
+							GameObject on = slash < 0 ? go : go.transform.Find(c.Substring(0, slash)).gameObject;
+							Type t = FindType(c.Substring(slash + 1));
+							if (on.GetComponent(t) == null) on.AddComponent(t);
+						}
 			};
 		}
 

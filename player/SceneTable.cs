@@ -37,6 +37,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.PresentBox.CompleteDialogUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.PresentBox.ReceiveItemUI" },
+			["Selsatia.Scenes.Mission.MissionScene.mNoticeCountUIParent"] = new[] { "Total/Selsatia.Scenes.Mission.NoticeCountUI", "Daily/Selsatia.Scenes.Mission.NoticeCountUI", "Event/Selsatia.Scenes.Mission.NoticeCountUI" },
 		};
 
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>

@@ -76,6 +76,9 @@ namespace GameServer
 					mPlayer.Data.stadium_exp = arg(0);
 					Send("get_player_info_notify");
 					break;
+				case CHEAT_ID.ADD_PRESENT:
+					AddPresent(args);
+					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));
 					stock.stack_num = arg(2);

@@ -33,6 +33,7 @@ namespace GameServer
 			player.FillSeason(param);
 			player.FillSchedule(param);
 			player.FillTown(param);
+			player.FillPresents(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>
