@@ -78,7 +78,9 @@ namespace Selsatia.Player
 						t = child;
 					}
 				}
-			go.AddComponent(type);
+			Component root = go.AddComponent(type);
+			foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+				if (SceneTable.FieldValues.TryGetValue(type.FullName + "." + f.Name, out object value)) f.SetValue(root, value);
 			FillSlots(go);
 		}
 

@@ -39,6 +39,12 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
 		};
 
+		/// <summary>Values a scene file gives a root class's serialized fields in place of the class's own (class.field → value).</summary>
+		public static readonly Dictionary<string, object> FieldValues = new Dictionary<string, object>
+		{
+			["Selsatia.Scenes.LoginBonusUi.LoginBonusScene.mUseDummyData"] = false,
+		};
+
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{

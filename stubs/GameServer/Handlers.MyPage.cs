@@ -16,15 +16,19 @@ namespace GameServer
 		public uint LoginBonusNum;
 		public DateTime LoginBonusDay = DateTime.MinValue;
 
-		/// <summary>The area the client keeps for the stadium (PlaceInfo's stadium area); the stadium stands at its first plot.</summary>
-		private const uint StadiumArea = 100;
+		/// <summary>The areas the client keeps for the stadium and the TV station (PlaceInfo); each stands at the first plot of its area.</summary>
+		private const uint StadiumArea = 100, TvArea = 101;
 
-		/// <summary>The unique id of the town's stadium (0 until the town is first told).</summary>
-		public ulong StadiumUniqueId;
+		/// <summary>The TV station's building id (the client's BuildingIdSettings.LockBuilding_TV).</summary>
+		private const uint TvBuilding = 9001;
+
+		/// <summary>The unique ids of the town's stadium and TV station (0 until the town is first told).</summary>
+		public ulong StadiumUniqueId, TvUniqueId;
 
 		/// <summary>
-		/// The town's pool buildings a frame tells (get_pool_building_data_list_notify): the stadium, the
-		/// STADIUM row of cl_building_base that every town has from the start, and the POOL buildings placed.
+		/// The town's pool buildings a frame tells (get_pool_building_data_list_notify): the stadium (the
+		/// STADIUM row of cl_building_base) and the TV station, which every town has from the start, and the
+		/// POOL buildings placed.
 		/// </summary>
 		public void FillTown(object param)
 		{
@@ -35,9 +39,12 @@ namespace GameServer
 			{
 				StadiumUniqueId = NextUniqueId++;
 				Placed[StadiumUniqueId] = uint.Parse(rows.Values.First(c => c[9] == "STADIUM")[0]);
+				TvUniqueId = NextUniqueId++;
+				Placed[TvUniqueId] = TvBuilding;
 			}
-			pool.pool_building_data_list = Placed.Where(p => rows[p.Value][9] == "STADIUM" || rows[p.Value][7] == "POOL")
-				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, rows[p.Value][9] == "STADIUM" ? StadiumArea : 0u, 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
+			Func<uint, uint> area = id => id == TvBuilding ? TvArea : rows[id][9] == "STADIUM" ? StadiumArea : 0u;
+			pool.pool_building_data_list = Placed.Where(p => area(p.Value) != 0 || rows[p.Value][7] == "POOL")
+				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
 				.ToArray();
 		}
 

@@ -21,35 +21,44 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// A player who has played the tutorial (a first launch to the Title, then the tutorial ended on the
-		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage.
+		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage,
+		/// which lays out the town and plays its event queue to TOP, where the footer's buttons answer.
 		/// </summary>
 		[Fact]
 		public void SecondStartOfAPlayerPastTheTutorialGoesFromTitleToMyPage()
 		{
 			WithServer(port =>
 			{
-				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-				string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
-				bool login = false, ended = false;
-				client.Recv_login_r_completed += r => login = true;
-				client.Recv_end_tutorial_r_completed += r => ended = true;
-				client.send_login(new Authentication(platformId, "test", "test"));
-				Run(client, () => login);
-				client.send_end_tutorial();
-				Run(client, () => ended);
-
-				string output = PlayerRun.Play(TapStart + "quit\n", null, data, port);
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				int start = output.IndexOf("scene: Start\n");
 				int title = output.IndexOf("scene: Title\n");
 				int myPage = output.IndexOf("scene: MyPage\n");
-				Assert.True(start >= 0 && title > start && myPage > title, output);
+				int order = output.IndexOf("scene: OrderSetting\n");
+				Assert.True(start >= 0 && title > start && myPage > title && order > myPage, output);
+				Assert.DoesNotContain("Exception", output.Substring(myPage, order - myPage));
 				Assert.DoesNotContain("scene: FirstStarting", output);
 				Assert.DoesNotContain("scene: Adventure", output);
 			});
+		}
+
+		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
+		private static string PlayerPastTheTutorial(int port)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false, ended = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
 		}
 
 		[Fact]

@@ -143,7 +143,8 @@ namespace Selsatia.Scenes.BuildingList
 
 		protected override void DoOnDestroy()
 		{
-			mMypageInstance.gameObject.Destroy();
+			// MyPage's own end (Destroy) has already let go of it.
+			if (mMypageInstance != null) mMypageInstance.gameObject.Destroy();
 			mMypageInstance = null;
 		}
 
