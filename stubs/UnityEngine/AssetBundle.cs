@@ -5,6 +5,7 @@
 // Text and .bytes entries load as TextAsset, images as Texture2D, settings types from their JSON fields.
 // A .prefab or .fbx entry stands for art the bundles do not hold: it lists, one a line, the type names of
 // the components its blank GameObject carries (e.g. an atlas prefab's "UIAtlas"); none for a blank model.
+// A .mat entry is a blank material.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -124,6 +125,8 @@ namespace UnityEngine
 				made = AssetBundleManifest.Parse(Encoding.UTF8.GetString(data));
 			else if ((ext == ".prefab" || ext == ".fbx") && type.IsAssignableFrom(typeof(GameObject)))
 				made = Prefab(stem, Encoding.UTF8.GetString(data));
+			else if (ext == ".mat" && type.IsAssignableFrom(typeof(Material)))
+				made = new Material((Shader)null);
 			else if (type.IsAssignableFrom(typeof(Texture2D)) && (image || type != typeof(Object)))
 			{
 				var t = new Texture2D(0, 0);
