@@ -147,9 +147,9 @@ namespace Selsatia._3D
     public IEnumerable<GameObject> FindPartGameObject(CharacterPartType partType)
     {
       var exists = mPartNameTable.ContainsKey(partType);
-      // The override table is checked before the defaults. A part found in neither table throws
-      // KeyNotFoundException.
-      var target = exists ? mPartNameTable[partType] : mDefaultPartNameTable[partType];
+      // The override table is checked before the defaults. A part found in neither table (the
+      // accessories on a model without them) finds nothing.
+      var target = exists ? mPartNameTable[partType] : mDefaultPartNameTable.GetOrDefault(partType);
       return FindDeepAll(target);
     }
   }
