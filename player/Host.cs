@@ -74,6 +74,14 @@ namespace Selsatia.Player
 					}
 				}
 			go.AddComponent(type);
+			string[] children;
+			if (SceneTable.Children.TryGetValue(type.FullName, out children))
+				foreach (Type c in children.Select(FindType).Where(c => c != null))
+				{
+					var child = new GameObject(c.Name);
+					child.transform.SetParent(go.transform, false);
+					child.AddComponent(c);
+				}
 			FillSlots(go);
 		}
 

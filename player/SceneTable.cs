@@ -39,6 +39,12 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
 		};
 
+		/// <summary>Classes a scene file holds on child objects of a root class's object (class → child classes), so they live as long as it does.</summary>
+		public static readonly Dictionary<string, string[]> Children = new Dictionary<string, string[]>
+		{
+			["Selsatia.Common.Global"] = new[] { "Selsatia.Common.TutorialUI" },
+		};
+
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },
@@ -74,7 +80,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },

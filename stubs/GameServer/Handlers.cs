@@ -31,6 +31,7 @@ namespace GameServer
 			mPlayer.Data.team_home_id_2 = param.team_home_id_2;
 			mPlayer.Data.team_color_id = param.team_color_id;
 			mPlayer.Data.team_logo_id = param.team_logo_id;
+			Send("get_player_info_notify");
 			return true;
 		}
 
