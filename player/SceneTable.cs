@@ -22,6 +22,7 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 		};
 
 		/// <summary>

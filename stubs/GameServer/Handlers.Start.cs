@@ -1,6 +1,7 @@
 // Stand-in for the game server: the start's tutorial progress. A new player's tutorial stands at its
-// first part; update_tutorial_id moves it to the id sent, or on to the next part when none is sent (as
-// the client sends it after each part it plays), and end_tutorial to the id past the last part. Each
+// first part; update_tutorial_id moves it on to the next part when nothing is sent (as the client sends
+// it after each part it plays); the one argument the client sends is the card picked at a designated
+// draft, which joins the team. end_tutorial moves it to the id past the last part. Each
 // change goes back to the client in get_player_tutorial_id_notify, which is where the client reads it.
 using LordaNia;
 
@@ -36,15 +37,17 @@ namespace GameServer
 
 		private void UpdateTutorialId(string[] args)
 		{
-			int id;
-			mPlayer.Data.tutorial_id = args.Length > 0 && int.TryParse(args[0], out id) ? id : mPlayer.Data.tutorial_id + 1;
+			uint card;
+			if (args.Length > 0 && uint.TryParse(args[0], out card)) AddMember(card);
+			else mPlayer.Data.tutorial_id++;
 			mock_send_get_player_tutorial_id_notify(new CJsonMockSendParamGetPlayerTutorialIdNotify { tutorial_id = mPlayer.Data.tutorial_id });
 		}
 
 		private void EndTutorial()
 		{
 			mPlayer.EndTutorial = true;
-			UpdateTutorialId(new[] { ((int)TUTORIAL_ID.MAX).ToString() });
+			mPlayer.Data.tutorial_id = (int)TUTORIAL_ID.MAX;
+			mock_send_get_player_tutorial_id_notify(new CJsonMockSendParamGetPlayerTutorialIdNotify { tutorial_id = mPlayer.Data.tutorial_id });
 		}
 	}
 }

@@ -36,11 +36,11 @@ namespace Selsatia.Tests
 				Run(client, () => loads == 1 && player != null);
 				Assert.Equal(1u, player.level);
 				uint userId = player.user_id;
-				client.send_update_tutorial_id(new[] { "7" });
+				client.send_update_tutorial_id(new string[0]);
 				client.send_load();
 				Run(client, () => loads == 2);
 				Assert.Equal(userId, player.user_id);
-				Assert.Equal(7, player.tutorial_id);
+				Assert.Equal((int)TUTORIAL_ID.DESIGNATED_DRAFT_1, player.tutorial_id);
 			}
 			finally
 			{
