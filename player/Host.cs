@@ -81,6 +81,14 @@ namespace Selsatia.Player
 			Component root = go.AddComponent(type);
 			foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				if (SceneTable.FieldValues.TryGetValue(type.FullName + "." + f.Name, out object value)) f.SetValue(root, value);
+			string[] children;
+			if (SceneTable.Children.TryGetValue(type.FullName, out children))
+				foreach (Type c in children.Select(FindType).Where(c => c != null))
+				{
+					var child = new GameObject(c.Name);
+					child.transform.SetParent(go.transform, false);
+					child.AddComponent(c);
+				}
 			FillSlots(go);
 		}
 

@@ -22,6 +22,7 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 		};
 
 		/// <summary>
@@ -49,6 +50,12 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
+		};
+
+		/// <summary>Classes a scene file holds on child objects of a root class's object (class → child classes), so they live as long as it does.</summary>
+		public static readonly Dictionary<string, string[]> Children = new Dictionary<string, string[]>
+		{
+			["Selsatia.Common.Global"] = new[] { "Selsatia.Common.TutorialUI" },
 		};
 
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
@@ -86,7 +93,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },
