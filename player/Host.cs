@@ -49,7 +49,10 @@ namespace Selsatia.Player
 				mFirstLoad = false;
 				foreach (Type t in SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null)) Create(t);
 			}
-			foreach (Type t in types.Where(t => t != null)) Create(t);
+			// A scene whose root object holds its other classes below it (SceneTable.HeldBy): they live as long as it does.
+			string holder;
+			GameObject held = SceneTable.HeldBy.TryGetValue(name, out holder) ? new GameObject(FindType(holder).Name) : null;
+			foreach (Type t in types.Where(t => t != null)) Create(t, held, t.FullName == holder);
 		}
 
 		private static string[] Roots(string name)
@@ -58,9 +61,10 @@ namespace Selsatia.Player
 			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
 		}
 
-		private void Create(Type type)
+		private void Create(Type type, GameObject holder = null, bool onHolder = false)
 		{
-			var go = new GameObject(type.Name);
+			var go = onHolder ? holder : new GameObject(type.Name);
+			if (holder != null && !onHolder) go.transform.SetParent(holder.transform, false);
 			string[] paths;
 			if (SceneTable.Paths.TryGetValue(type.FullName, out paths))
 				foreach (string path in paths)

@@ -39,6 +39,13 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
 		};
 
+		/// <summary>Scenes whose root object carries the class named and holds the scene's other classes below it (scene → class).</summary>
+		public static readonly Dictionary<string, string> HeldBy = new Dictionary<string, string>
+		{
+			// Global keeps itself alive (DontDestroyOnLoad), and with it the footer and dialogs the other scenes use.
+			["Global"] = "Selsatia.Common.Global",
+		};
+
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
 		{
 			["Splash"] = new[] { "Selsatia.Scenes.Splash.SplashScene" },
@@ -55,7 +62,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
