@@ -25,6 +25,7 @@ namespace GameServer
 				else if (f.Name == "item_data" && f.FieldType == typeof(ItemData[])) f.SetValue(param, player.Items.ToArray());
 				else if (f.Name == "summary_draft_chara_data" && f.FieldType == typeof(SummaryDraftCharaData[])) f.SetValue(param, player.Summary().ToArray());
 				else if (f.FieldType == typeof(OrderInfo)) f.SetValue(param, player.Order);
+				else if (f.FieldType == typeof(NotificationData)) f.SetValue(param, player.Notification);
 				else if (f.Name.EndsWith("order_member_data") && f.FieldType == typeof(NewSettingOrderMemberData[]))
 					f.SetValue(param, f.Name.StartsWith("starting") ? player.Starting : f.Name.StartsWith("bench") ? player.Bench : player.Training);
 				else if (f.Name == "session_id" && f.FieldType == typeof(string)) f.SetValue(param, "connect.sid=s%3A" + player.SessionId + ".stand-in");

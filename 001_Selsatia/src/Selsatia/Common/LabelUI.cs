@@ -83,10 +83,10 @@ namespace Selsatia.Common
 			SetText(id.ToText(), args);
 		}
 
-		/// <summary>Fills the label's own text, taken as a format, with the arguments.</summary>
+		/// <summary>Fills the label's own text, taken as a format, with the arguments (a label the scene left blank shows them as they are).</summary>
 		public void SetTextFormatWith(params object[] args)
 		{
-			SetText(string.Format(DefaultFormat, args));
+			SetText(DefaultFormat.Length == 0 ? string.Join(" ", args) : string.Format(DefaultFormat, args));
 		}
 
 		public void SetEmpty()
