@@ -38,6 +38,14 @@ namespace Selsatia.Player
 				foreach (string key in keys)
 					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
 						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+				(string[] Names, string[] Carries) children;
+				if (SceneTable.FieldChildren.TryGetValue(owner.FullName + "." + field, out children))
+					foreach (string name in children.Names)
+					{
+						var child = new GameObject(name);
+						child.transform.SetParent(go.transform, false);
+						foreach (string c in children.Carries) child.AddComponent(FindType(c));
+					}
 			};
 		}
 

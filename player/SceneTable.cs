@@ -33,10 +33,17 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+		};
+
+		/// <summary>Children the object of a GameObject field holds in the scene file, found by name (class.field → child names, the components each carries).</summary>
+		public static readonly Dictionary<string, (string[] Names, string[] Carries)> FieldChildren = new Dictionary<string, (string[], string[])>
+		{
+			["Selsatia.Scenes.Evolution.EvolutionEffect.mMemberImageUIParent"] = (new[] { "0001", "0002", "0003", "0004", "0005", "0006", "0007", "0008", "0009", "0010" }, new[] { "Selsatia.Common.NewMemberImageUI" }),
 		};
 
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>

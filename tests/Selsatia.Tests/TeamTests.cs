@@ -1,16 +1,147 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using GameData;
+using LordaNia;
 using Selsatia.Common;
 using Selsatia.Scenes.Option;
 using Talvorix.Application.Cache;
 using UnityEngine;
 using Xunit;
+using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
 	/// <summary>The team screens, through their own dialogs and the player.</summary>
 	public class TeamTests
 	{
+		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage.</summary>
+		/// <summary>The screens are reached from MyPage's footer and menu, which take taps once MyPage is at TOP.</summary>
+		private const string UntilMyPageTop = "MyPage stops before TOP (town master data, mypage part); the same scripts pass from MyPage reached at TOP";
+
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		/// <summary>From MyPage's menu (footer), a button of the menu dialog, then the scene's load.</summary>
+		private static string FromMenu(string button)
+		{
+			return "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap " + button + "\nwait 10\n";
+		}
+
+		/// <summary>A button of the footer the scenes after MyPage share (0: MyPage ... 6: menu).</summary>
+		private static string Footer(int index)
+		{
+			return "tap Global/FrontUI/mFooterMenuUI/mList" + index + "/Button\nwait 3\n";
+		}
+
+		/// <summary>
+		/// A player past the tutorial: a first launch to the Title, then the team the tutorial names and the
+		/// tutorial's end sent for the platform id the device signed in with. Returns the device's data folder.
+		/// </summary>
+		private static string PastTheTutorial(int port, out string platformId)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-team").FullName;
+			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+			platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			Client client = LogIn(port, platformId);
+			bool named = false, ended = false;
+			client.Recv_update_player_data_r_completed += r => named = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			client.send_update_player_data("Boss", "Nine", 1, 1, 1, 1, 1);
+			Run(client, () => named);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
+		}
+
+		private static Client LogIn(int port, string platformId)
+		{
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			return client;
+		}
+
+		/// <summary>The lines of the last screen print that follow the named object, up to its end.</summary>
+		private static string LastScreen(string output)
+		{
+			return output.Substring(output.LastIndexOf("screen: ", StringComparison.Ordinal));
+		}
+
+		/// <summary>
+		/// Option from MyPage's menu: the team the player chose, the push setting saved on the server, the
+		/// billing detail with zero balances and the license page (footer).
+		/// </summary>
+		[Fact(Skip = UntilMyPageTop)]
+		public void OptionShowsTheTeamSavesThePushFlagAndOpensBillingAndLicense()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mOptionButtonUI") + "screen\n"
+					+ "tap mPushNotifyChangeButtonUI\nwait 2\ntap OptionScene/mPushNotifySettingDialogUI/mSeasonStartButtonUI/mOffButtonUI\ntap OptionScene/mPushNotifySettingDialogUI/mOkButtonUI\nwait 3\n"
+					+ Footer(5) + "screen\ntap OptionScene/mBillingDetailDialogUI/mOkButtonUI\nwait 1\n"
+					+ Footer(4) + "screen\nquit\n", null, data, port);
+				Assert.Contains("scene: Option\n", output);
+				Assert.Matches("mUserNameLabelUI \"Boss\"", output);
+				Assert.Matches("mTargetTeamLabelUI \"Real team 1\"", output);
+				Assert.Matches("mPayCountUI \"0\"\n *mFreeCountUI \"0\"\n *mTotalCountUI \"0\"", output);
+				Assert.Contains("The licenses of the software this game uses.", LastScreen(output));
+
+				Client client = LogIn(port, platformId);
+				NotificationData flags = null;
+				client.Recv_get_push_flag_notify_completed += n => flags = n.notification_data;
+				client.send_get_push_flag();
+				Run(client, () => flags != null);
+				Assert.Equal(0, flags.season_start);
+				Assert.Equal(1, flags.season_end);
+			});
+		}
+
+		/// <summary>TeamInfo from MyPage's menu: the team's information and the season rank dialog (footer).</summary>
+		[Fact(Skip = UntilMyPageTop)]
+		public void TeamInfoShowsTheTeamAndOpensTheSeasonRankDialog()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mTeamInfoButtonUI") + Footer(5) + "screen\nquit\n", null, data, port);
+				string screen = LastScreen(output);
+				Assert.Contains("scene: TeamInfo\n", output);
+				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", screen);
+				Assert.Contains("mTeamYearLabelUI \"1\"", screen);
+				Assert.Contains("mSeasonRankDialogUI", screen);
+			});
+		}
+
+		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot).</summary>
+		[Fact(Skip = UntilMyPageTop)]
+		public void WarehouseContractsADepotMember()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + "tap MyPageScene/mFooterUI/mWarehouseButton/mButton\nwait 10\nscreen\n"
+					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("scene: Warehouse\n", output);
+				string before = output.Substring(0, output.LastIndexOf("screen: ", StringComparison.Ordinal));
+				Assert.Equal(3, Regex.Matches(before.Substring(before.LastIndexOf("screen: ", StringComparison.Ordinal)), "mName \"Common character full name: New character \\d").Count - 1);
+				string after = LastScreen(output);
+				Assert.Equal(2, Regex.Matches(after, "mName \"Common character full name: New character \\d").Count - 1);
+				Assert.Contains("mFielderCountUI \"4\"", after);
+			});
+		}
+
 		/// <summary>
 		/// Option: the volume and quality dialogs save what the player set when OK is tapped; the next
 		/// start reads the same values from the cache.

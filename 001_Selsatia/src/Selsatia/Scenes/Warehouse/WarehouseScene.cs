@@ -46,6 +46,7 @@ namespace Selsatia.Scenes.Warehouse
         private static readonly Selectable<DepotMemberSortType> mSelectedSortType = new Selectable<DepotMemberSortType>(DepotMemberSortType.RARE);
         private readonly SellTask mSellTask = new SellTask();
         private readonly ContractTask mContractTask = new ContractTask();
+        private Action mUpdateMemberScroll;
 
         protected override void DoAwake()
         {
@@ -71,6 +72,7 @@ namespace Selsatia.Scenes.Warehouse
                 this.UpdateDisp();
                 this.mTeamInfoUI.SetDisp(this.mMemberList);
             };
+            this.mUpdateMemberScroll = updateMemberScroll;
             this.mSellButtonUI.mReleased += () => this.mSellTask.Play(this.mSelectedMemberId.Data, updateMemberScroll);
             this.mContractButtonUI.mReleased += () => this.mContractTask.Play(this.mSelectedMemberId.Data, updateMemberScroll);
             // The scroll index is a position in mDepotMemberList, which must be in the same sorted
@@ -94,6 +96,12 @@ namespace Selsatia.Scenes.Warehouse
                 this.mMemberScrollUI.ResetPosition();
                 this.mMemberScrollUI.ResetPosition();
             };
+        }
+
+        protected override void DoLoadContent()
+        {
+            this.mUpdateMemberScroll();
+            this.CallWaitForSecondFrame(() => LoadingManager.StartWhiteFadeIn());
         }
 
         private void UpdateMemberList()
