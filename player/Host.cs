@@ -38,6 +38,14 @@ namespace Selsatia.Player
 				foreach (string key in keys)
 					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
 						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+				(string[] Names, string[] Carries) children;
+				if (SceneTable.FieldChildren.TryGetValue(owner.FullName + "." + field, out children))
+					foreach (string name in children.Names)
+					{
+						var child = new GameObject(name);
+						child.transform.SetParent(go.transform, false);
+						foreach (string c in children.Carries) child.AddComponent(FindType(c));
+					}
 			};
 		}
 
@@ -54,7 +62,10 @@ namespace Selsatia.Player
 				mFirstLoad = false;
 				foreach (Type t in SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null)) Create(t);
 			}
-			foreach (Type t in types.Where(t => t != null)) Create(t);
+			// A scene whose root object holds its other classes below it (SceneTable.HeldBy): they live as long as it does.
+			string holder;
+			GameObject held = SceneTable.HeldBy.TryGetValue(name, out holder) ? new GameObject(FindType(holder).Name) : null;
+			foreach (Type t in types.Where(t => t != null)) Create(t, held, t.FullName == holder);
 		}
 
 		private static string[] Roots(string name)
@@ -63,9 +74,10 @@ namespace Selsatia.Player
 			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
 		}
 
-		private void Create(Type type)
+		private void Create(Type type, GameObject holder = null, bool onHolder = false)
 		{
-			var go = new GameObject(type.Name);
+			var go = onHolder ? holder : new GameObject(type.Name);
+			if (holder != null && !onHolder) go.transform.SetParent(holder.transform, false);
 			string[] paths;
 			if (SceneTable.Paths.TryGetValue(type.FullName, out paths))
 				foreach (string path in paths)
@@ -81,14 +93,6 @@ namespace Selsatia.Player
 			Component root = go.AddComponent(type);
 			foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				if (SceneTable.FieldValues.TryGetValue(type.FullName + "." + f.Name, out object value)) f.SetValue(root, value);
-			string[] children;
-			if (SceneTable.Children.TryGetValue(type.FullName, out children))
-				foreach (Type c in children.Select(FindType).Where(c => c != null))
-				{
-					var child = new GameObject(c.Name);
-					child.transform.SetParent(go.transform, false);
-					child.AddComponent(c);
-				}
 			FillSlots(go);
 		}
 
