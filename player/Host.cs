@@ -33,6 +33,18 @@ namespace Selsatia.Player
 				string[] carries;
 				if (SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
 					foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+				// A shared widget's template (a scroll's item) carries what the class that uses the widget reads from it.
+				Transform widget = go.transform.parent;
+				if (widget == null || widget.parent == null) return;
+				foreach (Component user in widget.parent.GetComponents<Component>())
+				{
+					if (SceneTable.FieldCarries.TryGetValue(user.GetType().FullName + "." + widget.name + "/" + field, out carries))
+						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+					// The widget's settings that this use of it has in the scene file.
+					(string Field, object Value)[] values;
+					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + widget.name, out values) && widget.GetComponent(owner) is Component made)
+						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
+				}
 			};
 		}
 

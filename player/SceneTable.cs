@@ -24,13 +24,22 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
-		/// <summary>Components the object of a GameObject field carries in the scene file (class.field → component classes).</summary>
+		/// <summary>Components the object of a GameObject field carries in the scene file (class.field, or user class.widget field/template field for a shared widget's template → component classes).</summary>
 		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI/mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
+			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI/mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI/mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+		};
+
+		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
+		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
+		{
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
 		};
 
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LordaNia;
 using Xunit;
@@ -12,6 +14,38 @@ namespace Selsatia.Tests
 	/// <summary>The acquire jobs' requests (gacha, shop, buy-it-now, draft bets) against the game server stand-in, through the client's own protocol.</summary>
 	public class AcquireTests
 	{
+		/// <summary>A first launch to the Title, then the tutorial ended on the server for the device's platform id.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: Title, Download, Global.StartUp, then MyPage.</summary>
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		/// <summary>A player past the tutorial starts again and plays the script from MyPage; what the player printed from MyPage on.</summary>
+		private static string PlayFromMyPage(string script)
+		{
+			string output = null;
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+				string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+				var client = new Client();
+				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+				client.getEngine().setSeqMax(1000);
+				bool login = false, ended = false;
+				client.Recv_login_r_completed += r => login = true;
+				client.Recv_end_tutorial_r_completed += r => ended = true;
+				client.send_login(new Authentication(platformId, "test", "test"));
+				Run(client, () => login);
+				client.send_end_tutorial();
+				Run(client, () => ended);
+				output = PlayerRun.Play(StartToMyPage + script + "\nquit\n", null, data, port);
+			});
+			int myPage = output.IndexOf("scene: MyPage\n");
+			Assert.True(myPage >= 0, output);
+			return output.Substring(myPage);
+		}
+
 		/// <summary>A logged-in new player whose state is loaded.</summary>
 		private static void WithLoadedPlayer(string platformId, Action<Client> test)
 		{
@@ -31,6 +65,32 @@ namespace Selsatia.Tests
 			client.send_get_gacha_order_list();
 			Run(client, () => orders != null);
 			return orders;
+		}
+
+		private const string OpenShop = "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 10\n";
+		private const string ConsumableCategory = "tap ShopScene/mShopCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-3\nwait 3\n";
+		private const string BuyFirstItem = "tap ShopScene/mShopLineupScrollUI/mScrollUI/mGrid/mItemPrefab0/mBuyButton\nwait 1\nscreen\n";
+
+		/// <summary>Shop from MyPage's footer: the first item is bought for game money, and the next confirm starts from the money left.</summary>
+		[Fact]
+		public void ShopSellsAnItemForGameMoney()
+		{
+			string output = PlayFromMyPage(OpenShop + ConsumableCategory + BuyFirstItem + "tap mOkButtonUI\nwait 3\nscreen\ntap mOkButtonUI\nwait 1\n" + BuyFirstItem);
+			Assert.Contains("scene: Shop\n", output);
+			Assert.Contains("Shop consumption money 10000 9990", output);
+			Assert.Contains("Shop buy complated", output);
+			Assert.Contains("Shop consumption money 9990 9980", output);
+		}
+
+		/// <summary>Diamonds ask the birthday first, then the billing stand-in refuses the unpaid purchase: the game money stays as it was.</summary>
+		[Fact]
+		public void UnpaidDiamondPurchaseLeavesBalancesUnchanged()
+		{
+			string output = PlayFromMyPage(OpenShop + "tap ShopScene/mShopBillingScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mBuyButton\nwait 2\nscreen\ntap m02ButtonUI\nwait 3\nscreen\ntap mOkButtonUI\nwait 1\n" + ConsumableCategory + BuyFirstItem);
+			Assert.Contains("mBirthdayCheckDialogUI", output);
+			Assert.Contains("PAYMENT_NOT_COMPLETED", output);
+			Assert.Contains("Shop billing message failure", output);
+			Assert.Contains("Shop consumption money 10000 9990", output);
 		}
 
 		[Fact]
