@@ -30,21 +30,20 @@ namespace Selsatia.Player
 				if (owner == null) return;
 				// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
 				if (typeof(Selsatia.Common.LWFBase).IsAssignableFrom(owner) && field == "mGameObject" && go.GetComponent<LwfUI>() == null) go.AddComponent<LwfUI>();
+				var keys = new List<string> { owner.FullName + "." + field };
+				// A field of a component whose object is itself another class's field is keyed by that field too.
+				Transform holder = go.transform.parent;
+				if (holder != null && holder.parent != null) keys.AddRange(holder.parent.GetComponents<Component>().Select(o => o.GetType().FullName + "." + holder.name + "." + field));
 				string[] carries;
-				if (SceneTable.FieldCarries.TryGetValue(owner.FullName + "." + field, out carries))
-					foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
-				// A shared widget's template (a scroll's item) carries what the class that uses the widget reads from it.
-				Transform widget = go.transform.parent;
-				if (widget == null || widget.parent == null) return;
-				foreach (Component user in widget.parent.GetComponents<Component>())
-				{
-					if (SceneTable.FieldCarries.TryGetValue(user.GetType().FullName + "." + widget.name + "/" + field, out carries))
+				foreach (string key in keys)
+					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
 						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
-					// The widget's settings that this use of it has in the scene file.
-					(string Field, object Value)[] values;
-					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + widget.name, out values) && widget.GetComponent(owner) is Component made)
+				if (holder == null || holder.parent == null) return;
+				// The settings a shared widget (a scroll) has in the scene file where a class uses it.
+				(string Field, object Value)[] values;
+				foreach (Component user in holder.parent.GetComponents<Component>())
+					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + holder.name, out values) && holder.GetComponent(owner) is Component made)
 						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
-				}
 			};
 		}
 

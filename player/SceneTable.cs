@@ -24,16 +24,22 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
-		/// <summary>Components the object of a GameObject field carries in the scene file (class.field, or user class.widget field/template field for a shared widget's template → component classes).</summary>
+		/// <summary>
+		/// Components the object of a GameObject field carries in the scene file (class.field → component classes;
+		/// class.field.field where the field's class stands on the object of another class's field).
+		/// </summary>
 		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
 		{
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
+			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
-			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI/mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
-			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI/mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
-			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI/mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
+			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
