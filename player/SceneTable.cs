@@ -39,6 +39,15 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
+			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+		};
+
+		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
+		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
+		{
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
 		};
 
 		/// <summary>Values a scene file gives a root class's serialized fields in place of the class's own (class.field → value).</summary>
