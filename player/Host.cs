@@ -37,14 +37,21 @@ namespace Selsatia.Player
 				string[] carries;
 				foreach (string key in keys)
 					if (SceneTable.FieldCarries.TryGetValue(key, out carries))
-						foreach (string c in carries)
-						{
-							// "Child/Class": the object's child of that name (made on look-up) carries the class.
-							int slash = c.LastIndexOf('/');
-							GameObject on = slash < 0 ? go : go.transform.Find(c.Substring(0, slash)).gameObject;
-							Type t = FindType(c.Substring(slash + 1));
-							if (on.GetComponent(t) == null) on.AddComponent(t);
-						}
+						foreach (string c in carries) if (go.GetComponent(FindType(c)) == null) go.AddComponent(FindType(c));
+				(string[] Names, string[] Carries) children;
+				if (SceneTable.FieldChildren.TryGetValue(owner.FullName + "." + field, out children))
+					foreach (string name in children.Names)
+					{
+						var child = new GameObject(name);
+						child.transform.SetParent(go.transform, false);
+						foreach (string c in children.Carries) child.AddComponent(FindType(c));
+					}
+				if (holder == null || holder.parent == null) return;
+				// The settings a shared widget (a scroll) has in the scene file where a class uses it.
+				(string Field, object Value)[] values;
+				foreach (Component user in holder.parent.GetComponents<Component>())
+					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + holder.name, out values) && holder.GetComponent(owner) is Component made)
+						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
 			};
 		}
 
@@ -61,7 +68,10 @@ namespace Selsatia.Player
 				mFirstLoad = false;
 				foreach (Type t in SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null)) Create(t);
 			}
-			foreach (Type t in types.Where(t => t != null)) Create(t);
+			// A scene whose root object holds its other classes below it (SceneTable.HeldBy): they live as long as it does.
+			string holder;
+			GameObject held = SceneTable.HeldBy.TryGetValue(name, out holder) ? new GameObject(FindType(holder).Name) : null;
+			foreach (Type t in types.Where(t => t != null)) Create(t, held, t.FullName == holder);
 		}
 
 		private static string[] Roots(string name)
@@ -70,9 +80,10 @@ namespace Selsatia.Player
 			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
 		}
 
-		private void Create(Type type)
+		private void Create(Type type, GameObject holder = null, bool onHolder = false)
 		{
-			var go = new GameObject(type.Name);
+			var go = onHolder ? holder : new GameObject(type.Name);
+			if (holder != null && !onHolder) go.transform.SetParent(holder.transform, false);
 			string[] paths;
 			if (SceneTable.Paths.TryGetValue(type.FullName, out paths))
 				foreach (string path in paths)
@@ -85,7 +96,9 @@ namespace Selsatia.Player
 						t = child;
 					}
 				}
-			go.AddComponent(type);
+			Component root = go.AddComponent(type);
+			foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+				if (SceneTable.FieldValues.TryGetValue(type.FullName + "." + f.Name, out object value)) f.SetValue(root, value);
 			FillSlots(go);
 		}
 
