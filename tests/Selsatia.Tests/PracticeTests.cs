@@ -16,9 +16,6 @@ namespace Selsatia.Tests
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage to its TOP.</summary>
 		private const string TapStartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 30\n";
 
-		/// <summary>Until the MyPage part's steps land: MyPage reaches TOP (the TV's town data) and is left without an error (BuildingListScene.DoOnDestroy).</summary>
-		private const string WaitsForMyPage = "MyPage does not reach TOP and leave it cleanly yet (MyPage part)";
-
 		private const string MissionButton = "MyPageScene/mMissionButtonUI/mBaseUI";
 		private const string PresentBoxButton = "MyPageScene/mPresentBoxButtonUI/mBaseUI";
 
@@ -85,7 +82,7 @@ namespace Selsatia.Tests
 			return Regex.Matches(screen, "^ *" + name + "( |$)", RegexOptions.Multiline).Count;
 		}
 
-		[Fact(Skip = WaitsForMyPage)]
+		[Fact]
 		public void MissionListClaimsAClearedMissionsRewardAndItsGoToButtonLeadsOn()
 		{
 			WithServer(port =>
@@ -110,7 +107,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		[Fact(Skip = WaitsForMyPage)]
+		[Fact]
 		public void PresentBoxTakesOnePresentThenAllAndShowsThemInTheHistory()
 		{
 			WithServer(port =>
@@ -138,7 +135,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		[Fact(Skip = WaitsForMyPage)]
+		[Fact]
 		public void PresentBoxRefusesAPresentOverTheMoneyLimitWithoutTakingIt()
 		{
 			WithServer(port =>
