@@ -110,13 +110,16 @@ namespace Selsatia.Player
 				{
 					(int Count, string[] Carries) slots;
 					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
-					Type item = f.FieldType.GetGenericArguments()[0];
+					// An array (made empty) is given slots as a new array of that length.
+					Type item = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
+					if (list is Array) f.SetValue(c, list = Array.CreateInstance(item, slots.Count));
 					for (int i = 0; i < slots.Count; i++)
 					{
 						var slot = new GameObject(f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						list.Add(slot.AddComponent(item));
+						if (list is Array slotArray) slotArray.SetValue(slot.AddComponent(item), i);
+						else list.Add(slot.AddComponent(item));
 					}
 				}
 		}

@@ -23,6 +23,7 @@ namespace Selsatia.Player
 		{
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
 		};
 
 		/// <summary>

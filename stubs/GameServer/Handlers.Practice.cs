@@ -22,6 +22,29 @@ namespace GameServer
 			if (box != null) box.present_data_list = Presents.ToArray();
 		}
 
+		/// <summary>
+		/// The order set (new_set_order_member_data) stands on the members: each member of the starting, bench
+		/// and training rows takes its row's type, positions and orders; a member in no row is out of the order
+		/// (the practice board takes only members in it).
+		/// </summary>
+		public void TakeOrder()
+		{
+			foreach (NewMemberData member in Members) member.member_type = (byte)MATCH_MEMBER_TYPE.NONE;
+			var none = new NewSettingOrderMemberData[0];
+			foreach (NewSettingOrderMemberData row in (Starting ?? none).Concat(Bench ?? none).Concat(Training ?? none))
+			{
+				NewMemberData member = Members.FirstOrDefault(m => m.member_id == row.member_id);
+				if (member == null) continue;
+				member.member_type = row.member_type;
+				member.atk_position = row.atk_position;
+				member.def_position = row.def_position;
+				member.pitcher_order = row.pitcher_order;
+				member.batter_order = row.batter_order;
+				member.pitcher_type = row.pitcher_type;
+				member.bench_type = row.bench_type;
+			}
+		}
+
 		/// <summary>Takes a present not yet received: it is flagged received and what it holds goes to the player.</summary>
 		public void TakePresent(ulong presentId)
 		{

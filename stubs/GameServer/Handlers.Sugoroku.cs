@@ -1,5 +1,6 @@
 // Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a row of
-// cells, one per row of the param-cell master, between a start and a goal, joined by roads; the end grades
+// cells on the town's main area (area 1 of cl_place_area, its first row from column 1, as the client finds
+// a cell's place), one per row of the param-cell master, between a start and a goal, joined by roads; the end grades
 // the run with the clear-rank master and adds the exp gained to the member who played it.
 using System;
 using System.Collections.Generic;
@@ -44,18 +45,18 @@ namespace GameServer
 			bool isPitcher = member.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
 			string[][] rows = MasterRows("cl_sugoroku_param_cell");
 			var cells = new List<SugorokuCellData>();
-			cells.Add(new SugorokuCellData { x = 0, y = 0, is_start = 1 });
+			cells.Add(new SugorokuCellData { x = 1, y = 1, is_start = 1 });
 			for (int i = 0; i < rows.Length; i++)
 			{
 				SUGOROKU_CELL_EFFECT_TYPE type;
 				Enum.TryParse(rows[i][1], out type);
-				var cell = new SugorokuCellData { x = 0, y = (uint)(i + 1) };
+				var cell = new SugorokuCellData { x = 1, y = (uint)(i + 2) };
 				cell.setSugorokuCellEffectType(type);
 				int effect = int.Parse(rows[i][isPitcher ? 2 : 3]);
 				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
 				cells.Add(cell);
 			}
-			cells.Add(new SugorokuCellData { x = 0, y = (uint)(rows.Length + 1), is_goal = 1 });
+			cells.Add(new SugorokuCellData { x = 1, y = (uint)(rows.Length + 2), is_goal = 1 });
 
 			var roads = new List<SugorokuRoadData>();
 			for (int i = 1; i < cells.Count; i++)

@@ -91,6 +91,7 @@ namespace GameServer
 			mPlayer.Starting = param.starting_order_member_data;
 			mPlayer.Bench = param.bench_order_member_data;
 			mPlayer.Training = param.training_order_member_data;
+			mPlayer.TakeOrder();
 			return true;
 		}
 

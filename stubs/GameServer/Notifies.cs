@@ -46,7 +46,7 @@ namespace GameServer
 			["new_get_draft_result"] = new[] { "is_exist_prev_draft_result_notify", "new_get_draft_result_notify" },
 			["new_get_draft_start_data"] = new[] { "new_get_draft_chara_notify" },
 			["new_get_player_info"] = new[] { "get_player_info_notify", "new_get_team_info_notify", "new_get_team_result_info_notify", "new_get_world_info_notify" },
-			["new_start_sugoroku"] = new[] { "chara_event_notify", "sugoroku_cell_notify", "sugoroku_npc_notify", "sugoroku_road_data_notify", "town_retire_chara_data_notify" },
+			["new_start_sugoroku"] = new[] { "sugoroku_cell_notify", "sugoroku_npc_notify", "sugoroku_road_data_notify" },
 			["read_story_talk_event"] = new[] { "serial_code_reward_notify" },
 			["remove_building"] = new[] { "remove_building_point_data_notify", "sugoroku_all_cell_notify" },
 			["set_building"] = new[] { "building_inventory_data_notify", "buy_building_consumption_data_notify", "sugoroku_all_cell_notify" },

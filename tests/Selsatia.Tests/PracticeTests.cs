@@ -63,6 +63,20 @@ namespace Selsatia.Tests
 			Run(client, () => added);
 		}
 
+		/// <summary>Puts every member of the team in the starting order (new_set_order_member_data, as the order screen sends it).</summary>
+		private static void StartEveryMember(Client client)
+		{
+			NewMemberData[] members = null;
+			bool set = false;
+			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+			client.send_new_get_all_member_data();
+			Run(client, () => members != null);
+			NewSettingOrderMemberData[] starting = members.Select(m => new NewSettingOrderMemberData(m.member_id, m.idx, m.atk_position, m.def_position, (byte)MATCH_MEMBER_TYPE.STARTING, 0, 0, 0, 0)).ToArray();
+			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
+			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
+			Run(client, () => set);
+		}
+
 		private static PlayerData PlayerInfo(Client client)
 		{
 			client.Player = null;
@@ -151,6 +165,27 @@ namespace Selsatia.Tests
 				Assert.Contains("Present box limit", screen);
 				Assert.Equal(1, Count(screen, "mReceiveButtonUI"));
 				Assert.Equal(before.money, PlayerInfo(SignIn(port, platformId)).money);
+			});
+		}
+
+		[Fact]
+		public void PracticeStartsFromMyPagesDialogLaysTheBoardAndEndsWithItsResult()
+		{
+			WithServer(port =>
+			{
+				string output = PlayFromMyPage(port, StartEveryMember,
+					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 15\nscreen\n" +
+					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
+				Assert.Equal(0, Count(screens[0], "mPlaceButton"));
+				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
+				Assert.Equal(5, Count(screens[1], "mPlaceButton"));
+				Assert.Equal(1, Count(screens[2], "mResultDialog"));
+				Assert.Equal(1, Count(screens[2], "mCloseButton"));
+				Assert.Equal(0, Count(screens[3], "mResultDialog"));
+				Assert.Equal(0, Count(screens[3], "mPlaceButton"));
 			});
 		}
 	}
