@@ -33,6 +33,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
+			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },

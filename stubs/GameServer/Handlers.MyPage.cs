@@ -43,10 +43,14 @@ namespace GameServer
 				Placed[TvUniqueId] = TvBuilding;
 			}
 			Func<uint, uint> area = id => id == TvBuilding ? TvArea : rows[id][9] == "STADIUM" ? StadiumArea : 0u;
+			BuildingBaseData site;
 			pool.pool_building_data_list = Placed.Where(p => area(p.Value) != 0 || rows[p.Value][7] == "POOL")
-				.Select(p => new PoolBuildingData(new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
+				.Select(p => new PoolBuildingData(Sites.TryGetValue(p.Key, out site) ? site : new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
 				.ToArray();
 		}
+
+		/// <summary>Where each building placed with set_building stands (area, row, column), by unique id.</summary>
+		public readonly Dictionary<ulong, BuildingBaseData> Sites = new Dictionary<ulong, BuildingBaseData>();
 
 		/// <summary>
 		/// The next schedule a frame tells (get_next_schedule_info's reply and notify): the season switches
@@ -65,6 +69,25 @@ namespace GameServer
 
 	public partial class Handlers
 	{
+		/// <summary>
+		/// set_building: the building stands at the plot sent (it can be removed) and is told with the add
+		/// notify of its type, which the client reads before the reply to find it at that plot.
+		/// </summary>
+		private void Place(CJsonMockRecvParamSetBuilding param)
+		{
+			ulong id = mPlayer.NextUniqueId++;
+			var site = new BuildingBaseData(id, param.building_id, param.area_id, param.x_pos, param.y_pos, 1, 0, 1, 0, "");
+			mPlayer.Placed[id] = param.building_id;
+			mPlayer.Sites[id] = site;
+			var type = (BUILDING_TYPE)Enum.Parse(typeof(BUILDING_TYPE), MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id)[7]);
+			if (type == BUILDING_TYPE.POOL)
+				mock_send_add_pool_building_data_list_notify(new CJsonMockSendParamAddPoolBuildingDataListNotify { pool_building_data_list = new[] { new PoolBuildingData(site, (int)type, 0) } });
+			else if (type == BUILDING_TYPE.PRODUCT)
+				mock_send_add_product_building_data_list_notify(new CJsonMockSendParamAddProductBuildingDataListNotify { product_building_data_list = new[] { new ProductBuildingData(site, (int)type, "", "") } });
+			else
+				mock_send_add_lock_building_data_list_notify(new CJsonMockSendParamAddLockBuildingDataListNotify { lock_building_data_list = new[] { new LockBuildingData(site, (int)type) } });
+		}
+
 		/// <summary>
 		/// The player's missions with their progress: a mission of the TUTORIAL category is done once the
 		/// tutorial has ended; the stand-in counts nothing else, so the others stay at zero.

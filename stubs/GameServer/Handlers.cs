@@ -53,7 +53,7 @@ namespace GameServer
 				return mock_send_set_building_r(reply);
 			}
 			stock.stack_num--;
-			mPlayer.Placed[mPlayer.NextUniqueId++] = param.building_id;
+			Place(param);
 			mock_send_set_building_r(reply);
 			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
 		}

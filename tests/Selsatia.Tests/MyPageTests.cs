@@ -42,6 +42,32 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>At TOP, MyPage's build button opens the BuildingList; its first building goes to a free plot of the town (set_building) and stands there.</summary>
+		private const string PlaceFirstBuilding = "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n";
+
+		[Fact]
+		public void ABuildingPickedInTheListIsPlacedOnAFreePlot()
+		{
+			WithServer(port =>
+			{
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
+				Assert.DoesNotContain("Exception", output);
+			});
+		}
+
+		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
+		private static string Shown(string output, string name)
+		{
+			string[] lines = output.Substring(output.LastIndexOf("screen: ")).Split('\n');
+			int at = Array.FindIndex(lines, l => l.Trim() == name);
+			if (at < 0) return "";
+			int indent = lines[at].Length - lines[at].TrimStart().Length;
+			int end = Array.FindIndex(lines, at + 1, l => l.Length - l.TrimStart().Length <= indent);
+			return string.Join("\n", lines, at, (end < 0 ? lines.Length : end) - at);
+		}
+
 		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
 		private static string PlayerPastTheTutorial(int port)
 		{

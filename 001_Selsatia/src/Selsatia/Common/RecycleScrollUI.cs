@@ -23,8 +23,17 @@ namespace Selsatia.Common
 
 		private readonly List<GameObject> mList = new List<GameObject>();
 
+		/// <summary>Rows asked for while the list is hidden (-1: none); they are made once it is shown.</summary>
+		private int mPendingCount = -1;
+
 		public void Create(int count)
 		{
+			// Rows are made while the list is shown, so each row wakes as it is made.
+			if (!gameObject.activeInHierarchy)
+			{
+				mPendingCount = count;
+				return;
+			}
 			foreach (var item in mList)
 			{
 				if (item != null)
@@ -57,6 +66,14 @@ namespace Selsatia.Common
 			{
 				mCreatedAll();
 			}
+		}
+
+		private void OnEnable()
+		{
+			if (mPendingCount < 0) return;
+			int count = mPendingCount;
+			mPendingCount = -1;
+			Create(count);
 		}
 
 		public void ResetPosition()
