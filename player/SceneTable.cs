@@ -22,6 +22,7 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 		};
 
 		/// <summary>
@@ -35,10 +36,20 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
 			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
 			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
+			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
+			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+		};
+
+		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
+		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
+		{
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
 		};
 
 		/// <summary>Values a scene file gives a root class's serialized fields in place of the class's own (class.field → value).</summary>
@@ -47,10 +58,23 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.LoginBonusUi.LoginBonusScene.mUseDummyData"] = false,
 		};
 
+		/// <summary>Children the object of a GameObject field holds in the scene file, found by name (class.field → child names, the components each carries).</summary>
+		public static readonly Dictionary<string, (string[] Names, string[] Carries)> FieldChildren = new Dictionary<string, (string[], string[])>
+		{
+			["Selsatia.Scenes.Evolution.EvolutionEffect.mMemberImageUIParent"] = (new[] { "0001", "0002", "0003", "0004", "0005", "0006", "0007", "0008", "0009", "0010" }, new[] { "Selsatia.Common.NewMemberImageUI" }),
+		};
+
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
+		};
+
+		/// <summary>Scenes whose root object carries the class named and holds the scene's other classes below it (scene → class).</summary>
+		public static readonly Dictionary<string, string> HeldBy = new Dictionary<string, string>
+		{
+			// Global keeps itself alive (DontDestroyOnLoad), and with it the footer and dialogs the other scenes use.
+			["Global"] = "Selsatia.Common.Global",
 		};
 
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
@@ -69,7 +93,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
@@ -88,7 +112,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },
