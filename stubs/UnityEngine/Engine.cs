@@ -433,8 +433,9 @@ namespace UnityEngine
 			if (t.IsDefined(typeof(SerializableAttribute), false) && t.IsClass)
 			{
 				object copy;
+				// Like Unity's serializer, a class with no parameterless constructor is copied without one.
 				try { copy = Activator.CreateInstance(t, true); }
-				catch (MissingMethodException) { return value; }
+				catch (MissingMethodException) { copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t); }
 				map[value] = copy;
 				CopyFields(value, copy, map);
 				return copy;
