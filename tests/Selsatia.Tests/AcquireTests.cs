@@ -18,7 +18,7 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: Title, Download, Global.StartUp, then MyPage.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		/// <summary>A player past the tutorial starts again and plays the script from MyPage; what the player printed from MyPage on.</summary>
 		private static string PlayFromMyPage(string script)

@@ -19,6 +19,9 @@ namespace Selsatia.Tests
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then the scene it hands on to.</summary>
 		private const string TapStart = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
+		/// <summary>The first start of a day: the LoginBonus that MyPage's event queue opens shows the day's reward, then tomorrow's, each closed with OK.</summary>
+		public const string TakeLoginBonus = "wait 10\ntap LoginBonusScene/mWindow/mOkButton\nwait 5\ntap LoginBonusScene/mWindow/mOkButton\nwait 8\n";
+
 		/// <summary>
 		/// A player who has played the tutorial (a first launch to the Title, then the tutorial ended on the
 		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage,
@@ -30,7 +33,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				int start = output.IndexOf("scene: Start\n");
 				int title = output.IndexOf("scene: Title\n");
 				int myPage = output.IndexOf("scene: MyPage\n");
@@ -39,6 +42,21 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("Exception", output.Substring(myPage, order - myPage));
 				Assert.DoesNotContain("scene: FirstStarting", output);
 				Assert.DoesNotContain("scene: Adventure", output);
+			});
+		}
+
+		/// <summary>The day's first start: MyPage's event queue opens the LoginBonus that check_login_bonus gives (day 1), then goes on to TOP.</summary>
+		[Fact]
+		public void TheDaysLoginBonusOpensFromMyPagesEventQueue()
+		{
+			WithServer(port =>
+			{
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + "wait 10\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 5\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 8\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				int got = output.IndexOf("mMessage \"Login bonus acquisition login bonus");
+				int next = output.IndexOf("mMessage \"Login bonus next login bonus");
+				int order = output.IndexOf("scene: OrderSetting\n");
+				Assert.True(output.IndexOf("scene: LoginBonus\n") > 0 && got > 0 && next > got && order > next, output);
 			});
 		}
 
@@ -51,7 +69,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
 				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});

@@ -23,7 +23,7 @@ namespace Selsatia.Tests
 		/// <summary>The screens are reached from MyPage's footer and menu, which take taps once MyPage is at TOP.</summary>
 		private const string UntilMyPageTop = "MyPage stops before TOP (town master data, mypage part); the same scripts pass from MyPage reached at TOP";
 
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		/// <summary>From MyPage's menu (footer), a button of the menu dialog, then the scene's load.</summary>
 		private static string FromMenu(string button)
