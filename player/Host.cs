@@ -78,7 +78,6 @@ namespace Selsatia.Player
 						t = child;
 					}
 				}
-			go.AddComponent(type);
 			string[] children;
 			if (SceneTable.Children.TryGetValue(type.FullName, out children))
 				foreach (Type c in children.Select(FindType).Where(c => c != null))
@@ -87,6 +86,7 @@ namespace Selsatia.Player
 					child.transform.SetParent(go.transform, false);
 					child.AddComponent(c);
 				}
+			go.AddComponent(type);
 			FillSlots(go);
 		}
 

@@ -49,7 +49,7 @@ namespace Selsatia.Player
 		/// <summary>Classes a scene file holds on child objects of a root class's object (class → child classes), so they live as long as it does.</summary>
 		public static readonly Dictionary<string, string[]> Children = new Dictionary<string, string[]>
 		{
-			["Selsatia.Common.Global"] = new[] { "Selsatia.Common.TutorialUI" },
+			["Selsatia.Common.Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Common.TutorialUI" },
 		};
 
 		public static readonly Dictionary<string, string[]> Roots = new Dictionary<string, string[]>
@@ -68,7 +68,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.Global", "Selsatia.Scenes.GlobalScene" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },

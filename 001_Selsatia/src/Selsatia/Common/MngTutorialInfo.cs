@@ -184,9 +184,13 @@ namespace Selsatia.Common
             CommonLoadingUI.End();
 
             // プレイするアドベンチャーのリストを積む
+            // Each part after a designated draft reads the member picked at the latest one.
+            TUTORIAL_ID designated = TUTORIAL_ID.NONE;
             ClTutorialAdventureTable.Items.ForEach(c =>
             {
                 var advData = c;
+                designated = advData.TutorialId.ContainsAny(TUTORIAL_ID.DESIGNATED_DRAFT_1, TUTORIAL_ID.DESIGNATED_DRAFT_2, TUTORIAL_ID.DESIGNATED_DRAFT_3) ? advData.TutorialId : designated;
+                mDraftDesignatedTable[advData.TutorialId] = designated;
                 mTask.Add(onEnded => PlayAdventurePart(advData.TutorialId, onEnded));
             });
 
