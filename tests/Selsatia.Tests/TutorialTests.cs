@@ -10,6 +10,12 @@ namespace Selsatia.Tests
 		/// <summary>First launch to the Title, tap start and agree to the download: the steps of .ci/run.</summary>
 		private const string ToGlobal = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
+		/// <summary>The prologue's talk tapped through: TeamSelect opens on its target team.</summary>
+		private const string ToTeamSelect = ToGlobal + "tap mBaseFrameUI\nwait 5\ntap mNextButtonUI\nwait 1\n";
+
+		/// <summary>From the names typed in: next, the uniform's colour and logo decided, the confirmation decided and its dialog agreed to.</summary>
+		private const string NamesToSend = "wait 1\ntap mNextButtonUI\nwait 2\ntap mDecideButtonUI\nwait 1\ntap mDecideButtonUI\nwait 2\ntap mDecideButtonUI\nwait 2\ntap mOkButtonUI\nwait 3\n";
+
 		/// <summary>A new player's tutorial plays its prologue act in the Adventure scene; a tap ends the talk and the act opens TeamSelect.</summary>
 		[Fact]
 		public void PrologueActIsTappedThroughToTeamSelect()
@@ -21,6 +27,41 @@ namespace Selsatia.Tests
 				int talk = output.IndexOf("\"Tutorial: prologue.\"");
 				int teamSelect = output.IndexOf("scene: TeamSelect\n");
 				Assert.True(adventure >= 0 && talk > adventure && teamSelect > talk, output);
+			});
+		}
+
+		/// <summary>
+		/// A manager name holding a banned word (the Sakasho stand-in's shipped list) is refused with the
+		/// NG-word dialog and the team is not sent; back on the names, another one is taken, and the tutorial
+		/// moves on to its designated draft.
+		/// </summary>
+		[Fact]
+		public void TeamSelectRefusesABannedNameAndAsksAgain()
+		{
+			WithServer(port =>
+			{
+				string output = PlayerRun.Play(ToTeamSelect + "type mUserNameInputUI idiot\ntype mTeamNameInputUI Kites\n" + NamesToSend
+					+ "screen\ntap mOkButtonUI\nwait 2\ntap mBackButtonUI\nwait 1\ntap mBackButtonUI\nwait 1\ntap mBackButtonUI\nwait 1\n"
+					+ "type mUserNameInputUI Tanaka\n" + NamesToSend + "tap mBaseFrameUI\nwait 5\nscreen\nquit\n", port: port);
+				int refused = output.IndexOf("\"[000000]Sakasho ng word text[-]\"");
+				int designated = output.IndexOf("scene: DraftDesignated\n");
+				Assert.True(output.IndexOf("scene: TeamSelect\n") >= 0 && refused > 0 && designated > refused, output);
+				Assert.Contains("mUserNameUI \"Tanaka\"", output.Substring(designated));
+			});
+		}
+
+		/// <summary>The player picked at the designated draft (sent with update_tutorial_id) is the one the draft lottery (DraftResult) then plays.</summary>
+		[Fact]
+		public void DesignatedPickIsPlayedInTheDraftLottery()
+		{
+			WithServer(port =>
+			{
+				string output = PlayerRun.Play(ToTeamSelect + "type mUserNameInputUI Tanaka\ntype mTeamNameInputUI Kites\n" + NamesToSend
+					+ "tap mBaseFrameUI\nwait 5\ntap DraftDesignatedScene/LeftMemberInfoUI/mSelectButtonUI\nwait 1\ntap mDicideButtonUI\nwait 5\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", port: port);
+				int designated = output.IndexOf("scene: DraftDesignated\n");
+				int lottery = output.IndexOf("scene: DraftResult\n");
+				Assert.True(designated >= 0 && lottery > designated, output);
+				Assert.Contains("mName \"Common character full name: New character 1 New character 1\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
 			});
 		}
 	}
