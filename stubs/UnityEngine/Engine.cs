@@ -33,6 +33,9 @@ namespace UnityEngine
 		/// <summary>Called as a GameObject field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
 		public static Action<Type, string, GameObject> GameObjectFieldMade;
 
+		/// <summary>Asked as an array field of components or serializable objects (class, field name) is made, before the class wakes: the count of slots the scene file gives it (none when not set).</summary>
+		public static Func<Type, string, int> ArrayFieldSlots;
+
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
 		internal static void Register(GameObject go) { sObjects.Add(go); }
@@ -183,7 +186,13 @@ namespace UnityEngine
 		private static object MakeValue(Type ft, string fieldName, Host host, Type owner = null)
 		{
 			if (ft == typeof(string)) return "";
-			if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+			if (ft.IsArray)
+			{
+				int count = owner != null && host != null && (typeof(Component).IsAssignableFrom(ft.GetElementType()) || IsPlainSerializable(ft.GetElementType())) ? ArrayFieldSlots?.Invoke(owner, fieldName) ?? 0 : 0;
+				Array array = Array.CreateInstance(ft.GetElementType(), count);
+				for (int i = 0; i < count; i++) array.SetValue(MakeValue(ft.GetElementType(), fieldName + i, host), i);
+				return array;
+			}
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
