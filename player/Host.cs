@@ -25,6 +25,11 @@ namespace Selsatia.Player
 			mOut = output;
 			mGame = Assembly.Load("Selsatia");
 			Application.SceneLoader = LoadScene;
+			Engine.ArrayFieldSlots = (owner, field) =>
+			{
+				(int Count, string[] Carries) slots;
+				return SceneTable.ListSlots.TryGetValue(owner.FullName + "." + field, out slots) ? slots.Count : 0;
+			};
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
 				if (owner == null) return;
@@ -97,7 +102,7 @@ namespace Selsatia.Player
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				{
 					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
 					Type item = f.FieldType.GetGenericArguments()[0];
 					for (int i = 0; i < slots.Count; i++)
 					{

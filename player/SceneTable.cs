@@ -18,11 +18,12 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
-		/// <summary>Serialized lists a scene file fills with child objects (class.field → count of slots, the other components each slot carries).</summary>
+		/// <summary>Serialized lists and arrays a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
+			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
 		};
 
 		/// <summary>
