@@ -30,7 +30,7 @@ namespace UnityEngine
 		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
 		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
 
-		/// <summary>Called as a GameObject field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
+		/// <summary>Called as a GameObject or component field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
 		public static Action<Type, string, GameObject> GameObjectFieldMade;
 
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
@@ -199,7 +199,9 @@ namespace UnityEngine
 				if (sFilling.Count(t => t == ft) > 0) return null;
 				GameObject go = Place(host, fieldName, ft);
 				if (ft == typeof(Transform)) return go.transform;
-				return go.GetComponent(ft) ?? AddComponent(go, ft);
+				Component made = go.GetComponent(ft) ?? AddComponent(go, ft);
+				GameObjectFieldMade?.Invoke(owner, fieldName, go);
+				return made;
 			}
 			return null;
 		}
