@@ -94,29 +94,43 @@ namespace Selsatia.Player
 			FillSlots(go);
 		}
 
-		/// <summary>Gives the scene's empty serialized lists the slots its scene file holds (SceneTable.ListSlots).</summary>
+		/// <summary>Gives the scene's empty serialized lists and arrays the slots its scene file holds (SceneTable.ListSlots), also those of the plain classes a component holds.</summary>
 		private void FillSlots(GameObject root)
 		{
-			foreach (Component c in root.GetComponentsInChildren<Component>(true))
-				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+			foreach (Component c in root.GetComponentsInChildren<Component>(true)) FillSlots(c, c.transform, 0);
+		}
+
+		private void FillSlots(object target, Transform at, int depth)
+		{
+			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+			{
+				object value = f.GetValue(target);
+				Type ft = f.FieldType;
+				if (depth < 3 && value != null && ft.IsClass && ft != typeof(string) && !typeof(UnityEngine.Object).IsAssignableFrom(ft) && ft.IsDefined(typeof(SerializableAttribute), false))
 				{
-					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
-					Type item = f.FieldType.GetGenericArguments()[0];
-					for (int i = 0; i < slots.Count; i++)
-					{
-						var slot = new GameObject(f.Name + i);
-						slot.transform.SetParent(c.transform, false);
-						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						list.Add(slot.AddComponent(item));
-					}
+					FillSlots(value, at, depth + 1);
+					continue;
 				}
+				(int Count, string[] Carries) slots;
+				if (!SceneTable.ListSlots.TryGetValue(target.GetType().FullName + "." + f.Name, out slots) || !(value is System.Collections.IList list) || list.Count > 0) continue;
+				Type item = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
+				if (ft.IsArray) f.SetValue(target, list = Array.CreateInstance(item, slots.Count));
+				for (int i = 0; i < slots.Count; i++)
+				{
+					var slot = new GameObject(f.Name + i);
+					slot.transform.SetParent(at, false);
+					foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
+					Component made = slot.AddComponent(item);
+					if (ft.IsArray) list[i] = made;
+					else list.Add(made);
+				}
+			}
 		}
 
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
 		private Type FindType(string name)
 		{
-			Type t = mGame.GetType(name);
+			Type t = mGame.GetType(name) ?? typeof(GameObject).Assembly.GetType(name);
 			if (t != null) return t;
 			try
 			{
@@ -155,6 +169,9 @@ namespace Selsatia.Player
 				case "tap":
 					Tap(string.Join(" ", parts.Skip(1)));
 					RunFrames(FrameTime);
+					return true;
+				case "hold":
+					Hold(string.Join(" ", parts.Skip(1)));
 					return true;
 				case "type":
 					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
@@ -195,6 +212,21 @@ namespace Selsatia.Player
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		}
+
+		/// <summary>Press, a second and a half held, release (a long press, as the scrolls' member plates take it).</summary>
+		private void Hold(string name)
+		{
+			GameObject go = Find(name);
+			if (go == null)
+			{
+				mOut.WriteLine("hold: no active object " + name);
+				return;
+			}
+			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			RunFrames(1.5f);
+			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
 		}
 
 		/// <summary>Types into the first component of the object with a text value (an input).</summary>

@@ -21,6 +21,13 @@ namespace Selsatia.Player
 		/// <summary>Serialized lists a scene file fills with child objects (class.field → count of slots, the other components each slot carries).</summary>
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
+			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedMemberUIList"] = (3, new string[0]),
+			["Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI.mEquipmentPlateUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.MemberDetail.EquipParamUI.mParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mParamExpUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 		};
 
@@ -33,6 +40,10 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			// The equipment list dialog blocks its fade's touches while it asks to confirm.
+			["Selsatia.Scenes.MemberDetail.EquipmentDialogUI.mDialogFade"] = new[] { "UnityEngine.BoxCollider" },
+			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },
+			["Selsatia.Scenes.MemberDetail.RecordCheckUI.mAcquireTitleScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.AcquireTitleItemUI" },
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
@@ -75,7 +86,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },

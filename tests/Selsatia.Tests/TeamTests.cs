@@ -142,6 +142,70 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The names the member plates of a screen print show, in order.</summary>
+		private static string[] MemberNames(string screen)
+		{
+			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+		}
+
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) and his release (sell_member).</summary>
+		[Fact(Skip = UntilMyPageTop)]
+		public void MemberListSortsOpensADetailAndReleasesAMember()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
+					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("scene: MemberList\n", output);
+				string sorted = screens[screens.Length - 3];
+				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
+				string detail = screens[screens.Length - 2];
+				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
+				string released = screens[screens.Length - 1];
+				Assert.DoesNotContain("New character 2", released.Substring(released.IndexOf("  MemberListScene", StringComparison.Ordinal)));
+
+				Client client = LogIn(port, platformId);
+				NewMemberData[] members = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null);
+				Assert.Equal(new uint[] { 1, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+			});
+		}
+
+		/// <summary>A member's equipment from his detail: the undershirt the player holds is worn (wear_equip) and shown on its slot.</summary>
+		[Fact(Skip = UntilMyPageTop)]
+		public void MemberDetailWearsEquipment()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\n"
+					+ "tap Global/MemberDetailUI/mEquipButtonUI\nwait 2\ntap Global/EquipmentTopDialogUI/mEquipmentPlateUIList2/mPlateUI/mFrameUI\n"
+					+ "tap Global/EquipmentTopDialogUI/mDecideButtonUI\nwait 2\ntap Global/EquipmentDialogUI/mEquipmentCardScrollUI/mPrefab0/mFrameUI\n"
+					+ "tap Global/EquipmentDialogUI/mDecideButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string screen = LastScreen(output);
+				string slots = screen.Substring(screen.IndexOf("    EquipmentTopDialogUI", StringComparison.Ordinal));
+				int undershirt = slots.IndexOf("mEquipmentPlateUIList2", StringComparison.Ordinal);
+				Assert.Contains("mNameLabelUI \"Equip 1\"", slots.Substring(undershirt, slots.IndexOf("mEquipmentPlateUIList3", StringComparison.Ordinal) - undershirt));
+
+				Client client = LogIn(port, platformId);
+				EquipData[] equips = null;
+				client.Recv_get_equip_list_notify_completed += n => equips = n.equip_data_list;
+				client.send_new_get_all_member_data();
+				Run(client, () => equips != null);
+				Assert.NotEqual(0ul, equips.Single(e => e.equip_id == 1).equip_member_id);
+			});
+		}
+
 		/// <summary>
 		/// Option: the volume and quality dialogs save what the player set when OK is tapped; the next
 		/// start reads the same values from the cache.
