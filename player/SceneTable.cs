@@ -29,6 +29,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mParamExpUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 		};
 
 		/// <summary>
@@ -49,6 +50,21 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
+			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+		};
+
+		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
+		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
+		{
+			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
+		};
+
+		/// <summary>Values a scene file gives a root class's serialized fields in place of the class's own (class.field → value).</summary>
+		public static readonly Dictionary<string, object> FieldValues = new Dictionary<string, object>
+		{
+			["Selsatia.Scenes.LoginBonusUi.LoginBonusScene.mUseDummyData"] = false,
 		};
 
 		/// <summary>Children the object of a GameObject field holds in the scene file, found by name (class.field → child names, the components each carries).</summary>
@@ -86,7 +102,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
@@ -105,7 +121,7 @@ namespace Selsatia.Player
 			["Sugoroku"] = new[] { "Selsatia.Scenes.Sugoroku.SugorokuScene" },
 			["TeamInfo"] = new[] { "Selsatia.Scenes.TeamInfo.TeamInfoScene" },
 			["Title"] = new[] { "Selsatia.Scenes.Title.TitleScene" },
-			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene", "Selsatia.Common.TutorialUI" },
+			["TopUI"] = new[] { "Selsatia.Scenes.TopUI.TopUIScene" },
 			["Warehouse"] = new[] { "Selsatia.Scenes.Warehouse.WarehouseScene" },
 			["WBC"] = new[] { "Selsatia.Scenes.Wbc.WbcScene" },
 			["Evolution"] = new[] { "Selsatia.Scenes.Evolution.EvolutionScene" },
