@@ -20,9 +20,6 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage.</summary>
-		/// <summary>The screens are reached from MyPage's footer and menu, which take taps once MyPage is at TOP.</summary>
-		private const string UntilMyPageTop = "MyPage stops before TOP (town master data, mypage part); the same scripts pass from MyPage reached at TOP";
-
 		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
 		/// <summary>From MyPage's menu (footer), a button of the menu dialog, then the scene's load.</summary>
@@ -79,7 +76,7 @@ namespace Selsatia.Tests
 		/// Option from MyPage's menu: the team the player chose, the push setting saved on the server, the
 		/// billing detail with zero balances and the license page (footer).
 		/// </summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void OptionShowsTheTeamSavesThePushFlagAndOpensBillingAndLicense()
 		{
 			WithServer(port =>
@@ -107,7 +104,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>TeamInfo from MyPage's menu: the team's information and the season rank dialog (footer).</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void TeamInfoShowsTheTeamAndOpensTheSeasonRankDialog()
 		{
 			WithServer(port =>
@@ -124,7 +121,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot).</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void WarehouseContractsADepotMember()
 		{
 			WithServer(port =>
@@ -149,7 +146,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) and his release (sell_member).</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void MemberListSortsOpensADetailAndReleasesAMember()
 		{
 			WithServer(port =>
@@ -180,7 +177,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>A member's equipment from his detail: the undershirt the player holds is worn (wear_equip) and shown on its slot.</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void MemberDetailWearsEquipment()
 		{
 			WithServer(port =>
