@@ -56,6 +56,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
+			["Selsatia.Scenes.PresentBox.CompleteDialogUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.PresentBox.ReceiveItemUI" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
@@ -74,6 +75,7 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (string[] Names, string[] Carries)> FieldChildren = new Dictionary<string, (string[], string[])>
 		{
 			["Selsatia.Scenes.Evolution.EvolutionEffect.mMemberImageUIParent"] = (new[] { "0001", "0002", "0003", "0004", "0005", "0006", "0007", "0008", "0009", "0010" }, new[] { "Selsatia.Common.NewMemberImageUI" }),
+			["Selsatia.Scenes.Mission.MissionScene.mNoticeCountUIParent"] = (new[] { "Total", "Daily", "Event" }, new[] { "Selsatia.Scenes.Mission.NoticeCountUI" }),
 		};
 
 		/// <summary>Plain objects a scene file holds below a root class's object (class → paths), looked up by path.</summary>
