@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using LordaNia;
+using Xunit;
+using static Selsatia.Tests.ServerRun;
+
+namespace Selsatia.Tests
+{
+	/// <summary>The story part's jobs reached from MyPage: help, contact and the web dialogs, through the player.</summary>
+	public class StoryTests
+	{
+		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
+
+		/// <summary>A device's data folder after a first launch to the Title, its player's team made and tutorial ended on the server.</summary>
+		private static string PastTheTutorial(int port)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-story").FullName;
+			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false, named = false, ended = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.Recv_update_player_data_r_completed += r => named = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			client.send_update_player_data("Boss", "Nine", 1, 1, 1, 1, 1);
+			Run(client, () => named);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
+		}
+
+		/// <summary>The screen prints of a run, in order.</summary>
+		private static string[] Screens(string output)
+		{
+			string[] parts = output.Split("screen: ");
+			return parts[1..];
+		}
+
+		/// <summary>Help from MyPage's menu shows the help page in its web view; the header's back button goes back to MyPage.</summary>
+		[Fact]
+		public void HelpFromTheMenuShowsTheHelpPage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mHelpButtonUI\nwait 10\nscreen\ntap HelpScene/mCommonHeaderUI/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+				int help = output.IndexOf("scene: Help\n");
+				Assert.True(help >= 0, output);
+				Assert.Contains("mUIWidget_WebViewObject \"Help\\nHelp\"", Screens(output)[0]);
+				Assert.Contains("scene: MyPage\n", output.Substring(help));
+			});
+		}
+
+		/// <summary>Contact from MyPage's menu shows the inquiry form the support site names.</summary>
+		[Fact]
+		public void ContactFromTheMenuShowsTheInquiryPage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mContactButtonUI\nwait 10\nscreen\nquit\n", null, data, port);
+				Assert.Contains("scene: Contact\n", output);
+				Assert.Contains("mUIWidget_WebViewObject \"Contact\\nContact\"", Screens(output)[0]);
+			});
+		}
+
+		/// <summary>The menu's notice opens the news page in the web view dialog; its policy button opens the terms, and the privacy tab the privacy policy.</summary>
+		[Fact]
+		public void NoticeAndPolicyDialogsShowTheirPages()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mNoticeButtonUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
+					+ "tap mPilicyButtonUI\nwait 5\nscreen\ntap Global/PolicyDialogUI/mTabButtonUIList/Privacypolicy\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Contains("mUIWidget_WebViewObject \"Notice\\nNotice\\nNo news at present.\"", screens[0]);
+				Assert.Contains("mUIWidget_WebViewObject \"Terms of Service\\nTerms of Service\\nThe terms of service of this game.\"", screens[1]);
+				Assert.Contains("mUIWidget_WebViewObject \"Privacy Policy\\nPrivacy Policy\\nHow this game handles personal information.\"", screens[2]);
+			});
+		}
+	}
+}
