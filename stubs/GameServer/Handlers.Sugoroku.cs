@@ -1,6 +1,6 @@
-// Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a row of
-// cells on the town's main area (area 1 of cl_place_area, its first row from column 1, as the client finds
-// a cell's place), one per row of the param-cell master, between a start and a goal, joined by roads; the end grades
+// Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a path of
+// cells over the town's main area (area 1 of cl_place_area, where the client finds a cell's place), one
+// per row of the param-cell master, between a start and a goal, joined by roads; the end grades
 // the run with the clear-rank master and adds the exp gained to the member who played it.
 using System;
 using System.Collections.Generic;
@@ -40,23 +40,24 @@ namespace GameServer
 			}
 			mPlayer.SugorokuMemberId = member.member_id;
 
-			// The master rows give the cells between start (column 0) and goal; a param cell carries
-			// the batter's or pitcher's number of effects by the member's position.
+			// The master rows give the cells between start (the area's first plot) and goal; a param
+			// cell carries the batter's or pitcher's number of effects by the member's position.
 			bool isPitcher = member.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
 			string[][] rows = MasterRows("cl_sugoroku_param_cell");
+			List<(uint Row, uint Column)> plots = MainAreaPlots();
 			var cells = new List<SugorokuCellData>();
-			cells.Add(new SugorokuCellData { x = 1, y = 1, is_start = 1 });
+			cells.Add(new SugorokuCellData { x = plots[0].Row, y = plots[0].Column, is_start = 1 });
 			for (int i = 0; i < rows.Length; i++)
 			{
 				SUGOROKU_CELL_EFFECT_TYPE type;
 				Enum.TryParse(rows[i][1], out type);
-				var cell = new SugorokuCellData { x = 1, y = (uint)(i + 2) };
+				var cell = new SugorokuCellData { x = plots[i + 1].Row, y = plots[i + 1].Column };
 				cell.setSugorokuCellEffectType(type);
 				int effect = int.Parse(rows[i][isPitcher ? 2 : 3]);
 				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
 				cells.Add(cell);
 			}
-			cells.Add(new SugorokuCellData { x = 1, y = (uint)(rows.Length + 2), is_goal = 1 });
+			cells.Add(new SugorokuCellData { x = plots[rows.Length + 1].Row, y = plots[rows.Length + 1].Column, is_goal = 1 });
 
 			var roads = new List<SugorokuRoadData>();
 			for (int i = 1; i < cells.Count; i++)
@@ -112,6 +113,16 @@ namespace GameServer
 			result.setClearRank(clearRank);
 			mock_send_sugoroku_result_notify(result);
 			return mock_send_new_end_sugoroku_r(reply);
+		}
+
+		/// <summary>The plots of the town's main area (area 1 of cl_place_area, rows and columns from 1) in the board's order: along the first row, back along the next, and so on.</summary>
+		private static List<(uint Row, uint Column)> MainAreaPlots()
+		{
+			string[] area = MasterRows("cl_place_area").First(c => c[0] == "1");
+			int areaRows = int.Parse(area[4]), areaColumns = int.Parse(area[5]);
+			return Enumerable.Range(0, areaRows * areaColumns)
+				.Select(i => ((uint)(i / areaColumns + 1), (uint)(i / areaColumns % 2 == 0 ? i % areaColumns + 1 : areaColumns - i % areaColumns)))
+				.ToList();
 		}
 
 		/// <summary>Adds exp to the member's parameter of that type.</summary>

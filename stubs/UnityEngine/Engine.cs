@@ -30,8 +30,11 @@ namespace UnityEngine
 		/// <summary>Unhandled exceptions in a message or coroutine are logged, as Unity does, and the frame goes on.</summary>
 		public static Action<Exception> ExceptionHandler = e => Debug.LogException(e);
 
-		/// <summary>Called as a GameObject field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
+		/// <summary>Called as a GameObject or component field (class, field name) gets its scene object, before the class wakes: the player adds what the scene file's object carries.</summary>
 		public static Action<Type, string, GameObject> GameObjectFieldMade;
+
+		/// <summary>Asked as an array field of components or serializable objects (class, field name) is made, before the class wakes: the count of slots the scene file gives it (none when not set).</summary>
+		public static Func<Type, string, int> ArrayFieldSlots;
 
 		private class InvokeEntry { public MonoBehaviour owner; public string method; public float time; public float repeat; }
 
@@ -183,7 +186,13 @@ namespace UnityEngine
 		private static object MakeValue(Type ft, string fieldName, Host host, Type owner = null)
 		{
 			if (ft == typeof(string)) return "";
-			if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
+			if (ft.IsArray)
+			{
+				int count = owner != null && host != null && (typeof(Component).IsAssignableFrom(ft.GetElementType()) || IsPlainSerializable(ft.GetElementType())) ? ArrayFieldSlots?.Invoke(owner, fieldName) ?? 0 : 0;
+				Array array = Array.CreateInstance(ft.GetElementType(), count);
+				for (int i = 0; i < count; i++) array.SetValue(MakeValue(ft.GetElementType(), fieldName + i, host), i);
+				return array;
+			}
 			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
@@ -199,7 +208,9 @@ namespace UnityEngine
 				if (sFilling.Count(t => t == ft) > 0) return null;
 				GameObject go = Place(host, fieldName, ft);
 				if (ft == typeof(Transform)) return go.transform;
-				return go.GetComponent(ft) ?? AddComponent(go, ft);
+				Component made = go.GetComponent(ft) ?? AddComponent(go, ft);
+				GameObjectFieldMade?.Invoke(owner, fieldName, go);
+				return made;
 			}
 			return null;
 		}
@@ -433,8 +444,9 @@ namespace UnityEngine
 			if (t.IsDefined(typeof(SerializableAttribute), false) && t.IsClass)
 			{
 				object copy;
+				// Like Unity's serializer, a class with no parameterless constructor is copied without one.
 				try { copy = Activator.CreateInstance(t, true); }
-				catch (MissingMethodException) { return value; }
+				catch (MissingMethodException) { copy = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t); }
 				map[value] = copy;
 				CopyFields(value, copy, map);
 				return copy;

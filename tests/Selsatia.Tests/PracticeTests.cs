@@ -176,16 +176,17 @@ namespace Selsatia.Tests
 				string output = PlayFromMyPage(port, StartEveryMember,
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
 					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 15\nscreen\n" +
-					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
+					"tap mCloseButton\nwait 10\nscreen\n", out _);
 				string[] screens = Screens(output);
+				// The dialog shows the member to train; the board's panel shows that member once the dialog has closed.
+				const string Member = "mMemberNameUI \"Common character full name: New character 1 New character 1\"";
 				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
-				Assert.Equal(0, Count(screens[0], "mPlaceButton"));
 				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
-				Assert.Equal(5, Count(screens[1], "mPlaceButton"));
+				Assert.Contains(Member, screens[1]);
 				Assert.Equal(1, Count(screens[2], "mResultDialog"));
 				Assert.Equal(1, Count(screens[2], "mCloseButton"));
 				Assert.Equal(0, Count(screens[3], "mResultDialog"));
-				Assert.Equal(0, Count(screens[3], "mPlaceButton"));
+				Assert.DoesNotContain(Member, screens[3]);
 			});
 		}
 	}
