@@ -188,8 +188,12 @@ namespace Selsatia.Player
 			}
 		}
 
+		/// <summary>The active object of the name (or path); NAME#N is the N-th (from 0) active object of that name, where a scene holds several alike (a board's place buttons).</summary>
 		private GameObject Find(string name)
 		{
+			int hash = name.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(name.Substring(hash + 1), out int nth))
+				return Engine.AllGameObjects().Where(g => g.name == name.Substring(0, hash) && g.activeInHierarchy).ElementAtOrDefault(nth);
 			return GameObject.Find(name);
 		}
 

@@ -169,24 +169,39 @@ namespace Selsatia.Tests
 		}
 
 		[Fact]
-		public void PracticeStartsFromMyPagesDialogLaysTheBoardAndEndsWithItsResult()
+		public void PracticeStartsFromMyPagesDialogMovesOverCellsAndEndsWithItsResult()
 		{
 			WithServer(port =>
 			{
+				// The player's piece goes to the first place it can reach; ended there, the result is
+				// counted to its end (a tap on it skips the count, as the dialog lets) and closed.
 				string output = PlayFromMyPage(port, StartEveryMember,
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
-					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 15\nscreen\n" +
-					"tap mCloseButton\nwait 10\nscreen\n", out _);
+					"tap mPlaceButton#1\nwait 15\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 10\ntap mFilter\nwait 2\nscreen\n" +
+					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
 				string[] screens = Screens(output);
 				// The dialog shows the member to train; the board's panel shows that member once the dialog has closed.
 				const string Member = "mMemberNameUI \"Common character full name: New character 1 New character 1\"";
+				const string RaisedParam = "mParamValueUI \"1\"";
 				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
 				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
 				Assert.Contains(Member, screens[1]);
-				Assert.Equal(1, Count(screens[2], "mResultDialog"));
-				Assert.Equal(1, Count(screens[2], "mCloseButton"));
-				Assert.Equal(0, Count(screens[3], "mResultDialog"));
-				Assert.DoesNotContain(Member, screens[3]);
+				Assert.DoesNotContain(RaisedParam, screens[1]);
+				Assert.Contains(RaisedParam, screens[2]);
+				Assert.Equal(1, Count(screens[3], "mResultDialog"));
+				Assert.Equal(1, Count(screens[3], "mCloseButton"));
+				Assert.Equal(0, Count(screens[4], "mResultDialog"));
+				Assert.DoesNotContain(Member, screens[4]);
+
+				// new_end_sugoroku gave the trained member the exp of the cells it went over.
+				Client client = SignIn(port, platformId);
+				NewMemberData[] members = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null);
+				NewMemberData trained = members.Single(m => m.card_id == 1);
+				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}
 	}
