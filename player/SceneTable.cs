@@ -36,6 +36,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
+			["Selsatia.Common.ScoreSheet.ScoreScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Common.ScoreScrollItemUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },

@@ -164,6 +164,7 @@ namespace Selsatia.Common
         void OnScoreScrollPlayEnd()
         {
             mMonthResultUI.SetActive(true);
+            mMonthResultUI.UpdateUI();
 
             mScrollUI.Move();
 

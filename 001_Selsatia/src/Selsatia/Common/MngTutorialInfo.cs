@@ -227,6 +227,8 @@ namespace Selsatia.Common
 
             ActionExtensions.Call(mStart, Id);
 
+            LoadSeason();
+
             AdventureScene.PlayToStop(advData.AdvId, () =>
             {
                 // Only rows with IsSet 1 advance the tutorial id on the server. Other rows
@@ -241,6 +243,56 @@ namespace Selsatia.Common
                     ActionExtensions.Call(onCompleted);
                 }
             });
+        }
+
+        /// <summary>
+        /// The tutorial's season from its masters: the player's team (team id 0) and the league's teams, each
+        /// month's results against them, the standings and the pickups. Made again for each part, so the
+        /// player's team carries the name and colours chosen in TeamSelect.
+        /// </summary>
+        private static void LoadSeason()
+        {
+            mTeamDataList.Clear();
+            mGameResultDataTable.Clear();
+            mGameRankingDataTable.Clear();
+            mGameResultPickupList.Clear();
+
+            var color = MngPlayerInfo.TeamColorMst;
+            var logo = MngPlayerInfo.TeamLogoMst;
+            mTeamDataList.Add(new NewTeamData(0, 0, MngPlayerInfo.TeamName, color == null ? 0 : color.Id, logo == null ? 0 : logo.Id, 0, 1, MngPlayerInfo.UserID, 0, string.Empty, 0));
+            ClTutorialTeamInfoTable.Items.ForEach(c =>
+            {
+                var team = ClRealTeamTable.FindAtTeamId(ClRealTeamTable.Items, c.RealTeamId);
+                if (team == null) return;
+                mTeamDataList.Add(new NewTeamData((byte)mTeamDataList.Count, (byte)c.RealTeamId, team.TeamName, team.TeamColorId, team.TeamLogoId, 0, 0, 0, 0, string.Empty, 0));
+            });
+
+            ClTutorialGameResultTable.Items.ForEach(c =>
+            {
+                var rival = mTeamDataList.Find(t => t.team_id == c.RivalRealTeamId);
+                var result = c.MyScore == c.RivalScore ? MATCH_RESULT.DRAW : c.MyScore > c.RivalScore ? MATCH_RESULT.WIN : MATCH_RESULT.LOSE;
+                mGameResultDataTable.SafeAdd(c.SeasonDelimiterType, new List<OpponentOneMatchData>());
+                mGameResultDataTable[c.SeasonDelimiterType].Add(new OpponentOneMatchData
+                {
+                    mMonth = c.SeasonDelimiterType,
+                    mTeamIndex = rival == null ? (byte)0 : rival.idx,
+                    mTeamId = (byte)c.RivalRealTeamId,
+                    mScheduleId = (uint)c.MatchNum,
+                    mMatchNum = (byte)c.MatchNum,
+                    mMatchResult = result,
+                    mTopScore = (ushort)c.MyScore,
+                    mBottomScore = (ushort)c.RivalScore,
+                });
+            });
+
+            ClTutorialGameRankingTable.Items.ForEach(c =>
+            {
+                var team = mTeamDataList.Find(t => t.team_id == c.RealTeamId);
+                mGameRankingDataTable.SafeAdd(c.SeasonDelimiterType, new List<NewTeamResultData>());
+                mGameRankingDataTable[c.SeasonDelimiterType].Add(new NewTeamResultData(team == null ? (byte)0 : team.idx, (byte)c.RealTeamId, (byte)c.Rank, (byte)c.WinNum, (byte)c.LoseNum, (byte)c.DrawNum, (short)c.GamesBihind, (short)c.WinRate));
+            });
+
+            ClTutorialGameResultCutinTable.Items.ForEach(c => mGameResultPickupList.Add(new PickupData((ushort)c.MatchNum, (int)c.CutInType, new uint[0])));
         }
 
         /// <summary>
