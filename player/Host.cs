@@ -129,7 +129,7 @@ namespace Selsatia.Player
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
 		private Type FindType(string name)
 		{
-			Type t = mGame.GetType(name);
+			Type t = mGame.GetType(name) ?? typeof(GameObject).Assembly.GetType(name);
 			if (t != null) return t;
 			try
 			{
@@ -168,6 +168,9 @@ namespace Selsatia.Player
 				case "tap":
 					Tap(string.Join(" ", parts.Skip(1)));
 					RunFrames(FrameTime);
+					return true;
+				case "hold":
+					Hold(string.Join(" ", parts.Skip(1)));
 					return true;
 				case "type":
 					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
@@ -208,6 +211,21 @@ namespace Selsatia.Player
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		}
+
+		/// <summary>Press, a second and a half held, release (a long press, as the scrolls' member plates take it).</summary>
+		private void Hold(string name)
+		{
+			GameObject go = Find(name);
+			if (go == null)
+			{
+				mOut.WriteLine("hold: no active object " + name);
+				return;
+			}
+			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			RunFrames(1.5f);
+			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
 		}
 
 		/// <summary>Types into the first component of the object with a text value (an input).</summary>
