@@ -27,6 +27,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI.mEquipmentPlateUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipParamUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mParamExpUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.ItemList.EquipBaseUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
@@ -41,6 +42,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			// A slider is dragged on its collider (the item count slider turns it off, its buttons move it).
+			["Selsatia.Common.SliderUI.mGameObject"] = new[] { "UnityEngine.BoxCollider" },
 			// The equipment list dialog blocks its fade's touches while it asks to confirm.
 			["Selsatia.Scenes.MemberDetail.EquipmentDialogUI.mDialogFade"] = new[] { "UnityEngine.BoxCollider" },
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },

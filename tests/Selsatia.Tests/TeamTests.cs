@@ -203,6 +203,52 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The items the server holds for the player (get_item_inventory), by item id.</summary>
+		private static uint[] HeldItems(Client client)
+		{
+			ItemData[] items = null;
+			client.Recv_item_inventory_notify_completed += n => items = n.item_data;
+			client.send_get_item_inventory();
+			Run(client, () => items != null);
+			return items.Where(i => i.stack_num > 0).Select(i => i.item_id).OrderBy(i => i).ToArray();
+		}
+
+		/// <summary>ItemList from MyPage's menu: the drink the player holds is used on him (use_item_player).</summary>
+		[Fact]
+		public void ItemListUsesAnItem()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mItemListButtonUI") + "screen\n"
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mTitleUI \"Item 1\"", output.Split("screen: ")[^2]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", LastScreen(output));
+				Assert.Equal(new uint[] { 2, 3 }, HeldItems(LogIn(port, platformId)));
+			});
+		}
+
+		/// <summary>ItemList: the drink is sold (sell_item) for its price in money.</summary>
+		[Fact]
+		public void ItemListSellsAnItem()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mItemListButtonUI")
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", output.Split("screen: ")[^2]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", LastScreen(output));
+				Client client = LogIn(port, platformId);
+				Assert.Equal(new uint[] { 2, 3 }, HeldItems(client));
+				client.send_new_get_player_info();
+				Run(client, () => client.Player != null);
+				Assert.Equal(10010u, client.Player.money);
+			});
+		}
+
 		/// <summary>
 		/// Option: the volume and quality dialogs save what the player set when OK is tapped; the next
 		/// start reads the same values from the cache.

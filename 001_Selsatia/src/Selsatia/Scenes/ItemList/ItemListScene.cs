@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Selsatia.Common;
 using Selsatia.Manager;
 using JetBrains.Annotations;
@@ -105,6 +106,22 @@ namespace Selsatia.Scenes.ItemList {
                 SoundManager.PlaySe(LOCAL_SE_TYPE.COMMON_OK);
                 OnChangeItemCategoryType(type);
             };
+        }
+
+        /// <summary>
+        /// コンテンツを読み込むとき: 持っているアイテムと装備をカテゴリーごとのスクロールに並べる
+        /// </summary>
+        protected override void DoLoadContent() {
+            mItemList.Set(MngItemData.HaveList.Cast<IItemData>().Concat(MngEquipData.List));
+            mScrollList.ForEach(c => {
+                c.Value.mInitializedItem += OnInitializedItem;
+                c.Value.ClearAndCreate(c.Key, mItemList);
+            });
+            mItemCategoryScrollUI.Init();
+            mItemCategoryScrollUI.mReleased += mSelectedCategoryType.SetValueIfNotEqual;
+            mItemCategoryScrollUI.CreateUI();
+            OnChangeItemCategoryType(mSelectedCategoryType.Value);
+            this.CallWaitForSecondFrame(() => LoadingManager.StartWhiteFadeIn());
         }
 
         /// <summary>
