@@ -171,7 +171,7 @@ namespace GameServer
 			MakeTeamStock();
 			var refused = new CJsonMockSendParamEvolveMemberR();
 			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.base_member_id);
-			string[] row = member == null ? null : MasterRows("cl_character_evolution").FirstOrDefault(r => uint.Parse(r[1]) == member.card_id);
+			string[] row = member == null ? null : MasterRows("cl_character_evolution").FirstOrDefault(r => uint.Parse(r[0]) == member.card_id);
 			if (row == null)
 			{
 				refused.setResult(RESULT_CODE.ERROR_EVOLVE_INVALID_PARAMETER);
@@ -186,7 +186,7 @@ namespace GameServer
 			}
 			mPlayer.Members.RemoveAll(m => param.material_member_id_list.Contains(m.member_id));
 			mPlayer.Depot.RemoveAll(d => param.material_member_id_list.Contains(d.depot_member_id));
-			member.card_id = uint.Parse(row[2]);
+			member.card_id = uint.Parse(row[1]);
 			return mock_send_new_member_data_notify(new CJsonMockSendParamNewMemberDataNotify { member_data = member });
 		}
 

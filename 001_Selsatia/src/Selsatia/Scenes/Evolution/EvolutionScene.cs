@@ -380,6 +380,7 @@ namespace Selsatia.Scenes.Evolution
 
       protected override void DoLoadContent()
       {
+         Init();
          var task = new SingleTask();
          // The evolution effect is loaded first. The explanation cut-in opens only after loading
          // completes.
