@@ -22,6 +22,8 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionDialogUI.mParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionScene.mNeedMemberCountUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedMemberUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI.mEquipmentPlateUIList"] = (4, new string[0]),

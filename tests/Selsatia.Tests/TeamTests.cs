@@ -249,6 +249,63 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>Evolution's base selection, as the screen shows it from MyPage's menu.</summary>
+		private static string OpenEvolution(int port, string data, string then)
+		{
+			return PlayerRun.Play(StartToMyPage + FromMenu("mEvolutionButtonUI") + "screen\n" + then + "quit\n", null, data, port);
+		}
+
+		/// <summary>
+		/// Evolution: the first member (cl_character_evolution: card 1 becomes card 2 for one rarity-1 member of any
+		/// team and position) takes a warehouse member as material and evolves (evolve_member); the effect plays
+		/// to the acquired member.
+		/// </summary>
+		[Fact]
+		public void EvolutionEvolvesAMemberWithAWarehouseMaterial()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = OpenEvolution(port, data, "tap EvolutionScene/mNextButtonUI\nwait 2\ntap EvolutionScene/mAutoButtonUI\nwait 1\ntap EvolutionScene/mEvolutionButtonUI\nwait 2\nscreen\n"
+					+ "tap EvolutionScene/mEvolutionDialogUI/mEvolutionButtonUI\nwait 10\nscreen\n");
+				string check = output.Split("screen: ")[^2];
+				string dialog = check.Substring(check.IndexOf("    mEvolutionDialogUI", StringComparison.Ordinal));
+				Assert.Equal(new[] { "New character 1", "New character 2" }, MemberNames(dialog).Take(2));
+				Assert.Contains("    MemberAcquiredUI", LastScreen(output));
+
+				Client client = LogIn(port, platformId);
+				NewMemberData[] members = null;
+				DepotMemberData[] depot = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.Recv_depot_member_data_list_notify_completed += n => depot = n.depot_member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null && depot != null);
+				Assert.Equal(new uint[] { 2, 2, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+				Assert.Equal(new uint[] { 2, 3 }, depot.Select(d => d.card_id).OrderBy(c => c).ToArray());
+			});
+		}
+
+		/// <summary>Evolution checks each member against his evolution row: those short of parameters and materials are marked, and the one that qualifies is not.</summary>
+		[Fact]
+		public void EvolutionMarksMembersThatCannotEvolve()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string screen = LastScreen(OpenEvolution(port, data, ""));
+				int start = screen.IndexOf("    mBaseMemberScrollUI", StringComparison.Ordinal);
+				string list = screen.Substring(start, screen.IndexOf("    mFabricMemberScrollUI", StringComparison.Ordinal) - start);
+				foreach (string plate in list.Split("        mPrefab").Skip(1))
+				{
+					bool qualifies = plate.Contains("New character 1");
+					Assert.Equal(!qualifies, plate.Contains("mWarningLabelUI \"Evolution 0003\\nEvolution 0002\""));
+				}
+				Assert.Equal(3, list.Split("        mPrefab").Length - 1);
+			});
+		}
+
 		/// <summary>
 		/// Option: the volume and quality dialogs save what the player set when OK is tapped; the next
 		/// start reads the same values from the cache.
