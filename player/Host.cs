@@ -25,6 +25,11 @@ namespace Selsatia.Player
 			mOut = output;
 			mGame = Assembly.Load("Selsatia");
 			Application.SceneLoader = LoadScene;
+			Engine.ArrayFieldSlots = (owner, field) =>
+			{
+				(int Count, string[] Carries) slots;
+				return SceneTable.ListSlots.TryGetValue(owner.FullName + "." + field, out slots) ? slots.Count : 0;
+			};
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
 				if (owner == null) return;
@@ -102,37 +107,23 @@ namespace Selsatia.Player
 			FillSlots(go);
 		}
 
-		/// <summary>Gives the scene's empty serialized lists and arrays the slots its scene file holds (SceneTable.ListSlots), also those of the plain classes a component holds.</summary>
+		/// <summary>Gives the scene's empty serialized lists the slots its scene file holds (SceneTable.ListSlots).</summary>
 		private void FillSlots(GameObject root)
 		{
-			foreach (Component c in root.GetComponentsInChildren<Component>(true)) FillSlots(c, c.transform, 0);
-		}
-
-		private void FillSlots(object target, Transform at, int depth)
-		{
-			foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
-			{
-				object value = f.GetValue(target);
-				Type ft = f.FieldType;
-				if (depth < 3 && value != null && ft.IsClass && ft != typeof(string) && !typeof(UnityEngine.Object).IsAssignableFrom(ft) && ft.IsDefined(typeof(SerializableAttribute), false))
+			foreach (Component c in root.GetComponentsInChildren<Component>(true))
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				{
-					FillSlots(value, at, depth + 1);
-					continue;
+					(int Count, string[] Carries) slots;
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
+					Type item = f.FieldType.GetGenericArguments()[0];
+					for (int i = 0; i < slots.Count; i++)
+					{
+						var slot = new GameObject(f.Name + i);
+						slot.transform.SetParent(c.transform, false);
+						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
+						list.Add(slot.AddComponent(item));
+					}
 				}
-				(int Count, string[] Carries) slots;
-				if (!SceneTable.ListSlots.TryGetValue(target.GetType().FullName + "." + f.Name, out slots) || !(value is System.Collections.IList list) || list.Count > 0) continue;
-				Type item = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
-				if (ft.IsArray) f.SetValue(target, list = Array.CreateInstance(item, slots.Count));
-				for (int i = 0; i < slots.Count; i++)
-				{
-					var slot = new GameObject(f.Name + i);
-					slot.transform.SetParent(at, false);
-					foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-					Component made = slot.AddComponent(item);
-					if (ft.IsArray) list[i] = made;
-					else list.Add(made);
-				}
-			}
 		}
 
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
