@@ -22,11 +22,14 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionDialogUI.mParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionScene.mNeedMemberCountUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedMemberUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI.mEquipmentPlateUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipParamUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mParamExpUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.ItemList.EquipBaseUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
@@ -43,6 +46,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			// A slider is dragged on its collider (the item count slider turns it off, its buttons move it).
+			["Selsatia.Common.SliderUI.mGameObject"] = new[] { "UnityEngine.BoxCollider" },
 			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
 			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
 			// The equipment list dialog blocks its fade's touches while it asks to confirm.
@@ -50,6 +55,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },
 			["Selsatia.Scenes.MemberDetail.RecordCheckUI.mAcquireTitleScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.AcquireTitleItemUI" },
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
+			["Selsatia.Common.ScoreSheet.ScoreScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Common.ScoreScrollItemUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
