@@ -206,12 +206,14 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The object a field points at: the plain object's own object, or a child named after the field.
-		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child; so does
-		/// a second component of a kind the plain object already placed (six inputs are six objects).
+		/// A prefab or an original the code copies is an object of its own, never the scene object that holds
+		/// it, so it gets a child; so does a second component of a kind the plain object already placed (six
+		/// inputs are six objects).
 		/// </summary>
 		private static GameObject Place(Host host, string fieldName, Type kind = null)
 		{
-			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
+			bool template = fieldName.IndexOf("Prefab", StringComparison.Ordinal) >= 0 || fieldName.IndexOf("Original", StringComparison.Ordinal) >= 0;
+			if (host.IsOwn && !template && (kind == null || host.Placed.Add(kind))) return host.Own;
 			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
 		}
 
