@@ -60,6 +60,19 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>At TOP, the month icon opens the Schedule, which lists the month's games.</summary>
+		[Fact]
+		public void TheMonthIconOpensTheSchedule()
+		{
+			WithServer(port =>
+			{
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "tap MyPageScene/mMonthIconUI/mIcon\nwait 5\nscreen\nquit\n", null, data, port);
+				Assert.Contains("scene: Schedule\n", output);
+				Assert.Contains("mGameCountLabelUI \"1\"", Shown(output, "mGameScroll"));
+			});
+		}
+
 		/// <summary>At TOP, MyPage's build button opens the BuildingList; its first building goes to a free plot of the town (set_building) and stands there.</summary>
 		private const string PlaceFirstBuilding = "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n";
 
