@@ -25,6 +25,11 @@ namespace Selsatia.Player
 			mOut = output;
 			mGame = Assembly.Load("Selsatia");
 			Application.SceneLoader = LoadScene;
+			Engine.ArrayFieldSlots = (owner, field) =>
+			{
+				(int Count, string[] Carries) slots;
+				return SceneTable.ListSlots.TryGetValue(owner.FullName + "." + field, out slots) ? slots.Count : 0;
+			};
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
 				if (owner == null) return;
@@ -109,7 +114,7 @@ namespace Selsatia.Player
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				{
 					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
 					Type item = f.FieldType.GetGenericArguments()[0];
 					for (int i = 0; i < slots.Count; i++)
 					{
@@ -124,7 +129,7 @@ namespace Selsatia.Player
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
 		private Type FindType(string name)
 		{
-			Type t = mGame.GetType(name);
+			Type t = mGame.GetType(name) ?? typeof(GameObject).Assembly.GetType(name);
 			if (t != null) return t;
 			try
 			{
@@ -163,6 +168,9 @@ namespace Selsatia.Player
 				case "tap":
 					Tap(string.Join(" ", parts.Skip(1)));
 					RunFrames(FrameTime);
+					return true;
+				case "hold":
+					Hold(string.Join(" ", parts.Skip(1)));
 					return true;
 				case "type":
 					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
@@ -203,6 +211,21 @@ namespace Selsatia.Player
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		}
+
+		/// <summary>Press, a second and a half held, release (a long press, as the scrolls' member plates take it).</summary>
+		private void Hold(string name)
+		{
+			GameObject go = Find(name);
+			if (go == null)
+			{
+				mOut.WriteLine("hold: no active object " + name);
+				return;
+			}
+			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			RunFrames(1.5f);
+			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
 		}
 
 		/// <summary>Types into the first component of the object with a text value (an input).</summary>
