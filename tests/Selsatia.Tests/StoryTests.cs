@@ -14,7 +14,7 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
 
