@@ -88,6 +88,36 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>
+		/// The list's own check: with the only building of its kind placed and no draft points to buy
+		/// another, the list greys it out and its build button places nothing.
+		/// </summary>
+		[Fact]
+		public void TheListRefusesABuildingThePlayerCannotPayFor()
+		{
+			WithServer(port =>
+			{
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + TakeLoginBonus + PlaceFirstBuilding + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\nscreen\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\nscreen\nquit\n", null, data, port);
+				string before = output.Substring(0, output.LastIndexOf("screen: "));
+				Assert.Contains("mNotBuyLabelUI \"Building list under draft point\"", Shown(before, "mItemPrefab0"));
+				Assert.Contains("mTitle \"Building 2\"", Shown(output, "mItemPrefab0"));
+				Assert.Equal("", Shown(output, "mSetBuildingUI"));
+			});
+		}
+
+		/// <summary>At TOP, a long press on the stadium opens its detail: level 1 of the STADIUM rows, the experience the next level needs.</summary>
+		[Fact]
+		public void HoldingTheStadiumOpensItsDetail()
+		{
+			WithServer(port =>
+			{
+				string data = PlayerPastTheTutorial(port);
+				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mNeedExpUI \"10\"", Shown(output, "mStadiumDetailDialog"));
+			});
+		}
+
 		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
 		private static string Shown(string output, string name)
 		{
