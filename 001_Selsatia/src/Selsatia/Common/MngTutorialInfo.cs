@@ -271,7 +271,7 @@ namespace Selsatia.Common
             {
                 var rival = mTeamDataList.Find(t => t.team_id == c.RivalRealTeamId);
                 var result = c.MyScore == c.RivalScore ? MATCH_RESULT.DRAW : c.MyScore > c.RivalScore ? MATCH_RESULT.WIN : MATCH_RESULT.LOSE;
-                mGameResultDataTable.SafeAdd(c.SeasonDelimiterType, new List<OpponentOneMatchData>());
+                mGameResultDataTable[c.SeasonDelimiterType] = mGameResultDataTable.GetOrDefault(c.SeasonDelimiterType) ?? new List<OpponentOneMatchData>();
                 mGameResultDataTable[c.SeasonDelimiterType].Add(new OpponentOneMatchData
                 {
                     mMonth = c.SeasonDelimiterType,
@@ -288,7 +288,7 @@ namespace Selsatia.Common
             ClTutorialGameRankingTable.Items.ForEach(c =>
             {
                 var team = mTeamDataList.Find(t => t.team_id == c.RealTeamId);
-                mGameRankingDataTable.SafeAdd(c.SeasonDelimiterType, new List<NewTeamResultData>());
+                mGameRankingDataTable[c.SeasonDelimiterType] = mGameRankingDataTable.GetOrDefault(c.SeasonDelimiterType) ?? new List<NewTeamResultData>();
                 mGameRankingDataTable[c.SeasonDelimiterType].Add(new NewTeamResultData(team == null ? (byte)0 : team.idx, (byte)c.RealTeamId, (byte)c.Rank, (byte)c.WinNum, (byte)c.LoseNum, (byte)c.DrawNum, (short)c.GamesBihind, (short)c.WinRate));
             });
 
