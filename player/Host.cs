@@ -116,7 +116,8 @@ namespace Selsatia.Player
 						var slot = new GameObject(f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						list.Add(slot.AddComponent(item));
+						// A plain UI part (a ButtonUI) stands for the slot's object.
+						list.Add(typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot }));
 					}
 				}
 		}

@@ -20,8 +20,8 @@ namespace Selsatia.Tests
 		/// <summary>The start tapped and the download agreed to: Title, Download, Global.StartUp, then MyPage.</summary>
 		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
 
-		/// <summary>A player past the tutorial starts again and plays the script from MyPage; what the player printed from MyPage on.</summary>
-		private static string PlayFromMyPage(string script)
+		/// <summary>A player past the tutorial (prepared further by the test's own client, if given) starts again and plays the script from MyPage; what the player printed from MyPage on.</summary>
+		private static string PlayFromMyPage(string script, Action<Client> prepare = null)
 		{
 			string output = null;
 			WithServer(port =>
@@ -39,6 +39,7 @@ namespace Selsatia.Tests
 				Run(client, () => login);
 				client.send_end_tutorial();
 				Run(client, () => ended);
+				prepare?.Invoke(client);
 				output = PlayerRun.Play(StartToMyPage + script + "\nquit\n", null, data, port);
 			});
 			int myPage = output.IndexOf("scene: MyPage\n");
@@ -93,6 +94,50 @@ namespace Selsatia.Tests
 			Assert.Contains("Shop consumption money 10000 9990", output);
 		}
 
+		private const string OpenAddition = "tap MyPageScene/mFooterUI/mAdditionButton/mButton\nwait 2\n";
+		private const string GachaByGameMoney = "tap GachaScene/ScrollUI/mScrollUI/mPrefab1/mBannerUI\nwait 1\n";
+
+		/// <summary>Gacha from the footer's addition dialog: ten draws for game money play the lottery and show ten cards in the result dialog, then one draw shows one, and its member card opens.</summary>
+		[Fact]
+		public void GachaDrawsTenAndOneForGameMoney()
+		{
+			string output = PlayFromMyPage(OpenAddition + "tap mGachaButton\nwait 10\n" + GachaByGameMoney
+				+ "tap GachaScene/MainBannerUI/mMultiExecButtonUI/mButtonUI\nwait 1\nscreen\ntap mOkButtonUI\nwait 25\nscreen\n"
+				+ "tap GachaScene/DialogUI/GachaResultDialog/mCloseButtonUI\nwait 2\n"
+				+ "tap GachaScene/MainBannerUI/mSingleExecButtonUI/mButtonUI\nwait 1\nscreen\ntap mOkButtonUI\nwait 13\nscreen\n");
+			string[] screens = output.Split("screen: ");
+			Assert.Equal(5, screens.Length);
+			Assert.Contains("Gacha currency game money ex format: 1000[", screens[1]);
+			Assert.Contains("Gacha gacha result name format: Gacha order 2", screens[2]);
+			Assert.Contains("mCardTextureUIList9", screens[2]);
+			Assert.Contains("mCloseButtonUI", screens[2]);
+			Assert.Contains("Gacha currency game money ex format: 100[", screens[3]);
+			Assert.Contains("mCardTextureUIList0", screens[4]);
+			Assert.DoesNotContain("mCardTextureUIList1", screens[4]);
+			Assert.Contains("MemberAcquiredUI", screens[4]);
+		}
+
+		/// <summary>Buy-it-now from the addition dialog: the first offer is looked into and signed for its draft points, and the new member's card opens.</summary>
+		[Fact]
+		public void BuyItNowSignsTheOfferLookedInto()
+		{
+			string output = PlayFromMyPage(OpenAddition + "tap mBuyIitNowButton\nwait 10\ntap mSelectedButton\nwait 3\nscreen\ntap mAcquisitionButton\nwait 5\nscreen\n",
+				client =>
+				{
+					bool given = false;
+					client.Recv_cheat_command_r_completed_once += r => given = true;
+					client.send_cheat_command((uint)CHEAT_ID.UPDATE_PLAYER_DRAFT_POINT, new[] { "100" });
+					Run(client, () => given);
+				});
+			string[] screens = output.Split("screen: ");
+			Assert.Equal(3, screens.Length);
+			Assert.Contains("mInvestingationUi", screens[1]);
+			Assert.Contains("mPrice \"20\"", screens[1]);
+			Assert.DoesNotContain("mPointShortage", screens[1]);
+			Assert.Contains("mButtonBaseUI", screens[2]);
+			Assert.Contains("mAccumulatedLabel", screens[2]);
+		}
+
 		[Fact]
 		public void GachaDrawnWithGameMoneyBringsItsCountOfCards()
 		{
@@ -117,13 +162,13 @@ namespace Selsatia.Tests
 		{
 			WithLoadedPlayer("acquire-unpaid", client =>
 			{
-				GachaOrderData order = GachaOrders(client).First(o => o.getConsumptionType() == CONSUMPTION_TYPE.MOBA_COIN);
+				GachaOrderData order = GachaOrders(client).First(o => o.getConsumptionType() == CONSUMPTION_TYPE.BILLING);
 				PlayerData before = client.Player;
 				RecvGachaResultListNotify drawn = null;
 				RecvGachaLotteryR reply = null;
 				client.Recv_gacha_result_list_notify_completed += n => drawn = n;
 				client.Recv_gacha_lottery_r_completed += r => reply = r;
-				client.send_gacha_lottery(order.gacha_order_id, order.single_count, (int)CONSUMPTION_TYPE.MOBA_COIN, string.Empty);
+				client.send_gacha_lottery(order.gacha_order_id, order.single_count, (int)CONSUMPTION_TYPE.BILLING, string.Empty);
 				Run(client, () => reply != null);
 				Assert.Equal(RESULT_CODE.ERROR_GACHA_COST_SHORTAGE, reply.getResult());
 				Assert.Null(drawn);
