@@ -54,7 +54,7 @@ namespace GameServer
 				return mock_send_set_building_r(reply);
 			}
 			stock.stack_num--;
-			mPlayer.Placed[mPlayer.NextUniqueId++] = param.building_id;
+			Place(param);
 			mock_send_set_building_r(reply);
 			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
 		}
@@ -96,13 +96,13 @@ namespace GameServer
 
 		public override bool mock_recv_accept_present(CJsonMockRecvParamAcceptPresent param)
 		{
-			if (mPlayer != null) mPlayer.PresentsTaken.Add(param.present_id);
+			if (mPlayer != null) mPlayer.TakePresent(param.present_id);
 			return true;
 		}
 
 		public override bool mock_recv_accept_present_list(CJsonMockRecvParamAcceptPresentList param)
 		{
-			if (mPlayer != null) mPlayer.PresentsTaken.UnionWith(param.present_id);
+			if (mPlayer != null) foreach (ulong id in param.present_id) mPlayer.TakePresent(id);
 			return true;
 		}
 

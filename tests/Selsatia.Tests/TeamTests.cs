@@ -20,10 +20,7 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage.</summary>
-		/// <summary>The screens are reached from MyPage's footer and menu, which take taps once MyPage is at TOP.</summary>
-		private const string UntilMyPageTop = "MyPage stops before TOP (town master data, mypage part); the same scripts pass from MyPage reached at TOP";
-
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		/// <summary>From MyPage's menu (footer), a button of the menu dialog, then the scene's load.</summary>
 		private static string FromMenu(string button)
@@ -79,7 +76,7 @@ namespace Selsatia.Tests
 		/// Option from MyPage's menu: the team the player chose, the push setting saved on the server, the
 		/// billing detail with zero balances and the license page (footer).
 		/// </summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void OptionShowsTheTeamSavesThePushFlagAndOpensBillingAndLicense()
 		{
 			WithServer(port =>
@@ -107,7 +104,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>TeamInfo from MyPage's menu: the team's information and the season rank dialog (footer).</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void TeamInfoShowsTheTeamAndOpensTheSeasonRankDialog()
 		{
 			WithServer(port =>
@@ -124,7 +121,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot).</summary>
-		[Fact(Skip = UntilMyPageTop)]
+		[Fact]
 		public void WarehouseContractsADepotMember()
 		{
 			WithServer(port =>
@@ -139,6 +136,70 @@ namespace Selsatia.Tests
 				string after = LastScreen(output);
 				Assert.Equal(2, Regex.Matches(after, "mName \"Common character full name: New character \\d").Count - 1);
 				Assert.Contains("mFielderCountUI \"4\"", after);
+			});
+		}
+
+		/// <summary>The names the member plates of a screen print show, in order.</summary>
+		private static string[] MemberNames(string screen)
+		{
+			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+		}
+
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) and his release (sell_member).</summary>
+		[Fact]
+		public void MemberListSortsOpensADetailAndReleasesAMember()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
+					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("scene: MemberList\n", output);
+				string sorted = screens[screens.Length - 3];
+				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
+				string detail = screens[screens.Length - 2];
+				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
+				string released = screens[screens.Length - 1];
+				Assert.DoesNotContain("New character 2", released.Substring(released.IndexOf("  MemberListScene", StringComparison.Ordinal)));
+
+				Client client = LogIn(port, platformId);
+				NewMemberData[] members = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null);
+				Assert.Equal(new uint[] { 1, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+			});
+		}
+
+		/// <summary>A member's equipment from his detail: the undershirt the player holds is worn (wear_equip) and shown on its slot.</summary>
+		[Fact]
+		public void MemberDetailWearsEquipment()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\n"
+					+ "tap Global/MemberDetailUI/mEquipButtonUI\nwait 2\ntap Global/EquipmentTopDialogUI/mEquipmentPlateUIList2/mPlateUI/mFrameUI\n"
+					+ "tap Global/EquipmentTopDialogUI/mDecideButtonUI\nwait 2\ntap Global/EquipmentDialogUI/mEquipmentCardScrollUI/mPrefab0/mFrameUI\n"
+					+ "tap Global/EquipmentDialogUI/mDecideButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string screen = LastScreen(output);
+				string slots = screen.Substring(screen.IndexOf("    EquipmentTopDialogUI", StringComparison.Ordinal));
+				int undershirt = slots.IndexOf("mEquipmentPlateUIList2", StringComparison.Ordinal);
+				Assert.Contains("mNameLabelUI \"Equip 1\"", slots.Substring(undershirt, slots.IndexOf("mEquipmentPlateUIList3", StringComparison.Ordinal) - undershirt));
+
+				Client client = LogIn(port, platformId);
+				EquipData[] equips = null;
+				client.Recv_get_equip_list_notify_completed += n => equips = n.equip_data_list;
+				client.send_new_get_all_member_data();
+				Run(client, () => equips != null);
+				Assert.NotEqual(0ul, equips.Single(e => e.equip_id == 1).equip_member_id);
 			});
 		}
 
