@@ -35,7 +35,7 @@ namespace WebSocketSharp
 
 	public class WebSocket : IDisposable
 	{
-		private readonly ClientWebSocket mSocket = new ClientWebSocket();
+		private ClientWebSocket mSocket = new ClientWebSocket();
 		private readonly object mSendLock = new object();
 		private volatile WebSocketState mState = WebSocketState.Connecting;
 
@@ -51,11 +51,15 @@ namespace WebSocketSharp
 
 		public void ConnectAsync()
 		{
+			// A closed connection connects again, as the library's client does: on a socket of its own.
+			if (mSocket.State != System.Net.WebSockets.WebSocketState.None) mSocket = new ClientWebSocket();
+			ClientWebSocket socket = mSocket;
+			mState = WebSocketState.Connecting;
 			Task.Run(async () =>
 			{
 				try
 				{
-					await mSocket.ConnectAsync(Url, CancellationToken.None);
+					await socket.ConnectAsync(Url, CancellationToken.None);
 				}
 				catch (Exception e)
 				{
@@ -66,19 +70,19 @@ namespace WebSocketSharp
 				}
 				mState = WebSocketState.Open;
 				OnOpen?.Invoke(this, EventArgs.Empty);
-				await Receive();
+				await Receive(socket);
 			});
 		}
 
-		private async Task Receive()
+		private async Task Receive(ClientWebSocket socket)
 		{
 			var buffer = new byte[8192];
 			var message = new System.IO.MemoryStream();
 			try
 			{
-				while (mSocket.State == System.Net.WebSockets.WebSocketState.Open)
+				while (socket.State == System.Net.WebSockets.WebSocketState.Open)
 				{
-					WebSocketReceiveResult result = await mSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+					WebSocketReceiveResult result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
 					if (result.MessageType == WebSocketMessageType.Close) break;
 					message.Write(buffer, 0, result.Count);
 					if (!result.EndOfMessage) continue;
@@ -92,15 +96,15 @@ namespace WebSocketSharp
 			{
 				if (mState != WebSocketState.Closing) OnError?.Invoke(this, new ErrorEventArgs("An exception has occurred while receiving.", e));
 			}
-			Closed();
+			Closed(socket);
 		}
 
-		private void Closed()
+		private void Closed(ClientWebSocket socket)
 		{
-			if (mState == WebSocketState.Closed) return;
+			if (socket != mSocket || mState == WebSocketState.Closed) return;
 			mState = WebSocketState.Closed;
-			ushort code = (ushort)(mSocket.CloseStatus ?? WebSocketCloseStatus.Empty);
-			OnClose?.Invoke(this, new CloseEventArgs(code, mSocket.CloseStatusDescription ?? ""));
+			ushort code = (ushort)(socket.CloseStatus ?? WebSocketCloseStatus.Empty);
+			OnClose?.Invoke(this, new CloseEventArgs(code, socket.CloseStatusDescription ?? ""));
 		}
 
 		public void Send(string data)
@@ -122,11 +126,12 @@ namespace WebSocketSharp
 		{
 			if (mState == WebSocketState.Closing || mState == WebSocketState.Closed) return;
 			mState = WebSocketState.Closing;
+			ClientWebSocket socket = mSocket;
 			Task.Run(async () =>
 			{
-				try { await mSocket.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None); }
+				try { await socket.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None); }
 				catch (Exception) { }
-				Closed();
+				Closed(socket);
 			});
 		}
 
