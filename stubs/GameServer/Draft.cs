@@ -62,7 +62,7 @@ namespace GameServer
 					return "2#{}";
 				case 101:
 					string session = json["param"]["session_id"].ToString();
-					lock (mPlayers) return "102#{\"result_code\":" + (mPlayers.BySession(session) != null ? 0 : 1) + ",\"draft_chara_bet_data_list\":" + JsonMapper.ToJson(mPlayers.Bets()) + ",\"draft_chara_data_list\":[]}";
+					lock (mPlayers) return "102#{\"result_code\":" + (mPlayers.BySession(session) != null ? 0 : 1) + ",\"draft_chara_bet_data_list\":" + JsonMapper.ToJson(mPlayers.Bets()) + ",\"draft_chara_data_list\":" + JsonMapper.ToJson(Handlers.DraftCandidates()) + "}";
 				default:
 					return null;
 			}

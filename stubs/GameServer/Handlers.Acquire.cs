@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using LordaNia;
 
 namespace GameServer
@@ -18,6 +19,17 @@ namespace GameServer
 		public readonly Dictionary<uint, uint> ShopBought = new Dictionary<uint, uint>();
 		/// <summary>The buy-it-now offers, made at the first look: one per draft-route card, priced at its sell value.</summary>
 		private List<SummaryDraftCharaData> mSummary;
+
+		/// <summary>
+		/// The server status a frame carries (get_server_status_notify, told first with get_server_info, since the
+		/// client's season timer polls only once it has had one): the draft stands open; no schedule is told.
+		/// </summary>
+		public void FillDraft(object param)
+		{
+			FieldInfo status = param.GetType().GetField("group_data");
+			if (status != null && status.FieldType == typeof(ServerStatusData))
+				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DRAFT_PROGRESS_STATUS.DURING });
+		}
 
 		public List<SummaryDraftCharaData> Summary()
 		{
@@ -199,21 +211,31 @@ namespace GameServer
 		public override bool mock_recv_new_get_draft_start_data(CJsonMockRecvParamNewGetDraftStartData param)
 		{
 			if (mPlayer == null) return true;
+			return mock_send_new_get_draft_chara_notify(new CJsonMockSendParamNewGetDraftCharaNotify { draft_chara_data = DraftCandidates() });
+		}
+
+		/// <summary>The draft-route cards, open for bets from now until the month ends (also what the draft WebSocket's start tells).</summary>
+		internal static NewDraftCharaData[] DraftCandidates()
+		{
 			DateTime now = DateTime.Now;
 			DateTime end = new DateTime(now.Year, now.Month, 1).AddMonths(1);
-			List<string[]> cards = DraftCards();
-			return mock_send_new_get_draft_chara_notify(new CJsonMockSendParamNewGetDraftCharaNotify
+			return DraftCards().Select((c, i) => new NewDraftCharaData
 			{
-				draft_chara_data = cards.Select((c, i) => new NewDraftCharaData
-				{
-					idx = (byte)(i + 1),
-					card_id = uint.Parse(c[0]),
-					contract_period = byte.Parse(c[24]),
-					bet_min = uint.Parse(c[26]),
-					start_time = now.ToString("yyyy/MM/dd HH:mm:ss"),
-					end_time = end.ToString("yyyy/MM/dd HH:mm:ss"),
-				}).ToArray()
-			});
+				idx = (byte)(i + 1),
+				card_id = uint.Parse(c[0]),
+				contract_period = byte.Parse(c[24]),
+				bet_min = uint.Parse(c[26]),
+				start_time = now.ToString("yyyy/MM/dd HH:mm:ss"),
+				end_time = end.ToString("yyyy/MM/dd HH:mm:ss"),
+			}).ToArray();
+		}
+
+		/// <summary>The status the season timer polls (Player.FillDraft).</summary>
+		public override bool mock_recv_get_server_status(CJsonMockRecvParamGetServerStatus param)
+		{
+			if (mPlayer == null) return true;
+			Send("get_server_status_notify");
+			return mock_send_get_server_status_r(new CJsonMockSendParamGetServerStatusR());
 		}
 
 		/// <summary>The bets standing on each candidate, by team.</summary>

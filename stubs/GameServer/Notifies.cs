@@ -29,7 +29,7 @@ namespace GameServer
 			["get_prev_draft_result"] = new[] { "is_exist_prev_draft_result_notify", "new_get_draft_result_notify" },
 			["get_product"] = new[] { "get_player_info_notify", "get_product_amount_notify", "sugoroku_all_cell_notify" },
 			["get_season_record"] = new[] { "get_season_record_notify" },
-			["get_server_info"] = new[] { "get_server_info_notify" },
+			["get_server_info"] = new[] { "get_server_info_notify", "get_server_status_notify" },
 			["get_shop_list"] = new[] { "shop_lineup_data_list_notify" },
 			["get_switch_season"] = new[] { "new_get_team_info_notify" },
 			["get_switch_season_data"] = new[] { "get_team_info_notify", "new_get_team_info_notify", "new_get_team_result_info_notify", "season_ranking_notify", "season_retire_member_data_notify", "season_retire_notify", "season_skill_notify", "season_supply_notify" },

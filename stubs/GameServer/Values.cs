@@ -35,6 +35,7 @@ namespace GameServer
 			player.FillSchedule(param);
 			player.FillTown(param);
 			player.FillPresents(param);
+			player.FillDraft(param);
 		}
 
 		/// <summary>The version the client reports, from its own setting: the stand-in serves that version.</summary>

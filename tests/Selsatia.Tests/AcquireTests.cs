@@ -138,6 +138,28 @@ namespace Selsatia.Tests
 			Assert.Contains("mAccumulatedLabel", screens[2]);
 		}
 
+		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; its candidate shows the bet standing over the draft WebSocket (the team's own, made before the start).</summary>
+		[Fact]
+		public void DraftListShowsTheCandidatesAndTheirBets()
+		{
+			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\n",
+				client =>
+				{
+					NewDraftCharaData[] candidates = DraftCandidatesWithPoints(client, 5);
+					bool bet = false;
+					client.Recv_new_add_bet_draft_point_r_completed += r => bet = true;
+					client.send_new_add_bet_draft_point(candidates[0].idx, 5, 0);
+					Run(client, () => bet);
+				});
+			Assert.Contains("scene: DraftSelect\n", output);
+			Assert.Contains("scene: DraftList\n", output);
+			string list = output.Substring(output.LastIndexOf("screen: "));
+			Assert.Contains("mMemberUiOrigin(Clone)", list);
+			Assert.Contains("mMaxBetValue \"5\"", list);
+			Assert.Contains("mMyBetValue \"5\"", list);
+			Assert.DoesNotContain("Draft draft out", list);
+		}
+
 		[Fact]
 		public void GachaDrawnWithGameMoneyBringsItsCountOfCards()
 		{
