@@ -206,12 +206,13 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The object a field points at: the plain object's own object, or a child named after the field.
-		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child; so does
+		/// A prefab is an asset of its own, never the scene object that holds it, so it gets a child, as does the
+		/// original a list copies its rows from (…Original: a copy of the holder would copy the rows made before); so does
 		/// a second component of a kind the plain object already placed (six inputs are six objects).
 		/// </summary>
 		private static GameObject Place(Host host, string fieldName, Type kind = null)
 		{
-			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
+			if (host.IsOwn && fieldName.IndexOf("Prefab", StringComparison.Ordinal) < 0 && fieldName.IndexOf("Original", StringComparison.Ordinal) < 0 && (kind == null || host.Placed.Add(kind))) return host.Own;
 			return Child(host.IsOwn ? host.Own : host.Parent, fieldName);
 		}
 
@@ -363,7 +364,7 @@ namespace UnityEngine
 		{
 			// First the objects and components, so references inside the tree point at the copies.
 			var created = new List<(Component from, Component to)>();
-			GameObject root = CopyObjects(source, parent, map, created, true);
+			GameObject root = CopyObjects(source, parent, map, created, null);
 			foreach (var (from, to) in created) CopyFields(from, to, map);
 			var mbs = created.Select(p => p.to).OfType<MonoBehaviour>().ToList();
 			foreach (MonoBehaviour mb in mbs) sBehaviours.Add(mb);
@@ -371,9 +372,9 @@ namespace UnityEngine
 			return root;
 		}
 
-		private static GameObject CopyObjects(GameObject source, Transform parent, Dictionary<object, object> map, List<(Component, Component)> created, bool isRoot)
+		private static GameObject CopyObjects(GameObject source, Transform parent, Dictionary<object, object> map, List<(Component, Component)> created, Transform rootCopy)
 		{
-			var copy = new GameObject(isRoot ? source.name + "(Clone)" : source.name);
+			var copy = new GameObject(rootCopy == null ? source.name + "(Clone)" : source.name);
 			copy.mActiveSelf = source.mActiveSelf;
 			copy.layer = source.layer;
 			copy.tag = source.tag;
@@ -393,9 +394,11 @@ namespace UnityEngine
 				map[c] = nc;
 				created.Add((c, nc));
 			}
-			// A copy placed inside its own original is not copied again (Unity copies the original as it was).
+			// A copy placed inside its own original is not copied again (Unity copies the original as it was);
+			// only the root copy can stand there, the rest are below it.
+			rootCopy = rootCopy ?? copy.transform;
 			foreach (Transform child in source.transform.mChildren.ToArray())
-				if (!map.ContainsValue(child)) CopyObjects(child.gameObject, copy.transform, map, created, false);
+				if (child != rootCopy) CopyObjects(child.gameObject, copy.transform, map, created, rootCopy);
 			return copy;
 		}
 
