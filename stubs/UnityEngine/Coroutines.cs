@@ -13,6 +13,8 @@ namespace UnityEngine
 		internal Coroutine mWaitingOn;
 		internal float mWakeTime;
 		internal bool mEndOfFrame;
+		/// <summary>The frame it was started in: started in a frame's Update, it goes on in the next frame, as in Unity.</summary>
+		internal int mStartFrame;
 	}
 
 	public sealed class WaitForSeconds : YieldInstruction

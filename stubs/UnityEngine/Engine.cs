@@ -450,7 +450,7 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (routine == null) return null;
-			var co = new Coroutine { mRoutine = routine, mOwner = owner };
+			var co = new Coroutine { mRoutine = routine, mOwner = owner, mStartFrame = Time.frameCount };
 			Step(co);
 			if (!co.mDone) sCoroutines.Add(co);
 			return co;
@@ -494,7 +494,7 @@ namespace UnityEngine
 			{
 				if (co.mDone) continue;
 				if (co.mOwner != null && (co.mOwner.mDestroyed || !co.mOwner.gameObject.activeInHierarchy)) { co.mDone = true; continue; }
-				if (co.mEndOfFrame != endOfFrame) continue;
+				if (co.mEndOfFrame != endOfFrame || (!endOfFrame && co.mStartFrame == Time.frameCount)) continue;
 				if (Ready(co)) Step(co);
 			}
 			sCoroutines.RemoveAll(c => c.mDone);
