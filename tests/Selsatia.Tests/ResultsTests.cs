@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LordaNia;
 using Selsatia.Common;
@@ -13,6 +15,67 @@ namespace Selsatia.Tests
 	/// <summary>Season results: what the schedule and ranking screens are given, through the client's protocol.</summary>
 	public class ResultsTests
 	{
+		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		/// <summary>From MyPage's menu, a button of the menu dialog, then the scene's load.</summary>
+		private static string FromMenu(string button)
+		{
+			return "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap " + button + "\nwait 6\n";
+		}
+
+		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
+		private static string PastTheTutorial(int port)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-results").FullName;
+			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false, ended = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
+		}
+
+		/// <summary>
+		/// Schedule from MyPage's menu lists the month's games with the scores of those played; opening the
+		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score.
+		/// </summary>
+		[Fact]
+		public void ScheduleOpensAPlayedGameWithItsBoxScore()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mScheduleButtonUI") + "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\nquit\n", null, data, port);
+				int schedule = output.IndexOf("scene: Schedule");
+				int result = output.IndexOf("scene: GameResult");
+				Assert.True(schedule >= 0 && result > schedule, output);
+				Assert.DoesNotContain("Exception", output.Substring(schedule));
+				Match score = Regex.Match(output.Substring(schedule), "mScoreLabelUI \"(\\d+) (\\d+)\"");
+				Assert.True(score.Success, output);
+				string box = output.Substring(output.LastIndexOf("  GameResultScene", StringComparison.Ordinal));
+				int top = int.Parse(Regex.Match(box, "mTopRunLabelUI \"(\\d+)\"").Groups[1].Value);
+				int bottom = int.Parse(Regex.Match(box, "mBottomRunLabelUI \"(\\d+)\"").Groups[1].Value);
+				Assert.Equal(new[] { int.Parse(score.Groups[1].Value), int.Parse(score.Groups[2].Value) }.OrderBy(c => c), new[] { top, bottom }.OrderBy(c => c));
+				string board = box.Substring(0, box.IndexOf("mTopRunLabelUI", StringComparison.Ordinal));
+				// An inning not played shows "-".
+				int[] innings = Regex.Matches(board, "^ +\\d+ \"([^\"]*)\"", RegexOptions.Multiline).Select(m => int.TryParse(m.Groups[1].Value, out int runs) ? runs : 0).ToArray();
+				Assert.Equal(18, innings.Length);
+				Assert.Equal(top, innings.Take(9).Sum());
+				Assert.Equal(bottom, innings.Skip(9).Sum());
+			});
+		}
 
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
