@@ -246,7 +246,7 @@ namespace GameServer
 			return rows;
 		}
 
-		/// <summary>Wins, losses and draws of the played games; ranked by win rate, games behind the first in halves.</summary>
+		/// <summary>Wins, losses and draws of the played games; ranked by win rate in each league, games behind its first in halves.</summary>
 		public NewTeamResultData[] Standings()
 		{
 			var rows = Teams.ToDictionary(t => t.idx, t => new NewTeamResultData { idx = t.idx, team_id = t.team_id });
@@ -261,11 +261,13 @@ namespace GameServer
 			foreach (NewTeamResultData row in rows.Values)
 				row.win_rate = (short)((row.win_num + row.lose_num == 0) ? 0 : 1000 * row.win_num / (row.win_num + row.lose_num));
 			NewTeamResultData[] ranked = rows.Values.OrderByDescending(r => r.win_rate).ThenByDescending(r => r.win_num).ToArray();
-			for (int i = 0; i < ranked.Length; i++)
-			{
-				ranked[i].rank = (byte)(i + 1);
-				ranked[i].games_bihind = (short)(5 * ((ranked[0].win_num - ranked[i].win_num) + (ranked[i].lose_num - ranked[0].lose_num)));
-			}
+			// Each league (the team's real team) has its own standings, as the client shows its own league's.
+			foreach (NewTeamResultData[] table in ranked.GroupBy(r => Handlers.LeagueOf(r.team_id)).Select(g => g.ToArray()))
+				for (int i = 0; i < table.Length; i++)
+				{
+					table[i].rank = (byte)(i + 1);
+					table[i].games_bihind = (short)(5 * ((table[0].win_num - table[i].win_num) + (table[i].lose_num - table[0].lose_num)));
+				}
 			return ranked;
 		}
 	}

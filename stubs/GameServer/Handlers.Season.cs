@@ -130,7 +130,7 @@ namespace GameServer
 		private const uint SERIES_ID = 1000;
 
 		/// <summary>The league (cl_real_team) of a team id; an id the master lacks goes by odd (CENTRAL) or even (PACIFIC).</summary>
-		private static LEAGUE_TYPE LeagueOf(byte teamId)
+		internal static LEAGUE_TYPE LeagueOf(byte teamId)
 		{
 			string[] row = MasterRows("cl_real_team").FirstOrDefault(r => r[0] == teamId.ToString());
 			return row != null ? Enum.Parse<LEAGUE_TYPE>(row[9]) : (teamId % 2 == 1 ? LEAGUE_TYPE.CENTRAL : LEAGUE_TYPE.PACIFIC);

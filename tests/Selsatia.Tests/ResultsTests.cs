@@ -18,8 +18,8 @@ namespace Selsatia.Tests
 		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage and its login bonus, to TOP.</summary>
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		/// <summary>From MyPage's menu, a button of the menu dialog, then the scene's load.</summary>
 		private static string FromMenu(string button)

@@ -20,14 +20,14 @@ namespace Selsatia.Tests
 			return ranking;
 		}
 
-		/// <summary>Retirement: the standings rank every team, and each series goes to the side with more wins (the better-ranked on a tie).</summary>
+		/// <summary>Retirement: the standings rank every team in its league (three teams each), and each series goes to the side with more wins (the better-ranked on a tie).</summary>
 		[Fact]
 		public void SeasonRankingCarriesTheStandingsAndThePostSeason()
 		{
 			WithPlayer("season-ranking", client =>
 			{
 				SeasonRankingData ranking = SwitchSeasonData(client).season_ranking_data;
-				Assert.Equal(Enumerable.Range(1, 6).Select(r => (uint)r), ranking.league.Select(l => l.rank));
+				Assert.Equal(new uint[] { 1, 1, 2, 2, 3, 3 }, ranking.league.Select(l => (uint)l.rank).OrderBy(r => r));
 				Assert.All(ranking.league, l => Assert.Equal(5, l.pennant_season_match_data.Length));
 				Assert.Contains(ranking.climax_series, s => s.num == 1);
 				Assert.Contains(ranking.climax_series, s => s.num == 2);
