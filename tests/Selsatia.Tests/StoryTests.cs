@@ -91,5 +91,37 @@ namespace Selsatia.Tests
 				Assert.Contains("mUIWidget_WebViewObject \"Privacy Policy\\nPrivacy Policy\\nHow this game handles personal information.\"", screens[2]);
 			});
 		}
+
+		/// <summary>
+		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
+		/// lines, tapped through), tells the server it was read, and reaches TOP; the next start plays it no more.
+		/// </summary>
+		[Fact]
+		public void StoryEventTalkPlaysFromTheEventQueueOnce()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output, again;
+				GameServer.Handlers.StoryEventForTest = 1;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+						+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(StartToMyPage + "quit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.StoryEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Matches("mNameUI \"Guest\"\n *mMessageUI \"Story event: a guest has come to town.\"", screens[0]);
+				Assert.Contains("mMessageUI \"Story event: practise with me and we will get along.\"", screens[1]);
+				Assert.Contains("scene: OrderSetting\n", output);
+				Assert.Contains("scene: MyPage\n", again);
+				Assert.DoesNotContain("scene: Adventure", again);
+			});
+		}
 	}
 }

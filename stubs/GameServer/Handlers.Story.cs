@@ -1,0 +1,41 @@
+// Stand-in for the game server: the story event. The server's event calendar is empty unless a test
+// opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
+// with load (game_event_data_notify), with the player's story point and the talks the player has read
+// (read_story_talk_event adds one).
+using System.Collections.Generic;
+using LordaNia;
+
+namespace GameServer
+{
+	public sealed partial class Player
+	{
+		/// <summary>The story event's point the player has gained.</summary>
+		public uint StoryPoint;
+
+		/// <summary>The story event's talks the player has read, by talk number.</summary>
+		public readonly List<uint> ReadTalks = new List<uint>();
+	}
+
+	public partial class Handlers
+	{
+		/// <summary>Test hook: only a test's own call sets it; the id of the story event that is open (0: none).</summary>
+		public static uint StoryEventForTest;
+
+		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
+		{
+			if (mPlayer == null || StoryEventForTest == 0) return true;
+			var data = new GameEventData(StoryEventForTest, (int)GAME_EVENT_STATUS.OPEN, mPlayer.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+				mPlayer.Now.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), mPlayer.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
+			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
+			{
+				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },
+			});
+		}
+
+		public override bool mock_recv_read_story_talk_event(CJsonMockRecvParamReadStoryTalkEvent param)
+		{
+			if (mPlayer != null && !mPlayer.ReadTalks.Contains(param.read_number)) mPlayer.ReadTalks.Add(param.read_number);
+			return true;
+		}
+	}
+}
