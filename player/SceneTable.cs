@@ -112,7 +112,7 @@ namespace Selsatia.Player
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
 			["Mission"] = new[] { "Selsatia.Scenes.Mission.MissionScene" },
-			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene" },
+			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene", "Selsatia.Common.GMRankUpDialog" },
 			["Option"] = new[] { "Selsatia.Scenes.Option.OptionScene" },
 			["OrderSetting"] = new[] { "Selsatia.Scenes.Order.OrderSettingScene" },
 			["PersonalRecord"] = new[] { "Selsatia.Scenes.PersonalRecord.PersonalRecordScene" },

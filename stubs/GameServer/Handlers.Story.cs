@@ -1,7 +1,8 @@
 // Stand-in for the game server: the story event. The server's event calendar is empty unless a test
 // opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
 // with load (game_event_data_notify), with the player's story point and the talks the player has read
-// (read_story_talk_event adds one).
+// (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
+// sent with load.
 using System.Collections.Generic;
 using LordaNia;
 
@@ -21,8 +22,13 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the id of the story event that is open (0: none).</summary>
 		public static uint StoryEventForTest;
 
+		/// <summary>Test hook: only a test's own call sets it; the GM rank the player's road to GM stands at (0: the road has not started).</summary>
+		public static uint GmRankForTest;
+
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{
+			if (mPlayer != null && GmRankForTest != 0)
+				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
 			if (mPlayer == null || StoryEventForTest == 0) return true;
 			var data = new GameEventData(StoryEventForTest, (int)GAME_EVENT_STATUS.OPEN, mPlayer.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
 				mPlayer.Now.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), mPlayer.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));

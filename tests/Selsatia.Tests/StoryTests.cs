@@ -14,7 +14,7 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
 
@@ -121,6 +121,34 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.Contains("scene: MyPage\n", again);
 				Assert.DoesNotContain("scene: Adventure", again);
+			});
+		}
+
+		/// <summary>
+		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
+		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, and the
+		/// next start, which has shown rank 2, opens it no more.
+		/// </summary>
+		[Fact]
+		public void GmRankUpDialogOpensFromTheEventQueueOnce()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output, again;
+				GameServer.Handlers.GmRankForTest = 2;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(StartToMyPage + "screen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.GmRankForTest = 0;
+				}
+				Assert.Contains("\n  GMRankUpDialog\n", Screens(output)[0]);
+				Assert.Contains("scene: OrderSetting\n", output);
+				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
 			});
 		}
 	}
