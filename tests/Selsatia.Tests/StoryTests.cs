@@ -94,7 +94,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
-		/// lines, tapped through), tells the server it was read, and reaches TOP; the next start plays it no more.
+		/// lines, tapped through), tells the server it was read, and reaches TOP, where the event's banner opens
+		/// the event's page; the next start plays the talk no more.
 		/// </summary>
 		[Fact]
 		public void StoryEventTalkPlaysFromTheEventQueueOnce()
@@ -107,6 +108,7 @@ namespace Selsatia.Tests
 				try
 				{
 					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
 						+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 					again = PlayerRun.Play(StartToMyPage + "quit\n", null, data, port);
 				}
@@ -115,9 +117,10 @@ namespace Selsatia.Tests
 					GameServer.Handlers.StoryEventForTest = 0;
 				}
 				string[] screens = Screens(output);
-				Assert.True(screens.Length == 2, output);
+				Assert.True(screens.Length == 3, output);
 				Assert.Matches("mNameUI \"Guest\"\n *mMessageUI \"Story event: a guest has come to town.\"", screens[0]);
 				Assert.Contains("mMessageUI \"Story event: practise with me and we will get along.\"", screens[1]);
+				Assert.Contains("mUIWidget_WebViewObject \"Story event\\nStory event\\nA guest has come to town: practise together to earn the guest's trust.\"", screens[2]);
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.Contains("scene: MyPage\n", again);
 				Assert.DoesNotContain("scene: Adventure", again);
