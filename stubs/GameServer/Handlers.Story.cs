@@ -2,7 +2,7 @@
 // opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
 // with load (game_event_data_notify), with the player's story point and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
-// sent with load.
+// sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows.
 using System.Collections.Generic;
 using LordaNia;
 
@@ -25,8 +25,13 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the GM rank the player's road to GM stands at (0: the road has not started).</summary>
 		public static uint GmRankForTest;
 
+		/// <summary>Test hook: only a test's own call sets it; the stage of the season the server stands at, sent with load (get_server_status_notify; NONE: not sent).</summary>
+		public static SEASON_DELIMITER_TYPE SeasonDelimiterForTest;
+
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{
+			if (mPlayer != null && SeasonDelimiterForTest != SEASON_DELIMITER_TYPE.NONE)
+				mock_send_get_server_status_notify(new CJsonMockSendParamGetServerStatusNotify { group_data = new ServerStatusData { is_valid = 1, delimiter_type = (int)SeasonDelimiterForTest, next_contact_unixtime = (uint)new System.DateTimeOffset(mPlayer.Now.AddHours(1)).ToUnixTimeSeconds() } });
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
 			if (mPlayer == null || StoryEventForTest == 0) return true;

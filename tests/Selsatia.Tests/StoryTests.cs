@@ -154,5 +154,32 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
 			});
 		}
+
+		/// <summary>
+		/// With the season at May on the server, MyPage's event queue plays the RoyalTV news of the
+		/// pennant race (the announcer names the month and the team's rank from the season's data);
+		/// tapped through, MyPage goes on to TOP.
+		/// </summary>
+		[Fact]
+		public void RoyalTvNewsOfThePennantRacePlaysFromTheEventQueue()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output;
+				GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.MONTH_5;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.NONE;
+				}
+				Assert.Contains("scene: Adventure\n", output);
+				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*5: your team (leads the league!|stands at rank \\d[^\"]*)\"", Screens(output)[0]);
+				Assert.Contains("scene: OrderSetting\n", output);
+			});
+		}
 	}
 }
