@@ -56,7 +56,7 @@ namespace Selsatia.Player
 				(string Field, object Value)[] values;
 				foreach (Component user in holder.parent.GetComponents<Component>())
 					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + holder.name, out values) && holder.GetComponent(owner) is Component made)
-						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
+						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.SetValue(made, v.Value);
 			};
 		}
 
