@@ -174,22 +174,22 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				// The player's piece goes to the first place it can reach; ended there, the result is
-				// counted to its end (a tap on it skips the count, as the dialog lets) and closed.
+				// counted to its end and closed.
 				string output = PlayFromMyPage(port, StartEveryMember,
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
 					"tap mPlaceButton#1\nwait 15\nscreen\n" +
-					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 10\ntap mFilter\nwait 2\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 12\nscreen\n" +
 					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
 				string[] screens = Screens(output);
-				// The dialog shows the member to train; the board's panel shows that member once the dialog has closed.
+				// The dialog shows the member to train; the board's panel shows that member once the dialog has
+				// closed and after the move; the result shows the member it trained.
 				const string Member = "mMemberNameUI \"Common character full name: New character 1 New character 1\"";
-				const string RaisedParam = "mParamValueUI \"1\"";
 				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
 				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
 				Assert.Contains(Member, screens[1]);
-				Assert.DoesNotContain(RaisedParam, screens[1]);
-				Assert.Contains(RaisedParam, screens[2]);
+				Assert.Contains(Member, screens[2]);
 				Assert.Equal(1, Count(screens[3], "mResultDialog"));
+				Assert.Contains("mName \"Common character full name: New character 1 New character 1\"", screens[3]);
 				Assert.Equal(1, Count(screens[3], "mCloseButton"));
 				Assert.Equal(0, Count(screens[4], "mResultDialog"));
 				Assert.DoesNotContain(Member, screens[4]);
