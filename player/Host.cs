@@ -52,11 +52,11 @@ namespace Selsatia.Player
 						foreach (string c in children.Carries) child.AddComponent(FindType(c));
 					}
 				if (holder == null || holder.parent == null) return;
-				// The settings a shared widget (a scroll) has in the scene file where a class uses it.
+				// The settings a shared widget (a scroll) has in the scene file where a class uses it (set on the widget, not on the other components of its object).
 				(string Field, object Value)[] values;
 				foreach (Component user in holder.parent.GetComponents<Component>())
 					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + holder.name, out values) && holder.GetComponent(owner) is Component made)
-						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
+						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.SetValue(made, v.Value);
 			};
 		}
 

@@ -33,6 +33,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Common.GachaResultDialog.mCardTextureUIList"] = (10, new string[0]),
+			["Selsatia.Scenes.DraftList.DraftBetTeamInfoUi.mAllTeamInfoUiCollection"] = (6, new string[0]),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
 		};

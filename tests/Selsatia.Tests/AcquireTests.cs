@@ -138,26 +138,21 @@ namespace Selsatia.Tests
 			Assert.Contains("mAccumulatedLabel", screens[2]);
 		}
 
-		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; its candidate shows the bet standing over the draft WebSocket (the team's own, made before the start).</summary>
+		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; a candidate is looked into and bet on with the team's draft points, and the list shows the bet.</summary>
 		[Fact]
-		public void DraftListShowsTheCandidatesAndTheirBets()
+		public void DraftListBetsOnACandidate()
 		{
-			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\n",
-				client =>
-				{
-					NewDraftCharaData[] candidates = DraftCandidatesWithPoints(client, 5);
-					bool bet = false;
-					client.Recv_new_add_bet_draft_point_r_completed += r => bet = true;
-					client.send_new_add_bet_draft_point(candidates[0].idx, 5, 0);
-					Run(client, () => bet);
-				});
+			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\ntap mInvestigationButton\nwait 3\ntap mPlusButton\nwait 1\ntap mBetButton\nwait 5\nscreen\n",
+				client => DraftCandidatesWithPoints(client, 100));
 			Assert.Contains("scene: DraftSelect\n", output);
 			Assert.Contains("scene: DraftList\n", output);
-			string list = output.Substring(output.LastIndexOf("screen: "));
-			Assert.Contains("mMemberUiOrigin(Clone)", list);
-			Assert.Contains("mMaxBetValue \"5\"", list);
-			Assert.Contains("mMyBetValue \"5\"", list);
-			Assert.DoesNotContain("Draft draft out", list);
+			string[] screens = output.Split("screen: ");
+			Assert.Equal(3, screens.Length);
+			Assert.Contains("mMemberUiOrigin(Clone)", screens[1]);
+			Assert.Contains("mMyBetValue \"Common none\"", screens[1]);
+			Assert.DoesNotContain("Draft draft out", screens[1]);
+			Assert.Contains("mMyBetValue \"100\"", screens[2]);
+			Assert.Contains("mMaxBetValue \"100\"", screens[2]);
 		}
 
 		[Fact]
