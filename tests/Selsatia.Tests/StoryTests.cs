@@ -14,7 +14,7 @@ namespace Selsatia.Tests
 		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
 
 		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
 
 		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
 
@@ -89,6 +89,96 @@ namespace Selsatia.Tests
 				Assert.Contains("mUIWidget_WebViewObject \"Notice\\nNotice\\nNo news at present.\"", screens[0]);
 				Assert.Contains("mUIWidget_WebViewObject \"Terms of Service\\nTerms of Service\\nThe terms of service of this game.\"", screens[1]);
 				Assert.Contains("mUIWidget_WebViewObject \"Privacy Policy\\nPrivacy Policy\\nHow this game handles personal information.\"", screens[2]);
+			});
+		}
+
+		/// <summary>
+		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
+		/// lines, tapped through), tells the server it was read, and reaches TOP, where the event's banner opens
+		/// the event's page; the next start plays the talk no more.
+		/// </summary>
+		[Fact]
+		public void StoryEventTalkPlaysFromTheEventQueueOnce()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output, again;
+				GameServer.Handlers.StoryEventForTest = 1;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
+						+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(StartToMyPage + "quit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.StoryEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Matches("mNameUI \"Guest\"\n *mMessageUI \"Story event: a guest has come to town.\"", screens[0]);
+				Assert.Contains("mMessageUI \"Story event: practise with me and we will get along.\"", screens[1]);
+				Assert.Contains("mUIWidget_WebViewObject \"Story event\\nStory event\\nA guest has come to town: practise together to earn the guest's trust.\"", screens[2]);
+				Assert.Contains("scene: OrderSetting\n", output);
+				Assert.Contains("scene: MyPage\n", again);
+				Assert.DoesNotContain("scene: Adventure", again);
+			});
+		}
+
+		/// <summary>
+		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
+		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, and the
+		/// next start, which has shown rank 2, opens it no more.
+		/// </summary>
+		[Fact]
+		public void GmRankUpDialogOpensFromTheEventQueueOnce()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output, again;
+				GameServer.Handlers.GmRankForTest = 2;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(StartToMyPage + "screen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.GmRankForTest = 0;
+				}
+				Assert.Contains("\n  GMRankUpDialog\n", Screens(output)[0]);
+				Assert.Contains("scene: OrderSetting\n", output);
+				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
+			});
+		}
+
+		/// <summary>
+		/// With the season at May on the server, MyPage's event queue plays the RoyalTV news of the
+		/// pennant race (the announcer names the month and the team's rank from the season's data);
+		/// tapped through, MyPage goes on to TOP.
+		/// </summary>
+		[Fact]
+		public void RoyalTvNewsOfThePennantRacePlaysFromTheEventQueue()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output;
+				GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.MONTH_5;
+				try
+				{
+					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.NONE;
+				}
+				Assert.Contains("scene: Adventure\n", output);
+				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*5: your team (leads the league!|stands at rank \\d[^\"]*)\"", Screens(output)[0]);
+				Assert.Contains("scene: OrderSetting\n", output);
 			});
 		}
 	}
