@@ -31,6 +31,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
+			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
+			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 		};
 
 		/// <summary>
