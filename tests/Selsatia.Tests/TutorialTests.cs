@@ -16,6 +16,16 @@ namespace Selsatia.Tests
 		/// <summary>From the names typed in: next, the uniform's colour and logo decided, the confirmation decided and its dialog agreed to.</summary>
 		private const string NamesToSend = "wait 1\ntap mNextButtonUI\nwait 2\ntap mDecideButtonUI\nwait 1\ntap mDecideButtonUI\nwait 2\ntap mDecideButtonUI\nwait 2\ntap mOkButtonUI\nwait 3\n";
 
+		/// <summary>A talk tapped through.</summary>
+		private const string Talk = "tap mBaseFrameUI\nwait 5\n";
+
+		/// <summary>A month's result talk tapped: the score sheet plays and is closed.</summary>
+		private const string MonthResult = "tap mBaseFrameUI\nwait 8\ntap mCloseButton\nwait 5\n";
+
+		/// <summary>A designated draft's talk tapped, the left player picked and decided, the lottery's talk and its three draws tapped, the acquired card closed.</summary>
+		private const string Draft = "tap mBaseFrameUI\nwait 5\ntap DraftDesignatedScene/LeftMemberInfoUI/mSelectButtonUI\nwait 1\ntap mDicideButtonUI\nwait 5\ntap mBaseFrameUI\nwait 5\n"
+			+ "tap DraftResultScene/LotteryUI/mBackgroundUI\nwait 3\ntap DraftResultScene/LotteryUI/mBackgroundUI\nwait 3\ntap DraftResultScene/LotteryUI/mBackgroundUI\nwait 3\nwait 2\ntap mCloseButtonUIList0\nwait 5\n";
+
 		/// <summary>A new player's tutorial plays its prologue act in the Adventure scene; a tap ends the talk and the act opens TeamSelect.</summary>
 		[Fact]
 		public void PrologueActIsTappedThroughToTeamSelect()
@@ -69,6 +79,30 @@ namespace Selsatia.Tests
 				int seasonStart = output.IndexOf("\"Tutorial: season start.\"");
 				Assert.True(designated >= 0 && lottery > designated && seasonStart > lottery, output);
 				Assert.Contains("mName \"Common character full name: New character 1 New character 1\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
+			});
+		}
+
+		/// <summary>
+		/// A first launch plays the whole tutorial: three drafts, the season start and five monthly results,
+		/// then the last act's ForcesAnalysis; closing it ends the tutorial and opens MyPage. A second start
+		/// of the same device goes from the Title to MyPage without the tutorial.
+		/// </summary>
+		[Fact]
+		public void FirstLaunchPlaysTheTutorialThroughToMyPage()
+		{
+			WithServer(port =>
+			{
+				string data = System.IO.Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				string output = PlayerRun.Play(ToTeamSelect + "type mUserNameInputUI Tanaka\ntype mTeamNameInputUI Kites\n" + NamesToSend
+					+ Draft + Talk + Talk + MonthResult + Talk + Talk + MonthResult + Draft + MonthResult + Talk + MonthResult + MonthResult + Draft
+					+ "tap mBaseFrameUI\nwait 8\ntap CloseButton\nwait 8\nquit\n", null, data, port);
+				int forces = output.IndexOf("scene: ForcesAnalysis\n");
+				int myPage = output.IndexOf("scene: MyPage\n");
+				Assert.True(forces > 0 && myPage > forces, output);
+				Assert.DoesNotContain("Exception", output.Substring(0, myPage));
+				string again = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\nquit\n", null, data, port);
+				Assert.True(again.IndexOf("scene: MyPage\n") > again.IndexOf("scene: Title\n"), again);
+				Assert.DoesNotContain("scene: Adventure", again);
 			});
 		}
 	}
