@@ -19,7 +19,12 @@ namespace GameServer
 		public void FillLeague(object param)
 		{
 			var teams = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamInfoNotify;
-			if (teams != null) teams.team_data = League.Teams.ToArray();
+			if (teams != null)
+			{
+				// Each team plays in the league of its real team, as the standings rank it.
+				foreach (NewTeamData team in League.Teams) team.setLeagueType(Handlers.LeagueOf(team.team_id));
+				teams.team_data = League.Teams.ToArray();
+			}
 			var schedule = param as CGameClientProtocol.CJsonMockSendParamNewGetMatchScheduleNotify;
 			if (schedule != null)
 			{

@@ -77,6 +77,28 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>Ranking from MyPage's menu: the player's league's three teams ranked 1 to 3 by their win rate, which is their wins over their games decided.</summary>
+		[Fact]
+		public void RankingShowsTheLeaguesStandings()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mRankingButtonUI") + "screen\nquit\n", null, data, port);
+				int ranking = output.IndexOf("scene: Ranking");
+				Assert.True(ranking >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(ranking));
+				// The league's table, up to the next object beside it.
+				string table = output.Substring(output.LastIndexOf("mLeagueRecordListUI", StringComparison.Ordinal));
+				table = table.Substring(0, Regex.Match(table, "\n {6}\\S").Index);
+				var rows = Regex.Matches(table, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mWinCountLabelUI \"(\\d+)\"\\s+mLossCountLabelUI \"(\\d+)\"[\\s\\S]*?mWinningPercentageLabelUI \"([.\\d]+)\"")
+					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Win: int.Parse(m.Groups[2].Value), Loss: int.Parse(m.Groups[3].Value), Rate: float.Parse("0" + m.Groups[4].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
+				Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.Rank));
+				Assert.All(rows, r => Assert.Equal((float)(1000 * r.Win / Math.Max(1, r.Win + r.Loss)) / 1000f, r.Rate, 3));
+				Assert.Equal(rows.Select(r => r.Rate).OrderByDescending(r => r), rows.Select(r => r.Rate));
+			});
+		}
+
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
 		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()
