@@ -99,6 +99,26 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down.</summary>
+		[Fact]
+		public void PersonalRecordListsTheLeaguesBattersBestAverageFirst()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
+				int records = output.IndexOf("scene: PersonalRecord");
+				Assert.True(records >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(records));
+				string list = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				var rows = Regex.Matches(list, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mBattingRateLabelUI \"([.\\d]+)\"")
+					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Rate: float.Parse("0" + m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
+				Assert.True(rows.Length > 1, output);
+				Assert.Equal(Enumerable.Range(1, rows.Length), rows.Select(r => r.Rank));
+				Assert.Equal(rows.Select(r => r.Rate).OrderByDescending(r => r), rows.Select(r => r.Rate));
+			});
+		}
+
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
 		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()

@@ -249,6 +249,14 @@ namespace Selsatia.Scenes.PersonalRecord
 			OnDigestEndDefault(SceneName.PersonalRecord);
 		}
 
+		protected override void DoLoadContent()
+		{
+			var task = new SingleTask();
+			task.Add(MngGroupAllMemberData.SendGetGroupAllMemberData);
+			task.Add(LoadRecordList);
+			task.Play(ShowInitialDisp);
+		}
+
 		/// <summary>
 		/// Runs synchronously; onEnded is called as soon as the lists are loaded.
 		/// </summary>
