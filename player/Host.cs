@@ -121,7 +121,8 @@ namespace Selsatia.Player
 						var slot = new GameObject(f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						list.Add(slot.AddComponent(item));
+						// A plain UI part (a ButtonUI) stands for the slot's object.
+						list.Add(typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot }));
 					}
 				}
 		}
@@ -188,8 +189,12 @@ namespace Selsatia.Player
 			}
 		}
 
+		/// <summary>The active object of the name (or path); NAME#N is the N-th (from 0) active object of that name, where a scene holds several alike (a board's place buttons).</summary>
 		private GameObject Find(string name)
 		{
+			int hash = name.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(name.Substring(hash + 1), out int nth))
+				return Engine.AllGameObjects().Where(g => g.name == name.Substring(0, hash) && g.activeInHierarchy).ElementAtOrDefault(nth);
 			return GameObject.Find(name);
 		}
 

@@ -22,15 +22,20 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionDialogUI.mParamUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.Evolution.EvolutionScene.mNeedMemberCountUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.Evolution.EvolutionConditionUI.mNeedMemberUIList"] = (3, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI.mEquipmentPlateUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.EquipParamUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mParamExpUIList"] = (4, new string[0]),
+			["Selsatia.Scenes.ItemList.EquipBaseUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Common.GachaResultDialog.mCardTextureUIList"] = (10, new string[0]),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
+			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
 		};
 
 		/// <summary>
@@ -42,6 +47,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
+			// A slider is dragged on its collider (the item count slider turns it off, its buttons move it).
+			["Selsatia.Common.SliderUI.mGameObject"] = new[] { "UnityEngine.BoxCollider" },
 			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
 			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
 			// The equipment list dialog blocks its fade's touches while it asks to confirm.
@@ -54,6 +61,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.BuyItNow.BuyItNowUi.mScrollUi.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuyItNow.BuyItNowScrollItemUi" },
 			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
@@ -116,7 +124,7 @@ namespace Selsatia.Player
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
 			["Mission"] = new[] { "Selsatia.Scenes.Mission.MissionScene" },
-			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene" },
+			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene", "Selsatia.Common.GMRankUpDialog" },
 			["Option"] = new[] { "Selsatia.Scenes.Option.OptionScene" },
 			["OrderSetting"] = new[] { "Selsatia.Scenes.Order.OrderSettingScene" },
 			["PersonalRecord"] = new[] { "Selsatia.Scenes.PersonalRecord.PersonalRecordScene" },
