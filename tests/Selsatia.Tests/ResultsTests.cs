@@ -119,6 +119,22 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>PersonalTitle from MyPage's menu: the season's titles, each with its holder, his team and the value it was won with.</summary>
+		[Fact]
+		public void PersonalTitleShowsEachTitlesHolder()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalTitleButtonUI") + "screen\nquit\n", null, data, port);
+				int titles = output.IndexOf("scene: PersonalTitle");
+				Assert.True(titles >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(titles));
+				string screen = output.Substring(output.LastIndexOf("  PersonalTitleScene", StringComparison.Ordinal));
+				Assert.True(Regex.Matches(screen, "mTitleNameLabelUI \"[^\"]+\"[^\"]*?mName \"[^\"]+\"[^\"]*?mTeamNameLabelUI \"[^\"]+\"[^\"]*?mValueLabelUI \"[.\\d]+\"").Count > 1, output);
+			});
+		}
+
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
 		public void APlayedGameOfTheScheduleOpensWithTheScoreTheScheduleShows()
