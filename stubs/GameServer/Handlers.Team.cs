@@ -16,6 +16,28 @@ namespace GameServer
 		/// <summary>Equipment held; equip_member_id is the member wearing it (0: none).</summary>
 		public List<EquipData> Equips;
 		public NotificationData Notification = new NotificationData(1, 1, 1, 1, 1, 1, 1);
+
+		/// <summary>
+		/// A new team's order, stood on its members: each starts, batting in the order he was made, at his
+		/// card's position (cl_new_character); a pitcher is the starting pitcher. Each holds his card's contract
+		/// years from the current year (the client counts a member whose contract_period_end has passed as retired).
+		/// </summary>
+		public void DefaultOrder()
+		{
+			Dictionary<uint, string[]> cards = Handlers.MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]));
+			Starting = Members.Select((m, i) =>
+			{
+				bool pitcher = cards[m.card_id][11] == DEF_POSITION.NO_1_PITCHER.ToString();
+				m.contract_period_end = (byte)(Data.year + byte.Parse(cards[m.card_id][24]));
+				m.member_type = (byte)MATCH_MEMBER_TYPE.STARTING;
+				m.atk_position = (byte)ATK_POSITION.BATTER;
+				m.def_position = (byte)Enum.Parse<DEF_POSITION>(cards[m.card_id][11]);
+				m.batter_order = (byte)(i + 1);
+				m.pitcher_order = (byte)(pitcher ? 1 : 0);
+				m.pitcher_type = (byte)(pitcher ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE);
+				return new NewSettingOrderMemberData(m.member_id, m.idx, m.atk_position, m.def_position, m.member_type, m.pitcher_order, m.batter_order, m.pitcher_type, m.bench_type);
+			}).ToArray();
+		}
 	}
 
 	public partial class Handlers

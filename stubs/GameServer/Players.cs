@@ -86,6 +86,7 @@ namespace GameServer
 				foreach (uint item in MasterIds("cl_item")) player.Items.Add(new ItemData(player.NextUniqueId++, item, 1));
 				foreach (uint card in MasterIds("cl_new_character"))
 					player.Members.Add(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = card, level = 1 });
+				player.DefaultOrder();
 				mByPlatform[platformId] = player;
 			}
 			player.SessionId = Guid.NewGuid().ToString("N");

@@ -145,9 +145,9 @@ namespace Selsatia.Tests
 			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
 		}
 
-		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) and his release (sell_member).</summary>
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held); a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
 		[Fact]
-		public void MemberListSortsOpensADetailAndReleasesAMember()
+		public void MemberListSortsOpensADetailAndKeepsAStartingMember()
 		{
 			WithServer(port =>
 			{
@@ -156,23 +156,24 @@ namespace Selsatia.Tests
 				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
 					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
 					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
-					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\n"
+					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("scene: MemberList\n", output);
-				string sorted = screens[screens.Length - 3];
+				string sorted = screens[screens.Length - 4];
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
-				string detail = screens[screens.Length - 2];
+				string detail = screens[screens.Length - 3];
 				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
-				string released = screens[screens.Length - 1];
-				Assert.DoesNotContain("New character 2", released.Substring(released.IndexOf("  MemberListScene", StringComparison.Ordinal)));
+				Assert.Contains("Member list sell starting message", screens[screens.Length - 2]);
+				string kept = screens[screens.Length - 1];
+				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
 
 				Client client = LogIn(port, platformId);
 				NewMemberData[] members = null;
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null);
-				Assert.Equal(new uint[] { 1, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+				Assert.Equal(new uint[] { 1, 2, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
 			});
 		}
 
@@ -344,6 +345,21 @@ namespace Selsatia.Tests
 			Assert.Equal(0.25f, MngOptionData.VolumeSetting.mBgmVolume);
 			Assert.Equal(0.75f, MngOptionData.VolumeSetting.mSeVolume);
 			Assert.False(MngOptionData.RenderSetting.mIsHighQuality);
+		}
+
+		/// <summary>OrderSetting from MyPage's footer: the new team's members stand in the starting order, in their batting order.</summary>
+		[Fact]
+		public void OrderSettingShowsTheOrder()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				string data = PastTheTutorial(port, out platformId);
+				string output = PlayerRun.Play(StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\nquit\n", null, data, port);
+				Assert.Contains("scene: OrderSetting\n", output);
+				string starting = output.Substring(output.LastIndexOf("mStartingMemberUI", StringComparison.Ordinal));
+				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value));
+			});
 		}
 	}
 }
