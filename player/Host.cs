@@ -52,11 +52,11 @@ namespace Selsatia.Player
 						foreach (string c in children.Carries) child.AddComponent(FindType(c));
 					}
 				if (holder == null || holder.parent == null) return;
-				// The settings a shared widget (a scroll) has in the scene file where a class uses it.
+				// The settings a shared widget (a scroll) has in the scene file where a class uses it (set on the widget, not on the other components of its object).
 				(string Field, object Value)[] values;
 				foreach (Component user in holder.parent.GetComponents<Component>())
 					if (SceneTable.WidgetValues.TryGetValue(user.GetType().FullName + "." + holder.name, out values) && holder.GetComponent(owner) is Component made)
-						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(made, v.Value);
+						foreach (var v in values) owner.GetField(v.Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)?.SetValue(made, v.Value);
 			};
 		}
 
@@ -121,7 +121,8 @@ namespace Selsatia.Player
 						var slot = new GameObject(f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						list.Add(slot.AddComponent(item));
+						// A plain UI part (a ButtonUI) stands for the slot's object.
+						list.Add(typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot }));
 					}
 				}
 		}
@@ -188,8 +189,12 @@ namespace Selsatia.Player
 			}
 		}
 
+		/// <summary>The active object of the name (or path); NAME#N is the N-th (from 0) active object of that name, where a scene holds several alike (a board's place buttons).</summary>
 		private GameObject Find(string name)
 		{
+			int hash = name.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(name.Substring(hash + 1), out int nth))
+				return Engine.AllGameObjects().Where(g => g.name == name.Substring(0, hash) && g.activeInHierarchy).ElementAtOrDefault(nth);
 			return GameObject.Find(name);
 		}
 

@@ -32,8 +32,13 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.ItemList.EquipBaseUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mParamUIList"] = (4, new string[0]),
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
+			["Selsatia.Common.GachaResultDialog.mCardTextureUIList"] = (10, new string[0]),
+			["Selsatia.Scenes.DraftList.DraftBetTeamInfoUi.mAllTeamInfoUiCollection"] = (6, new string[0]),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
+			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
+			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
+			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
 		};
 
 		/// <summary>
@@ -59,6 +64,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },
+			["Selsatia.Scenes.BuyItNow.BuyItNowUi.mScrollUi.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuyItNow.BuyItNowScrollItemUi" },
 			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopCategoryUI" },
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
@@ -69,6 +75,9 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
 		{
 			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
+			// A game's scoreboard has a column for each of the nine innings; the one for extra innings up to the twelfth.
+			["Selsatia.Scenes.GameResult.ScoreUI.mScoreboardUIWithoutExtraGame"] = new (string, object)[] { ("mInningCount", 9) },
+			["Selsatia.Scenes.GameResult.ScoreUI.mScoreboardUI"] = new (string, object)[] { ("mInningCount", 12) },
 		};
 
 		/// <summary>Values a scene file gives a root class's serialized fields in place of the class's own (class.field → value).</summary>
@@ -118,7 +127,7 @@ namespace Selsatia.Player
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
 			["Mission"] = new[] { "Selsatia.Scenes.Mission.MissionScene" },
-			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene" },
+			["MyPage"] = new[] { "Selsatia.Scenes.MyPage2.MyPageScene", "Selsatia.Common.GMRankUpDialog" },
 			["Option"] = new[] { "Selsatia.Scenes.Option.OptionScene" },
 			["OrderSetting"] = new[] { "Selsatia.Scenes.Order.OrderSettingScene" },
 			["PersonalRecord"] = new[] { "Selsatia.Scenes.PersonalRecord.PersonalRecordScene" },

@@ -63,6 +63,20 @@ namespace Selsatia.Tests
 			Run(client, () => added);
 		}
 
+		/// <summary>Puts every member of the team in the starting order (new_set_order_member_data, as the order screen sends it).</summary>
+		private static void StartEveryMember(Client client)
+		{
+			NewMemberData[] members = null;
+			bool set = false;
+			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+			client.send_new_get_all_member_data();
+			Run(client, () => members != null);
+			NewSettingOrderMemberData[] starting = members.Select(m => new NewSettingOrderMemberData(m.member_id, m.idx, m.atk_position, m.def_position, (byte)MATCH_MEMBER_TYPE.STARTING, 0, 0, 0, 0)).ToArray();
+			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
+			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
+			Run(client, () => set);
+		}
+
 		private static PlayerData PlayerInfo(Client client)
 		{
 			client.Player = null;
@@ -151,6 +165,43 @@ namespace Selsatia.Tests
 				Assert.Contains("Present box limit", screen);
 				Assert.Equal(1, Count(screen, "mReceiveButtonUI"));
 				Assert.Equal(before.money, PlayerInfo(SignIn(port, platformId)).money);
+			});
+		}
+
+		[Fact]
+		public void PracticeStartsFromMyPagesDialogMovesOverCellsAndEndsWithItsResult()
+		{
+			WithServer(port =>
+			{
+				// The player's piece goes to the first place it can reach; ended there, the result is
+				// counted to its end (a tap on it skips the count, as the dialog lets) and closed.
+				string output = PlayFromMyPage(port, StartEveryMember,
+					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
+					"tap mPlaceButton#1\nwait 15\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 10\ntap mFilter\nwait 2\nscreen\n" +
+					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The dialog shows the member to train; the board's panel shows that member once the dialog has closed.
+				const string Member = "mMemberNameUI \"Common character full name: New character 1 New character 1\"";
+				const string RaisedParam = "mParamValueUI \"1\"";
+				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
+				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
+				Assert.Contains(Member, screens[1]);
+				Assert.DoesNotContain(RaisedParam, screens[1]);
+				Assert.Contains(RaisedParam, screens[2]);
+				Assert.Equal(1, Count(screens[3], "mResultDialog"));
+				Assert.Equal(1, Count(screens[3], "mCloseButton"));
+				Assert.Equal(0, Count(screens[4], "mResultDialog"));
+				Assert.DoesNotContain(Member, screens[4]);
+
+				// new_end_sugoroku gave the trained member the exp of the cells it went over.
+				Client client = SignIn(port, platformId);
+				NewMemberData[] members = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null);
+				NewMemberData trained = members.Single(m => m.card_id == 1);
+				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}
 	}

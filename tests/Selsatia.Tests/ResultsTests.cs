@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LordaNia;
 using Selsatia.Common;
@@ -13,6 +15,125 @@ namespace Selsatia.Tests
 	/// <summary>Season results: what the schedule and ranking screens are given, through the client's protocol.</summary>
 	public class ResultsTests
 	{
+		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
+		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage and its login bonus, to TOP.</summary>
+		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
+
+		/// <summary>From MyPage's menu, a button of the menu dialog, then the scene's load.</summary>
+		private static string FromMenu(string button)
+		{
+			return "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap " + button + "\nwait 6\n";
+		}
+
+		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
+		private static string PastTheTutorial(int port)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-results").FullName;
+			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
+			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false, ended = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
+		}
+
+		/// <summary>
+		/// Schedule from MyPage's menu lists the month's games with the scores of those played; opening the
+		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score.
+		/// </summary>
+		[Fact]
+		public void ScheduleOpensAPlayedGameWithItsBoxScore()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mScheduleButtonUI") + "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\nquit\n", null, data, port);
+				int schedule = output.IndexOf("scene: Schedule");
+				int result = output.IndexOf("scene: GameResult");
+				Assert.True(schedule >= 0 && result > schedule, output);
+				Assert.DoesNotContain("Exception", output.Substring(schedule));
+				Match score = Regex.Match(output.Substring(schedule), "mScoreLabelUI \"(\\d+) (\\d+)\"");
+				Assert.True(score.Success, output);
+				string box = output.Substring(output.LastIndexOf("  GameResultScene", StringComparison.Ordinal));
+				int top = int.Parse(Regex.Match(box, "mTopRunLabelUI \"(\\d+)\"").Groups[1].Value);
+				int bottom = int.Parse(Regex.Match(box, "mBottomRunLabelUI \"(\\d+)\"").Groups[1].Value);
+				Assert.Equal(new[] { int.Parse(score.Groups[1].Value), int.Parse(score.Groups[2].Value) }.OrderBy(c => c), new[] { top, bottom }.OrderBy(c => c));
+				string board = box.Substring(0, box.IndexOf("mTopRunLabelUI", StringComparison.Ordinal));
+				// An inning not played shows "-".
+				int[] innings = Regex.Matches(board, "^ +\\d+ \"([^\"]*)\"", RegexOptions.Multiline).Select(m => int.TryParse(m.Groups[1].Value, out int runs) ? runs : 0).ToArray();
+				Assert.Equal(18, innings.Length);
+				Assert.Equal(top, innings.Take(9).Sum());
+				Assert.Equal(bottom, innings.Skip(9).Sum());
+			});
+		}
+
+		/// <summary>Ranking from MyPage's menu: the player's league's three teams ranked 1 to 3 by their win rate, which is their wins over their games decided.</summary>
+		[Fact]
+		public void RankingShowsTheLeaguesStandings()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mRankingButtonUI") + "screen\nquit\n", null, data, port);
+				int ranking = output.IndexOf("scene: Ranking");
+				Assert.True(ranking >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(ranking));
+				// The league's table, up to the next object beside it.
+				string table = output.Substring(output.LastIndexOf("mLeagueRecordListUI", StringComparison.Ordinal));
+				table = table.Substring(0, Regex.Match(table, "\n {6}\\S").Index);
+				var rows = Regex.Matches(table, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mWinCountLabelUI \"(\\d+)\"\\s+mLossCountLabelUI \"(\\d+)\"[\\s\\S]*?mWinningPercentageLabelUI \"([.\\d]+)\"")
+					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Win: int.Parse(m.Groups[2].Value), Loss: int.Parse(m.Groups[3].Value), Rate: float.Parse("0" + m.Groups[4].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
+				Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.Rank));
+				Assert.All(rows, r => Assert.Equal((float)(1000 * r.Win / Math.Max(1, r.Win + r.Loss)) / 1000f, r.Rate, 3));
+				Assert.Equal(rows.Select(r => r.Rate).OrderByDescending(r => r), rows.Select(r => r.Rate));
+			});
+		}
+
+		/// <summary>PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down.</summary>
+		[Fact]
+		public void PersonalRecordListsTheLeaguesBattersBestAverageFirst()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
+				int records = output.IndexOf("scene: PersonalRecord");
+				Assert.True(records >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(records));
+				string list = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				var rows = Regex.Matches(list, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mBattingRateLabelUI \"([.\\d]+)\"")
+					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Rate: float.Parse("0" + m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
+				Assert.True(rows.Length > 1, output);
+				Assert.Equal(Enumerable.Range(1, rows.Length), rows.Select(r => r.Rank));
+				Assert.Equal(rows.Select(r => r.Rate).OrderByDescending(r => r), rows.Select(r => r.Rate));
+			});
+		}
+
+		/// <summary>PersonalTitle from MyPage's menu: the season's titles, each with its holder, his team and the value it was won with.</summary>
+		[Fact]
+		public void PersonalTitleShowsEachTitlesHolder()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalTitleButtonUI") + "screen\nquit\n", null, data, port);
+				int titles = output.IndexOf("scene: PersonalTitle");
+				Assert.True(titles >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(titles));
+				string screen = output.Substring(output.LastIndexOf("  PersonalTitleScene", StringComparison.Ordinal));
+				Assert.True(Regex.Matches(screen, "mTitleNameLabelUI \"[^\"]+\"[^\"]*?mName \"[^\"]+\"[^\"]*?mTeamNameLabelUI \"[^\"]+\"[^\"]*?mValueLabelUI \"[.\\d]+\"").Count > 1, output);
+			});
+		}
 
 		/// <summary>Schedule: a game already played opens with a box score whose runs are the schedule's score.</summary>
 		[Fact]
