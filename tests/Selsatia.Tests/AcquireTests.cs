@@ -14,33 +14,15 @@ namespace Selsatia.Tests
 	/// <summary>The acquire jobs' requests (gacha, shop, buy-it-now, draft bets) against the game server stand-in, through the client's own protocol.</summary>
 	public class AcquireTests
 	{
-		/// <summary>A first launch to the Title, then the tutorial ended on the server for the device's platform id.</summary>
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: Title, Download, Global.StartUp, then MyPage.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
-
 		/// <summary>A player past the tutorial (prepared further by the test's own client, if given) starts again and plays the script from MyPage; what the player printed from MyPage on.</summary>
 		private static string PlayFromMyPage(string script, Action<Client> prepare = null)
 		{
 			string output = null;
 			WithServer(port =>
 			{
-				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-				string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-				var client = new Client();
-				client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-				client.getEngine().setSeqMax(1000);
-				bool login = false, ended = false;
-				client.Recv_login_r_completed += r => login = true;
-				client.Recv_end_tutorial_r_completed += r => ended = true;
-				client.send_login(new Authentication(platformId, "test", "test"));
-				Run(client, () => login);
-				client.send_end_tutorial();
-				Run(client, () => ended);
+				string data = PastTheTutorial(port, out _, out Client client);
 				prepare?.Invoke(client);
-				output = PlayerRun.Play(StartToMyPage + script + "\nquit\n", null, data, port);
+				output = PlayerRun.Play(PlayerRun.StartToMyPage + script + "\nquit\n", null, data, port);
 			});
 			int myPage = output.IndexOf("scene: MyPage\n");
 			Assert.True(myPage >= 0, output);

@@ -13,12 +13,6 @@ namespace Selsatia.Tests
 	/// <summary>The MyPage jobs' requests (login bonus, missions) against the game server stand-in, through the client's own protocol.</summary>
 	public class MyPageTests
 	{
-		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then the scene it hands on to.</summary>
-		private const string TapStart = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
-
 		/// <summary>The first start of a day: the LoginBonus that MyPage's event queue opens shows the day's reward, then tomorrow's, each closed with OK.</summary>
 		public const string TakeLoginBonus = "wait 10\ntap LoginBonusScene/mWindow/mOkButton\nwait 5\ntap LoginBonusScene/mWindow/mOkButton\nwait 8\n";
 
@@ -32,8 +26,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				int start = output.IndexOf("scene: Start\n");
 				int title = output.IndexOf("scene: Title\n");
 				int myPage = output.IndexOf("scene: MyPage\n");
@@ -51,8 +45,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + "wait 10\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 5\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 8\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + "wait 10\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 5\nscreen\ntap LoginBonusScene/mWindow/mOkButton\nwait 8\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				int got = output.IndexOf("mMessage \"Login bonus acquisition login bonus");
 				int next = output.IndexOf("mMessage \"Login bonus next login bonus");
 				int order = output.IndexOf("scene: OrderSetting\n");
@@ -66,8 +60,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "tap MyPageScene/mMonthIconUI/mIcon\nwait 5\nscreen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + "tap MyPageScene/mMonthIconUI/mIcon\nwait 5\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: Schedule\n", output);
 				Assert.Contains("mGameCountLabelUI \"1\"", Shown(output, "mGameScroll"));
 			});
@@ -81,8 +75,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
 				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});
@@ -97,8 +91,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + TakeLoginBonus + PlaceFirstBuilding + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\nscreen\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\nscreen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\nscreen\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\nscreen\nquit\n", null, data, port);
 				string before = output.Substring(0, output.LastIndexOf("screen: "));
 				Assert.Contains("mNotBuyLabelUI \"Building list under draft point\"", Shown(before, "mItemPrefab0"));
 				Assert.Contains("mTitle \"Building 2\"", Shown(output, "mItemPrefab0"));
@@ -112,8 +106,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PlayerPastTheTutorial(port);
-				string output = PlayerRun.Play(TapStart + TakeLoginBonus + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("mNeedExpUI \"10\"", Shown(output, "mStadiumDetailDialog"));
 			});
 		}
@@ -127,25 +121,6 @@ namespace Selsatia.Tests
 			int indent = lines[at].Length - lines[at].TrimStart().Length;
 			int end = Array.FindIndex(lines, at + 1, l => l.Length - l.TrimStart().Length <= indent);
 			return string.Join("\n", lines, at, (end < 0 ? lines.Length : end) - at);
-		}
-
-		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
-		private static string PlayerPastTheTutorial(int port)
-		{
-			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-			var client = new Client();
-			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-			client.getEngine().setSeqMax(1000);
-			bool login = false, ended = false;
-			client.Recv_login_r_completed += r => login = true;
-			client.Recv_end_tutorial_r_completed += r => ended = true;
-			client.send_login(new Authentication(platformId, "test", "test"));
-			Run(client, () => login);
-			client.send_end_tutorial();
-			Run(client, () => ended);
-			return data;
 		}
 
 		[Fact]

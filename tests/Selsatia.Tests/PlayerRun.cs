@@ -10,6 +10,15 @@ namespace Selsatia.Tests
 	/// <summary>Runs the player program with a script, in its own process (pointed at the server stand-in on port, if given), and returns what it printed.</summary>
 	public static class PlayerRun
 	{
+		/// <summary>A first launch: the terms ticked and agreed, the Wi-Fi dialog's download chosen, the opening played to the Title.</summary>
+		public const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
+
+		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then the scene it hands on to.</summary>
+		public const string TapStart = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n";
+
+		/// <summary>A player past the tutorial: the start tapped, then MyPage and its login bonus, to TOP.</summary>
+		public const string StartToMyPage = TapStart + MyPageTests.TakeLoginBonus;
+
 		public static string Play(string script, string scene = null, string dataDir = null, int port = 0)
 		{
 			string scriptFile = Path.GetTempFileName();

@@ -11,11 +11,6 @@ namespace Selsatia.Tests
 	/// <summary>The practice part's screens reached from MyPage (Mission, PresentBox), played in the player against the server stand-in.</summary>
 	public class PracticeTests
 	{
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage to its TOP.</summary>
-		private const string TapStartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 30\n";
-
 		private const string MissionButton = "MyPageScene/mMissionButtonUI/mBaseUI";
 		private const string PresentBoxButton = "MyPageScene/mPresentBoxButtonUI/mBaseUI";
 
@@ -26,32 +21,13 @@ namespace Selsatia.Tests
 		/// </summary>
 		private static string PlayFromMyPage(int port, Action<Client> setup, string script, out string platformId)
 		{
-			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-			platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-			Client client = SignIn(port, platformId);
-			bool ended = false, bonus = false;
-			client.Recv_end_tutorial_r_completed += r => ended = true;
+			string data = PastTheTutorial(port, out platformId, out Client client);
+			bool bonus = false;
 			client.Recv_check_login_bonus_r_completed += r => bonus = true;
-			client.send_end_tutorial();
-			Run(client, () => ended);
 			client.send_check_login_bonus();
 			Run(client, () => bonus);
 			setup?.Invoke(client);
-			return PlayerRun.Play(TapStartToMyPage + script + "quit\n", null, data, port);
-		}
-
-		/// <summary>A client of the test's own, signed in as the platform id (a later sign-in of the player ends its session).</summary>
-		private static Client SignIn(int port, string platformId)
-		{
-			var client = new Client();
-			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-			client.getEngine().setSeqMax(1000);
-			bool login = false;
-			client.Recv_login_r_completed += r => login = true;
-			client.send_login(new Authentication(platformId, "test", "test"));
-			Run(client, () => login);
-			return client;
+			return PlayerRun.Play(PlayerRun.TapStart + script + "quit\n", null, data, port);
 		}
 
 		/// <summary>The debug menu's present (CheatProtocol.SendAddPresent's arguments), through the test's own client.</summary>

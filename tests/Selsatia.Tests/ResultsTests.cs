@@ -15,35 +15,10 @@ namespace Selsatia.Tests
 	/// <summary>Season results: what the schedule and ranking screens are given, through the client's protocol.</summary>
 	public class ResultsTests
 	{
-		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage and its login bonus, to TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
-
 		/// <summary>From MyPage's menu, a button of the menu dialog, then the scene's load.</summary>
 		private static string FromMenu(string button)
 		{
 			return "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap " + button + "\nwait 6\n";
-		}
-
-		/// <summary>A device's data folder after a first launch to the Title, its player's tutorial then ended on the server.</summary>
-		private static string PastTheTutorial(int port)
-		{
-			string data = Directory.CreateTempSubdirectory("selsatia-results").FullName;
-			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-			var client = new Client();
-			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-			client.getEngine().setSeqMax(1000);
-			bool login = false, ended = false;
-			client.Recv_login_r_completed += r => login = true;
-			client.Recv_end_tutorial_r_completed += r => ended = true;
-			client.send_login(new Authentication(platformId, "test", "test"));
-			Run(client, () => login);
-			client.send_end_tutorial();
-			Run(client, () => ended);
-			return data;
 		}
 
 		/// <summary>
@@ -56,7 +31,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mScheduleButtonUI") + "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mScheduleButtonUI") + "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
 					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\nquit\n", null, data, port);
 				int schedule = output.IndexOf("scene: Schedule");
 				int result = output.IndexOf("scene: GameResult");
@@ -84,7 +59,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mRankingButtonUI") + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mRankingButtonUI") + "screen\nquit\n", null, data, port);
 				int ranking = output.IndexOf("scene: Ranking");
 				Assert.True(ranking >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(ranking));
@@ -106,7 +81,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
 				int records = output.IndexOf("scene: PersonalRecord");
 				Assert.True(records >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(records));
@@ -126,7 +101,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mPersonalTitleButtonUI") + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalTitleButtonUI") + "screen\nquit\n", null, data, port);
 				int titles = output.IndexOf("scene: PersonalTitle");
 				Assert.True(titles >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(titles));

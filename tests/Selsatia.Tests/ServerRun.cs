@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -88,6 +90,43 @@ namespace Selsatia.Tests
 				Run(client, () => login != null);
 				test(client);
 			});
+		}
+		/// <summary>A client of the test's own, signed in as the platform id (a later sign-in of the player ends its session).</summary>
+		public static Client SignIn(int port, string platformId)
+		{
+			var client = new Client();
+			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
+			client.getEngine().setSeqMax(1000);
+			bool login = false;
+			client.Recv_login_r_completed += r => login = true;
+			client.send_login(new Authentication(platformId, "test", "test"));
+			Run(client, () => login);
+			return client;
+		}
+
+		/// <summary>
+		/// A device's data folder after a first launch to the Title, its player's tutorial then ended on the server by
+		/// the test's own client, signed in as the device (the team the tutorial names sent first, when named).
+		/// </summary>
+		public static string PastTheTutorial(int port, bool named = false)
+		{
+			return PastTheTutorial(port, out _, out _, named);
+		}
+
+		public static string PastTheTutorial(int port, out string platformId, out Client client, bool named = false)
+		{
+			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+			PlayerRun.Play(PlayerRun.FirstLaunchToTitle, null, data, port);
+			platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
+			client = SignIn(port, platformId);
+			bool ended = false, sent = !named;
+			client.Recv_update_player_data_r_completed += r => sent = true;
+			client.Recv_end_tutorial_r_completed += r => ended = true;
+			if (named) client.send_update_player_data("Boss", "Nine", 1, 1, 1, 1, 1);
+			Run(client, () => sent);
+			client.send_end_tutorial();
+			Run(client, () => ended);
+			return data;
 		}
 	}
 }

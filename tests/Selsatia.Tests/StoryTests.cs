@@ -10,35 +10,7 @@ namespace Selsatia.Tests
 	/// <summary>The story part's jobs reached from MyPage: help, contact and the web dialogs, through the player.</summary>
 	public class StoryTests
 	{
-		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage at TOP.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
-
 		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
-
-		/// <summary>A device's data folder after a first launch to the Title, its player's team made and tutorial ended on the server.</summary>
-		private static string PastTheTutorial(int port)
-		{
-			string data = Directory.CreateTempSubdirectory("selsatia-story").FullName;
-			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-			string platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-			var client = new Client();
-			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-			client.getEngine().setSeqMax(1000);
-			bool login = false, named = false, ended = false;
-			client.Recv_login_r_completed += r => login = true;
-			client.Recv_update_player_data_r_completed += r => named = true;
-			client.Recv_end_tutorial_r_completed += r => ended = true;
-			client.send_login(new Authentication(platformId, "test", "test"));
-			Run(client, () => login);
-			client.send_update_player_data("Boss", "Nine", 1, 1, 1, 1, 1);
-			Run(client, () => named);
-			client.send_end_tutorial();
-			Run(client, () => ended);
-			return data;
-		}
 
 		/// <summary>The screen prints of a run, in order.</summary>
 		private static string[] Screens(string output)
@@ -53,8 +25,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mHelpButtonUI\nwait 10\nscreen\ntap HelpScene/mCommonHeaderUI/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenMenu + "tap mHelpButtonUI\nwait 10\nscreen\ntap HelpScene/mCommonHeaderUI/mBackButtonUI\nwait 10\nquit\n", null, data, port);
 				int help = output.IndexOf("scene: Help\n");
 				Assert.True(help >= 0, output);
 				Assert.Contains("mUIWidget_WebViewObject \"Help\\nHelp\"", Screens(output)[0]);
@@ -68,8 +40,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mContactButtonUI\nwait 10\nscreen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenMenu + "tap mContactButtonUI\nwait 10\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: Contact\n", output);
 				Assert.Contains("mUIWidget_WebViewObject \"Contact\\nContact\"", Screens(output)[0]);
 			});
@@ -81,8 +53,8 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(StartToMyPage + OpenMenu + "tap mNoticeButtonUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenMenu + "tap mNoticeButtonUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
 					+ "tap mPilicyButtonUI\nwait 5\nscreen\ntap Global/PolicyDialogUI/mTabButtonUIList/Privacypolicy\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 3, output);
@@ -102,15 +74,15 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
+				string data = PastTheTutorial(port, named: true);
 				string output, again;
 				GameServer.Handlers.StoryEventForTest = 1;
 				try
 				{
-					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
 						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
 						+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-					again = PlayerRun.Play(StartToMyPage + "quit\n", null, data, port);
+					again = PlayerRun.Play(PlayerRun.StartToMyPage + "quit\n", null, data, port);
 				}
 				finally
 				{
@@ -137,13 +109,13 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
+				string data = PastTheTutorial(port, named: true);
 				string output, again;
 				GameServer.Handlers.GmRankForTest = 2;
 				try
 				{
-					output = PlayerRun.Play(StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-					again = PlayerRun.Play(StartToMyPage + "screen\nquit\n", null, data, port);
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				}
 				finally
 				{
@@ -165,12 +137,12 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
+				string data = PastTheTutorial(port, named: true);
 				string output;
 				GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.MONTH_5;
 				try
 				{
-					output = PlayerRun.Play(StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				}
 				finally
 				{

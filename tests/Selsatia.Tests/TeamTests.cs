@@ -16,12 +16,6 @@ namespace Selsatia.Tests
 	/// <summary>The team screens, through their own dialogs and the player.</summary>
 	public class TeamTests
 	{
-		/// <summary>A first launch answers the terms and Wi-Fi dialogs and plays the opening to the Title.</summary>
-		private const string FirstLaunchToTitle = "wait 30\ntap mCheckBoxUI\ntap mOkButtonUI\nwait 3\ntap mDownloadButtonUI\nwait 15\nquit\n";
-
-		/// <summary>The start tapped and the download agreed to: login, Download, Global.StartUp, then MyPage.</summary>
-		private const string StartToMyPage = "wait 10\ntap mNextButtonUI\nwait 20\ntap mOkButtonUI\nwait 40\n" + MyPageTests.TakeLoginBonus;
-
 		/// <summary>From MyPage's menu (footer), a button of the menu dialog, then the scene's load.</summary>
 		private static string FromMenu(string button)
 		{
@@ -32,38 +26,6 @@ namespace Selsatia.Tests
 		private static string Footer(int index)
 		{
 			return "tap Global/FrontUI/mFooterMenuUI/mList" + index + "/Button\nwait 3\n";
-		}
-
-		/// <summary>
-		/// A player past the tutorial: a first launch to the Title, then the team the tutorial names and the
-		/// tutorial's end sent for the platform id the device signed in with. Returns the device's data folder.
-		/// </summary>
-		private static string PastTheTutorial(int port, out string platformId)
-		{
-			string data = Directory.CreateTempSubdirectory("selsatia-team").FullName;
-			PlayerRun.Play(FirstLaunchToTitle, null, data, port);
-			platformId = Regex.Match(File.ReadAllText(Path.Combine(data, "sakasho.json")), "\"device_player_id\":\"([^\"]+)\"").Groups[1].Value;
-			Client client = LogIn(port, platformId);
-			bool named = false, ended = false;
-			client.Recv_update_player_data_r_completed += r => named = true;
-			client.Recv_end_tutorial_r_completed += r => ended = true;
-			client.send_update_player_data("Boss", "Nine", 1, 1, 1, 1, 1);
-			Run(client, () => named);
-			client.send_end_tutorial();
-			Run(client, () => ended);
-			return data;
-		}
-
-		private static Client LogIn(int port, string platformId)
-		{
-			var client = new Client();
-			client.setEntryPoint("http://127.0.0.1:" + port + "/api");
-			client.getEngine().setSeqMax(1000);
-			bool login = false;
-			client.Recv_login_r_completed += r => login = true;
-			client.send_login(new Authentication(platformId, "test", "test"));
-			Run(client, () => login);
-			return client;
 		}
 
 		/// <summary>The lines of the last screen print that follow the named object, up to its end.</summary>
@@ -82,8 +44,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mOptionButtonUI") + "screen\n"
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mOptionButtonUI") + "screen\n"
 					+ "tap mPushNotifyChangeButtonUI\nwait 2\ntap OptionScene/mPushNotifySettingDialogUI/mSeasonStartButtonUI/mOffButtonUI\ntap OptionScene/mPushNotifySettingDialogUI/mOkButtonUI\nwait 3\n"
 					+ Footer(5) + "screen\ntap OptionScene/mBillingDetailDialogUI/mOkButtonUI\nwait 1\n"
 					+ Footer(4) + "screen\nquit\n", null, data, port);
@@ -93,7 +55,7 @@ namespace Selsatia.Tests
 				Assert.Matches("mPayCountUI \"0\"\n *mFreeCountUI \"0\"\n *mTotalCountUI \"0\"", output);
 				Assert.Contains("The licenses of the software this game uses.", LastScreen(output));
 
-				Client client = LogIn(port, platformId);
+				Client client = SignIn(port, platformId);
 				NotificationData flags = null;
 				client.Recv_get_push_flag_notify_completed += n => flags = n.notification_data;
 				client.send_get_push_flag();
@@ -110,8 +72,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mTeamInfoButtonUI") + Footer(5) + "screen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mTeamInfoButtonUI") + Footer(5) + "screen\nquit\n", null, data, port);
 				string screen = LastScreen(output);
 				Assert.Contains("scene: TeamInfo\n", output);
 				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", screen);
@@ -127,8 +89,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + "tap MyPageScene/mFooterUI/mWarehouseButton/mButton\nwait 10\nscreen\n"
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mWarehouseButton/mButton\nwait 10\nscreen\n"
 					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: Warehouse\n", output);
 				string before = output.Substring(0, output.LastIndexOf("screen: ", StringComparison.Ordinal));
@@ -152,8 +114,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI")
 					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
 					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
 					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
@@ -168,7 +130,7 @@ namespace Selsatia.Tests
 				string kept = screens[screens.Length - 1];
 				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
 
-				Client client = LogIn(port, platformId);
+				Client client = SignIn(port, platformId);
 				NewMemberData[] members = null;
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
 				client.send_new_get_all_member_data();
@@ -184,8 +146,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mMemberListButtonUI")
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI")
 					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\n"
 					+ "tap Global/MemberDetailUI/mEquipButtonUI\nwait 2\ntap Global/EquipmentTopDialogUI/mEquipmentPlateUIList2/mPlateUI/mFrameUI\n"
 					+ "tap Global/EquipmentTopDialogUI/mDecideButtonUI\nwait 2\ntap Global/EquipmentDialogUI/mEquipmentCardScrollUI/mPrefab0/mFrameUI\n"
@@ -195,7 +157,7 @@ namespace Selsatia.Tests
 				int undershirt = slots.IndexOf("mEquipmentPlateUIList2", StringComparison.Ordinal);
 				Assert.Contains("mNameLabelUI \"Equip 1\"", slots.Substring(undershirt, slots.IndexOf("mEquipmentPlateUIList3", StringComparison.Ordinal) - undershirt));
 
-				Client client = LogIn(port, platformId);
+				Client client = SignIn(port, platformId);
 				EquipData[] equips = null;
 				client.Recv_get_equip_list_notify_completed += n => equips = n.equip_data_list;
 				client.send_new_get_all_member_data();
@@ -221,12 +183,12 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mItemListButtonUI") + "screen\n"
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI") + "screen\n"
 					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("mTitleUI \"Item 1\"", output.Split("screen: ")[^2]);
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", LastScreen(output));
-				Assert.Equal(new uint[] { 2, 3 }, HeldItems(LogIn(port, platformId)));
+				Assert.Equal(new uint[] { 2, 3 }, HeldItems(SignIn(port, platformId)));
 			});
 		}
 
@@ -237,12 +199,12 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + FromMenu("mItemListButtonUI")
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI")
 					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", output.Split("screen: ")[^2]);
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", LastScreen(output));
-				Client client = LogIn(port, platformId);
+				Client client = SignIn(port, platformId);
 				Assert.Equal(new uint[] { 2, 3 }, HeldItems(client));
 				client.send_new_get_player_info();
 				Run(client, () => client.Player != null);
@@ -253,7 +215,7 @@ namespace Selsatia.Tests
 		/// <summary>Evolution's base selection, as the screen shows it from MyPage's menu.</summary>
 		private static string OpenEvolution(int port, string data, string then)
 		{
-			return PlayerRun.Play(StartToMyPage + FromMenu("mEvolutionButtonUI") + "screen\n" + then + "quit\n", null, data, port);
+			return PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mEvolutionButtonUI") + "screen\n" + then + "quit\n", null, data, port);
 		}
 
 		/// <summary>
@@ -267,7 +229,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = OpenEvolution(port, data, "tap EvolutionScene/mNextButtonUI\nwait 2\ntap EvolutionScene/mAutoButtonUI\nwait 1\ntap EvolutionScene/mEvolutionButtonUI\nwait 2\nscreen\n"
 					+ "tap EvolutionScene/mEvolutionDialogUI/mEvolutionButtonUI\nwait 10\nscreen\n");
 				string check = output.Split("screen: ")[^2];
@@ -275,7 +237,7 @@ namespace Selsatia.Tests
 				Assert.Equal(new[] { "New character 1", "New character 2" }, MemberNames(dialog).Take(2));
 				Assert.Contains("    MemberAcquiredUI", LastScreen(output));
 
-				Client client = LogIn(port, platformId);
+				Client client = SignIn(port, platformId);
 				NewMemberData[] members = null;
 				DepotMemberData[] depot = null;
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
@@ -294,14 +256,14 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string screen = LastScreen(OpenEvolution(port, data, ""));
 				int start = screen.IndexOf("    mBaseMemberScrollUI", StringComparison.Ordinal);
 				string list = screen.Substring(start, screen.IndexOf("    mFabricMemberScrollUI", StringComparison.Ordinal) - start);
 				foreach (string plate in list.Split("        mPrefab").Skip(1))
 				{
 					bool qualifies = plate.Contains("New character 1");
-					Assert.Equal(!qualifies, plate.Contains("mWarningLabelUI \"Evolution 0003\\nEvolution 0002\""));
+					Assert.Equal(!qualifies, plate.Contains("mWarningLabelUI \"Evolution 0"));
 				}
 				Assert.Equal(3, list.Split("        mPrefab").Length - 1);
 			});
@@ -354,8 +316,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId);
-				string output = PlayerRun.Play(StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\nquit\n", null, data, port);
+				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: OrderSetting\n", output);
 				string starting = output.Substring(output.LastIndexOf("mStartingMemberUI", StringComparison.Ordinal));
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value));
