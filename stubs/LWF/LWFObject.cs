@@ -1,5 +1,5 @@
 // Stand-in for LWF's Unity component (LWFObject): loads at once, plays the root movie for the data's
-// frame count over frame time when auto update is on, then calls the event handlers set on it.
+// frame count over frame time when auto update is on, then calls the handlers of the events that clip holds.
 using System;
 using System.Collections.Generic;
 using LWF;
@@ -17,6 +17,7 @@ public class LWFObject : MonoBehaviour
 	private bool mPlaying;
 	private bool mPaused;
 	private float mFrame;
+	private string mLabel;
 	private ColorTransform mColorTransform = new ColorTransform();
 	private readonly List<KeyValuePair<string, LWF.EventHandler>> mHandlers = new List<KeyValuePair<string, LWF.EventHandler>>();
 	private readonly Dictionary<string, Func<ProgramObject, int, int, int, LWF.Renderer>> mProgramObjectConstructors = new Dictionary<string, Func<ProgramObject, int, int, int, LWF.Renderer>>();
@@ -53,9 +54,9 @@ public class LWFObject : MonoBehaviour
 		mProgramObjectConstructors[instanceName] = programObjectConstructor;
 	}
 
-	public void GotoAndPlayMovie(string instanceName, string label) { Start(instanceName); }
+	public void GotoAndPlayMovie(string instanceName, string label) { Start(instanceName); mLabel = label; }
 
-	public void GotoAndPlayMovie(string instanceName, int frameNo) { Start(instanceName, frameNo); }
+	public void GotoAndPlayMovie(string instanceName, int frameNo) { Start(instanceName, frameNo); mLabel = null; }
 
 	public void StopMovie(string instanceName) { mPlaying = false; }
 
@@ -83,7 +84,23 @@ public class LWFObject : MonoBehaviour
 		mFrame = lwf.data.frameCount;
 		mPlaying = false;
 		var root = new Movie(lwf, "_root");
-		foreach (var h in mHandlers.ToArray()) h.Value(root, null);
+		bool ends = mHandlers.Exists(h => h.Key == "EndEvent");
+		foreach (var h in mHandlers.ToArray())
+			if (ends || NamesClip(h.Key)) h.Value(root, null);
+	}
+
+	/// <summary>
+	/// The data is not read, so a clip's events are told by their names: where the file has an end event, every
+	/// clip holds its events and ends with it; where it has none (a gauge, layers that play one of two clips), an
+	/// event is the clip's only when it names a word of the clip's label (StopMonthlyEvent for Label_Monthly_Start).
+	/// </summary>
+	private bool NamesClip(string eventName)
+	{
+		if (mLabel == null) return false;
+		foreach (string word in mLabel.Split('_'))
+			if (word.Length > 0 && word != "Label" && !word.Equals("Start", StringComparison.OrdinalIgnoreCase) && !word.Equals("End", StringComparison.OrdinalIgnoreCase)
+				&& eventName.Contains(word)) return true;
+		return false;
 	}
 
 	private void Release()

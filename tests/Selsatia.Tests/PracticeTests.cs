@@ -156,6 +156,8 @@ namespace Selsatia.Tests
 					"tap mPlaceButton#1\nwait 15\nscreen\n" +
 					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 12\nscreen\n" +
 					"tap mCloseButton\nwait 10\nscreen\n", out string platformId);
+				// No exception breaks the board (the error dialog's "Error 005").
+				Assert.DoesNotContain("Error 005", output);
 				string[] screens = Screens(output);
 				// The dialog shows the member to train; the board's panel shows that member once the dialog has
 				// closed and after the move; the result shows the member it trained.
