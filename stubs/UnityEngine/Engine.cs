@@ -73,7 +73,7 @@ namespace UnityEngine
 			// Children made for serialized fields wake before the component that holds them.
 			var batch = sPendingAwake.ToArray();
 			sPendingAwake.Clear();
-			for (int i = batch.Length - 1; i >= 0; i--) Awaken(batch[i]);
+			foreach (MonoBehaviour mb in batch) Awaken(mb);
 		}
 
 		private static void Awaken(MonoBehaviour mb)
