@@ -35,8 +35,8 @@ namespace GameServer
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
 			if (mPlayer == null || StoryEventForTest == 0) return true;
-			var data = new GameEventData(StoryEventForTest, (int)GAME_EVENT_STATUS.OPEN, mPlayer.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
-				mPlayer.Now.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), mPlayer.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
+			var data = new GameEventData(StoryEventForTest, (int)StoryEventStatusForTest, StoryEventNow.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+				StoryEventNow.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), StoryEventNow.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
 			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
 			{
 				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },

@@ -100,6 +100,36 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// With the story event in its result period on the server, the event's banner on MyPage's TOP (after the
+		/// guest's talk) opens the reliability dialog with the event's result comment; its close button closes it.
+		/// </summary>
+		[Fact]
+		public void ReliabilityDialogOpensFromTheEventBannerInTheResultPeriodAndCloses()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.StoryEventForTest = 1;
+				GameServer.Handlers.StoryEventStatusForTest = GAME_EVENT_STATUS.RESULT;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap mBaseFrameUI\nwait 2\ntap mBaseFrameUI\nwait 5\n"
+						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 3\nscreen\ntap MyPageScene/mDialogUI/ReliabilityDialog/mCloseButton\nwait 2\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.StoryEventForTest = 0;
+					GameServer.Handlers.StoryEventStatusForTest = GAME_EVENT_STATUS.OPEN;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Matches("\n *ReliabilityDialog\n(.*\n)* *mComment \"That was a good practice.\"", screens[0]);
+				Assert.DoesNotContain("ReliabilityDialog", screens[1]);
+			});
+		}
+
+		/// <summary>
 		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
 		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, and the
 		/// next start, which has shown rank 2, opens it no more.
