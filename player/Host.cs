@@ -198,35 +198,37 @@ namespace Selsatia.Player
 			return GameObject.Find(name);
 		}
 
-		/// <summary>Press, release and click, as NGUI's UICamera sends them.</summary>
-		private void Tap(string name)
+		/// <summary>The active object of the name (or path); where there is none and nothing else takes the name, the command says so.</summary>
+		private GameObject Find(string command, string name, Func<string, bool> otherwise = null)
 		{
 			GameObject go = Find(name);
-			if (go == null)
-			{
-				if (GUI.Press(name)) return;
-				if (Enum.TryParse(name, false, out KeyCode key) && Enum.IsDefined(typeof(KeyCode), key) && !int.TryParse(name, out _))
-				{
-					Input.Press(key);
-					return;
-				}
-				mOut.WriteLine("tap: no active object " + name);
-				return;
-			}
+			if (go == null && (otherwise == null || !otherwise(name))) mOut.WriteLine(command + ": no active object " + name);
+			return go;
+		}
+
+		/// <summary>Press, release and click, as NGUI's UICamera sends them; with no object of the name, an OnGUI button or a key of it.</summary>
+		private void Tap(string name)
+		{
+			GameObject go = Find("tap", name, PressGuiOrKey);
+			if (go == null) return;
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 		}
 
+		private static bool PressGuiOrKey(string name)
+		{
+			if (GUI.Press(name)) return true;
+			if (!Enum.TryParse(name, false, out KeyCode key) || !Enum.IsDefined(typeof(KeyCode), key) || int.TryParse(name, out _)) return false;
+			Input.Press(key);
+			return true;
+		}
+
 		/// <summary>Press, a second and a half held, release (a long press, as the scrolls' member plates take it).</summary>
 		private void Hold(string name)
 		{
-			GameObject go = Find(name);
-			if (go == null)
-			{
-				mOut.WriteLine("hold: no active object " + name);
-				return;
-			}
+			GameObject go = Find("hold", name);
+			if (go == null) return;
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			RunFrames(1.5f);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
@@ -236,12 +238,8 @@ namespace Selsatia.Player
 		/// <summary>Types into the first component of the object with a text value (an input).</summary>
 		private void Type(string name, string text)
 		{
-			GameObject go = Find(name);
-			if (go == null)
-			{
-				mOut.WriteLine("type: no active object " + name);
-				return;
-			}
+			GameObject go = Find("type", name);
+			if (go == null) return;
 			foreach (Component c in go.GetComponents<Component>())
 			{
 				PropertyInfo p = c.GetType().GetProperty("value", typeof(string)) ?? c.GetType().GetProperty("text", typeof(string));
