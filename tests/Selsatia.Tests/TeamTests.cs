@@ -309,6 +309,57 @@ namespace Selsatia.Tests
 			Assert.False(MngOptionData.RenderSetting.mIsHighQuality);
 		}
 
+		/// <summary>
+		/// A team of nine batters through the test's own client: ten members drawn from the money gacha, the first nine
+		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher).
+		/// </summary>
+		private static void StartNineMembers(Client client)
+		{
+			bool drawn = false, set = false;
+			NewMemberData[] members = null;
+			client.Recv_gacha_lottery_r_completed += r => drawn = true;
+			client.send_gacha_lottery(2, 10, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
+			Run(client, () => drawn);
+			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+			client.send_new_get_all_member_data();
+			Run(client, () => members != null);
+			NewSettingOrderMemberData[] starting = members.Take(9).Select((m, i) => new NewSettingOrderMemberData(m.member_id, m.idx, (byte)ATK_POSITION.BATTER, (byte)(i + 1), (byte)MATCH_MEMBER_TYPE.STARTING,
+				(byte)(i == 0 ? 1 : 0), (byte)(i + 1), (byte)(i == 0 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE), 0)).ToArray();
+			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
+			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
+			Run(client, () => set);
+		}
+
+		/// <summary>The names of the starting order a screen print shows, in batting order.</summary>
+		private static string[] StartingNames(string screen)
+		{
+			string starting = screen.Substring(screen.IndexOf("mStartingMemberUI", StringComparison.Ordinal));
+			return Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+		}
+
+		/// <summary>OrderSetting: the second and third batters exchanged and the order saved on leaving (back); the next start shows the new order.</summary>
+		[Fact]
+		public void OrderSettingSavesAnExchangedBattingOrder()
+		{
+			WithServer(port =>
+			{
+				Client client;
+				string data = PastTheTutorial(port, out _, out client, named: true);
+				StartNineMembers(client);
+				const string slot = "tap OrderSettingScene/mBatterOrderListUI/mStartingMemberUI/{0}-mPrefabItem(Clone)/mColliderUI\nwait 1\n";
+				string order = PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\n";
+				string output = PlayerRun.Play(order + string.Format(slot, 1) + string.Format(slot, 2)
+					+ "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\ntap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+				string[] before = StartingNames(output.Split("screen: ")[1]);
+				Assert.Equal(9, before.Length);
+				Assert.Contains("scene: MyPage\n", output.Substring(output.LastIndexOf("scene: OrderSetting", StringComparison.Ordinal)));
+
+				string[] after = StartingNames(LastScreen(PlayerRun.Play(order + "quit\n", null, data, port)));
+				Assert.Equal(new[] { before[0], before[2], before[1] }.Concat(before.Skip(3)), after);
+				Assert.NotEqual(before, after);
+			});
+		}
+
 		/// <summary>OrderSetting from MyPage's footer: the new team's members stand in the starting order, in their batting order.</summary>
 		[Fact]
 		public void OrderSettingShowsTheOrder()

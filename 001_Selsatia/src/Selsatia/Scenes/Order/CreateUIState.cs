@@ -37,6 +37,30 @@ namespace Selsatia.Scenes.Order
 		}
 
 		/// <summary>
+		/// The header's back button and the exchange and category buttons go to this state's handlers; a top
+		/// state entered clears the selection.
+		/// </summary>
+		public override void OnBegin()
+		{
+			That.HeaderUI.mReleasedBackButtonUI += OnReleasedHeaderBackButtonUI;
+			That.HeaderUI.mCanReleaseBackButtonUI += CanRelease;
+			That.ButtonUIList.ExchangeButtonUI.mReleased += OnReleaseExchangeButton;
+			That.ButtonUIList.BatterButtonUI.mReleased += OnReleaseBatterButton;
+			That.ButtonUIList.PitcherButtonUI.mReleased += OnReleasePitcherButton;
+			That.ButtonUIList.mCanRelease += CanRelease;
+			That.FSM.AddChangedAct(OrderSettingState.BATTER_ORDER_TOP, ChangeCommonOnBatter);
+			That.FSM.AddChangedAct(OrderSettingState.PITCHER_ORDER_TOP, ChangeCommonOnPitcher);
+		}
+
+		/// <summary>
+		/// The extensions have hooked the lists by now: the screen opens on the batting order.
+		/// </summary>
+		protected override void OnBeginEnd()
+		{
+			OpenFirstExplain();
+		}
+
+		/// <summary>
 		/// 戻るボタンが押された
 		/// </summary>
 		private void OnReleasedHeaderBackButtonUI()
