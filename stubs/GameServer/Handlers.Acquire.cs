@@ -66,7 +66,10 @@ namespace GameServer
 
 		private void AddMember(uint card)
 		{
-			mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1 });
+			// He joins this year for his card's contract years (the year the client counts from, and his last).
+			string[] row = MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == card);
+			mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1,
+				contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + (row == null ? 0 : byte.Parse(row[24]))) });
 		}
 
 		internal static uint[] CardIds()

@@ -38,14 +38,15 @@ namespace GameServer
 				mSeasonEnd = new SeasonEnd();
 				uint[] cards = Handlers.CardIds();
 				Dictionary<uint, byte> contract = Handlers.MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => byte.Parse(r[24]));
-				foreach (NewMemberData member in Members.Where(m => m.contract_period == 1))
+				foreach (NewMemberData member in Members.Where(m => m.contract_period_end <= Data.year))
 				{
 					mSeasonEnd.Retire.Add(member);
 					if (cards.Length == 0) continue;
 					uint card = cards[(int)(NextUniqueId % (ulong)cards.Length)];
 					byte years;
 					contract.TryGetValue(card, out years);
-					mSeasonEnd.Supply.Add(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1, def_position = member.def_position, contract_period = years });
+					mSeasonEnd.Supply.Add(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1, def_position = member.def_position,
+						contract_period = (byte)(Data.year + 1), contract_period_end = (byte)(Data.year + 1 + years) });
 				}
 				uint[] skills = Handlers.MasterRows("cl_skill").Select(r => uint.Parse(r[0])).ToArray();
 				foreach (SeasonRewardPersonalData title in League.Titles().Where(t => t.idx == Data.idx && skills.Length > 0))
@@ -72,7 +73,6 @@ namespace GameServer
 			PrevRanking = Handlers.Ranking(this).Ranking;
 			PrevTeams = League.Teams.ToArray();
 			Members.RemoveAll(m => end.Retire.Contains(m));
-			foreach (NewMemberData member in Members.Where(m => m.contract_period > 1)) member.contract_period--;
 			foreach (NewMemberData member in end.Supply)
 			{
 				member.idx = (uint)Members.Count + 1;

@@ -19,8 +19,9 @@ namespace GameServer
 
 		/// <summary>
 		/// A new team's order, stood on its members: each starts, batting in the order he was made, at his
-		/// card's position (cl_new_character); a pitcher is the starting pitcher. Each holds his card's contract
-		/// years from the current year (the client counts a member whose contract_period_end has passed as retired).
+		/// card's position (cl_new_character); a pitcher is the starting pitcher. Each joins in the current year
+		/// (contract_period, the year the client counts his years from) and holds his card's contract years from it
+		/// (contract_period_end, the year that is his last; the client counts a member past it as retired).
 		/// </summary>
 		public void DefaultOrder()
 		{
@@ -28,6 +29,7 @@ namespace GameServer
 			Starting = Members.Select((m, i) =>
 			{
 				bool pitcher = cards[m.card_id][11] == DEF_POSITION.NO_1_PITCHER.ToString();
+				m.contract_period = (byte)Data.year;
 				m.contract_period_end = (byte)(Data.year + byte.Parse(cards[m.card_id][24]));
 				m.member_type = (byte)MATCH_MEMBER_TYPE.STARTING;
 				m.atk_position = (byte)ATK_POSITION.BATTER;
@@ -92,7 +94,7 @@ namespace GameServer
 			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
 		}
 
-		/// <summary>Contracts warehouse members: each becomes a member of the team.</summary>
+		/// <summary>Contracts warehouse members: each becomes a member of the team from this year, for his warehouse contract years.</summary>
 		public override bool mock_recv_contract_depot_member(CJsonMockRecvParamContractDepotMember param)
 		{
 			if (mPlayer == null) return true;
@@ -108,7 +110,8 @@ namespace GameServer
 			foreach (DepotMemberData depot in taken)
 			{
 				mPlayer.Depot.Remove(depot);
-				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1, contract_period = depot.contract_period };
+				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period) };
 				mPlayer.Members.Add(member);
 				added.Add(member);
 			}
@@ -227,7 +230,7 @@ namespace GameServer
 			};
 			mock_send_team_detail_notify(new CJsonMockSendParamTeamDetailNotify { team_detail_data = detail });
 			TeamFutureData[] future = Enumerable.Range(1, 3).Select(year => new TeamFutureData((uint)year,
-				mPlayer.Members.Where(m => m.contract_period > year).ToArray())).ToArray();
+				mPlayer.Members.Where(m => m.contract_period_end >= mPlayer.Data.year + year).ToArray())).ToArray();
 			return mock_send_team_future_notify(new CJsonMockSendParamTeamFutureNotify { team_future_data = future });
 		}
 

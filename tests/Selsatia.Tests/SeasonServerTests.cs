@@ -72,14 +72,21 @@ namespace Selsatia.Tests
 				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
 				client.send_contract_depot_member(new[] { lastYear.depot_member_id });
 				Run(client, () => contracted);
+				// A one-year contract made this year (contract_period_end: this year and one) ends with the next year.
+				SwitchSeasonData(client);
+				bool next = false;
+				client.Recv_show_switch_season_r_completed_once += r => next = true;
+				client.send_show_switch_season();
+				Run(client, () => next);
 
 				SeasonRetireData[] retire = null;
 				SeasonSupplyData[] supply = null;
 				client.Recv_season_retire_notify_completed_once += n => retire = n.season_retire_data;
 				client.Recv_season_supply_notify_completed_once += n => supply = n.season_supply_data;
 				SwitchSeasonData(client);
-				Assert.Equal(lastYear.depot_member_id, Assert.Single(retire).member_id);
-				SeasonSupplyData newcomer = Assert.Single(supply);
+				Assert.Contains(retire, r => r.member_id == lastYear.depot_member_id);
+				Assert.Equal(retire.Length, supply.Length);
+				SeasonSupplyData newcomer = supply[0];
 
 				RecvSwitchSeasonConfirmNotify confirm = null;
 				client.Recv_switch_season_confirm_notify_completed_once += n => confirm = n;
