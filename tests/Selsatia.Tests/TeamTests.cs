@@ -139,6 +139,45 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) and leaves the list.</summary>
+		[Fact]
+		public void MemberListReleasesAMemberOutOfTheOrder()
+		{
+			WithServer(port =>
+			{
+				string platformId;
+				Client client;
+				string data = PastTheTutorial(port, out platformId, out client, named: true);
+				DepotMemberData[] depot = null;
+				bool contracted = false;
+				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => depot != null);
+				ulong released = depot.First(d => d.card_id == 2).depot_member_id;
+				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
+				client.send_contract_depot_member(new[] { released });
+				Run(client, () => contracted);
+
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI") + "screen\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\n"
+					+ "tap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				string before = screens[screens.Length - 3];
+				Assert.Equal(4, MemberNames(before.Substring(before.IndexOf("  MemberListScene", StringComparison.Ordinal))).Length - 1);
+				Assert.Contains("Member list leave complete", screens[screens.Length - 2]);
+				string after = LastScreen(output);
+				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(after.Substring(after.IndexOf("  MemberListScene", StringComparison.Ordinal))).SkipLast(1).OrderBy(n => n));
+
+				NewMemberData[] members = null;
+				Client again = SignIn(port, platformId);
+				again.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				again.send_new_get_all_member_data();
+				Run(again, () => members != null);
+				Assert.DoesNotContain(members, m => m.member_id == released);
+				Assert.Equal(3, members.Length);
+			});
+		}
+
 		/// <summary>A member's equipment from his detail: the undershirt the player holds is worn (wear_equip) and shown on its slot.</summary>
 		[Fact]
 		public void MemberDetailWearsEquipment()
@@ -221,7 +260,7 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// Evolution: the first member (cl_character_evolution: card 1 becomes card 2 for one rarity-1 member of any
 		/// team and position) takes a warehouse member as material and evolves (evolve_member); the effect plays
-		/// to the acquired member.
+		/// to the acquired member, whose close button goes back to the list.
 		/// </summary>
 		[Fact]
 		public void EvolutionEvolvesAMemberWithAWarehouseMaterial()
@@ -231,11 +270,14 @@ namespace Selsatia.Tests
 				string platformId;
 				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = OpenEvolution(port, data, "tap EvolutionScene/mNextButtonUI\nwait 2\ntap EvolutionScene/mAutoButtonUI\nwait 1\ntap EvolutionScene/mEvolutionButtonUI\nwait 2\nscreen\n"
-					+ "tap EvolutionScene/mEvolutionDialogUI/mEvolutionButtonUI\nwait 10\nscreen\n");
-				string check = output.Split("screen: ")[^2];
+					+ "tap EvolutionScene/mEvolutionDialogUI/mEvolutionButtonUI\nwait 10\nscreen\ntap Global/MemberAcquiredUI/mCloseButtonUIList0\nwait 3\nscreen\n");
+				string check = output.Split("screen: ")[^3];
 				string dialog = check.Substring(check.IndexOf("    mEvolutionDialogUI", StringComparison.Ordinal));
 				Assert.Equal(new[] { "New character 1", "New character 2" }, MemberNames(dialog).Take(2));
-				Assert.Contains("    MemberAcquiredUI", LastScreen(output));
+				Assert.Contains("    MemberAcquiredUI", output.Split("screen: ")[^2]);
+				string list = LastScreen(output);
+				Assert.DoesNotContain("    MemberAcquiredUI", list);
+				Assert.Contains("New character 2", list.Substring(list.IndexOf("    mBaseMemberScrollUI", StringComparison.Ordinal)));
 
 				Client client = SignIn(port, platformId);
 				NewMemberData[] members = null;
