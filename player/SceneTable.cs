@@ -39,6 +39,18 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mSecondBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mThirdBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mShortStopCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mLeftFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCenterFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mRightFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mStarterCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mReliefCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mCloserCollection"] = (3, new string[0]),
 		};
 
 		/// <summary>

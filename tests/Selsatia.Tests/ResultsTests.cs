@@ -22,7 +22,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// Schedule from MyPage's menu lists the month's games with the scores of those played; opening the
+		/// Schedule from MyPage's menu, with no "not matching" notice, lists the month's games with the scores of those played; opening the
 		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score.
 		/// </summary>
 		[Fact]
@@ -31,12 +31,14 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mScheduleButtonUI") + "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mScheduleButtonUI") + "screen\n"
 					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\nquit\n", null, data, port);
 				int schedule = output.IndexOf("scene: Schedule");
 				int result = output.IndexOf("scene: GameResult");
 				Assert.True(schedule >= 0 && result > schedule, output);
 				Assert.DoesNotContain("Exception", output.Substring(schedule));
+				// The player's team is matched in its league: no "not matching" notice.
+				Assert.DoesNotContain("mOkDialogUI", output.Substring(schedule, output.IndexOf("scene: GameResult") - schedule));
 				Match score = Regex.Match(output.Substring(schedule), "mScoreLabelUI \"(\\d+) (\\d+)\"");
 				Assert.True(score.Success, output);
 				string box = output.Substring(output.LastIndexOf("  GameResultScene", StringComparison.Ordinal));
@@ -155,6 +157,28 @@ namespace Selsatia.Tests
 				Assert.True(homers[0] > 0);
 				Assert.All(rows, r => Assert.Equal((float)(1000 * r.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.ANDA_SUU) / Math.Max(1, r.GetIntValueOrDefault(PERSONAL_RECORD_TYPE.DA_SUU))) / 1000f,
 					r.GetFloatValueOrDefault(PERSONAL_RECORD_TYPE.DA_RITSU), 3));
+			});
+		}
+
+		/// <summary>
+		/// WBC from MyPage's menu: the national team's order of nine, the ranking of the candidates by position
+		/// and the rewards of cl_wbc_reward.
+		/// </summary>
+		[Fact]
+		public void WbcShowsTheNationalOrderRankingAndRewards()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mWbcCButtonUI") + "screen\ntap mTabRankingButton\nwait 2\nscreen\ntap mTabRewardButton\nwait 2\nscreen\nquit\n", null, data, port);
+				int wbc = output.IndexOf("scene: WBC");
+				Assert.True(wbc >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(wbc));
+				string[] screens = output.Substring(wbc).Split("screen: WBC").Skip(1).Select(c => c.Substring(c.IndexOf("  WbcScene", StringComparison.Ordinal))).ToArray();
+				Assert.Equal(9, Regex.Matches(screens[0], "mMemberPlateUiCollection\\d\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"").Count);
+				Assert.Matches("Collection0\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"[^\"]*?mRankingNo \"1\"\\s+mTotalParameter \"\\d+\"", screens[1]);
+				Assert.Equal(File.ReadAllLines(Path.Combine(GameServer.Assets.FindDownloads(), "Master", "cl_wbc_reward.csv")).Count(l => l.Trim().Length > 0),
+					Regex.Matches(screens[2], "mRewadTitle \"[^\"]+\"\\s+mRewad \"[^\"]+\"").Count);
 			});
 		}
 	}
