@@ -311,12 +311,14 @@ namespace GameServer
 		private void HalfInning(Side batting, Side fielding, int inning)
 		{
 			int outs = 0, runs = 0;
-			var bases = new bool[3];
+			// The runners' card ids on first, second and third (0: the base is empty).
+			var bases = new uint[3];
 			while (outs < 3)
 			{
 				MatchBatterData batter = batting.Batters[batting.Next++ % 9];
 				var daseki = new MatchDasekiData { inning_num = (byte)inning };
 				int roll = mRandom.Next(100), bring = 0, hit = 0;
+				uint[] onBase = bases.ToArray();
 				if (roll < 62)
 				{
 					outs++;
@@ -331,10 +333,10 @@ namespace GameServer
 					batter.fourball_num++;
 					fielding.Pitcher.fourball_num++;
 					// A walk forces only the runners behind whom every base is taken.
-					if (bases[0] && bases[1] && bases[2]) bring = 1;
-					else if (bases[0] && bases[1]) bases[2] = true;
-					else if (bases[0]) bases[1] = true;
-					bases[0] = true;
+					if (bases[0] != 0 && bases[1] != 0 && bases[2] != 0) bring = 1;
+					if (bases[0] != 0 && bases[1] != 0) bases[2] = bases[1];
+					if (bases[0] != 0) bases[1] = bases[0];
+					bases[0] = batter.card_id;
 				}
 				else
 				{
@@ -343,11 +345,11 @@ namespace GameServer
 					daseki.hit_type = (byte)(hit == 4 ? 7 + mRandom.Next(3) : 1 + mRandom.Next(9));
 					for (int b = 2; b >= 0; b--)
 					{
-						if (!bases[b]) continue;
-						bases[b] = false;
-						if (b + hit >= 3) bring++; else bases[b + hit] = true;
+						if (bases[b] == 0) continue;
+						if (b + hit >= 3) bring++; else bases[b + hit] = bases[b];
+						bases[b] = 0;
 					}
-					if (hit == 4) bring++; else bases[hit - 1] = true;
+					if (hit == 4) bring++; else bases[hit - 1] = batter.card_id;
 					batter.hit_num++;
 					fielding.Pitcher.hit_num++;
 					if (hit == 4)
@@ -366,7 +368,8 @@ namespace GameServer
 				if (0 < bring || outs == 3)
 					Plays.Add(new OneDigestData { digest_id = (ushort)(1 + Plays.Count % 3), inning = (byte)inning, is_top = (byte)(batting.Result == Top ? 1 : 0),
 						pitcher_card_id = fielding.Pitcher.card_id, batter_card_id = batter.card_id, batter_order = batter.batter_order,
-						before_score = (byte)(batting.Runs + runs - bring), after_score = (byte)(batting.Runs + runs), out_count = (byte)outs, daseki_num = (ushort)batting.Next });
+						before_score = (byte)(batting.Runs + runs - bring), after_score = (byte)(batting.Runs + runs), out_count = (byte)outs, daseki_num = (ushort)batting.Next,
+						on_base_card_id = onBase, def_card_id = fielding.Fielders() });
 			}
 			fielding.Pitcher.inning_num++;
 			fielding.Pitcher.runs_num += (ushort)runs;
@@ -392,6 +395,12 @@ namespace GameServer
 				Batters = Enumerable.Range(0, 9).Select(i => new MatchBatterData { card_id = lineup[i], batter_order = (byte)(i + 1), def_position = (byte)(i + 2 > 9 ? 10 : i + 2) }).ToArray();
 				foreach (MatchBatterData batter in Batters) Daseki[batter] = new List<MatchDasekiData>();
 				Pitcher = new MatchPitcherData { card_id = lineup[9], pitching_num = 1 };
+			}
+
+			/// <summary>The fielders' card ids by defence position (1 the pitcher to 9 right field; 0 stands for none).</summary>
+			public uint[] Fielders()
+			{
+				return Enumerable.Range(0, 10).Select(p => p == 1 ? Pitcher.card_id : Batters.Where(b => b.def_position == p).Select(b => b.card_id).FirstOrDefault()).ToArray();
 			}
 
 			public void Close(Side other, bool isWin)
