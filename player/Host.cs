@@ -32,6 +32,8 @@ namespace Selsatia.Player
 			};
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
+				// The scene file's list slots are there before the object's classes wake.
+				FillSlots(go);
 				if (owner == null) return;
 				// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
 				if (typeof(Selsatia.Common.LWFBase).IsAssignableFrom(owner) && field == "mGameObject" && go.GetComponent<LwfUI>() == null) go.AddComponent<LwfUI>();
@@ -107,22 +109,38 @@ namespace Selsatia.Player
 			FillSlots(go);
 		}
 
-		/// <summary>Gives the scene's empty serialized lists the slots its scene file holds (SceneTable.ListSlots).</summary>
+		/// <summary>Gives the scene's empty serialized lists and tables the slots its scene file holds (SceneTable.ListSlots).</summary>
 		private void FillSlots(GameObject root)
 		{
 			foreach (Component c in root.GetComponentsInChildren<Component>(true))
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				{
 					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
-					Type item = f.FieldType.GetGenericArguments()[0];
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray) continue;
+					// A serialized table (SydeRel.SerializableDictionary) is its list of pairs: slot i is keyed by its enum key's i-th value.
+					Type table = f.FieldType.BaseType;
+					bool isTable = table != null && table.IsGenericType && table.GetGenericTypeDefinition() == typeof(SydeRel.SerializableDictionary<,,>);
+					object value = f.GetValue(c);
+					if (isTable && value != null) value = table.GetField("mList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(value);
+					if (!(value is System.Collections.IList list) || list.Count > 0) continue;
+					Type item = isTable ? table.GetGenericArguments()[1] : f.FieldType.GetGenericArguments()[0];
 					for (int i = 0; i < slots.Count; i++)
 					{
-						var slot = new GameObject(f.Name + i);
+						object key = isTable ? Enum.GetValues(table.GetGenericArguments()[0]).GetValue(i) : null;
+						var slot = new GameObject(isTable ? key.ToString() : f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
 						// A plain UI part (a ButtonUI) stands for the slot's object.
-						list.Add(typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot }));
+						object part = typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot });
+						if (isTable)
+						{
+							object pair = Activator.CreateInstance(table.GetGenericArguments()[2], true);
+							Type pairBase = pair.GetType().BaseType;
+							pairBase.GetField("mKey", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pair, key);
+							pairBase.GetField("mValue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pair, part);
+							part = pair;
+						}
+						list.Add(part);
 					}
 				}
 		}

@@ -18,7 +18,7 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
-		/// <summary>Serialized lists and arrays a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
+		/// <summary>Serialized lists, arrays and tables (a table's pairs keyed in its enum's order) a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
@@ -39,6 +39,9 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			["Selsatia.Scenes.BuyItNow.BuyItNowSortDialogUi.mSortButtonTable"] = (7, new string[0]),
+			// A past draft's round names each team of the group (a league's six) with its pick.
+			["Selsatia.Scenes.PrevDraft.PrevDraftScrollItem.mNominationCollection"] = (6, new string[0]),
 		};
 
 		/// <summary>

@@ -1,7 +1,8 @@
 // Stand-in for the game server: gacha, shop, draft and buy-it-now. The gacha orders, shop lineups and
 // draft candidates are the rows of the shipped master data (cl_gacha_order, cl_shop_lineup with cl_item,
 // cl_new_character); draws and buys are paid from the player's game money, items or draft points. The
-// player holds no paid currency (the billing stand-in answers unpaid), so what costs it is refused.
+// player holds no paid currency (the billing stand-in answers unpaid), so what costs it is refused. The
+// draft closes with the month; its lottery is then drawn from the bets standing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,13 +23,26 @@ namespace GameServer
 
 		/// <summary>
 		/// The server status a frame carries (get_server_status_notify, told first with get_server_info, since the
-		/// client's season timer polls only once it has had one): the draft stands open; no schedule is told.
+		/// client's season timer polls only once it has had one): the draft's stage; no schedule is told.
 		/// </summary>
 		public void FillDraft(object param)
 		{
 			FieldInfo status = param.GetType().GetField("group_data");
 			if (status != null && status.FieldType == typeof(ServerStatusData))
-				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DRAFT_PROGRESS_STATUS.DURING });
+				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DraftStatus });
+		}
+
+		/// <summary>The draft stands open until its candidates' end time; after it, or once a test has closed it (DraftClosedForTest), its result is out.</summary>
+		public DRAFT_PROGRESS_STATUS DraftStatus
+		{
+			get { return Handlers.DraftClosedForTest || Now >= Handlers.DraftEnd() ? DRAFT_PROGRESS_STATUS.RESULT : DRAFT_PROGRESS_STATUS.DURING; }
+		}
+
+		/// <summary>The player's team, as a draft's result names it.</summary>
+		public NewTeamData Team()
+		{
+			return new NewTeamData { idx = Data.idx, is_user = 1, user_id = Data.user_id, team_id = (byte)Data.team_id, team_name = Data.team_name,
+				team_color_id = Data.team_color_id, team_logo_id = Data.team_logo_id, team_prefecture_id = Data.team_home_id, platform_id = PlatformId };
 		}
 
 		public List<SummaryDraftCharaData> Summary()
@@ -42,9 +56,53 @@ namespace GameServer
 		}
 	}
 
+	public sealed partial class Players
+	{
+		/// <summary>The closed draft's lottery: the winning player's idx by draft chara idx (each decided at the first look).</summary>
+		private readonly Dictionary<byte, byte> mDraftWinners = new Dictionary<byte, byte>();
+
+		/// <summary>
+		/// The closed draft's result by team of the asking player's group: each team the candidates it bet on with its
+		/// share of their points, those it won ranked in the order drawn. Each candidate goes by lottery to one of the
+		/// teams that bet on it, weighted by their points, and joins the winner's team.
+		/// </summary>
+		public DraftResultTeamData[] DraftResult(Player asking)
+		{
+			NewDraftCharaData[] candidates = Handlers.DraftCandidates();
+			foreach (KeyValuePair<byte, SortedDictionary<byte, uint>> chara in mBets.Where(c => !mDraftWinners.ContainsKey(c.Key)))
+			{
+				long draw = Random.Shared.NextInt64(chara.Value.Values.Sum(p => (long)p));
+				Player chosen;
+				byte winner = mByPlatform.TryGetValue(Handlers.DraftWinnerForTest ?? "", out chosen) && chara.Value.ContainsKey(chosen.Data.idx)
+					? chosen.Data.idx : chara.Value.First(t => (draw -= t.Value) < 0).Key;
+				mDraftWinners[chara.Key] = winner;
+				Player team = mByPlatform.Values.First(p => p.Data.idx == winner);
+				team.Members.Add(new NewMemberData { member_id = team.NextUniqueId++, idx = (uint)team.Members.Count + 1, card_id = candidates[chara.Key - 1].card_id, level = 1 });
+			}
+			// The asking player's group: his team, the other teams that bet, then his league's computer teams, as many as the league holds.
+			IEnumerable<NewTeamData> teams = new[] { asking }.Concat(mByPlatform.Values.Where(p => p != asking && mBets.Values.Any(t => t.ContainsKey(p.Data.idx)))).Select(p => p.Team())
+				.Concat(asking.League.Teams.Where(t => t.is_user == 0)).Take(asking.League.Teams.Count);
+			byte rank = 1;
+			return teams.Select(team =>
+			{
+				uint round = 0;
+				DraftTargetCharaData[] charas = mBets.Where(c => team.is_user != 0 && c.Value.ContainsKey(team.idx))
+					.Select(c => new DraftTargetCharaData(candidates[c.Key - 1].card_id, mDraftWinners[c.Key] == team.idx ? ++round : 0, (byte)(c.Value[team.idx] * 100 / c.Value.Values.Sum(v => v))))
+					.ToArray();
+				return new DraftResultTeamData(team, rank++, charas);
+			}).ToArray();
+		}
+	}
+
 	public partial class Handlers
 	{
 		private static readonly Random mRandom = new Random();
+
+		/// <summary>Test hook: only a test's own call sets it; the draft has closed, and its result is out.</summary>
+		public static bool DraftClosedForTest;
+
+		/// <summary>Test hook: only a test's own call sets it; the platform id of the player who wins each lottery of the closed draft he bet in (null: drawn by the points bet).</summary>
+		public static string DraftWinnerForTest;
 
 		/// <summary>
 		/// 64-bit ids travel as text both ways (the client's Json* records and Serializer.push_uint64
@@ -218,7 +276,6 @@ namespace GameServer
 		internal static NewDraftCharaData[] DraftCandidates()
 		{
 			DateTime now = DateTime.Now;
-			DateTime end = new DateTime(now.Year, now.Month, 1).AddMonths(1);
 			return DraftCards().Select((c, i) => new NewDraftCharaData
 			{
 				idx = (byte)(i + 1),
@@ -226,9 +283,35 @@ namespace GameServer
 				contract_period = byte.Parse(c[24]),
 				bet_min = uint.Parse(c[26]),
 				start_time = now.ToString("yyyy/MM/dd HH:mm:ss"),
-				end_time = end.ToString("yyyy/MM/dd HH:mm:ss"),
+				end_time = DraftEnd().ToString("yyyy/MM/dd HH:mm:ss"),
 			}).ToArray();
 		}
+
+		/// <summary>The draft ends with the month.</summary>
+		internal static DateTime DraftEnd()
+		{
+			DateTime now = DateTime.Now;
+			return new DateTime(now.Year, now.Month, 1).AddMonths(1);
+		}
+
+		/// <summary>
+		/// The draft's result (new_get_draft_result) and the last draft's (get_prev_draft_result): once the draft has
+		/// closed, its lottery (Players.DraftResult); before, there is none and only the player's own team is named.
+		/// </summary>
+		private bool SendDraftResult()
+		{
+			if (mPlayer == null) return true;
+			bool closed = mPlayer.DraftStatus == DRAFT_PROGRESS_STATUS.RESULT;
+			mock_send_is_exist_prev_draft_result_notify(new CJsonMockSendParamIsExistPrevDraftResultNotify { is_exist_prev_data = (byte)(closed ? 1 : 0) });
+			return mock_send_new_get_draft_result_notify(new CJsonMockSendParamNewGetDraftResultNotify
+			{
+				team_data = closed ? mPlayers.DraftResult(mPlayer) : new[] { new DraftResultTeamData(mPlayer.Team(), 1, new DraftTargetCharaData[0]) },
+			});
+		}
+
+		public override bool mock_recv_new_get_draft_result(CJsonMockRecvParamNewGetDraftResult param) { return SendDraftResult(); }
+
+		public override bool mock_recv_get_prev_draft_result(CJsonMockRecvParamGetPrevDraftResult param) { return SendDraftResult(); }
 
 		/// <summary>The status the season timer polls (Player.FillDraft).</summary>
 		public override bool mock_recv_get_server_status(CJsonMockRecvParamGetServerStatus param)

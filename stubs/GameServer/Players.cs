@@ -48,7 +48,7 @@ namespace GameServer
 		}
 	}
 
-	public sealed class Players
+	public sealed partial class Players
 	{
 		private readonly Dictionary<string, Player> mByPlatform = new Dictionary<string, Player>();
 		private uint mNextUserId = 1;

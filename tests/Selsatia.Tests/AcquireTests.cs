@@ -41,6 +41,14 @@ namespace Selsatia.Tests
 		}
 
 
+		private static void Bet(Client client, byte candidate, uint point)
+		{
+			bool bet = false;
+			client.Recv_new_add_bet_draft_point_r_completed_once += r => bet = true;
+			client.send_new_add_bet_draft_point(candidate, point, 0);
+			Run(client, () => bet);
+		}
+
 		private static GachaOrderData[] GachaOrders(Client client)
 		{
 			GachaOrderData[] orders = null;
@@ -99,6 +107,29 @@ namespace Selsatia.Tests
 			Assert.Contains("MemberAcquiredUI", screens[4]);
 		}
 
+		/// <summary>The ten cards drawn stand in the result dialog; a card held opens the detail of the member drawn there.</summary>
+		[Fact]
+		public void GachaResultCardHeldOpensTheMemberDrawn()
+		{
+			string output = PlayFromMyPage(OpenAddition + "tap mGachaButton\nwait 10\n" + GachaByGameMoney
+				+ "tap GachaScene/MainBannerUI/mMultiExecButtonUI/mButtonUI\nwait 1\ntap mOkButtonUI\nwait 25\nhold mCardTextureUIList3\nwait 2\nscreen\n");
+			string[] screens = output.Split("screen: ");
+			Assert.Equal(2, screens.Length);
+			Assert.Matches("\n    MemberDetailUI\n(.*\n)*? *mName \"Common character full name: New character \\d", screens[1]);
+		}
+
+		/// <summary>Buy-it-now's sort dialog, from the footer: the offers stand by time left (the rarer first), and sorted by name, by name.</summary>
+		[Fact]
+		public void BuyItNowSortsTheOffersByName()
+		{
+			string output = PlayFromMyPage(OpenAddition + "tap mBuyIitNowButton\nwait 10\nscreen\ntap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\ntap BuyItNowScene/mSortDialogUi/Name\nwait 2\nscreen\n");
+			string[] screens = output.Split("screen: ");
+			Assert.Equal(3, screens.Length);
+			Func<string, string[]> offers = screen => Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+			Assert.Equal(new[] { "New character 3", "New character 2" }, offers(screens[1]));
+			Assert.Equal(new[] { "New character 2", "New character 3" }, offers(screens[2]));
+		}
+
 		/// <summary>Buy-it-now from the addition dialog: the first offer is looked into and signed for its draft points, and the new member's card opens.</summary>
 		[Fact]
 		public void BuyItNowSignsTheOfferLookedInto()
@@ -114,7 +145,7 @@ namespace Selsatia.Tests
 			string[] screens = output.Split("screen: ");
 			Assert.Equal(3, screens.Length);
 			Assert.Contains("mInvestingationUi", screens[1]);
-			Assert.Contains("mPrice \"20\"", screens[1]);
+			Assert.Contains("mPrice \"30\"", screens[1]);
 			Assert.DoesNotContain("mPointShortage", screens[1]);
 			Assert.Contains("mButtonBaseUI", screens[2]);
 			Assert.Contains("mAccumulatedLabel", screens[2]);
@@ -135,6 +166,52 @@ namespace Selsatia.Tests
 			Assert.DoesNotContain("Draft draft out", screens[1]);
 			Assert.Contains("mMyBetValue \"100\"", screens[2]);
 			Assert.Contains("mMaxBetValue \"100\"", screens[2]);
+		}
+
+		/// <summary>
+		/// Once the draft has closed, DraftSelect opens PrevDraftList, which first plays the lottery (DraftResult) of the
+		/// candidate the player bet on against a rival team; won, the member's card opens, then the list names the pick
+		/// for the player's team in the first round, beside the group's other teams.
+		/// </summary>
+		[Fact]
+		public void ClosedDraftPlaysTheLotteryOfABetThenListsThePicks()
+		{
+			const string Lottery = "tap DraftResultScene/LotteryUI/mBackgroundUI\nwait 3\n";
+			string output = null;
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, out string platformId, out Client client);
+				byte candidate = DraftCandidatesWithPoints(client, 100)[0].idx;
+				Bet(client, candidate, 60);
+				Client rival = SignIn(port, "acquire-rival");
+				DraftCandidatesWithPoints(rival, 100);
+				Bet(rival, candidate, 40);
+				GameServer.Handlers.DraftClosedForTest = true;
+				GameServer.Handlers.DraftWinnerForTest = platformId;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenAddition + "tap mDraftButton\nwait 10\nscreen\n" + Lottery + Lottery + Lottery
+						+ "wait 2\nscreen\ntap mCloseButtonUIList0\nwait 5\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.DraftClosedForTest = false;
+					GameServer.Handlers.DraftWinnerForTest = null;
+				}
+			});
+			int select = output.IndexOf("scene: DraftSelect\n");
+			int prev = output.IndexOf("scene: PrevDraftList\n");
+			int lottery = output.IndexOf("scene: DraftResult\n");
+			Assert.True(select >= 0 && prev > select && lottery > prev, output);
+			Assert.DoesNotContain("scene: DraftList\n", output);
+			string[] screens = output.Substring(select).Split("screen: ");
+			Assert.Equal(4, screens.Length);
+			Assert.Contains("mName \"Common character full name: New character 2 New character 2\"", screens[1].Substring(screens[1].IndexOf("  DraftResultScene\n")));
+			Assert.Contains("MemberAcquiredUI", screens[2]);
+			Assert.DoesNotContain("DraftResultScene", screens[3]);
+			Assert.Contains("mNomainationTitle \"Prev draft nomination: 1\"", screens[3]);
+			Assert.Matches("mNominationCollection0\n(.*\n)*? *mPlayerName \"Common character full name: New character 2", screens[3]);
+			Assert.Contains("mNominationCollection5", screens[3]);
 		}
 
 		[Fact]
