@@ -161,6 +161,33 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// Ranking's Climax Series (a stage's games, then its first) and Japan Series (its first game): each game
+		/// opens GameResult, whose runs are the score the series shows.
+		/// </summary>
+		[Fact]
+		public void RankingsClimaxAndJapanSeriesGamesOpenWithTheirScores()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				foreach (string series in new[] { "tap Cs\nwait 2\ntap RankingScene/mRankingUI/mCsUI/mCentral1stStageItemUI/mBaseUI\nwait 2\nscreen\ntap mRoundIconUI\n",
+					"tap JapanSeries\nwait 2\nscreen\ntap RankingScene/mRankingUI/mJapanSeriesUI/mScrollUI/mPrefab0/mRoundIconUI\n" })
+				{
+					string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mRankingButtonUI") + series + "wait 5\nscreen\nquit\n", null, data, port);
+					int ranking = output.IndexOf("scene: Ranking");
+					Assert.True(ranking >= 0 && output.IndexOf("scene: GameResult") > ranking, output);
+					Assert.DoesNotContain("Exception", output.Substring(ranking));
+					Match score = Regex.Match(output.Substring(ranking), "mCentralScoreLabelUI \"(\\d+)\"\\s+mPacificScoreLabelUI \"(\\d+)\"");
+					Assert.True(score.Success, output);
+					string box = output.Substring(output.LastIndexOf("  GameResultScene", StringComparison.Ordinal));
+					int top = int.Parse(Regex.Match(box, "mTopRunLabelUI \"(\\d+)\"").Groups[1].Value);
+					int bottom = int.Parse(Regex.Match(box, "mBottomRunLabelUI \"(\\d+)\"").Groups[1].Value);
+					Assert.Equal(new[] { int.Parse(score.Groups[1].Value), int.Parse(score.Groups[2].Value) }.OrderBy(c => c), new[] { top, bottom }.OrderBy(c => c));
+				}
+			});
+		}
+
+		/// <summary>
 		/// WBC from MyPage's menu: the national team's order of nine, the ranking of the candidates by position
 		/// and the rewards of cl_wbc_reward.
 		/// </summary>
