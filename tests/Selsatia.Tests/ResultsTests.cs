@@ -188,6 +188,31 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
+		/// season, and Retirement shows the standings, then the titles, then the WBC.
+		/// </summary>
+		[Fact]
+		public void AtTheSeasonsEndMyPageStartsRetirementWithStandingsTitlesAndWbc()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, out _, out Client client);
+				bool set = false;
+				client.Recv_test_set_server_time_r_completed_once += r => set = true;
+				client.send_test_set_server_time(DateTime.Now.AddDays(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+				Run(client, () => set);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 5\ntap mOkButtonUI\nwait 10\nscreen\ntap mNextArrowUI\nwait 3\nscreen\ntap mNextArrowUI\nwait 3\nscreen\nquit\n", null, data, port);
+				int retirement = output.IndexOf("scene: Retirement");
+				Assert.True(retirement >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(retirement));
+				string[] pages = output.Substring(retirement).Split("screen: Retirement").Skip(1).Select(c => c.Substring(c.IndexOf("  RetirementScene", StringComparison.Ordinal))).ToArray();
+				Assert.Equal(new[] { 1, 2, 3 }, Regex.Matches(pages[0], "mRankLabelUI \"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).Take(3));
+				Assert.Contains("mTitleUI", pages[1]);
+				Assert.Contains("mTournamentCardUiRoot", pages[2]);
+			});
+		}
+
+		/// <summary>
 		/// WBC from MyPage's menu: the national team's order of nine, the ranking of the candidates by position
 		/// and the rewards of cl_wbc_reward.
 		/// </summary>
