@@ -1,6 +1,6 @@
 // Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a path of
 // cells over the town's main area (area 1 of cl_place_area, where the client finds a cell's place), one
-// per row of the param-cell master, between a start and a goal, joined by roads; the end grades
+// per row of the param-cell master and then one per row of the event-result master, between a start and a goal, joined by roads; the end grades
 // the run with the clear-rank master and adds the exp gained to the member who played it.
 using System;
 using System.Collections.Generic;
@@ -57,7 +57,15 @@ namespace GameServer
 				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
 				cells.Add(cell);
 			}
-			cells.Add(new SugorokuCellData { x = plots[rows.Length + 1].Row, y = plots[rows.Length + 1].Column, is_goal = 1 });
+			// Then one event cell a row of the event-result master (the client plays the event of that id).
+			foreach (string[] eventRow in MasterRows("cl_sugoroku_event_result"))
+			{
+				var cell = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
+				cell.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.EVENT);
+				cell.sugoroku_cell_question = new[] { new SugorokuCellQuestion((int)SUGOROKU_EVENT_TYPE.FIX, uint.Parse(eventRow[0])) };
+				cells.Add(cell);
+			}
+			cells.Add(new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column, is_goal = 1 });
 
 			var roads = new List<SugorokuRoadData>();
 			for (int i = 1; i < cells.Count; i++)

@@ -180,5 +180,25 @@ namespace Selsatia.Tests
 				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}
+
+		/// <summary>The board's opening, from MyPage's dialog (the server lays start, param cells, event cells, goal in a path).</summary>
+		private const string ToBoard = "tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap mStartButton\nwait 30\n";
+
+		[Fact]
+		public void PracticesEventCellsPlayTheirCutEventsOneAfterTheOther()
+		{
+			WithServer(port =>
+			{
+				// Along the first row to its end, down, then onto the first event cell; closed, onto the next.
+				// (A place button's number counts the reachable places in the board's order, after the hidden template.)
+				string output = PlayFromMyPage(port, StartEveryMember, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\nscreen\n" +
+					"tap mTapScreen\nwait 10\ntap mPlaceButton#2\nwait 15\nscreen\ntap mTapScreen\nwait 10\nscreen\n", out _);
+				string[] screens = Screens(output);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 1: body[-]\"", screens[0]);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 2: body[-]\"", screens[1]);
+				Assert.Equal(0, Count(screens[2], "mCutEventDialog"));
+			});
+		}
 	}
 }
