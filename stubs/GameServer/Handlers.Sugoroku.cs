@@ -14,6 +14,9 @@ namespace GameServer
 	{
 		/// <summary>The member playing the board now (0 when no board is being played).</summary>
 		public ulong SugorokuMemberId;
+
+		/// <summary>The draft points each NPC of the board now hands out when met (by its unique id).</summary>
+		public Dictionary<uint, int> SugorokuNpcDraftPoints = new Dictionary<uint, int>();
 	}
 
 	public partial class Handlers
@@ -39,6 +42,7 @@ namespace GameServer
 				return mock_send_new_start_sugoroku_r(reply);
 			}
 			mPlayer.SugorokuMemberId = member.member_id;
+			mPlayer.SugorokuNpcDraftPoints.Clear();
 
 			// The master rows give the cells between start (the area's first plot) and goal; a param
 			// cell carries the batter's or pitcher's number of effects by the member's position.
@@ -74,6 +78,19 @@ namespace GameServer
 			}
 			mock_send_sugoroku_cell_notify(new CJsonMockSendParamSugorokuCellNotify { sugoroku_cell_data_list = cells.ToArray() });
 			mock_send_sugoroku_road_data_notify(new CJsonMockSendParamSugorokuRoadDataNotify { sugoroku_road_data = roads.ToArray() });
+
+			// A town character that hands out draft points stands on the last cell before the goal from the
+			// first turn, with the draft points of its row in the town character's item master.
+			string[] dpChara = MasterRows("cl_town_chara_base").FirstOrDefault(c => c[6] == nameof(TOWN_CHARA_EFFECT_TYPE.SUGOROKU_ADD_DP));
+			string[] dpRow = dpChara == null ? null : MasterRows("cl_town_chara_sugoroku_add_item").FirstOrDefault(r => r[0] == dpChara[0]);
+			if (dpRow != null)
+			{
+				SugorokuCellData stand = cells[cells.Count - 2];
+				var npc = new SugorokuNpcData { npc_unique_id = 1, npc_id = uint.Parse(dpRow[1]), town_chara_id = uint.Parse(dpChara[0]), disp_turn = 0, x = stand.x, y = stand.y };
+				npc.add_item_npc_data = new[] { new AddItemNpcData(int.Parse(dpRow[2]), int.Parse(dpRow[3])) };
+				mPlayer.SugorokuNpcDraftPoints[npc.npc_unique_id] = int.Parse(dpRow[2]);
+				mock_send_sugoroku_npc_notify(new CJsonMockSendParamSugorokuNpcNotify { sugoroku_npc_data_list = new[] { npc } });
+			}
 			return mock_send_new_start_sugoroku_r(reply);
 		}
 
@@ -109,8 +126,15 @@ namespace GameServer
 				AddExp(member, (PARAM_TYPE)gained.param_type, gained.add_exp + extra.add_exp);
 			}
 
+			// The NPCs met on the board hand out their draft points to a run that reached the goal (the
+			// result lists them as got then, as missed otherwise).
+			int dp = param.is_goal == 0 ? 0 : (param.appear_npc_id_list ?? new uint[0]).Sum(id => mPlayer.SugorokuNpcDraftPoints.TryGetValue(id, out int n) ? n : 0);
+			mPlayer.Data.draft_point += (uint)dp;
+			mPlayer.SugorokuNpcDraftPoints.Clear();
+
 			var result = new CJsonMockSendParamSugorokuResultNotify
 			{
+				add_dp = (uint)dp,
 				nurture_member_data = member,
 				bonus_exp_data_list = bonus.ToArray(),
 				add_member_data = new NewMemberData[0],

@@ -200,5 +200,34 @@ namespace Selsatia.Tests
 				Assert.Equal(0, Count(screens[2], "mCutEventDialog"));
 			});
 		}
+
+		[Fact]
+		public void PracticesNpcMetOnTheBoardHandsItsDraftPointsToARunThatReachesTheGoal()
+		{
+			WithServer(port =>
+			{
+				// Over both event cells to the town character standing before the goal, then onto the goal.
+				PlayerData before = null;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = PlayerInfo(c);
+				}, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
+					"tap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\ntap mPlaceButton#3\nwait 15\nscreen\ntap mTapScreen\nwait 15\nscreen\n" +
+					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The meeting plays the town character's cut event; closed, its draft points are kept; the
+				// result of the cleared run lists them as got.
+				Assert.Equal(1, Count(screens[0], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"0\"", screens[0]);
+				Assert.Equal(0, Count(screens[1], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"1\"", screens[1]);
+				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
+				Assert.Contains("mCount \"Sugoroku item count format: 10\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
+
+				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
+			});
+		}
 	}
 }
