@@ -51,6 +51,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mStarterCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mReliefCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mCloserCollection"] = (3, new string[0]),
+			// A tournament card's rows: the games of one round.
+			["Selsatia.Scenes.Wbc.MatchResult.WbcTournamentCardUi.mMatchResultUiCollection"] = (3, new string[0]),
 		};
 
 		/// <summary>
@@ -81,6 +83,9 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.PresentBox.CompleteDialogUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.PresentBox.ReceiveItemUI" },
+			["Selsatia.Scenes.Retirement.DialogSkillAcquirement.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },
+			["Selsatia.Scenes.Retirement.DialogSelectDestroySkill.mCurrentSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SelectDestorySkillUI" },
+			["Selsatia.Scenes.Retirement.DialogDestroySkillConfirm.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SkillUI" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
@@ -146,7 +151,7 @@ namespace Selsatia.Player
 			["PersonalTitle"] = new[] { "Selsatia.Scenes.PersonalTitle.PersonalTitleScene" },
 			["PresentBox"] = new[] { "Selsatia.Scenes.PresentBox.PresentBoxScene" },
 			["Ranking"] = new[] { "Selsatia.Scenes.Ranking.RankingScene" },
-			["Retirement"] = new[] { "Selsatia.Scenes.Retirement.RetirementScene" },
+			["Retirement"] = new[] { "Selsatia.Scenes.Retirement.RetirementScene", "Selsatia.Scenes.Retirement.DialogSkillAcquirement", "Selsatia.Scenes.Retirement.DialogSelectDestroySkill", "Selsatia.Scenes.Retirement.DialogDestroySkillConfirm" },
 			["Schedule"] = new[] { "Selsatia.Scenes.Schedule.ScheduleScene" },
 			["Shop"] = new[] { "Selsatia.Scenes.Shop.ShopScene" },
 			["Start"] = new[] { "Selsatia.Common.StartScene" },
