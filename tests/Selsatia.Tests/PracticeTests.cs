@@ -182,5 +182,54 @@ namespace Selsatia.Tests
 				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}
+
+		/// <summary>The board's opening, from MyPage's dialog (the server lays start, param cells, event cells, goal in a path).</summary>
+		private const string ToBoard = "tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap mStartButton\nwait 30\n";
+
+		[Fact]
+		public void PracticesEventCellsPlayTheirCutEventsOneAfterTheOther()
+		{
+			WithServer(port =>
+			{
+				// Along the first row to its end, down, then onto the first event cell; closed, onto the next.
+				// (A place button's number counts the reachable places in the board's order, after the hidden template.)
+				string output = PlayFromMyPage(port, StartEveryMember, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\nscreen\n" +
+					"tap mTapScreen\nwait 10\ntap mPlaceButton#2\nwait 15\nscreen\ntap mTapScreen\nwait 10\nscreen\n", out _);
+				string[] screens = Screens(output);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 1: body[-]\"", screens[0]);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 2: body[-]\"", screens[1]);
+				Assert.Equal(0, Count(screens[2], "mCutEventDialog"));
+			});
+		}
+
+		[Fact]
+		public void PracticesNpcMetOnTheBoardHandsItsDraftPointsToARunThatReachesTheGoal()
+		{
+			WithServer(port =>
+			{
+				// Over both event cells to the town character standing before the goal, then onto the goal.
+				PlayerData before = null;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = PlayerInfo(c);
+				}, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
+					"tap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\ntap mPlaceButton#3\nwait 15\nscreen\ntap mTapScreen\nwait 15\nscreen\n" +
+					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The meeting plays the town character's cut event; closed, its draft points are kept; the
+				// result of the cleared run lists them as got.
+				Assert.Equal(1, Count(screens[0], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"0\"", screens[0]);
+				Assert.Equal(0, Count(screens[1], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"1\"", screens[1]);
+				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
+				Assert.Contains("mCount \"Sugoroku item count format: 10\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
+
+				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
+			});
+		}
 	}
 }
