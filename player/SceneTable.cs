@@ -89,6 +89,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Retirement.DialogSkillAcquirement.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },
 			["Selsatia.Scenes.Retirement.DialogSelectDestroySkill.mCurrentSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SelectDestorySkillUI" },
 			["Selsatia.Scenes.Retirement.DialogDestroySkillConfirm.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SkillUI" },
+			["Selsatia.Scenes.Retirement.RetirementScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.RetirementUI" },
+			["Selsatia.Scenes.Retirement.SupplementationScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SupplementationUI" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>

@@ -190,7 +190,8 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
 		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns, the WBC,
-		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next year.
+		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
+		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
 		[Fact]
 		public void AtTheSeasonsEndRetirementPlaysItsPagesIntoTheNextYear()
@@ -198,17 +199,22 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, out string platformId, out Client client);
+				DepotMemberData[] depot = null;
+				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+				client.send_new_get_all_member_data();
 				client.send_load();
-				Run(client, () => client.Player != null);
+				Run(client, () => depot != null && client.Player != null);
 				uint year = client.Player.year;
-				bool set = false;
+				bool contracted = false, set = false;
+				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
+				client.send_contract_depot_member(new[] { depot.First(d => d.contract_period == 1).depot_member_id });
 				client.Recv_test_set_server_time_r_completed_once += r => set = true;
 				client.send_test_set_server_time(DateTime.Now.AddDays(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
-				Run(client, () => set);
-				string page = "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
-					+ "tap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\ntap DialogSkillAcquirement/mCloseButton\nwait 2\n"
-					+ "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n";
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat(page, 6)) + "quit\n", null, data, port);
+				Run(client, () => contracted && set);
+				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat("tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
+					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
+					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + pages, null, data, port);
 				int retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
@@ -218,6 +224,14 @@ namespace Selsatia.Tests
 				after.send_load();
 				Run(after, () => after.Player != null);
 				Assert.Equal(year + 1, after.Player.year);
+
+				// The next start: the new season is over too (the clock stays a day on); the contracted member retires.
+				output = PlayerRun.Play(PlayerRun.TapStart + pages, null, data, port);
+				retirement = output.IndexOf("scene: Retirement");
+				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
+				Assert.DoesNotContain("Exception", output.Substring(retirement));
+				Assert.Matches("mRetirementScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
+				Assert.Matches("mSupplementationScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 			});
 		}
 
