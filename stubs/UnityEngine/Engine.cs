@@ -193,7 +193,15 @@ namespace UnityEngine
 				for (int i = 0; i < count; i++) array.SetValue(MakeValue(ft.GetElementType(), fieldName + i, host), i);
 				return array;
 			}
-			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
+			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				// A list of a plain serializable class gets the slots its scene file holds, as an array does.
+				var list = (System.Collections.IList)Activator.CreateInstance(ft);
+				Type item = ft.GetGenericArguments()[0];
+				int count = owner != null && host != null && IsPlainSerializable(item) ? ArrayFieldSlots?.Invoke(owner, fieldName) ?? 0 : 0;
+				for (int i = 0; i < count; i++) list.Add(MakeValue(item, fieldName + i, host));
+				return list;
+			}
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
 			if (ft == typeof(GameObject))
