@@ -39,6 +39,9 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			["Selsatia.Scenes.Sugoroku.BringingItemListUI.mList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mItemIconList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mMiniItemIconList"] = (1, new string[0]),
 		};
 
 		/// <summary>

@@ -1,7 +1,8 @@
 // Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a path of
 // cells over the town's main area (area 1 of cl_place_area, where the client finds a cell's place), one
 // per row of the param-cell master and then one per row of the event-result master, between a start and a goal, joined by roads; the end grades
-// the run with the clear-rank master and adds the exp gained to the member who played it.
+// the run with the clear-rank master and adds the exp gained to the member who played it, the draft points
+// of the NPCs met (to a run that reached the goal), and spends the items taken onto the board.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,9 @@ namespace GameServer
 
 		/// <summary>The draft points each NPC of the board now hands out when met (by its unique id).</summary>
 		public Dictionary<uint, int> SugorokuNpcDraftPoints = new Dictionary<uint, int>();
+
+		/// <summary>The player's items taken onto the board now (spent when the board ends).</summary>
+		public List<ItemData> SugorokuTakenItems = new List<ItemData>();
 	}
 
 	public partial class Handlers
@@ -43,6 +47,8 @@ namespace GameServer
 			}
 			mPlayer.SugorokuMemberId = member.member_id;
 			mPlayer.SugorokuNpcDraftPoints.Clear();
+			mPlayer.SugorokuTakenItems = (param.take_item_list ?? new SugorokuTakeItem[0])
+				.Select(t => mPlayer.Items.FirstOrDefault(i => i.item_unique_id == t.item_unique_id && i.stack_num > 0)).Where(i => i != null).ToList();
 
 			// The master rows give the cells between start (the area's first plot) and goal; a param
 			// cell carries the batter's or pitcher's number of effects by the member's position.
@@ -131,6 +137,10 @@ namespace GameServer
 			int dp = param.is_goal == 0 ? 0 : (param.appear_npc_id_list ?? new uint[0]).Sum(id => mPlayer.SugorokuNpcDraftPoints.TryGetValue(id, out int n) ? n : 0);
 			mPlayer.Data.draft_point += (uint)dp;
 			mPlayer.SugorokuNpcDraftPoints.Clear();
+			// The items taken onto the board are spent; the result carries their new stacks.
+			foreach (ItemData taken in mPlayer.SugorokuTakenItems) taken.stack_num--;
+			ItemData[] spent = mPlayer.SugorokuTakenItems.ToArray();
+			mPlayer.SugorokuTakenItems.Clear();
 
 			var result = new CJsonMockSendParamSugorokuResultNotify
 			{
@@ -140,7 +150,7 @@ namespace GameServer
 				add_member_data = new NewMemberData[0],
 				add_building_inventory_data = new BuildingInventoryData[0],
 				add_building_history_data = new BuildingHistoryData[0],
-				use_item_data = new ItemData[0],
+				use_item_data = spent,
 			};
 			result.setClearRank(clearRank);
 			mock_send_sugoroku_result_notify(result);

@@ -229,5 +229,42 @@ namespace Selsatia.Tests
 				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
 			});
 		}
+
+		/// <summary>The stack the server holds of an item (get_item_inventory).</summary>
+		private static uint HeldStack(Client client, uint itemId)
+		{
+			ItemData[] items = null;
+			client.Recv_item_inventory_notify_completed += n => items = n.item_data;
+			client.send_get_item_inventory();
+			Run(client, () => items != null);
+			return (uint)items.Where(i => i.item_id == itemId).Sum(i => i.stack_num);
+		}
+
+		[Fact]
+		public void PracticeTakesABoardItemChosenInTheDialogOntoTheBoardAndSpendsIt()
+		{
+			WithServer(port =>
+			{
+				// Item 2 of cl_item is a board item (SUGOROKU); every new player holds one of each item.
+				const string Dialog = "MyPageScene/mDialogUI/mDialogSugoroku/";
+				uint before = 0;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = HeldStack(c, 2);
+				},
+					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap " + Dialog + "mItemInfoUI/mChangeButton\nwait 3\n" +
+					"tap " + Dialog + "mScrollRoot/mItemScrollUIObject/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mItemPrefab(Clone)-0/mBaseFrame\nwait 2\n" +
+					"tap " + Dialog + "mConfirmItem\nwait 2\ntap mStartButton\nwait 3\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 30\n" +
+					"tap SugorokuScene/mBringingItemListUI/mList0/mFrame\nwait 3\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 12\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The taken item stands in the board's item slot; tapped, it asks to be used.
+				Assert.Contains("mMessageLabel \"Sugoroku use item dialog message: Item 2\"", screens[0]);
+				Assert.Equal(1, Count(screens[1], "mResultDialog"));
+				Assert.True(before > 0);
+				Assert.Equal(before - 1, HeldStack(SignIn(port, platformId), 2));
+			});
+		}
 	}
 }
