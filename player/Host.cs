@@ -32,6 +32,8 @@ namespace Selsatia.Player
 			};
 			Engine.GameObjectFieldMade = (owner, field, go) =>
 			{
+				// The scene file's list slots are there before the object's classes wake.
+				FillSlots(go);
 				if (owner == null) return;
 				// An LWF wrapper's object in a scene carries the LWF component the wrapper plays.
 				if (typeof(Selsatia.Common.LWFBase).IsAssignableFrom(owner) && field == "mGameObject" && go.GetComponent<LwfUI>() == null) go.AddComponent<LwfUI>();
@@ -107,22 +109,38 @@ namespace Selsatia.Player
 			FillSlots(go);
 		}
 
-		/// <summary>Gives the scene's empty serialized lists the slots its scene file holds (SceneTable.ListSlots).</summary>
+		/// <summary>Gives the scene's empty serialized lists and tables the slots its scene file holds (SceneTable.ListSlots).</summary>
 		private void FillSlots(GameObject root)
 		{
 			foreach (Component c in root.GetComponentsInChildren<Component>(true))
 				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				{
 					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray || !(f.GetValue(c) is System.Collections.IList list) || list.Count > 0) continue;
-					Type item = f.FieldType.GetGenericArguments()[0];
+					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray) continue;
+					// A serialized table (SydeRel.SerializableDictionary) is its list of pairs: slot i is keyed by its enum key's i-th value.
+					Type table = f.FieldType.BaseType;
+					bool isTable = table != null && table.IsGenericType && table.GetGenericTypeDefinition() == typeof(SydeRel.SerializableDictionary<,,>);
+					object value = f.GetValue(c);
+					if (isTable && value != null) value = table.GetField("mList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(value);
+					if (!(value is System.Collections.IList list) || list.Count > 0) continue;
+					Type item = isTable ? table.GetGenericArguments()[1] : f.FieldType.GetGenericArguments()[0];
 					for (int i = 0; i < slots.Count; i++)
 					{
-						var slot = new GameObject(f.Name + i);
+						object key = isTable ? Enum.GetValues(table.GetGenericArguments()[0]).GetValue(i) : null;
+						var slot = new GameObject(isTable ? key.ToString() : f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
 						// A plain UI part (a ButtonUI) stands for the slot's object.
-						list.Add(typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot }));
+						object part = typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot });
+						if (isTable)
+						{
+							object pair = Activator.CreateInstance(table.GetGenericArguments()[2], true);
+							Type pairBase = pair.GetType().BaseType;
+							pairBase.GetField("mKey", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pair, key);
+							pairBase.GetField("mValue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pair, part);
+							part = pair;
+						}
+						list.Add(part);
 					}
 				}
 		}
@@ -198,35 +216,37 @@ namespace Selsatia.Player
 			return GameObject.Find(name);
 		}
 
-		/// <summary>Press, release and click, as NGUI's UICamera sends them.</summary>
-		private void Tap(string name)
+		/// <summary>The active object of the name (or path); where there is none and nothing else takes the name, the command says so.</summary>
+		private GameObject Find(string command, string name, Func<string, bool> otherwise = null)
 		{
 			GameObject go = Find(name);
-			if (go == null)
-			{
-				if (GUI.Press(name)) return;
-				if (Enum.TryParse(name, false, out KeyCode key) && Enum.IsDefined(typeof(KeyCode), key) && !int.TryParse(name, out _))
-				{
-					Input.Press(key);
-					return;
-				}
-				mOut.WriteLine("tap: no active object " + name);
-				return;
-			}
+			if (go == null && (otherwise == null || !otherwise(name))) mOut.WriteLine(command + ": no active object " + name);
+			return go;
+		}
+
+		/// <summary>Press, release and click, as NGUI's UICamera sends them; with no object of the name, an OnGUI button or a key of it.</summary>
+		private void Tap(string name)
+		{
+			GameObject go = Find("tap", name, PressGuiOrKey);
+			if (go == null) return;
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 		}
 
+		private static bool PressGuiOrKey(string name)
+		{
+			if (GUI.Press(name)) return true;
+			if (!Enum.TryParse(name, false, out KeyCode key) || !Enum.IsDefined(typeof(KeyCode), key) || int.TryParse(name, out _)) return false;
+			Input.Press(key);
+			return true;
+		}
+
 		/// <summary>Press, a second and a half held, release (a long press, as the scrolls' member plates take it).</summary>
 		private void Hold(string name)
 		{
-			GameObject go = Find(name);
-			if (go == null)
-			{
-				mOut.WriteLine("hold: no active object " + name);
-				return;
-			}
+			GameObject go = Find("hold", name);
+			if (go == null) return;
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			RunFrames(1.5f);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
@@ -236,12 +256,8 @@ namespace Selsatia.Player
 		/// <summary>Types into the first component of the object with a text value (an input).</summary>
 		private void Type(string name, string text)
 		{
-			GameObject go = Find(name);
-			if (go == null)
-			{
-				mOut.WriteLine("type: no active object " + name);
-				return;
-			}
+			GameObject go = Find("type", name);
+			if (go == null) return;
 			foreach (Component c in go.GetComponents<Component>())
 			{
 				PropertyInfo p = c.GetType().GetProperty("value", typeof(string)) ?? c.GetType().GetProperty("text", typeof(string));
