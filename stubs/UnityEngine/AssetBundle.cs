@@ -97,7 +97,7 @@ namespace UnityEngine
 				?? mEntries.Keys.FirstOrDefault(k => string.Equals(Path.GetFileNameWithoutExtension(k), name, StringComparison.OrdinalIgnoreCase));
 		}
 
-		/// <summary>A blank prefab: a GameObject in no scene, like an asset, with the named components.</summary>
+		/// <summary>A blank prefab: a GameObject in no scene, like an asset, with the named components (AnimationClip: a blank take of its Animation, named after it, as an imported model's).</summary>
 		private static GameObject Prefab(string name, string components)
 		{
 			var go = new GameObject(name);
@@ -106,7 +106,8 @@ namespace UnityEngine
 			{
 				string typeName = line.Trim();
 				Type t = typeName.Length == 0 ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null);
-				if (t != null) go.AddComponent(t);
+				if (t == typeof(AnimationClip)) go.GetComponent<Animation>()?.AddClip(new AnimationClip { name = name }, name);
+				else if (t != null) go.AddComponent(t);
 			}
 			return go;
 		}

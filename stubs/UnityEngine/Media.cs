@@ -53,13 +53,14 @@ namespace UnityEngine
 	/// <summary>Legacy animation: clips by name; a played clip sends its events to the object as frame time passes it.</summary>
 	public partial class Animation : Behaviour, IEnumerable
 	{
-		private readonly List<AnimationState> mStates = new List<AnimationState>();
+		// The clips and the default clip are serialized, as Unity's are: an instantiated prefab keeps them.
+		[SerializeField] private List<AnimationState> mStates = new List<AnimationState>();
 		private readonly List<string> mQueue = new List<string>();
 		private AnimationState mPlaying;
 		private float mEventsDoneUpTo;
 		private bool mTicking;
 
-		public AnimationClip clip { get; set; }
+		[field: SerializeField] public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
 		public AnimationCullingType cullingType { get; set; }
 		public WrapMode wrapMode { get; set; }
