@@ -45,7 +45,7 @@ namespace GameServer
 			Func<uint, uint> area = id => id == TvBuilding ? TvArea : rows[id][9] == "STADIUM" ? StadiumArea : 0u;
 			BuildingBaseData site;
 			pool.pool_building_data_list = Placed.Where(p => area(p.Value) != 0 || rows[p.Value][7] == "POOL")
-				.Select(p => new PoolBuildingData(Sites.TryGetValue(p.Key, out site) ? site : new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), 0))
+				.Select(p => new PoolBuildingData(Sites.TryGetValue(p.Key, out site) ? site : new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), PoolAmount(p.Key, p.Value)))
 				.ToArray();
 		}
 
@@ -81,9 +81,12 @@ namespace GameServer
 			mPlayer.Sites[id] = site;
 			var type = (BUILDING_TYPE)Enum.Parse(typeof(BUILDING_TYPE), MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id)[7]);
 			if (type == BUILDING_TYPE.POOL)
+			{
+				mPlayer.PoolSince[id] = DateTime.Now;
 				mock_send_add_pool_building_data_list_notify(new CJsonMockSendParamAddPoolBuildingDataListNotify { pool_building_data_list = new[] { new PoolBuildingData(site, (int)type, 0) } });
+			}
 			else if (type == BUILDING_TYPE.PRODUCT)
-				mock_send_add_product_building_data_list_notify(new CJsonMockSendParamAddProductBuildingDataListNotify { product_building_data_list = new[] { new ProductBuildingData(site, (int)type, "", "") } });
+				mock_send_add_product_building_data_list_notify(new CJsonMockSendParamAddProductBuildingDataListNotify { product_building_data_list = new[] { mPlayer.Product(site) } });
 			else
 				mock_send_add_lock_building_data_list_notify(new CJsonMockSendParamAddLockBuildingDataListNotify { lock_building_data_list = new[] { new LockBuildingData(site, (int)type) } });
 		}

@@ -69,6 +69,7 @@ namespace GameServer
 				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_GENERIC });
 			}
 			mPlayer.Placed.Remove(param.building_unique_id);
+			Removed(param.building_unique_id, building);
 			mPlayer.Stock(building).stack_num++;
 			return mock_send_remove_building_r(new CJsonMockSendParamRemoveBuildingR());
 		}

@@ -112,6 +112,32 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>A building placed, then taken down from its detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.</summary>
+		[Fact]
+		public void ABuildingRemovedFromItsDetailLeavesItsPlot()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\ntap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
+				Assert.Contains("mDraftPointLabelUI \"20\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>The stadium's pool has filled with the league's rounds played: its icon collects it, and the draft points it paid show.</summary>
+		[Fact]
+		public void TheStadiumsPoolIsCollectedFromItsIcon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
+				Assert.Contains("Label \"My page label effect draft point format: 10\"", Shown(output, "mLabelEffect"));
+				Assert.Contains("mDraftPointLabelUI \"10\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
 		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
 		private static string Shown(string output, string name)
 		{
