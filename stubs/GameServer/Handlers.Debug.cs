@@ -75,6 +75,7 @@ namespace GameServer
 				case CHEAT_ID.UPDATE_STADIUM_EXP:
 					mPlayer.Data.stadium_exp = arg(0);
 					Send("get_player_info_notify");
+					Send("get_pool_building_data_list_notify");
 					break;
 				case CHEAT_ID.ADD_PRESENT:
 					AddPresent(args);

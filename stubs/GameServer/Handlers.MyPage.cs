@@ -42,10 +42,11 @@ namespace GameServer
 				TvUniqueId = NextUniqueId++;
 				Placed[TvUniqueId] = TvBuilding;
 			}
+			Placed[StadiumUniqueId] = StadiumBuilding();
 			Func<uint, uint> area = id => id == TvBuilding ? TvArea : rows[id][9] == "STADIUM" ? StadiumArea : 0u;
 			BuildingBaseData site;
 			pool.pool_building_data_list = Placed.Where(p => area(p.Value) != 0 || rows[p.Value][7] == "POOL")
-				.Select(p => new PoolBuildingData(Sites.TryGetValue(p.Key, out site) ? site : new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, 1, 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), PoolAmount(p.Key, p.Value)))
+				.Select(p => new PoolBuildingData(Sites.TryGetValue(p.Key, out site) ? site : new BuildingBaseData(p.Key, p.Value, area(p.Value), 1, 1, uint.Parse(rows[p.Value][5]), p.Key == StadiumUniqueId ? Data.stadium_exp : 0, 0, 0, ""), (int)Enum.Parse(typeof(BUILDING_TYPE), rows[p.Value][7]), PoolAmount(p.Key, p.Value)))
 				.ToArray();
 		}
 

@@ -2,6 +2,7 @@
 // the master rows. A pool (cl_new_pool_building, filled on MATCH) gains its building's building_point for
 // each league round played since it was placed or last emptied, up to its limit; a product building
 // (cl_product_building) has its product ready product_time seconds after it was placed or last collected.
+// The stadium stands at the level its exp (the player's stadium_exp) has reached.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +37,15 @@ namespace GameServer
 			DateTime complete = start.AddSeconds(int.Parse(product[4]));
 			site.can_product = (sbyte)(Now >= complete ? 1 : 0);
 			return new ProductBuildingData(site, (int)BUILDING_TYPE.PRODUCT, start.ToString("yyyy/MM/dd HH:mm:ss"), complete.ToString("yyyy/MM/dd HH:mm:ss"));
+		}
+
+		/// <summary>The stadium's building at the player's stadium exp: the STADIUM row of the highest level whose start (the need_exp of the row upgrading to it) the exp has reached.</summary>
+		public uint StadiumBuilding()
+		{
+			string[][] rows = Handlers.MasterRows("cl_building_base");
+			return uint.Parse(rows.Where(c => c[9] == "STADIUM")
+				.Where(c => Data.stadium_exp >= rows.Where(u => u[20] == c[0]).Select(u => uint.Parse(u[6])).DefaultIfEmpty(0u).First())
+				.OrderBy(c => uint.Parse(c[5])).Last()[0]);
 		}
 
 		/// <summary>The league's match times are Japan wall-clock seconds (League.UnixTime).</summary>

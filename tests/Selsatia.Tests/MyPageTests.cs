@@ -138,6 +138,29 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>
+		/// The stadium levels up when its exp reaches the next level's start: the debug menu's stadium button
+		/// (the client's only request that raises it, cheat_command UPDATE_STADIUM_EXP) sends it over MyPage,
+		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
+		/// </summary>
+		[Fact]
+		public void TheStadiumsLevelUpOpensItsDialog()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play("wait 0.5\ntap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab2/mLabelButtonUI\nwait 0.2\n"
+					+ "tap DebugMenuScene/mSceneListUI/mScrollUI/mPrefab7/mLabelButtonUI\nwait 2\ntap DebugUrlSelectScene/mServerSelectScrollUI/mScrollUI/mPrefab0/mNormalButtonUI\nwait 0.2\n"
+					+ "tap mDecideButtonUI\nwait 1\n" + PlayerRun.StartToMyPage
+					+ "tap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 0.2\ntap mStadiumLevelButtonUI\nwait 10\nscreen\n"
+					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", "DebugMenu", data, port);
+				string levelUp = output.Substring(output.IndexOf("screen: "));
+				Assert.Contains("    StadiumLevelUpDialog\n      mNumberSpriteUI", levelUp);
+				Assert.Contains("mNeedExpUI \"My page stadium detail dialog level max\"", Shown(output, "mStadiumDetailDialog"));
+				Assert.Equal("", Shown(output, "StadiumLevelUpDialog"));
+			});
+		}
+
 		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
 		private static string Shown(string output, string name)
 		{
