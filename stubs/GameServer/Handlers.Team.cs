@@ -18,13 +18,15 @@ namespace GameServer
 		public NotificationData Notification = new NotificationData(1, 1, 1, 1, 1, 1, 1);
 
 		/// <summary>
-		/// A new team's order, stood on its members: each starts, batting in the order he was made, at his
+		/// A new team's order (one starting pitcher's slot), stood on its members: each starts, batting in the order he was made, at his
 		/// card's position (cl_new_character); a pitcher is the starting pitcher. Each joins in the current year
 		/// (contract_period, the year the client counts his years from) and holds his card's contract years from it
 		/// (contract_period_end, the year that is his last; the client counts a member past it as retired).
 		/// </summary>
 		public void DefaultOrder()
 		{
+			// The pitching staff's slots: the one starting pitcher, the rest of the sixteen relief (as the client counts them).
+			Order = new OrderInfo(1, 15, 0, 0, 0, 0, 0);
 			Dictionary<uint, string[]> cards = Handlers.MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]));
 			Starting = Members.Select((m, i) =>
 			{
@@ -85,11 +87,12 @@ namespace GameServer
 			return send();
 		}
 
-		/// <summary>The members, with the warehouse and the equipment the member screens read.</summary>
+		/// <summary>The members, with the order's slot counts (MngAllMemberInfoList keeps a handler for them), the warehouse and the equipment the member screens read.</summary>
 		public override bool mock_recv_new_get_all_member_data(CJsonMockRecvParamNewGetAllMemberData param)
 		{
 			if (mPlayer == null) return true;
 			MakeTeamStock();
+			mock_send_order_info_notify(new CJsonMockSendParamOrderInfoNotify { order_info = mPlayer.Order });
 			mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
 			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
 		}

@@ -379,7 +379,10 @@ namespace Selsatia.Tests
 			return Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
 		}
 
-		/// <summary>OrderSetting: the second and third batters exchanged and the order saved on leaving (back); the next start shows the new order.</summary>
+		/// <summary>
+		/// OrderSetting: the pitchers' list holds the starting pitcher in the first starter's slot; the second and third
+		/// batters exchanged and the order saved on leaving (back); the next start shows the new order.
+		/// </summary>
 		[Fact]
 		public void OrderSettingSavesAnExchangedBattingOrder()
 		{
@@ -390,10 +393,14 @@ namespace Selsatia.Tests
 				StartNineMembers(client);
 				const string slot = "tap OrderSettingScene/mBatterOrderListUI/mStartingMemberUI/{0}-mPrefabItem(Clone)/mColliderUI\nwait 1\n";
 				string order = PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\n";
-				string output = PlayerRun.Play(order + string.Format(slot, 1) + string.Format(slot, 2)
+				string output = PlayerRun.Play(order + "tap OrderSettingScene/mButtonUIList/mPitcherButton\nwait 3\nscreen\ntap OrderSettingScene/mButtonUIList/mBatterButton\nwait 3\n"
+					+ string.Format(slot, 1) + string.Format(slot, 2)
 					+ "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\ntap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
 				string[] before = StartingNames(output.Split("screen: ")[1]);
 				Assert.Equal(9, before.Length);
+				string pitchers = output.Split("screen: ")[2];
+				pitchers = pitchers.Substring(pitchers.IndexOf("      0-mPrefabItem(Clone)", pitchers.IndexOf("    mPitcherOrderListUI", StringComparison.Ordinal), StringComparison.Ordinal));
+				Assert.Matches("^      0-mPrefabItem\\(Clone\\)\n        mNumberLabel \"1\"(\n {8,}.*)*\n        mNameUI \"Common character full name: New character 1 ", pitchers.Substring(0, pitchers.IndexOf("      1-mPrefabItem", StringComparison.Ordinal)));
 				Assert.Contains("scene: MyPage\n", output.Substring(output.LastIndexOf("scene: OrderSetting", StringComparison.Ordinal)));
 
 				string[] after = StartingNames(LastScreen(PlayerRun.Play(order + "quit\n", null, data, port)));
