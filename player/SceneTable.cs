@@ -18,7 +18,7 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
-		/// <summary>Serialized lists and arrays a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
+		/// <summary>Serialized lists, arrays and tables (a table's pairs keyed in its enum's order) a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
@@ -39,6 +39,21 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mSecondBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mThirdBasemanCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mShortStopCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mLeftFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCenterFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mRightFielderCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mStarterCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mReliefCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mCloserCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.BuyItNow.BuyItNowSortDialogUi.mSortButtonTable"] = (7, new string[0]),
+			// A past draft's round names each team of the group (a league's six) with its pick.
+			["Selsatia.Scenes.PrevDraft.PrevDraftScrollItem.mNominationCollection"] = (6, new string[0]),
 		};
 
 		/// <summary>

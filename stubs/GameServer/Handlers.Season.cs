@@ -60,10 +60,10 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Whether the last round's hour has come (match times as the league writes them).</summary>
+		/// <summary>Whether the last round's hour has come on the player's server clock (match times as the league writes them).</summary>
 		public bool IsSeasonOver
 		{
-			get { return League.Rounds.Last().match_time <= (uint)(DateTime.Now - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds; }
+			get { return League.Rounds.Last().match_time <= (uint)(Now - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds; }
 		}
 
 		/// <summary>The next year: the retirees go, the new members and the skills come, and a new league begins.</summary>
@@ -91,6 +91,9 @@ namespace GameServer
 		/// <summary>The season's part of a frame the client waits for (Values.Fill hands each frame here).</summary>
 		public void FillSeason(object param)
 		{
+			// The world's matching is over once the player's league stands (made at his first login).
+			var world = param.GetType().GetField("world_data");
+			if (world != null && world.GetValue(param) is NewWorldData worldData) worldData.season_status = (byte)SEASON_STATUS.OUT;
 			var confirm = param as CGameClientProtocol.CJsonMockSendParamSwitchSeasonConfirmNotify;
 			if (confirm != null) confirm.is_switch_season = (byte)(IsSeasonOver ? 1 : 0);
 			var ranking = param as CGameClientProtocol.CJsonMockSendParamSeasonRankingNotify;
