@@ -232,9 +232,16 @@ namespace UnityEngine
 		{
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
-			// Like Unity's serializer, a class with no parameterless constructor is made without one.
+			// Like Unity's serializer, a class with no parameterless constructor is made without one, its field
+			// initializers run: a constructor run on the object does them first (its body, given no arguments, may fail).
 			try { o = Activator.CreateInstance(ft, true); }
-			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
+			catch (MissingMethodException)
+			{
+				o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft);
+				ConstructorInfo ctor = ft.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).OrderBy(c => c.GetParameters().Length).FirstOrDefault();
+				try { ctor?.Invoke(o, new object[ctor.GetParameters().Length]); }
+				catch (TargetInvocationException) { }
+			}
 			Fill(o, host);
 			return o;
 		}
