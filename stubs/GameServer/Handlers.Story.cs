@@ -28,12 +28,17 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the stage of the season the server stands at, sent with load (get_server_status_notify; NONE: not sent).</summary>
 		public static SEASON_DELIMITER_TYPE SeasonDelimiterForTest;
 
+		/// <summary>Test hook: only a test's own call sets it; the id of the burst event (cl_burst_event) that has broken out in the player's town, sent with load (0: none).</summary>
+		public static uint BurstEventForTest;
+
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{
 			if (mPlayer != null && SeasonDelimiterForTest != SEASON_DELIMITER_TYPE.NONE)
 				mock_send_get_server_status_notify(new CJsonMockSendParamGetServerStatusNotify { group_data = new ServerStatusData { is_valid = 1, delimiter_type = (int)SeasonDelimiterForTest, next_contact_unixtime = (uint)new System.DateTimeOffset(mPlayer.Now.AddHours(1)).ToUnixTimeSeconds() } });
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
+			if (mPlayer != null && BurstEventForTest != 0)
+				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = BurstEventForTest, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
 			if (mPlayer == null || StoryEventForTest == 0) return true;
 			var data = new GameEventData(StoryEventForTest, (int)GAME_EVENT_STATUS.OPEN, mPlayer.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
 				mPlayer.Now.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), mPlayer.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));

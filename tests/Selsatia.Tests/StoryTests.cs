@@ -153,5 +153,33 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 			});
 		}
+
+		/// <summary>
+		/// With a burst event broken out in the player's town on the server, MyPage's event queue plays its
+		/// news cut event (the news row the event names); tapped, it closes and MyPage goes on to TOP.
+		/// </summary>
+		[Fact]
+		public void BurstEventNewsCutEventPlaysFromTheEventQueue()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.BurstEventForTest = 1;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mScreenFade\nwait 3\nscreen\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.BurstEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("Cut event news 1: caption", screens[0]);
+				Assert.DoesNotContain("Cut event news 1: caption", screens[1]);
+				Assert.Contains("scene: OrderSetting\n", output);
+			});
+		}
 	}
 }
