@@ -92,7 +92,7 @@ namespace GameServer
 		public string Answer(int rpc, string base64Param)
 		{
 			string name = ((FUNCTIONS)rpc).ToString().ToLowerInvariant();
-			mock_dispatch("rpc=" + rpc + "&param=" + base64Param.Replace("=", "%3d"));
+			if (!UnderMaintenance(name)) mock_dispatch("rpc=" + rpc + "&param=" + base64Param.Replace("=", "%3d"));
 			if (!mRefused && !Sent("error_notify"))
 			{
 				string[] notifies;

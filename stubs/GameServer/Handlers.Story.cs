@@ -2,7 +2,8 @@
 // opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
 // with load (game_event_data_notify), with the player's story point and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
-// sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows.
+// sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
+// event (BurstEventForTest) goes with load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
 using System.Collections.Generic;
 using LordaNia;
 
@@ -30,6 +31,14 @@ namespace GameServer
 
 		/// <summary>Test hook: only a test's own call sets it; the id of the burst event (cl_burst_event) that has broken out in the player's town, sent with load (0: none).</summary>
 		public static uint BurstEventForTest;
+
+		/// <summary>Test hook: only a test's own call sets it; the rpc (by name) whose requests the server, gone under maintenance, answers with error_notify (ERROR_MAINTENANCE).</summary>
+		public static string MaintenanceAtForTest;
+
+		private bool UnderMaintenance(string rpc)
+		{
+			return rpc == MaintenanceAtForTest && mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
+		}
 
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{

@@ -181,5 +181,33 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 			});
 		}
+
+		/// <summary>
+		/// With the server gone under maintenance, the shop's request is answered with the maintenance error: the
+		/// maintenance dialog shows the maintenance page; closed, the game goes back to MyPage.
+		/// </summary>
+		[Fact]
+		public void MaintenanceErrorOpensTheMaintenancePage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.MaintenanceAtForTest = "get_shop_list";
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap Global/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.MaintenanceAtForTest = null;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("mUIWidget_WebViewObject \"Maintenance\\nMaintenance\\nThe server is under maintenance.\"", screens[0]);
+				Assert.DoesNotContain("The server is under maintenance.", screens[1]);
+				Assert.Contains("scene: MyPage\n", output.Substring(output.IndexOf("screen: ")));
+			});
+		}
 	}
 }
