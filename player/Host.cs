@@ -10,7 +10,7 @@ namespace Selsatia.Player
 {
 	/// <summary>
 	/// Plays the game headless: loads scenes from the scene table, runs frames and carries out the
-	/// player's commands (wait, tap, type, screen, quit).
+	/// player's commands (wait, tap, hold, type, load, screen, quit).
 	/// </summary>
 	public sealed class Host
 	{
@@ -175,6 +175,11 @@ namespace Selsatia.Player
 					return true;
 				case "type":
 					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
+					RunFrames(FrameTime);
+					return true;
+				case "load":
+					// A scene opened into the playing game, as the editor adds one during play (a harness played after a login).
+					Engine.LoadNow(parts.Length > 1 ? parts[1] : "", true);
 					RunFrames(FrameTime);
 					return true;
 				case "screen":

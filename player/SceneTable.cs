@@ -169,7 +169,7 @@ namespace Selsatia.Player
 			["LocalNotificationTest"] = new[] { "Assets.Scripts.Debug.LocalNotificationTest" },
 			["DebugUrlSelectScene"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
 			["TeamSnapScene"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapScene" },
-			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene" },
+			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene", "Selsatia.Common.RoadToGmDialog", "Selsatia.Common.GMRankUpDialog" },
 			["GameEventScene"] = new[] { "Selsatia.Scenes.GameEvent.GameEventScene" },
 		};
 	}
