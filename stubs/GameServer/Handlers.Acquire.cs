@@ -28,7 +28,7 @@ namespace GameServer
 		{
 			FieldInfo status = param.GetType().GetField("group_data");
 			if (status != null && status.FieldType == typeof(ServerStatusData))
-				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DRAFT_PROGRESS_STATUS.DURING });
+				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DRAFT_PROGRESS_STATUS.DURING, schedule_data = Schedules() });
 		}
 
 		public List<SummaryDraftCharaData> Summary()

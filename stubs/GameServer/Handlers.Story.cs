@@ -3,8 +3,10 @@
 // with load (game_event_data_notify), with the player's story point and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
 // sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
-// event (BurstEventForTest) goes with load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
+// event (BurstEventForTest) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
+// far) with the server status after load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
 using System.Collections.Generic;
+using System.Linq;
 using LordaNia;
 
 namespace GameServer
@@ -16,6 +18,16 @@ namespace GameServer
 
 		/// <summary>The story event's talks the player has read, by talk number.</summary>
 		public readonly List<uint> ReadTalks = new List<uint>();
+
+		/// <summary>Set once the client has loaded its data (load): the server status it polls after that tells the season's month switch.</summary>
+		public bool Loaded;
+
+		/// <summary>The schedules the server status tells: the month switch the season has come to (Handlers.MonthSwitchForTest), once the client has loaded.</summary>
+		public ScheduleData[] Schedules()
+		{
+			if (!Loaded || Handlers.MonthSwitchForTest == SCHEDULE_TYPE.NONE) return new ScheduleData[0];
+			return new[] { new ScheduleData((int)Handlers.MonthSwitchForTest, (uint)new System.DateTimeOffset(Now).ToUnixTimeSeconds()) };
+		}
 	}
 
 	public partial class Handlers
@@ -35,6 +47,9 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the rpc (by name) whose requests the server, gone under maintenance, answers with error_notify (ERROR_MAINTENANCE).</summary>
 		public static string MaintenanceAtForTest;
 
+		/// <summary>Test hook: only a test's own call sets it; the month switch the season has come to (a schedule the server status tells after load; NONE: none). The month it ends holds the games played so far.</summary>
+		public static SCHEDULE_TYPE MonthSwitchForTest;
+
 		private bool UnderMaintenance(string rpc)
 		{
 			return rpc == MaintenanceAtForTest && mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
@@ -46,6 +61,7 @@ namespace GameServer
 				mock_send_get_server_status_notify(new CJsonMockSendParamGetServerStatusNotify { group_data = new ServerStatusData { is_valid = 1, delimiter_type = (int)SeasonDelimiterForTest, next_contact_unixtime = (uint)new System.DateTimeOffset(mPlayer.Now.AddHours(1)).ToUnixTimeSeconds() } });
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
+			if (mPlayer != null) mPlayer.Loaded = true;
 			if (mPlayer != null && BurstEventForTest != 0)
 				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = BurstEventForTest, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
 			if (mPlayer == null || StoryEventForTest == 0) return true;
@@ -54,6 +70,30 @@ namespace GameServer
 			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
 			{
 				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },
+			});
+		}
+
+		/// <summary>The results of the month the season's switch ended (MonthSwitchForTest): the player's games played so far, by opponent.</summary>
+		public override bool mock_recv_get_opponent_result(CJsonMockRecvParamGetOpponentResult param)
+		{
+			if (mPlayer == null || MonthSwitchForTest == SCHEDULE_TYPE.NONE) return true;
+			byte own = mPlayer.Data.idx;
+			int month = (int)Selsatia.Common.SeasonDelimiterTypeExtensions.ToPrevSeasonDelimiterType(Selsatia.Common.ScheduleTypeExtensions.ToSeasonDelimiterType(MonthSwitchForTest));
+			var rounds = new List<OpponentResultRoundData>();
+			foreach (NewRoundData round in mPlayer.League.Rounds)
+				foreach (NewMatchData match in round.match_data)
+				{
+					if (match.top_idx != own && match.bottom_idx != own) continue;
+					Game game = mPlayer.League.Find(match.score_data[0].schedule_id);
+					if (game == null) continue;
+					int ours = (match.top_idx == own ? game.Top : game.Bottom).match_record_data.score, theirs = (match.top_idx == own ? game.Bottom : game.Top).match_record_data.score;
+					rounds.Add(new OpponentResultRoundData { round_num = round.match_num, match_num = 1, schedule_id = game.ScheduleId, idx = match.top_idx == own ? match.bottom_idx : match.top_idx,
+						top_score = (ushort)game.Top.match_record_data.score, bottom_score = (ushort)game.Bottom.match_record_data.score,
+						match_result = (int)(ours > theirs ? MATCH_RESULT.WIN : ours < theirs ? MATCH_RESULT.LOSE : MATCH_RESULT.DRAW) });
+				}
+			return mock_send_get_opponent_result_notify(new CJsonMockSendParamGetOpponentResultNotify
+			{
+				opponent_result_data_list = rounds.GroupBy(r => r.idx).Select(g => new OpponentResultData { delimiter_type = month, round_num = (byte)g.Count(), opponent_result_round_data = g.ToArray() }).ToArray(),
 			});
 		}
 

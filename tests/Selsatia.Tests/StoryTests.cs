@@ -209,5 +209,36 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: MyPage\n", output.Substring(output.IndexOf("screen: ")));
 			});
 		}
+
+		/// <summary>
+		/// With the season come to the switch into May on the server, MyPage's event queue asks to watch April's
+		/// games; yes shows the score sheet of the player's games, which closes by itself after the month's
+		/// standings, and the month's news cut event follows.
+		/// </summary>
+		[Fact]
+		public void MonthSwitchShowsTheScoreSheetOfTheMonthsGames()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.NONE;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Contains("mDialogDigestConfirm\n          mYesButton\n          mNoButton\n          mText \"My page dialog matching text format force: My page dialog matching text month 3 4\"", screens[0]);
+				Assert.Contains("\n        mDialogScoreSheet\n", screens[1]);
+				Assert.Matches("mScrollItemPrefab\\(Clone\\)-1\n(.*\n){7} *mScoreUI \"Month result score sheet score: \\d+ \\d+\"", screens[1]);
+				Assert.DoesNotContain("mDialogScoreSheet", screens[2]);
+				Assert.Contains("mTitle \"May\"", screens[2]);
+			});
+		}
 	}
 }
