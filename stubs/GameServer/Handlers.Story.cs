@@ -65,8 +65,8 @@ namespace GameServer
 			if (mPlayer != null && BurstEventForTest != 0)
 				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = BurstEventForTest, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
 			if (mPlayer == null || StoryEventForTest == 0) return true;
-			var data = new GameEventData(StoryEventForTest, (int)GAME_EVENT_STATUS.OPEN, mPlayer.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
-				mPlayer.Now.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), mPlayer.Now.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
+			var data = new GameEventData(StoryEventForTest, (int)StoryEventStatusForTest, StoryEventNow.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+				StoryEventNow.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), StoryEventNow.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
 			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
 			{
 				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },
