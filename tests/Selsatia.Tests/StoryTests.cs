@@ -270,5 +270,25 @@ namespace Selsatia.Tests
 				Assert.Contains("mTitle \"May\"", screens[2]);
 			});
 		}
+
+		/// <summary>
+		/// The team rank-up effect, through the editor's harness opened into a logged-in game (its content waits
+		/// for the login): its prompt's OK opens the team rank dialog over a rise from 9999 to 99999 (two ranks of
+		/// cl_team_power apart), which plays the rank-up effect; its close answers once the effect has ended.
+		/// </summary>
+		[Fact]
+		public void TeamRankUpEffectPlaysInTheTeamRankDialog()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "load TeamRankUpTestScene\nwait 2\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+					+ "wait 5\ntap Global/GlobalScene/mDialogUI/mTeamRankDialogUI/mCloseButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("\n        mTeamRankDialogUI\n          mTitleMessageUI \"System dialog title team rank up\"\n", screens[0]);
+				Assert.DoesNotContain("\n        mTeamRankDialogUI\n", screens[1]);
+			});
+		}
 	}
 }
