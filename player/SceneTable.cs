@@ -18,7 +18,7 @@ namespace Selsatia.Player
 			"Selsatia.Common.SyncUI",
 		};
 
-		/// <summary>Serialized lists and arrays a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
+		/// <summary>Serialized lists, arrays and tables (a table's pairs keyed in its enum's order) a scene file fills with child objects (class.field → count of slots, the other components each slot carries; an array's slots carry none).</summary>
 		public static readonly Dictionary<string, (int Count, string[] Carries)> ListSlots = new Dictionary<string, (int, string[])>
 		{
 			["Selsatia.Scenes.MemberDetail.EquipAndEvolveCheckUI.mEquipmentPlateUIList"] = (4, new string[0]),
@@ -39,6 +39,9 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			["Selsatia.Scenes.Sugoroku.BringingItemListUI.mList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mItemIconList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mMiniItemIconList"] = (1, new string[0]),
 			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
@@ -51,6 +54,9 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mStarterCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mReliefCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mCloserCollection"] = (3, new string[0]),
+			["Selsatia.Scenes.BuyItNow.BuyItNowSortDialogUi.mSortButtonTable"] = (7, new string[0]),
+			// A past draft's round names each team of the group (a league's six) with its pick.
+			["Selsatia.Scenes.PrevDraft.PrevDraftScrollItem.mNominationCollection"] = (6, new string[0]),
 		};
 
 		/// <summary>
@@ -134,7 +140,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.StadiumLevelUpDialog", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },

@@ -182,5 +182,91 @@ namespace Selsatia.Tests
 				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}
+
+		/// <summary>The board's opening, from MyPage's dialog (the server lays start, param cells, event cells, goal in a path).</summary>
+		private const string ToBoard = "tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap mStartButton\nwait 30\n";
+
+		[Fact]
+		public void PracticesEventCellsPlayTheirCutEventsOneAfterTheOther()
+		{
+			WithServer(port =>
+			{
+				// Along the first row to its end, down, then onto the first event cell; closed, onto the next.
+				// (A place button's number counts the reachable places in the board's order, after the hidden template.)
+				string output = PlayFromMyPage(port, StartEveryMember, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\nscreen\n" +
+					"tap mTapScreen\nwait 10\ntap mPlaceButton#2\nwait 15\nscreen\ntap mTapScreen\nwait 10\nscreen\n", out _);
+				string[] screens = Screens(output);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 1: body[-]\"", screens[0]);
+				Assert.Contains("mCutEventText \"[000000]Cut event sugoroku 2: body[-]\"", screens[1]);
+				Assert.Equal(0, Count(screens[2], "mCutEventDialog"));
+			});
+		}
+
+		[Fact]
+		public void PracticesNpcMetOnTheBoardHandsItsDraftPointsToARunThatReachesTheGoal()
+		{
+			WithServer(port =>
+			{
+				// Over both event cells to the town character standing before the goal, then onto the goal.
+				PlayerData before = null;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = PlayerInfo(c);
+				}, ToBoard +
+					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
+					"tap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\ntap mPlaceButton#3\nwait 15\nscreen\ntap mTapScreen\nwait 15\nscreen\n" +
+					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The meeting plays the town character's cut event; closed, its draft points are kept; the
+				// result of the cleared run lists them as got.
+				Assert.Equal(1, Count(screens[0], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"0\"", screens[0]);
+				Assert.Equal(0, Count(screens[1], "mCutEventDialog"));
+				Assert.Contains("mTotalCountLabelUI \"1\"", screens[1]);
+				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
+				Assert.Contains("mCount \"Sugoroku item count format: 10\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
+
+				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
+			});
+		}
+
+		/// <summary>The stack the server holds of an item (get_item_inventory).</summary>
+		private static uint HeldStack(Client client, uint itemId)
+		{
+			ItemData[] items = null;
+			client.Recv_item_inventory_notify_completed += n => items = n.item_data;
+			client.send_get_item_inventory();
+			Run(client, () => items != null);
+			return (uint)items.Where(i => i.item_id == itemId).Sum(i => i.stack_num);
+		}
+
+		[Fact]
+		public void PracticeTakesABoardItemChosenInTheDialogOntoTheBoardAndSpendsIt()
+		{
+			WithServer(port =>
+			{
+				// Item 2 of cl_item is a board item (SUGOROKU); every new player holds one of each item.
+				const string Dialog = "MyPageScene/mDialogUI/mDialogSugoroku/";
+				uint before = 0;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = HeldStack(c, 2);
+				},
+					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap " + Dialog + "mItemInfoUI/mChangeButton\nwait 3\n" +
+					"tap " + Dialog + "mScrollRoot/mItemScrollUIObject/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mItemPrefab(Clone)-0/mBaseFrame\nwait 2\n" +
+					"tap " + Dialog + "mConfirmItem\nwait 2\ntap mStartButton\nwait 3\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 30\n" +
+					"tap SugorokuScene/mBringingItemListUI/mList0/mFrame\nwait 3\nscreen\n" +
+					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 12\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// The taken item stands in the board's item slot; tapped, it asks to be used.
+				Assert.Contains("mMessageLabel \"Sugoroku use item dialog message: Item 2\"", screens[0]);
+				Assert.Equal(1, Count(screens[1], "mResultDialog"));
+				Assert.True(before > 0);
+				Assert.Equal(before - 1, HeldStack(SignIn(port, platformId), 2));
+			});
+		}
 	}
 }
