@@ -23,7 +23,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The server status a frame carries (get_server_status_notify, told first with get_server_info, since the
-		/// client's season timer polls only once it has had one): the draft's stage; no schedule is told.
+		/// client's season timer polls only once it has had one): the draft's stage and the schedules the season has come to (Schedules).
 		/// </summary>
 		public void FillDraft(object param)
 		{
