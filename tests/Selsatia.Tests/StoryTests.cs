@@ -183,5 +183,112 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 			});
 		}
+
+		/// <summary>
+		/// With a burst event broken out in the player's town on the server, MyPage's event queue plays its
+		/// news cut event (the news row the event names); tapped, it closes and MyPage goes on to TOP.
+		/// </summary>
+		[Fact]
+		public void BurstEventNewsCutEventPlaysFromTheEventQueue()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.BurstEventForTest = 1;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mScreenFade\nwait 3\nscreen\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.BurstEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("Cut event news 1: caption", screens[0]);
+				Assert.DoesNotContain("Cut event news 1: caption", screens[1]);
+				Assert.Contains("scene: OrderSetting\n", output);
+			});
+		}
+
+		/// <summary>
+		/// With the server gone under maintenance, the shop's request is answered with the maintenance error: the
+		/// maintenance dialog shows the maintenance page; closed, the game goes back to MyPage.
+		/// </summary>
+		[Fact]
+		public void MaintenanceErrorOpensTheMaintenancePage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.MaintenanceAtForTest = "get_shop_list";
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap Global/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.MaintenanceAtForTest = null;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("mUIWidget_WebViewObject \"Maintenance\\nMaintenance\\nThe server is under maintenance.\"", screens[0]);
+				Assert.DoesNotContain("The server is under maintenance.", screens[1]);
+				Assert.Contains("scene: MyPage\n", output.Substring(output.IndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>
+		/// With the season come to the switch into May on the server, MyPage's event queue asks to watch April's
+		/// games; yes shows the score sheet of the player's games, which closes by itself after the month's
+		/// standings, and the month's news cut event follows.
+		/// </summary>
+		[Fact]
+		public void MonthSwitchShowsTheScoreSheetOfTheMonthsGames()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.NONE;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Contains("mDialogDigestConfirm\n          mYesButton\n          mNoButton\n          mText \"My page dialog matching text format force: My page dialog matching text month 3 4\"", screens[0]);
+				Assert.Contains("\n        mDialogScoreSheet\n", screens[1]);
+				Assert.Matches("mScrollItemPrefab\\(Clone\\)-1\n(.*\n){7} *mScoreUI \"Month result score sheet score: \\d+ \\d+\"", screens[1]);
+				Assert.DoesNotContain("mDialogScoreSheet", screens[2]);
+				Assert.Contains("mTitle \"May\"", screens[2]);
+			});
+		}
+
+		/// <summary>
+		/// The team rank-up effect, through the editor's harness opened into a logged-in game (its content waits
+		/// for the login): its prompt's OK opens the team rank dialog over a rise from 9999 to 99999 (two ranks of
+		/// cl_team_power apart), which plays the rank-up effect; its close answers once the effect has ended.
+		/// </summary>
+		[Fact]
+		public void TeamRankUpEffectPlaysInTheTeamRankDialog()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "load TeamRankUpTestScene\nwait 2\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 1\nscreen\n"
+					+ "wait 5\ntap Global/GlobalScene/mDialogUI/mTeamRankDialogUI/mCloseButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("\n        mTeamRankDialogUI\n          mTitleMessageUI \"System dialog title team rank up\"\n", screens[0]);
+				Assert.DoesNotContain("\n        mTeamRankDialogUI\n", screens[1]);
+			});
+		}
 	}
 }
