@@ -39,6 +39,9 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			["Selsatia.Scenes.Sugoroku.BringingItemListUI.mList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mItemIconList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mMiniItemIconList"] = (1, new string[0]),
 			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
@@ -144,7 +147,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.StadiumLevelUpDialog", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
@@ -191,7 +194,7 @@ namespace Selsatia.Player
 			["LocalNotificationTest"] = new[] { "Assets.Scripts.Debug.LocalNotificationTest" },
 			["DebugUrlSelectScene"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
 			["TeamSnapScene"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapScene" },
-			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene" },
+			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene", "Selsatia.Common.RoadToGmDialog", "Selsatia.Common.GMRankUpDialog" },
 			["GameEventScene"] = new[] { "Selsatia.Scenes.GameEvent.GameEventScene" },
 		};
 	}

@@ -112,6 +112,55 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>A building placed, then taken down from its detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.</summary>
+		[Fact]
+		public void ABuildingRemovedFromItsDetailLeavesItsPlot()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\ntap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
+				Assert.Contains("mDraftPointLabelUI \"20\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>The stadium's pool has filled with the league's rounds played: its icon collects it, and the draft points it paid show.</summary>
+		[Fact]
+		public void TheStadiumsPoolIsCollectedFromItsIcon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
+				Assert.Contains("Label \"My page label effect draft point format: 10\"", Shown(output, "mLabelEffect"));
+				Assert.Contains("mDraftPointLabelUI \"10\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>
+		/// The stadium levels up when its exp reaches the next level's start: the debug menu's stadium button
+		/// (the client's only request that raises it, cheat_command UPDATE_STADIUM_EXP) sends it over MyPage,
+		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
+		/// </summary>
+		[Fact]
+		public void TheStadiumsLevelUpOpensItsDialog()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play("wait 0.5\ntap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab2/mLabelButtonUI\nwait 0.2\n"
+					+ "tap DebugMenuScene/mSceneListUI/mScrollUI/mPrefab7/mLabelButtonUI\nwait 2\ntap DebugUrlSelectScene/mServerSelectScrollUI/mScrollUI/mPrefab0/mNormalButtonUI\nwait 0.2\n"
+					+ "tap mDecideButtonUI\nwait 1\n" + PlayerRun.StartToMyPage
+					+ "tap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 0.2\ntap mStadiumLevelButtonUI\nwait 10\nscreen\n"
+					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", "DebugMenu", data, port);
+				string levelUp = output.Substring(output.IndexOf("screen: "));
+				Assert.Contains("    StadiumLevelUpDialog\n      mNumberSpriteUI", levelUp);
+				Assert.Contains("mNeedExpUI \"My page stadium detail dialog level max\"", Shown(output, "mStadiumDetailDialog"));
+				Assert.Equal("", Shown(output, "StadiumLevelUpDialog"));
+			});
+		}
+
 		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
 		private static string Shown(string output, string name)
 		{
