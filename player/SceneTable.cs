@@ -39,6 +39,9 @@ namespace Selsatia.Player
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),
 			["Selsatia.Scenes.ForcesAnalysis.EmphasisPlayerLwf.mBackLightAncher"] = (3, new string[0]),
 			["Selsatia.Scenes.Sugoroku.UI.ResultMemberInfoUI.mParamUI"] = (4, new string[0]),
+			["Selsatia.Scenes.Sugoroku.BringingItemListUI.mList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mItemIconList"] = (1, new string[0]),
+			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mMiniItemIconList"] = (1, new string[0]),
 			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
@@ -51,6 +54,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mStarterCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mReliefCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcPitcherRankingUi.mCloserCollection"] = (3, new string[0]),
+			// A tournament card's rows: the games of one round.
+			["Selsatia.Scenes.Wbc.MatchResult.WbcTournamentCardUi.mMatchResultUiCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.BuyItNow.BuyItNowSortDialogUi.mSortButtonTable"] = (7, new string[0]),
 			// A past draft's round names each team of the group (a league's six) with its pick.
 			["Selsatia.Scenes.PrevDraft.PrevDraftScrollItem.mNominationCollection"] = (6, new string[0]),
@@ -84,6 +89,11 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.PresentBox.CompleteDialogUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.PresentBox.ReceiveItemUI" },
+			["Selsatia.Scenes.Retirement.DialogSkillAcquirement.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },
+			["Selsatia.Scenes.Retirement.DialogSelectDestroySkill.mCurrentSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SelectDestorySkillUI" },
+			["Selsatia.Scenes.Retirement.DialogDestroySkillConfirm.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SkillUI" },
+			["Selsatia.Scenes.Retirement.RetirementScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.RetirementUI" },
+			["Selsatia.Scenes.Retirement.SupplementationScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SupplementationUI" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>
@@ -137,7 +147,7 @@ namespace Selsatia.Player
 			["Empty"] = new[] { "Selsatia.Scenes.EmptyScene" },
 			["Gacha"] = new[] { "Selsatia.Scenes.Gacha.GachaScene" },
 			["GameResult"] = new[] { "Selsatia.Scenes.GameResult.GameResultScene" },
-			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
+			["Global"] = new[] { "Selsatia.Common.FrontUI", "Selsatia.Common.WebViewDialog", "Selsatia.Common.PolicyDialogUI", "Selsatia.Common.MaintenanceDialogUI", "Selsatia.Common.MemberDetailUI", "Selsatia.Scenes.MemberDetail.EquipmentTopDialogUI", "Selsatia.Scenes.MemberDetail.EquipmentDialogUI", "Selsatia.Common.StadiumLevelUpEffectUI", "Selsatia.Common.StadiumLevelUpDialog", "Selsatia.Common.MemberAcquiredUI", "Selsatia.Common.TeamRankUpEffect", "Selsatia.Scenes.GlobalScene", "Selsatia.Common.Global", "Selsatia.Common.TutorialUI" },
 			["Help"] = new[] { "Selsatia.Scenes.Help.HelpScene" },
 			["ItemList"] = new[] { "Selsatia.Scenes.ItemList.ItemListScene" },
 			["MemberList"] = new[] { "Selsatia.Scenes.MemberList.MemberListScene" },
@@ -149,7 +159,7 @@ namespace Selsatia.Player
 			["PersonalTitle"] = new[] { "Selsatia.Scenes.PersonalTitle.PersonalTitleScene" },
 			["PresentBox"] = new[] { "Selsatia.Scenes.PresentBox.PresentBoxScene" },
 			["Ranking"] = new[] { "Selsatia.Scenes.Ranking.RankingScene" },
-			["Retirement"] = new[] { "Selsatia.Scenes.Retirement.RetirementScene" },
+			["Retirement"] = new[] { "Selsatia.Scenes.Retirement.RetirementScene", "Selsatia.Scenes.Retirement.DialogSkillAcquirement", "Selsatia.Scenes.Retirement.DialogSelectDestroySkill", "Selsatia.Scenes.Retirement.DialogDestroySkillConfirm" },
 			["Schedule"] = new[] { "Selsatia.Scenes.Schedule.ScheduleScene" },
 			["Shop"] = new[] { "Selsatia.Scenes.Shop.ShopScene" },
 			["Start"] = new[] { "Selsatia.Common.StartScene" },
@@ -184,7 +194,7 @@ namespace Selsatia.Player
 			["LocalNotificationTest"] = new[] { "Assets.Scripts.Debug.LocalNotificationTest" },
 			["DebugUrlSelectScene"] = new[] { "Selsatia.Scenes.DebugUrlSelectScene" },
 			["TeamSnapScene"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapScene" },
-			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene" },
+			["GMInfoScene"] = new[] { "Selsatia.Scenes.GMInfoScene.GMInfoScene", "Selsatia.Common.RoadToGmDialog", "Selsatia.Common.GMRankUpDialog" },
 			["GameEventScene"] = new[] { "Selsatia.Scenes.GameEvent.GameEventScene" },
 		};
 	}

@@ -193,7 +193,15 @@ namespace UnityEngine
 				for (int i = 0; i < count; i++) array.SetValue(MakeValue(ft.GetElementType(), fieldName + i, host), i);
 				return array;
 			}
-			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
+			if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				// A list of a plain serializable class gets the slots its scene file holds, as an array does.
+				var list = (System.Collections.IList)Activator.CreateInstance(ft);
+				Type item = ft.GetGenericArguments()[0];
+				int count = owner != null && host != null && IsPlainSerializable(item) ? ArrayFieldSlots?.Invoke(owner, fieldName) ?? 0 : 0;
+				for (int i = 0; i < count; i++) list.Add(MakeValue(item, fieldName + i, host));
+				return list;
+			}
 			if (IsPlainSerializable(ft)) return Instantiate(ft, Inner(host, fieldName));
 			if (host == null) return null;
 			if (ft == typeof(GameObject))
@@ -232,9 +240,16 @@ namespace UnityEngine
 		{
 			if (sFilling.Count(t => t == ft) > 0) return null;
 			object o;
-			// Like Unity's serializer, a class with no parameterless constructor is made without one.
+			// Like Unity's serializer, a class with no parameterless constructor is made without one, its field
+			// initializers run: a constructor run on the object does them first (its body, given no arguments, may fail).
 			try { o = Activator.CreateInstance(ft, true); }
-			catch (MissingMethodException) { o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft); }
+			catch (MissingMethodException)
+			{
+				o = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(ft);
+				ConstructorInfo ctor = ft.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).OrderBy(c => c.GetParameters().Length).FirstOrDefault();
+				try { ctor?.Invoke(o, new object[ctor.GetParameters().Length]); }
+				catch (TargetInvocationException) { }
+			}
 			Fill(o, host);
 			return o;
 		}

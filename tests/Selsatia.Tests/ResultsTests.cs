@@ -189,26 +189,49 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
-		/// season, and Retirement shows the standings, then the titles, then the WBC.
+		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns, the WBC,
+		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
+		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
 		[Fact]
-		public void AtTheSeasonsEndMyPageStartsRetirementWithStandingsTitlesAndWbc()
+		public void AtTheSeasonsEndRetirementPlaysItsPagesIntoTheNextYear()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, out _, out Client client);
-				bool set = false;
+				string data = PastTheTutorial(port, out string platformId, out Client client);
+				DepotMemberData[] depot = null;
+				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+				client.send_new_get_all_member_data();
+				client.send_load();
+				Run(client, () => depot != null && client.Player != null);
+				uint year = client.Player.year;
+				bool contracted = false, set = false;
+				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
+				client.send_contract_depot_member(new[] { depot.First(d => d.contract_period == 1).depot_member_id });
 				client.Recv_test_set_server_time_r_completed_once += r => set = true;
 				client.send_test_set_server_time(DateTime.Now.AddDays(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
-				Run(client, () => set);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 5\ntap mOkButtonUI\nwait 10\nscreen\ntap mNextArrowUI\nwait 3\nscreen\ntap mNextArrowUI\nwait 3\nscreen\nquit\n", null, data, port);
+				Run(client, () => contracted && set);
+				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat("tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
+					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
+					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + pages, null, data, port);
 				int retirement = output.IndexOf("scene: Retirement");
-				Assert.True(retirement >= 0, output);
+				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
-				string[] pages = output.Substring(retirement).Split("screen: Retirement").Skip(1).Select(c => c.Substring(c.IndexOf("  RetirementScene", StringComparison.Ordinal))).ToArray();
-				Assert.Equal(new[] { 1, 2, 3 }, Regex.Matches(pages[0], "mRankLabelUI \"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).Take(3));
-				Assert.Contains("mTitleUI", pages[1]);
-				Assert.Contains("mTournamentCardUiRoot", pages[2]);
+				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
+				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
+				Client after = SignIn(port, platformId);
+				after.send_load();
+				Run(after, () => after.Player != null);
+				Assert.Equal(year + 1, after.Player.year);
+
+				// The next start: the new season is over too (the clock stays a day on); the contracted member retires.
+				output = PlayerRun.Play(PlayerRun.TapStart + pages, null, data, port);
+				retirement = output.IndexOf("scene: Retirement");
+				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
+				Assert.DoesNotContain("Exception", output.Substring(retirement));
+				Assert.Matches("mRetirementScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
+				Assert.Matches("mSupplementationScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 			});
 		}
 
