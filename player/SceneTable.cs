@@ -62,6 +62,7 @@ namespace Selsatia.Player
 		/// </summary>
 		public static readonly Dictionary<string, string[]> FieldCarries = new Dictionary<string, string[]>
 		{
+			["Selsatia.Scenes.MyPage2.TownUIFactory.mBalloonUI"] = new[] { "UIPanel" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mItemScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollRoot.mMemberScrollUIObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.SugorokuDialog.ScrollItemRoot" },
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },

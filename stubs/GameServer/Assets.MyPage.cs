@@ -22,6 +22,9 @@ namespace GameServer
 			string effect = (string)typeof(Selsatia._3D.EffectModelUtility).GetField("PATH_FORMAT", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
 			string smoke = (string)typeof(Selsatia.Scenes.MyPage2.SmokeEffect).GetField("FILE_NAME", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
 			yield return (string.Format(effect, smoke.Split('_')[0], smoke), Encoding.UTF8.GetBytes("UnityEngine.Animation\nUnityEngine.AnimationClip"));
+			string chara = (string)typeof(Selsatia._3D.CharacterModelUtility).GetField("PATH_FORMAT", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+			foreach (string type in Handlers.MasterRows("cl_town_chara_base").Select(c => c[9].ToLowerInvariant()).Distinct())
+				yield return (string.Format(chara, type, 1.ToString("D4")), Encoding.UTF8.GetBytes("UnityEngine.Animation"));
 		}
 	}
 }

@@ -32,6 +32,7 @@ namespace GameServer
 		/// </summary>
 		public void FillTown(object param)
 		{
+			FillTownCharas(param);
 			var pool = param as CGameClientProtocol.CJsonMockSendParamGetPoolBuildingDataListNotify;
 			if (pool == null) return;
 			Dictionary<uint, string[]> rows = Handlers.MasterRows("cl_building_base").ToDictionary(c => uint.Parse(c[0]));

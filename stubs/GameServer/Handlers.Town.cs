@@ -48,6 +48,16 @@ namespace GameServer
 				.OrderBy(c => uint.Parse(c[5])).Last()[0]);
 		}
 
+		/// <summary>The town's characters (get_town_chara_list_notify): each placed building whose row names a town_chara_id has that character, its balloon shown from now.</summary>
+		public void FillTownCharas(object param)
+		{
+			var charas = param as CGameClientProtocol.CJsonMockSendParamGetTownCharaListNotify;
+			if (charas == null) return;
+			Dictionary<uint, string[]> rows = Handlers.MasterRows("cl_building_base").ToDictionary(c => uint.Parse(c[0]));
+			charas.town_chara_list = Placed.Where(p => rows[p.Value][25] != "0")
+				.Select(p => new TownCharaBaseData(p.Key, uint.Parse(rows[p.Value][25]), Now.ToString("yyyy/MM/dd HH:mm:ss"), p.Key, p.Value)).ToArray();
+		}
+
 		/// <summary>The league's match times are Japan wall-clock seconds (League.UnixTime).</summary>
 		private static uint JapanTime(DateTime local)
 		{

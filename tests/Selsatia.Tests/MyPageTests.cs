@@ -161,6 +161,19 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The stadium's town character walks the town; its balloon, once shown, opens its message, whose button leads to the scene the message names (OrderSetting).</summary>
+		[Fact]
+		public void ATownCharactersBalloonOpensItsMessage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 30\ntap MyPageScene/mTownUI/mBalloonUIParent/mBalloonUI(Clone)/mFrameGameObject\nwait 3\nscreen\ntap MyPageScene/mDialogUI/mDialogTownCharaMessage/mOKButton\nwait 5\nquit\n", null, data, port);
+				Assert.Contains("mMessage \"[ffffff]Town chara message 3: text\"", Shown(output, "mDialogTownCharaMessage"));
+				Assert.Contains("scene: OrderSetting\n", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
 		/// <summary>What the last screen shows of an object: its line and those of the objects below it.</summary>
 		private static string Shown(string output, string name)
 		{
