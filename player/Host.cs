@@ -113,14 +113,14 @@ namespace Selsatia.Player
 		private void FillSlots(GameObject root)
 		{
 			foreach (Component c in root.GetComponentsInChildren<Component>(true))
-				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+				foreach (var (owner, f) in SlotFields(c))
 				{
 					(int Count, string[] Carries) slots;
-					if (!SceneTable.ListSlots.TryGetValue(c.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray) continue;
+					if (!SceneTable.ListSlots.TryGetValue(owner.GetType().FullName + "." + f.Name, out slots) || f.FieldType.IsArray) continue;
 					// A serialized table (SydeRel.SerializableDictionary) is its list of pairs: slot i is keyed by its enum key's i-th value.
 					Type table = f.FieldType.BaseType;
 					bool isTable = table != null && table.IsGenericType && table.GetGenericTypeDefinition() == typeof(SydeRel.SerializableDictionary<,,>);
-					object value = f.GetValue(c);
+					object value = f.GetValue(owner);
 					if (isTable && value != null) value = table.GetField("mList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(value);
 					if (!(value is System.Collections.IList list) || list.Count > 0) continue;
 					Type item = isTable ? table.GetGenericArguments()[1] : f.FieldType.GetGenericArguments()[0];
@@ -130,8 +130,16 @@ namespace Selsatia.Player
 						var slot = new GameObject(isTable ? key.ToString() : f.Name + i);
 						slot.transform.SetParent(c.transform, false);
 						foreach (string carried in slots.Carries) slot.AddComponent(FindType(carried));
-						// A plain UI part (a ButtonUI) stands for the slot's object.
-						object part = typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : Activator.CreateInstance(item, new object[] { slot });
+						// A plain UI part (a ButtonUI) stands for the slot's object; one made of parts (ParamBuffUI) has its parts below the slot, each carrying what SceneTable.FieldCarries says.
+						object part = typeof(Component).IsAssignableFrom(item) ? slot.AddComponent(item) : item.GetConstructor(new[] { typeof(GameObject) }) != null ? Activator.CreateInstance(item, new object[] { slot }) : null;
+						if (part == null)
+						{
+							part = Activator.CreateInstance(item, true);
+							Engine.FillFields(part, slot);
+							foreach (FieldInfo g in item.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+								if (SceneTable.FieldCarries.TryGetValue(item.FullName + "." + g.Name, out string[] carries) && (g.GetValue(part) as Selsatia.Common.UIBase)?.GameObject is GameObject on)
+									foreach (string carried in carries) if (on.GetComponent(FindType(carried)) == null) on.AddComponent(FindType(carried));
+						}
 						if (isTable)
 						{
 							object pair = Activator.CreateInstance(table.GetGenericArguments()[2], true);
@@ -143,6 +151,19 @@ namespace Selsatia.Player
 						list.Add(part);
 					}
 				}
+		}
+
+		/// <summary>The fields of a component, and those of each plain part it holds (SugorokuScene's PanelDetailUI): a table there is keyed by the part's class.</summary>
+		private static IEnumerable<(object Owner, FieldInfo Field)> SlotFields(Component c)
+		{
+			const BindingFlags Fields = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+			foreach (FieldInfo f in c.GetType().GetFields(Fields))
+			{
+				yield return (c, f);
+				object plain = f.GetValue(c);
+				if (plain != null && !(plain is UnityEngine.Object) && f.FieldType.IsClass && f.FieldType.IsDefined(typeof(SerializableAttribute), false))
+					foreach (FieldInfo g in plain.GetType().GetFields(Fields)) yield return (plain, g);
+			}
 		}
 
 		/// <summary>A class by full name, or a behaviour by its simple name (an editor harness played as a scene).</summary>
