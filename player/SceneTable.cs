@@ -42,6 +42,10 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Sugoroku.BringingItemListUI.mList"] = (1, new string[0]),
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mItemIconList"] = (1, new string[0]),
 			["Selsatia.Scenes.MyPage2.SugorokuDialog.ItemInfoUI.mMiniItemIconList"] = (1, new string[0]),
+			// The board's panel shows a buff for each of the seven parameters.
+			["Selsatia.Scenes.Sugoroku.UI.PanelDetailUI.mParamBuff"] = (7, new string[0]),
+			// A used item flies from its slot in the board's item list (one, as the practice dialog's ITEM_MAX).
+			["Selsatia.Scenes.Sugoroku.UseItemLwf.mStartTarget"] = (1, new string[0]),
 			// The WBC's ranking: three rows of candidates for each fielding position and each kind of pitcher.
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mCatcherCollection"] = (3, new string[0]),
 			["Selsatia.Scenes.Wbc.WbcFielderRankingUi.mFistBasemanCollection"] = (3, new string[0]),
@@ -87,6 +91,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Shop.ShopLineupScrollUI.mScrollUI.mItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.Shop.ShopBillingScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Shop.ShopLineupUI" },
 			["Selsatia.Scenes.PresentBox.CompleteDialogUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.PresentBox.ReceiveItemUI" },
+			// A parameter's buff blinks while it is previewed and slides in as it is added.
+			["Selsatia.Scenes.Sugoroku.UI.ParamBuffUI.mRoot"] = new[] { "Selsatia.Common.UILoopAlpha", "Selsatia.Common.UISlideMove" },
 		};
 
 		/// <summary>Settings a shared widget (a scroll) has in the scene file where a class uses it (user class.widget field → widget field, value), set as its template is made.</summary>

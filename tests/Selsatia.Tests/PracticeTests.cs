@@ -257,13 +257,20 @@ namespace Selsatia.Tests
 				},
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap " + Dialog + "mItemInfoUI/mChangeButton\nwait 3\n" +
 					"tap " + Dialog + "mScrollRoot/mItemScrollUIObject/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mItemPrefab(Clone)-0/mBaseFrame\nwait 2\n" +
-					"tap " + Dialog + "mConfirmItem\nwait 2\ntap mStartButton\nwait 3\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 30\n" +
+					"tap " + Dialog + "mConfirmItem\nwait 2\ntap mStartButton\nwait 3\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 30\nscreen\n" +
 					"tap SugorokuScene/mBringingItemListUI/mList0/mFrame\nwait 3\nscreen\n" +
+					"tap mYesButton\nwait 8\nscreen\n" +
 					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 12\nscreen\n", out string platformId);
 				string[] screens = Screens(output);
-				// The taken item stands in the board's item slot; tapped, it asks to be used.
-				Assert.Contains("mMessageLabel \"Sugoroku use item dialog message: Item 2\"", screens[0]);
-				Assert.Equal(1, Count(screens[1], "mResultDialog"));
+				// The taken item stands in the board's item slot; tapped, it asks to be used. Used, it buffs the
+				// piece's speed (a hit cell's parameter for this member): the board's panel shows the buff.
+				const string SpeedBuff = @"\n +SPEED\n +mRoot\n";
+				Assert.DoesNotMatch(SpeedBuff, screens[0]);
+				Assert.Contains("mMessageLabel \"Sugoroku use item dialog message: Item 2\"", screens[1]);
+				Assert.Equal(0, Count(screens[2], "mItemDialog"));
+				Assert.Matches(SpeedBuff, screens[2]);
+				Assert.DoesNotContain("Exception", output);
+				Assert.Equal(1, Count(screens[3], "mResultDialog"));
 				Assert.True(before > 0);
 				Assert.Equal(before - 1, HeldStack(SignIn(port, platformId), 2));
 			});
