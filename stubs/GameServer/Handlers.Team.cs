@@ -145,6 +145,18 @@ namespace GameServer
 			return true;
 		}
 
+		/// <summary>Releases members for what the client's release dialog shows (cl_new_character sell_value_min, column 27, in money), told back in the sell notify.</summary>
+		private bool SellMember(ulong[] memberIds)
+		{
+			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
+			NewMemberData[] sold = mPlayer.Members.Where(m => memberIds.Contains(m.member_id)).ToArray();
+			mPlayer.Members.RemoveAll(m => sold.Contains(m));
+			uint money = 0, price;
+			foreach (NewMemberData member in sold) if (prices.TryGetValue(member.card_id, out price)) money += price;
+			mPlayer.Data.money += money;
+			return mock_send_sell_member_result_notify(new CJsonMockSendParamSellMemberResultNotify { player_data = mPlayer.Data, sell_member_data = sold, add_money = money });
+		}
+
 		/// <summary>Puts an equipment on a member; what the member wore of the same type is used up.</summary>
 		public override bool mock_recv_wear_equip(CJsonMockRecvParamWearEquip param)
 		{

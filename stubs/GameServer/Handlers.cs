@@ -76,7 +76,7 @@ namespace GameServer
 
 		public override bool mock_recv_sell_member(CJsonMockRecvParamSellMember param)
 		{
-			if (mPlayer != null) mPlayer.Members.RemoveAll(m => param.member_id.Contains(m.member_id));
+			if (mPlayer != null) return SellMember(param.member_id);
 			return true;
 		}
 

@@ -139,7 +139,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) and leaves the list.</summary>
+		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) for the sell value its dialog shows, paid to the player, and leaves the list.</summary>
 		[Fact]
 		public void MemberListReleasesAMemberOutOfTheOrder()
 		{
@@ -157,13 +157,15 @@ namespace Selsatia.Tests
 				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
 				client.send_contract_depot_member(new[] { released });
 				Run(client, () => contracted);
+				uint money = client.Player.money;
 
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI") + "screen\n"
-					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
-				string before = screens[screens.Length - 3];
+				string before = screens[screens.Length - 4];
 				Assert.Equal(4, MemberNames(before.Substring(before.IndexOf("  MemberListScene", StringComparison.Ordinal))).Length - 1);
+				Assert.Contains("Member list leave information: 20", screens[screens.Length - 3]);
 				Assert.Contains("Member list leave complete", screens[screens.Length - 2]);
 				string after = LastScreen(output);
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(after.Substring(after.IndexOf("  MemberListScene", StringComparison.Ordinal))).SkipLast(1).OrderBy(n => n));
@@ -175,6 +177,9 @@ namespace Selsatia.Tests
 				Run(again, () => members != null);
 				Assert.DoesNotContain(members, m => m.member_id == released);
 				Assert.Equal(3, members.Length);
+				again.send_load();
+				Run(again, () => again.Player != null);
+				Assert.Equal(money + 20, again.Player.money);
 			});
 		}
 
