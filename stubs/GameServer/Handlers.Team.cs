@@ -157,6 +157,21 @@ namespace GameServer
 			return mock_send_sell_member_result_notify(new CJsonMockSendParamSellMemberResultNotify { player_data = mPlayer.Data, sell_member_data = sold, add_money = money });
 		}
 
+		/// <summary>A member's records for his detail: his row of the season's batting records (pitching, for a pitcher by his card's position); the stand-in's league is one season, so the total is the same.</summary>
+		public override bool mock_recv_get_one_member_record(CJsonMockRecvParamGetOneMemberRecord param)
+		{
+			if (mPlayer == null) return true;
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.member_id);
+			string[] card = member == null ? null : MasterRows("cl_new_character").FirstOrDefault(r => uint.Parse(r[0]) == member.card_id);
+			bool pitcher = card != null && card[11] == DEF_POSITION.NO_1_PITCHER.ToString();
+			League.RecordRow row = mPlayer.League.Records(!pitcher).FirstOrDefault(r => r.Idx == mPlayer.Data.idx && r.Member.member_id == param.member_id);
+			MemberRecordInfo record = row != null ? row.ToInfo() : new MemberRecordInfo { member_id = param.member_id };
+			return mock_send_one_member_record_notify(new CJsonMockSendParamOneMemberRecordNotify
+			{
+				member_record_info = record, member_total_record_info = record, member_reward_info = new MemberRewardInfo(param.member_id, new RewardInfo[0]),
+			});
+		}
+
 		/// <summary>Puts an equipment on a member; what the member wore of the same type is used up.</summary>
 		public override bool mock_recv_wear_equip(CJsonMockRecvParamWearEquip param)
 		{

@@ -107,7 +107,7 @@ namespace Selsatia.Tests
 			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
 		}
 
-		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held); a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) with his season's games on its records page; a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
 		[Fact]
 		public void MemberListSortsOpensADetailAndKeepsAStartingMember()
 		{
@@ -118,14 +118,17 @@ namespace Selsatia.Tests
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI")
 					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
 					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
+					+ "tap Global/MemberDetailUI/mRightArrowUI\nwait 1\ntap Global/MemberDetailUI/mRightArrowUI\nwait 1\nscreen\n"
 					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("scene: MemberList\n", output);
-				string sorted = screens[screens.Length - 4];
+				string sorted = screens[screens.Length - 5];
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
 				string detail = screens[screens.Length - 3];
 				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
+				string records = detail.Substring(detail.IndexOf("      mRecordCheckUI", StringComparison.Ordinal));
+				Assert.True(int.Parse(Regex.Match(records, "mThisYearLabelUI0001 \"(\\d+)\"").Groups[1].Value) > 0, records);
 				Assert.Contains("Member list sell starting message", screens[screens.Length - 2]);
 				string kept = screens[screens.Length - 1];
 				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
