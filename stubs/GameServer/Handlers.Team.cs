@@ -33,6 +33,7 @@ namespace GameServer
 				bool pitcher = cards[m.card_id][11] == DEF_POSITION.NO_1_PITCHER.ToString();
 				m.contract_period = (byte)Data.year;
 				m.contract_period_end = (byte)(Data.year + byte.Parse(cards[m.card_id][24]));
+				m.skill = Handlers.DefaultSkills(cards[m.card_id]);
 				m.member_type = (byte)MATCH_MEMBER_TYPE.STARTING;
 				m.atk_position = (byte)ATK_POSITION.BATTER;
 				m.def_position = (byte)Enum.Parse<DEF_POSITION>(cards[m.card_id][11]);
@@ -54,6 +55,12 @@ namespace GameServer
 			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
 		}
 
+		/// <summary>A card's skills as a new member holds them: its default skills (cl_new_character columns 67-72), one for each of its skill slots (column 66).</summary>
+		internal static uint[] DefaultSkills(string[] card)
+		{
+			return card.Skip(66).Take(int.Parse(card[65])).Select(uint.Parse).ToArray();
+		}
+
 		/// <summary>Makes the player's warehouse and equipment once: a depot member per character and an equipment per equipment row.</summary>
 		private void MakeTeamStock()
 		{
@@ -63,7 +70,7 @@ namespace GameServer
 			foreach (string[] row in MasterRows("cl_new_character"))
 			{
 				byte contractMin = byte.Parse(row[24]);
-				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, new uint[0], 1));
+				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, DefaultSkills(row), 1));
 			}
 			var random = new Random((int)mPlayer.Data.user_id);
 			foreach (string[] row in MasterRows("cl_equip"))
@@ -114,7 +121,7 @@ namespace GameServer
 			{
 				mPlayer.Depot.Remove(depot);
 				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
-					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period) };
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill };
 				mPlayer.Members.Add(member);
 				added.Add(member);
 			}

@@ -107,7 +107,7 @@ namespace Selsatia.Tests
 			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
 		}
 
-		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) with his season's games on its records page; a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) with his card's skills (as many as its slots) and, on its records page, his season's games; a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
 		[Fact]
 		public void MemberListSortsOpensADetailAndKeepsAStartingMember()
 		{
@@ -129,6 +129,8 @@ namespace Selsatia.Tests
 				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
 				string records = detail.Substring(detail.IndexOf("      mRecordCheckUI", StringComparison.Ordinal));
 				Assert.True(int.Parse(Regex.Match(records, "mThisYearLabelUI0001 \"(\\d+)\"").Groups[1].Value) > 0, records);
+				string skills = detail.Substring(detail.IndexOf("        mSkillScrollUI", StringComparison.Ordinal));
+				Assert.Equal(2, Regex.Matches(skills.Substring(0, skills.IndexOf("SortParent", StringComparison.Ordinal)), "mNameLabelUI \"Skill 2\"").Count);
 				Assert.Contains("Member list sell starting message", screens[screens.Length - 2]);
 				string kept = screens[screens.Length - 1];
 				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
