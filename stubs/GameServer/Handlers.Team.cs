@@ -33,6 +33,7 @@ namespace GameServer
 				bool pitcher = cards[m.card_id][11] == DEF_POSITION.NO_1_PITCHER.ToString();
 				m.contract_period = (byte)Data.year;
 				m.contract_period_end = (byte)(Data.year + byte.Parse(cards[m.card_id][24]));
+				m.skill = Handlers.DefaultSkills(cards[m.card_id]);
 				m.member_type = (byte)MATCH_MEMBER_TYPE.STARTING;
 				m.atk_position = (byte)ATK_POSITION.BATTER;
 				m.def_position = (byte)Enum.Parse<DEF_POSITION>(cards[m.card_id][11]);
@@ -54,6 +55,12 @@ namespace GameServer
 			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
 		}
 
+		/// <summary>A card's skills as a new member holds them: its default skills (cl_new_character columns 67-72), one for each of its skill slots (column 66).</summary>
+		internal static uint[] DefaultSkills(string[] card)
+		{
+			return card.Skip(66).Take(int.Parse(card[65])).Select(uint.Parse).ToArray();
+		}
+
 		/// <summary>Makes the player's warehouse and equipment once: a depot member per character and an equipment per equipment row.</summary>
 		private void MakeTeamStock()
 		{
@@ -63,7 +70,7 @@ namespace GameServer
 			foreach (string[] row in MasterRows("cl_new_character"))
 			{
 				byte contractMin = byte.Parse(row[24]);
-				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, new uint[0], 1));
+				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, DefaultSkills(row), 1));
 			}
 			var random = new Random((int)mPlayer.Data.user_id);
 			foreach (string[] row in MasterRows("cl_equip"))
@@ -114,7 +121,7 @@ namespace GameServer
 			{
 				mPlayer.Depot.Remove(depot);
 				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
-					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period) };
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill };
 				mPlayer.Members.Add(member);
 				added.Add(member);
 			}
@@ -143,6 +150,33 @@ namespace GameServer
 			if (mPlayer == null || mPlayer.Depot == null) return true;
 			foreach (DepotMemberData depot in mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id))) depot.is_new = 0;
 			return true;
+		}
+
+		/// <summary>Releases members for what the client's release dialog shows (cl_new_character sell_value_min, column 27, in money), told back in the sell notify.</summary>
+		private bool SellMember(ulong[] memberIds)
+		{
+			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
+			NewMemberData[] sold = mPlayer.Members.Where(m => memberIds.Contains(m.member_id)).ToArray();
+			mPlayer.Members.RemoveAll(m => sold.Contains(m));
+			uint money = 0, price;
+			foreach (NewMemberData member in sold) if (prices.TryGetValue(member.card_id, out price)) money += price;
+			mPlayer.Data.money += money;
+			return mock_send_sell_member_result_notify(new CJsonMockSendParamSellMemberResultNotify { player_data = mPlayer.Data, sell_member_data = sold, add_money = money });
+		}
+
+		/// <summary>A member's records for his detail: his row of the season's batting records (pitching, for a pitcher by his card's position); the stand-in's league is one season, so the total is the same.</summary>
+		public override bool mock_recv_get_one_member_record(CJsonMockRecvParamGetOneMemberRecord param)
+		{
+			if (mPlayer == null) return true;
+			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.member_id);
+			string[] card = member == null ? null : MasterRows("cl_new_character").FirstOrDefault(r => uint.Parse(r[0]) == member.card_id);
+			bool pitcher = card != null && card[11] == DEF_POSITION.NO_1_PITCHER.ToString();
+			League.RecordRow row = mPlayer.League.Records(!pitcher).FirstOrDefault(r => r.Idx == mPlayer.Data.idx && r.Member.member_id == param.member_id);
+			MemberRecordInfo record = row != null ? row.ToInfo() : new MemberRecordInfo { member_id = param.member_id };
+			return mock_send_one_member_record_notify(new CJsonMockSendParamOneMemberRecordNotify
+			{
+				member_record_info = record, member_total_record_info = record, member_reward_info = new MemberRewardInfo(param.member_id, new RewardInfo[0]),
+			});
 		}
 
 		/// <summary>Puts an equipment on a member; what the member wore of the same type is used up.</summary>

@@ -107,7 +107,7 @@ namespace Selsatia.Tests
 			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
 		}
 
-		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held); a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
+		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) with his card's skills (as many as its slots) and, on its records page, his season's games; a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
 		[Fact]
 		public void MemberListSortsOpensADetailAndKeepsAStartingMember()
 		{
@@ -118,14 +118,19 @@ namespace Selsatia.Tests
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI")
 					+ Footer(5) + "tap MemberListScene/mSortDialogUI/mTabButtonUIList/Name\nwait 2\nscreen\n"
 					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab1/mMemberPlateUI/mBaseFrame\nwait 2\nscreen\n"
+					+ "tap Global/MemberDetailUI/mRightArrowUI\nwait 1\ntap Global/MemberDetailUI/mRightArrowUI\nwait 1\nscreen\n"
 					+ "tap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("scene: MemberList\n", output);
-				string sorted = screens[screens.Length - 4];
+				string sorted = screens[screens.Length - 5];
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
 				string detail = screens[screens.Length - 3];
 				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
+				string records = detail.Substring(detail.IndexOf("      mRecordCheckUI", StringComparison.Ordinal));
+				Assert.True(int.Parse(Regex.Match(records, "mThisYearLabelUI0001 \"(\\d+)\"").Groups[1].Value) > 0, records);
+				string skills = detail.Substring(detail.IndexOf("        mSkillScrollUI", StringComparison.Ordinal));
+				Assert.Equal(2, Regex.Matches(skills.Substring(0, skills.IndexOf("SortParent", StringComparison.Ordinal)), "mNameLabelUI \"Skill 2\"").Count);
 				Assert.Contains("Member list sell starting message", screens[screens.Length - 2]);
 				string kept = screens[screens.Length - 1];
 				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
@@ -139,7 +144,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) and leaves the list.</summary>
+		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) for the sell value its dialog shows, paid to the player, and leaves the list.</summary>
 		[Fact]
 		public void MemberListReleasesAMemberOutOfTheOrder()
 		{
@@ -157,13 +162,15 @@ namespace Selsatia.Tests
 				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
 				client.send_contract_depot_member(new[] { released });
 				Run(client, () => contracted);
+				uint money = client.Player.money;
 
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI") + "screen\n"
-					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
-				string before = screens[screens.Length - 3];
+				string before = screens[screens.Length - 4];
 				Assert.Equal(4, MemberNames(before.Substring(before.IndexOf("  MemberListScene", StringComparison.Ordinal))).Length - 1);
+				Assert.Contains("Member list leave information: 20", screens[screens.Length - 3]);
 				Assert.Contains("Member list leave complete", screens[screens.Length - 2]);
 				string after = LastScreen(output);
 				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(after.Substring(after.IndexOf("  MemberListScene", StringComparison.Ordinal))).SkipLast(1).OrderBy(n => n));
@@ -175,6 +182,9 @@ namespace Selsatia.Tests
 				Run(again, () => members != null);
 				Assert.DoesNotContain(members, m => m.member_id == released);
 				Assert.Equal(3, members.Length);
+				again.send_load();
+				Run(again, () => again.Player != null);
+				Assert.Equal(money + 20, again.Player.money);
 			});
 		}
 
