@@ -34,6 +34,9 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.TeamSelect.TeamTargetUI.mTeamLogoUIList"] = (12, new[] { "Selsatia.Common.UILoopScale" }),
 			["Selsatia.Common.GachaResultDialog.mCardTextureUIList"] = (10, new string[0]),
 			["Selsatia.Scenes.DraftList.DraftBetTeamInfoUi.mAllTeamInfoUiCollection"] = (6, new string[0]),
+			// The draft list's sort dialog has a button for each sort type; the lottery a panel for each team of the group bidding.
+			["Selsatia.Scenes.DraftList.DraftListSortDialog.mSortButtonTable"] = (8, new string[0]),
+			["Selsatia.Common.DraftLotteryUI.mTeamInfoUIList"] = (6, new string[0]),
 			["Selsatia.Scenes.DraftDesignated.MemberInfoUI.mMemberParamUIList"] = (4, new string[0]),
 			["Selsatia.Common.MemberAcquiredUI.mCloseButtonUIList"] = (1, new string[0]),
 			["Selsatia.Common.ForcesAnalysisScene.MemberListUI"] = (3, new string[0]),

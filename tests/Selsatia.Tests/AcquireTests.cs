@@ -151,21 +151,25 @@ namespace Selsatia.Tests
 			Assert.Contains("mAccumulatedLabel", screens[2]);
 		}
 
-		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; a candidate is looked into and bet on with the team's draft points, and the list shows the bet.</summary>
+		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; a candidate is looked into and bet on with the team's draft points, and the list shows the bet (the highest bet first); its sort dialog sorts it by name.</summary>
 		[Fact]
 		public void DraftListBetsOnACandidate()
 		{
-			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\ntap mInvestigationButton\nwait 3\ntap mPlusButton\nwait 1\ntap mBetButton\nwait 5\nscreen\n",
+			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\ntap mInvestigationButton\nwait 3\ntap mPlusButton\nwait 1\ntap mBetButton\nwait 5\nscreen\n"
+				+ "tap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\ntap DraftListScene/mDraftListUi/mSortDialog/Name\nwait 2\nscreen\n",
 				client => DraftCandidatesWithPoints(client, 100));
 			Assert.Contains("scene: DraftSelect\n", output);
 			Assert.Contains("scene: DraftList\n", output);
 			string[] screens = output.Split("screen: ");
-			Assert.Equal(3, screens.Length);
+			Assert.Equal(4, screens.Length);
 			Assert.Contains("mMemberUiOrigin(Clone)", screens[1]);
 			Assert.Contains("mMyBetValue \"Common none\"", screens[1]);
 			Assert.DoesNotContain("Draft draft out", screens[1]);
 			Assert.Contains("mMyBetValue \"100\"", screens[2]);
 			Assert.Contains("mMaxBetValue \"100\"", screens[2]);
+			Func<string, string[]> names = screen => Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+			Assert.Equal(new[] { "New character 3", "New character 2" }, names(screens[2]));
+			Assert.Equal(new[] { "New character 2", "New character 3" }, names(screens[3]));
 		}
 
 		/// <summary>
@@ -206,7 +210,11 @@ namespace Selsatia.Tests
 			Assert.DoesNotContain("scene: DraftList\n", output);
 			string[] screens = output.Substring(select).Split("screen: ");
 			Assert.Equal(4, screens.Length);
-			Assert.Contains("mName \"Common character full name: New character 2 New character 2\"", screens[1].Substring(screens[1].IndexOf("  DraftResultScene\n")));
+			string drawing = screens[1].Substring(screens[1].IndexOf("  DraftResultScene\n"));
+			Assert.Contains("mName \"Common character full name: New character 2 New character 2\"", drawing);
+			// A panel for each team that bet: the player's own first, with its share of the points.
+			Assert.Matches("mTeamInfoUIList0\n(.*\n)*? *mPercentUI \"60\"\n *mTeamInfoUIList1\n(.*\n)*? *mPercentUI \"40\"\n", drawing);
+			Assert.DoesNotContain("mTeamInfoUIList2", drawing);
 			Assert.Contains("MemberAcquiredUI", screens[2]);
 			Assert.DoesNotContain("DraftResultScene", screens[3]);
 			Assert.Contains("mNomainationTitle \"Prev draft nomination: 1\"", screens[3]);
