@@ -28,11 +28,14 @@ namespace GameServer
 		/// <summary>
 		/// The town's pool buildings a frame tells (get_pool_building_data_list_notify): the stadium (the
 		/// STADIUM row of cl_building_base) and the TV station, which every town has from the start, and the
-		/// POOL buildings placed.
+		/// POOL buildings placed; and the PRODUCT buildings placed (get_product_building_data_list_notify).
 		/// </summary>
 		public void FillTown(object param)
 		{
 			FillTownCharas(param);
+			var products = param as CGameClientProtocol.CJsonMockSendParamGetProductBuildingDataListNotify;
+			if (products != null)
+				products.product_building_data_list = Sites.Values.Where(s => Handlers.MasterRows("cl_building_base").Any(c => uint.Parse(c[0]) == s.building_id && c[7] == "PRODUCT")).Select(Product).ToArray();
 			var pool = param as CGameClientProtocol.CJsonMockSendParamGetPoolBuildingDataListNotify;
 			if (pool == null) return;
 			Dictionary<uint, string[]> rows = Handlers.MasterRows("cl_building_base").ToDictionary(c => uint.Parse(c[0]));

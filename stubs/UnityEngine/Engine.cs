@@ -262,9 +262,6 @@ namespace UnityEngine
 			return go;
 		}
 
-		/// <summary>Set while the player looks an object up (GameObject.Find): that makes nothing.</summary>
-		internal static bool sLookingUp;
-
 		/// <summary>The objects the stand-in made for the scene's serialized fields.</summary>
 		private static readonly HashSet<GameObject> sMadeForScene = new HashSet<GameObject>();
 
@@ -274,7 +271,6 @@ namespace UnityEngine
 		/// </summary>
 		internal static Transform SceneChild(Transform parent, string name)
 		{
-			if (sLookingUp) return null;
 			return sMadeForScene.Contains(parent.gameObject) ? Child(parent.gameObject, name).transform : null;
 		}
 

@@ -147,16 +147,25 @@ namespace UnityEngine
 				string[] parts = name.Trim('/').Split('/');
 				foreach (GameObject root in Engine.AllGameObjects().Where(g => g.transform.parent == null && g.name == parts[0] && g.activeInHierarchy))
 				{
-					Engine.sLookingUp = true;
-					Transform t;
-					try { t = root.transform.Find(string.Join("/", parts.Skip(1))); }
-					finally { Engine.sLookingUp = false; }
-					if (parts.Length == 1) return root;
-					if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+					Transform t = FindActive(root.transform, parts, 1);
+					if (t != null) return t.gameObject;
 				}
 				return null;
 			}
 			return Engine.AllGameObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+		}
+
+		/// <summary>The active object at the path's parts from at on, below t: each part is looked for in every active child of its name, in order (several alike: a town's icons), until the rest of the path is found.</summary>
+		private static Transform FindActive(Transform t, string[] parts, int at)
+		{
+			if (at == parts.Length) return t;
+			foreach (Transform child in t)
+			{
+				if (child.name != parts[at] || !child.gameObject.activeInHierarchy) continue;
+				Transform found = FindActive(child, parts, at + 1);
+				if (found != null) return found;
+			}
+			return null;
 		}
 
 		public static GameObject FindWithTag(string tag) { return Engine.AllGameObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }

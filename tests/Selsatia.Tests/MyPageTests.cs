@@ -139,6 +139,25 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// A product building (Building 3, on the list's last tab) placed: once its product time has passed,
+		/// the town's check shows its icon, which collects the product (get_product): its draft points show.
+		/// </summary>
+		[Fact]
+		public void AProductBuildingsProductIsCollectedFromItsIcon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\n"
+					+ "tap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-6/mButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n"
+					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
+				Assert.Contains("Label \"My page label effect draft point format: 30\"", Shown(output, "mLabelEffect"));
+				Assert.Contains("mDraftPointLabelUI \"30\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>
 		/// The stadium levels up when its exp reaches the next level's start: the debug menu's stadium button
 		/// (the client's only request that raises it, cheat_command UPDATE_STADIUM_EXP) sends it over MyPage,
 		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
@@ -202,6 +221,24 @@ namespace Selsatia.Tests
 				client.send_check_login_bonus();
 				Run(client, () => checks == 2);
 				Assert.Null(bonus);
+			});
+		}
+
+		/// <summary>A placed product building comes with the next load (get_product_building_data_list_notify), from which the town stands it again.</summary>
+		[Fact]
+		public void APlacedProductBuildingComesWithLoad()
+		{
+			WithPlayer("mypage-product", client =>
+			{
+				bool placed = false;
+				ProductBuildingData[] products = null;
+				client.Recv_set_building_r_completed += r => placed = true;
+				client.Recv_get_product_building_data_list_notify_completed += n => products = n.product_building_data_list;
+				client.send_set_building(3, 1, 3, 3, 0, 0);
+				Run(client, () => placed);
+				client.send_load();
+				Run(client, () => products != null);
+				Assert.Equal(3u, Assert.Single(products).base_data.building_id);
 			});
 		}
 
