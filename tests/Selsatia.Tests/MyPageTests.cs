@@ -82,6 +82,19 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The BuildingList's town status: its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
+		[Fact]
+		public void TheTownStatusListsTheTownsCharacters()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\ntap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mNameUI \"Town chara 1\"", Shown(output, "mTownCharaScrollUIGameObject"));
+				Assert.DoesNotContain("Exception", output);
+			});
+		}
+
 		/// <summary>
 		/// The list's own check: with the only building of its kind placed and no draft points to buy
 		/// another, the list greys it out and its build button places nothing.

@@ -211,8 +211,8 @@ namespace Selsatia.Scenes.MyPage2
 			mTownCharaButton.mCanRelease += () => canRelease.Call(false);
 			mCloseButton.mCanRelease += () => canRelease.Call(false);
 
-			mTopicsButton.mCanRelease += () => mTopicsButton.IsGrayout;
-			mTownCharaButton.mCanRelease += () => mTownCharaButton.IsGrayout;
+			mTopicsButton.mCanRelease += () => !mTopicsButton.IsGrayout;
+			mTownCharaButton.mCanRelease += () => !mTownCharaButton.IsGrayout;
 
 
 			mCloseButton.mReleased += Close;
