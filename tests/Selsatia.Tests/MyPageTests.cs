@@ -82,6 +82,19 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The BuildingList's town status: its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
+		[Fact]
+		public void TheTownStatusListsTheTownsCharacters()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\ntap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mNameUI \"Town chara 1\"", Shown(output, "mTownCharaScrollUIGameObject"));
+				Assert.DoesNotContain("Exception", output);
+			});
+		}
+
 		/// <summary>
 		/// The list's own check: with the only building of its kind placed and no draft points to buy
 		/// another, the list greys it out and its build button places nothing.
@@ -135,6 +148,25 @@ namespace Selsatia.Tests
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
 				Assert.Contains("Label \"My page label effect draft point format: 10\"", Shown(output, "mLabelEffect"));
 				Assert.Contains("mDraftPointLabelUI \"10\"", output.Substring(output.LastIndexOf("screen: ")));
+			});
+		}
+
+		/// <summary>
+		/// A product building (Building 3, on the list's last tab) placed: once its product time has passed,
+		/// the town's check shows its icon, which collects the product (get_product): its draft points show.
+		/// </summary>
+		[Fact]
+		public void AProductBuildingsProductIsCollectedFromItsIcon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\n"
+					+ "tap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-6/mButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n"
+					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
+				Assert.Contains("Label \"My page label effect draft point format: 30\"", Shown(output, "mLabelEffect"));
+				Assert.Contains("mDraftPointLabelUI \"30\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
 		}
 
@@ -202,6 +234,24 @@ namespace Selsatia.Tests
 				client.send_check_login_bonus();
 				Run(client, () => checks == 2);
 				Assert.Null(bonus);
+			});
+		}
+
+		/// <summary>A placed product building comes with the next load (get_product_building_data_list_notify), from which the town stands it again.</summary>
+		[Fact]
+		public void APlacedProductBuildingComesWithLoad()
+		{
+			WithPlayer("mypage-product", client =>
+			{
+				bool placed = false;
+				ProductBuildingData[] products = null;
+				client.Recv_set_building_r_completed += r => placed = true;
+				client.Recv_get_product_building_data_list_notify_completed += n => products = n.product_building_data_list;
+				client.send_set_building(3, 1, 3, 3, 0, 0);
+				Run(client, () => placed);
+				client.send_load();
+				Run(client, () => products != null);
+				Assert.Equal(3u, Assert.Single(products).base_data.building_id);
 			});
 		}
 
