@@ -1,8 +1,9 @@
 // Stand-in for the game server: the practice board (sugoroku). A start lays the board out as a path of
 // cells over the town's main area (area 1 of cl_place_area, where the client finds a cell's place), one
-// per row of the param-cell master and then one per row of the event-result master, between a start and a goal, joined by roads; the end grades
+// per row of the param-cell master and then one per row of the event-result master, between a start and a goal, joined by roads,
+// and an item cell on a plot left over; the end grades
 // the run with the clear-rank master and adds the exp gained to the member who played it, the draft points
-// of the NPCs met (to a run that reached the goal), and spends the items taken onto the board.
+// of the NPCs met and the items picked up (to a run that reached the goal), and spends the items taken onto the board.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,6 +83,18 @@ namespace GameServer
 			{
 				roads.Add(new SugorokuRoadData(cells[i - 1].x, cells[i - 1].y, cells[i].x, cells[i].y, ROAD_LIFE));
 			}
+			// A plot left over holds an item cell (one of the first item), on a side road joining the cells beside it.
+			if (plots.Count > cells.Count)
+			{
+				var item = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
+				item.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM);
+				item.sugoroku_cell_item = new[] { new SugorokuCellItem(int.Parse(MasterRows("cl_item")[0][0]), (int)SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM, 1) };
+				foreach (SugorokuCellData beside in cells.Where(c => Math.Abs((int)c.x - (int)item.x) + Math.Abs((int)c.y - (int)item.y) == 1))
+				{
+					roads.Add(new SugorokuRoadData(beside.x, beside.y, item.x, item.y, ROAD_LIFE));
+				}
+				cells.Add(item);
+			}
 			mock_send_sugoroku_cell_notify(new CJsonMockSendParamSugorokuCellNotify { sugoroku_cell_data_list = cells.ToArray() });
 			mock_send_sugoroku_road_data_notify(new CJsonMockSendParamSugorokuRoadDataNotify { sugoroku_road_data = roads.ToArray() });
 
@@ -91,7 +104,7 @@ namespace GameServer
 			string[] dpRow = dpChara == null ? null : MasterRows("cl_town_chara_sugoroku_add_item").FirstOrDefault(r => r[0] == dpChara[0]);
 			if (dpRow != null)
 			{
-				SugorokuCellData stand = cells[cells.Count - 2];
+				SugorokuCellData stand = cells[cells.FindIndex(c => c.is_goal != 0) - 1];
 				var npc = new SugorokuNpcData { npc_unique_id = 1, npc_id = uint.Parse(dpRow[1]), town_chara_id = uint.Parse(dpChara[0]), disp_turn = 0, x = stand.x, y = stand.y };
 				npc.add_item_npc_data = new[] { new AddItemNpcData(int.Parse(dpRow[2]), int.Parse(dpRow[3])) };
 				mPlayer.SugorokuNpcDraftPoints[npc.npc_unique_id] = int.Parse(dpRow[2]);
@@ -137,6 +150,14 @@ namespace GameServer
 			int dp = param.is_goal == 0 ? 0 : (param.appear_npc_id_list ?? new uint[0]).Sum(id => mPlayer.SugorokuNpcDraftPoints.TryGetValue(id, out int n) ? n : 0);
 			mPlayer.Data.draft_point += (uint)dp;
 			mPlayer.SugorokuNpcDraftPoints.Clear();
+			// The items picked up from item cells go to a run that reached the goal.
+			if (param.is_goal != 0)
+			{
+				foreach (SugorokuCellItem got in (param.get_item_cell ?? new SugorokuCellItem[0]).Where(i => i.item_type == (int)SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM))
+				{
+					mPlayer.AddItem((uint)got.item_id, (uint)got.num);
+				}
+			}
 			// The items taken onto the board are spent; the result carries their new stacks.
 			foreach (ItemData taken in mPlayer.SugorokuTakenItems) taken.stack_num--;
 			ItemData[] spent = mPlayer.SugorokuTakenItems.ToArray();

@@ -232,6 +232,30 @@ namespace Selsatia.Tests
 			});
 		}
 
+		[Fact]
+		public void PracticesItemCellGivesItsItemToARunThatReachesTheGoal()
+		{
+			WithServer(port =>
+			{
+				// Along the first row, then down the side road onto the item cell (the plot left over), on to the goal.
+				uint before = 0;
+				string output = PlayFromMyPage(port, c =>
+				{
+					StartEveryMember(c);
+					before = HeldStack(c, 1);
+				}, ToBoard +
+					"tap mPlaceButton#2\nwait 15\nscreen\ntap mPlaceButton#4\nwait 15\nscreen\n" +
+					"tap mPlaceButton#4\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n", out string platformId);
+				string[] screens = Screens(output);
+				// Picked up, the item is kept; the result of the cleared run lists it as got, and the server gives it.
+				Assert.Contains("mTotalCountLabelUI \"0\"", screens[0]);
+				Assert.Contains("mTotalCountLabelUI \"1\"", screens[1]);
+				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
+				Assert.Contains("mCount \"Sugoroku item count format: 1\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
+				Assert.Equal(before + 1, HeldStack(SignIn(port, platformId), 1));
+			});
+		}
+
 		/// <summary>The stack the server holds of an item (get_item_inventory).</summary>
 		private static uint HeldStack(Client client, uint itemId)
 		{

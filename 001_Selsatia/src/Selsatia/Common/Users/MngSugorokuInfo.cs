@@ -126,6 +126,31 @@ namespace Selsatia.Common.Users {
 			MngSugorokuInfo.PitcherMiniMapDataList.Set( param.pitcher_sugoroku_cell_data_list );
 		}
 
+		/// <summary>
+		/// The items picked up from the board's item cells, as the cell gives them (the kinds a cell can hold).
+		/// </summary>
+		private static SugorokuCellItem[] CreateItemSendData( List<AcquisitionItemData> dataList ) {
+			List<SugorokuCellItem> itemDataList = new List<SugorokuCellItem>();
+
+			foreach( var dt in dataList ) {
+				SUGOROKU_ITEM_CELL_ITEM_TYPE type = ( (SUGOROKU_ITEM_CELL_ITEM_TYPE[])Enum.GetValues( typeof( SUGOROKU_ITEM_CELL_ITEM_TYPE ) ) )
+					.FirstOrDefault( t => t != SUGOROKU_ITEM_CELL_ITEM_TYPE.NONE && t.ToRewardType() == dt.RewardType );
+				if( type == SUGOROKU_ITEM_CELL_ITEM_TYPE.NONE ) {
+					continue;
+				}
+
+				SugorokuCellItem tmp = new SugorokuCellItem();
+
+				tmp.setItemType( type );
+				tmp.item_id = (int)dt.DetailID;
+				tmp.num = dt.Count;
+
+				itemDataList.Add( tmp );
+			}
+
+			return itemDataList.ToArray();
+		}
+
 		private static MemberGetExpData[] CreateExpSendData( Dictionary<PARAM_TYPE, int> dataList ) {
 			List<MemberGetExpData> expDataList = new List<MemberGetExpData>();
 
@@ -272,7 +297,7 @@ namespace Selsatia.Common.Users {
 			// OverflowException outside 0 to 255. The uint casts are unchecked, so negative values
 			// wrap. encountNpcList must not be null.
 			protocol.send_new_end_sugoroku( log, Convert.ToByte( is_goal ), member_id, CreateExpSendData( getExpDataList ), encountNpcList.ToArray(), count, (uint)remain_life,
-				 (uint)fever_count, (uint)fever_get_exp, (uint)boost_get_exp, Convert.ToByte( max_combo ), new SugorokuCellItem[0] );
+				 (uint)fever_count, (uint)fever_get_exp, (uint)boost_get_exp, Convert.ToByte( max_combo ), CreateItemSendData( getCellItemDataList ) );
 		}
 
 		private static void RecvSugorokuResultNotify( RecvSugorokuResultNotify param ) {

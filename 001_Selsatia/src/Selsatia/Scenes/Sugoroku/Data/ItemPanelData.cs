@@ -20,8 +20,8 @@ namespace Selsatia.Scenes.Sugoroku.Data
 
 		public override PlaneBase SpriteObject
 		{
-			// Valid only after Create's callback has set Index.
-			get { return SugorokuManager.TownUI.ItemList[Index]; }
+			// None until Create's callback has set Index (the board's fall moves the cell before its item's plane is made).
+			get { return Index <= SugorokuManager.TownUI.ItemList.LastIndex ? SugorokuManager.TownUI.ItemList[Index] : null; }
 		}
 
 		public void Create( System.Action onEnded = null )
