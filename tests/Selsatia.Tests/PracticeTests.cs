@@ -217,16 +217,19 @@ namespace Selsatia.Tests
 				}, ToBoard +
 					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
 					"tap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\ntap mPlaceButton#3\nwait 15\nscreen\ntap mTapScreen\nwait 15\nscreen\n" +
-					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n", out string platformId);
+					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n" +
+					"wait 10\ntap mCloseButton\nwait 15\nscreen\n", out string platformId);
 				string[] screens = Screens(output);
 				// The meeting plays the town character's cut event; closed, its draft points are kept; the
-				// result of the cleared run lists them as got.
+				// result of the cleared run lists them as got, and its count (the member's exp over several
+				// levels) ends, so it closes.
 				Assert.Equal(1, Count(screens[0], "mCutEventDialog"));
 				Assert.Contains("mTotalCountLabelUI \"0\"", screens[0]);
 				Assert.Equal(0, Count(screens[1], "mCutEventDialog"));
 				Assert.Contains("mTotalCountLabelUI \"1\"", screens[1]);
 				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
 				Assert.Contains("mCount \"Sugoroku item count format: 10\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
+				Assert.Equal(0, Count(screens[3], "mResultDialog"));
 
 				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
 			});
