@@ -107,6 +107,7 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, (string Field, object Value)[]> WidgetValues = new Dictionary<string, (string, object)[]>
 		{
 			["Selsatia.Scenes.Shop.ShopCategoryScrollUI.mScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
+			["Selsatia.Scenes.ItemList.ItemListScene.mItemCategoryScrollUI"] = new (string, object)[] { ("mIsCentering", true) },
 			// A game's scoreboard has a column for each of the nine innings; the one for extra innings up to the twelfth.
 			["Selsatia.Scenes.GameResult.ScoreUI.mScoreboardUIWithoutExtraGame"] = new (string, object)[] { ("mInningCount", 9) },
 			["Selsatia.Scenes.GameResult.ScoreUI.mScoreboardUI"] = new (string, object)[] { ("mInningCount", 12) },

@@ -128,21 +128,18 @@ namespace GameServer
 			return mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = added.ToArray() });
 		}
 
-		/// <summary>Sells warehouse members for what the character master gives (sell_value_min, column 27, in money).</summary>
+		/// <summary>Sells warehouse members for the draft points the client's sell dialog shows (cl_new_character sell_value_min, column 27), told back in the sell notify.</summary>
 		public override bool mock_recv_sell_depot_member(CJsonMockRecvParamSellDepotMember param)
 		{
 			if (mPlayer == null) return true;
 			MakeTeamStock();
 			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
-			foreach (ulong id in param.depot_member_id_list)
-			{
-				DepotMemberData depot = mPlayer.Depot.FirstOrDefault(d => d.depot_member_id == id);
-				if (depot == null) continue;
-				mPlayer.Depot.Remove(depot);
-				uint price;
-				if (prices.TryGetValue(depot.card_id, out price)) mPlayer.Data.money += price;
-			}
-			return true;
+			DepotMemberData[] sold = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToArray();
+			mPlayer.Depot.RemoveAll(d => sold.Contains(d));
+			uint draftPoint = 0, price;
+			foreach (DepotMemberData depot in sold) if (prices.TryGetValue(depot.card_id, out price)) draftPoint += price;
+			mPlayer.Data.draft_point += draftPoint;
+			return mock_send_sell_depot_member_result_notify(new CJsonMockSendParamSellDepotMemberResultNotify { player_data = mPlayer.Data, sell_depot_member_data = sold, add_draft_point = draftPoint });
 		}
 
 		public override bool mock_recv_update_depot_member_new_flag(CJsonMockRecvParamUpdateDepotMemberNewFlag param)

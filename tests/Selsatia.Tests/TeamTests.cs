@@ -65,7 +65,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>TeamInfo from MyPage's menu: the team's information and the season rank dialog (footer).</summary>
+		/// <summary>TeamInfo from MyPage's menu: the team's information, its power (cl_team_power_rate and order rate rows for each member's place) and the season rank dialog (footer).</summary>
 		[Fact]
 		public void TeamInfoShowsTheTeamAndOpensTheSeasonRankDialog()
 		{
@@ -78,26 +78,39 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: TeamInfo\n", output);
 				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", screen);
 				Assert.Contains("mTeamYearLabelUI \"1\"", screen);
+				Assert.True(int.Parse(Regex.Match(screen, "mTeamPowerLabelUI \"(\\d+)\"").Groups[1].Value) > 0, screen);
 				Assert.Contains("mSeasonRankDialogUI", screen);
 			});
 		}
 
-		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot).</summary>
+		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot), then the next sold (sell_depot_member) for the draft points its dialog shows.</summary>
 		[Fact]
-		public void WarehouseContractsADepotMember()
+		public void WarehouseContractsAndSellsDepotMembers()
 		{
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				Client client;
+				string data = PastTheTutorial(port, out platformId, out client, named: true);
+				client.send_new_get_player_info();
+				Run(client, () => client.Player != null);
+				uint draftPoint = client.Player.draft_point;
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mWarehouseButton/mButton\nwait 10\nscreen\n"
-					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\n"
+					+ "tap mSellButtonUI\nwait 1\nscreen\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: Warehouse\n", output);
-				string before = output.Substring(0, output.LastIndexOf("screen: ", StringComparison.Ordinal));
-				Assert.Equal(3, Regex.Matches(before.Substring(before.LastIndexOf("screen: ", StringComparison.Ordinal)), "mName \"Common character full name: New character \\d").Count - 1);
-				string after = LastScreen(output);
-				Assert.Equal(2, Regex.Matches(after, "mName \"Common character full name: New character \\d").Count - 1);
-				Assert.Contains("mFielderCountUI \"4\"", after);
+				string[] screens = output.Split("screen: ");
+				Assert.Equal(3, Regex.Matches(screens[^4], "mName \"Common character full name: New character \\d").Count - 1);
+				Assert.Equal(2, Regex.Matches(screens[^3], "mName \"Common character full name: New character \\d").Count - 1);
+				Assert.Contains("mFielderCountUI \"4\"", screens[^3]);
+				string price = Regex.Match(screens[^2], "Warehouse sell information: (\\d+)").Groups[1].Value;
+				Assert.Equal(1, Regex.Matches(screens[^1], "mName \"Common character full name: New character \\d").Count - 1);
+
+				client = SignIn(port, platformId);
+				client.send_new_get_player_info();
+				Run(client, () => client.Player != null);
+				Assert.Equal(draftPoint + uint.Parse(price), client.Player.draft_point);
 			});
 		}
 
@@ -241,23 +254,34 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>ItemList: the drink is sold (sell_item) for its price in money.</summary>
+		/// <summary>ItemList: the drink is sold (sell_item) for its price in money, then, on the equipment's tab, the first equipment (sell_equip).</summary>
 		[Fact]
-		public void ItemListSellsAnItem()
+		public void ItemListSellsAnItemAndAnEquipment()
 		{
 			WithServer(port =>
 			{
 				string platformId;
 				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI")
-					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
-				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", output.Split("screen: ")[^2]);
-				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", LastScreen(output));
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap mScrollItemPrefab(Clone)-3\nwait 2\ntap ItemListScene/mEquipItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\n"
+					+ "tap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", screens[^4]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", screens[^3]);
+				Match equipMoney = Regex.Match(screens[^2], "mConfirmMoneyNumUI \"(\\d+) (\\d+)\"");
+				Assert.Equal(int.Parse(equipMoney.Groups[1].Value) + 1, int.Parse(equipMoney.Groups[2].Value));
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Equip 1[-]\"", screens[^1]);
 				Client client = SignIn(port, platformId);
 				Assert.Equal(new uint[] { 2, 3 }, HeldItems(client));
+				EquipData[] equips = null;
+				client.Recv_get_equip_list_notify_completed += n => equips = n.equip_data_list;
+				client.send_new_get_all_member_data();
+				Run(client, () => equips != null);
+				Assert.DoesNotContain(equips, e => e.equip_id == 1);
 				client.send_new_get_player_info();
 				Run(client, () => client.Player != null);
-				Assert.Equal(10010u, client.Player.money);
+				Assert.Equal(10011u, client.Player.money);
 			});
 		}
 
