@@ -387,23 +387,25 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// A team of nine batters through the test's own client: ten members drawn from the money gacha, the first nine
-		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher).
+		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher), the tenth on the bench.
 		/// </summary>
-		private static void StartNineMembers(Client client)
+		private static NewMemberData[] StartNineMembers(Client client)
 		{
 			bool drawn = false, set = false;
 			NewMemberData[] members = null;
 			client.Recv_gacha_lottery_r_completed += r => drawn = true;
 			client.send_gacha_lottery(2, 10, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
 			Run(client, () => drawn);
-			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+			client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
 			client.send_new_get_all_member_data();
 			Run(client, () => members != null);
 			NewSettingOrderMemberData[] starting = members.Take(9).Select((m, i) => new NewSettingOrderMemberData(m.member_id, m.idx, (byte)ATK_POSITION.BATTER, (byte)(i + 1), (byte)MATCH_MEMBER_TYPE.STARTING,
 				(byte)(i == 0 ? 1 : 0), (byte)(i + 1), (byte)(i == 0 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE), 0)).ToArray();
+			var bench = new[] { new NewSettingOrderMemberData(members[9].member_id, members[9].idx, (byte)ATK_POSITION.BATTER, 0, (byte)MATCH_MEMBER_TYPE.BENCH, 0, 0, 0, 0) };
 			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
-			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
+			client.send_new_set_order_member_data(starting, bench, new NewSettingOrderMemberData[0]);
 			Run(client, () => set);
+			return members;
 		}
 
 		/// <summary>The names of the starting order a screen print shows, in batting order.</summary>
@@ -415,21 +417,26 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// OrderSetting: the pitchers' list holds the starting pitcher in the first starter's slot; the second and third
-		/// batters exchanged and the order saved on leaving (back); the next start shows the new order.
+		/// batters exchanged, the fourth's and fifth's positions exchanged (their position buttons) and the sixth exchanged
+		/// with the bench's member, the order saved on leaving (back); the next start shows the new order and the server holds it.
 		/// </summary>
 		[Fact]
-		public void OrderSettingSavesAnExchangedBattingOrder()
+		public void OrderSettingSavesAnExchangedOrder()
 		{
 			WithServer(port =>
 			{
+				string platformId;
 				Client client;
-				string data = PastTheTutorial(port, out _, out client, named: true);
-				StartNineMembers(client);
-				const string slot = "tap OrderSettingScene/mBatterOrderListUI/mStartingMemberUI/{0}-mPrefabItem(Clone)/mColliderUI\nwait 1\n";
+				string data = PastTheTutorial(port, out platformId, out client, named: true);
+				NewMemberData[] members = StartNineMembers(client);
+				const string slot = "tap OrderSettingScene/mBatterOrderListUI/{0}/{1}-mPrefabItem(Clone)/{2}\nwait 1\n";
+				const string exchange = "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\n";
 				string order = PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\n";
 				string output = PlayerRun.Play(order + "tap OrderSettingScene/mButtonUIList/mPitcherButton\nwait 3\nscreen\ntap OrderSettingScene/mButtonUIList/mBatterButton\nwait 3\n"
-					+ string.Format(slot, 1) + string.Format(slot, 2)
-					+ "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\ntap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+					+ string.Format(slot, "mStartingMemberUI", 1, "mColliderUI") + string.Format(slot, "mStartingMemberUI", 2, "mColliderUI") + exchange
+					+ string.Format(slot, "mStartingMemberUI", 3, "mPositionButtonUI") + string.Format(slot, "mStartingMemberUI", 4, "mPositionButtonUI") + exchange
+					+ string.Format(slot, "mStartingMemberUI", 5, "mColliderUI") + string.Format(slot, "mSubMemberUI", 0, "mColliderUI") + exchange
+					+ "tap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
 				string[] before = StartingNames(output.Split("screen: ")[1]);
 				Assert.Equal(9, before.Length);
 				string pitchers = output.Split("screen: ")[2];
@@ -438,8 +445,18 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: MyPage\n", output.Substring(output.LastIndexOf("scene: OrderSetting", StringComparison.Ordinal)));
 
 				string[] after = StartingNames(LastScreen(PlayerRun.Play(order + "quit\n", null, data, port)));
-				Assert.Equal(new[] { before[0], before[2], before[1] }.Concat(before.Skip(3)), after);
-				Assert.NotEqual(before, after);
+				Assert.Equal(new[] { before[0], before[2], before[1], before[3], before[4], "New character " + members[9].card_id }.Concat(before.Skip(6)), after);
+
+				NewMemberData[] saved = null;
+				client = SignIn(port, platformId);
+				client.Recv_new_all_member_data_notify_completed += n => saved = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => saved != null);
+				Func<int, NewMemberData> member = i => saved.Single(m => m.member_id == members[i].member_id);
+				Assert.Equal(new[] { 3, 2 }, new[] { member(1).batter_order, member(2).batter_order }.Select(o => (int)o));
+				Assert.Equal(new[] { DEF_POSITION.NO_5_THIRD, DEF_POSITION.NO_4_SECOND }, new[] { member(3).def_position, member(4).def_position }.Select(p => (DEF_POSITION)p));
+				Assert.Equal((MATCH_MEMBER_TYPE.STARTING, DEF_POSITION.NO_6_SHORT, 6), ((MATCH_MEMBER_TYPE)member(9).member_type, (DEF_POSITION)member(9).def_position, (int)member(9).batter_order));
+				Assert.Equal(MATCH_MEMBER_TYPE.BENCH, (MATCH_MEMBER_TYPE)member(5).member_type);
 			});
 		}
 
