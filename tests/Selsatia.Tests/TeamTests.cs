@@ -238,19 +238,24 @@ namespace Selsatia.Tests
 			return items.Where(i => i.stack_num > 0).Select(i => i.item_id).OrderBy(i => i).ToArray();
 		}
 
-		/// <summary>ItemList from MyPage's menu: the drink the player holds is used on him (use_item_player).</summary>
+		/// <summary>ItemList from MyPage's menu: the drink the player holds is used on him (use_item_player), then, on the other items' tab, the batters' item on the member the member dialog selects (use_item_member).</summary>
 		[Fact]
-		public void ItemListUsesAnItem()
+		public void ItemListUsesItemsOnThePlayerAndAMember()
 		{
 			WithServer(port =>
 			{
 				string platformId;
 				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI") + "screen\n"
-					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
-				Assert.Contains("mTitleUI \"Item 1\"", output.Split("screen: ")[^2]);
-				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", LastScreen(output));
-				Assert.Equal(new uint[] { 2, 3 }, HeldItems(SignIn(port, platformId)));
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap mScrollItemPrefab(Clone)-4\nwait 2\ntap ItemListScene/mOtherItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\nscreen\n"
+					+ "tap ItemListScene/mMemberSelectDialogUI/mUseButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("mTitleUI \"Item 1\"", screens[^4]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", screens[^3]);
+				Assert.Contains("New character 1", screens[^2].Substring(screens[^2].IndexOf("    mMemberSelectDialogUI", StringComparison.Ordinal)));
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 3[-]\"", screens[^1]);
+				Assert.Equal(new uint[] { 2 }, HeldItems(SignIn(port, platformId)));
 			});
 		}
 
