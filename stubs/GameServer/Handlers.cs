@@ -138,7 +138,8 @@ namespace GameServer
 				if (price.Key == "MONEY") mPlayer.Data.money += price.Value * sold.sell_num;
 				else if (price.Key == "DRAFT_POINT") mPlayer.Data.draft_point += price.Value * sold.sell_num;
 			}
-			return true;
+			// The sale has no result notify of its own: the player's data tells the client its new money and draft points.
+			return mock_send_get_player_info_notify(new CJsonMockSendParamGetPlayerInfoNotify { player_data = mPlayer.Data });
 		}
 
 		public override bool mock_recv_use_item_player(CJsonMockRecvParamUseItemPlayer param)

@@ -259,7 +259,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>ItemList: the drink is sold (sell_item) for its price in money, then, on the equipment's tab, the first equipment (sell_equip).</summary>
+		/// <summary>ItemList: the drink is sold (sell_item) for its price in money, then, on the equipment's tab, the first equipment (sell_equip), its dialog counting from the money the first sale left.</summary>
 		[Fact]
 		public void ItemListSellsAnItemAndAnEquipment()
 		{
@@ -274,8 +274,7 @@ namespace Selsatia.Tests
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", screens[^4]);
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", screens[^3]);
-				Match equipMoney = Regex.Match(screens[^2], "mConfirmMoneyNumUI \"(\\d+) (\\d+)\"");
-				Assert.Equal(int.Parse(equipMoney.Groups[1].Value) + 1, int.Parse(equipMoney.Groups[2].Value));
+				Assert.Contains("mConfirmMoneyNumUI \"10010 10011\"", screens[^2]);
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Equip 1[-]\"", screens[^1]);
 				Client client = SignIn(port, platformId);
 				Assert.Equal(new uint[] { 2, 3 }, HeldItems(client));
