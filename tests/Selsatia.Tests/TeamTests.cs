@@ -65,7 +65,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>TeamInfo from MyPage's menu: the team's information and the season rank dialog (footer).</summary>
+		/// <summary>TeamInfo from MyPage's menu: the team's information, its power (cl_team_power_rate and order rate rows for each member's place) and the season rank dialog (footer).</summary>
 		[Fact]
 		public void TeamInfoShowsTheTeamAndOpensTheSeasonRankDialog()
 		{
@@ -78,26 +78,39 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: TeamInfo\n", output);
 				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", screen);
 				Assert.Contains("mTeamYearLabelUI \"1\"", screen);
+				Assert.True(int.Parse(Regex.Match(screen, "mTeamPowerLabelUI \"(\\d+)\"").Groups[1].Value) > 0, screen);
 				Assert.Contains("mSeasonRankDialogUI", screen);
 			});
 		}
 
-		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot).</summary>
+		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot), then the next sold (sell_depot_member) for the draft points its dialog shows.</summary>
 		[Fact]
-		public void WarehouseContractsADepotMember()
+		public void WarehouseContractsAndSellsDepotMembers()
 		{
 			WithServer(port =>
 			{
 				string platformId;
-				string data = PastTheTutorial(port, out platformId, out _, named: true);
+				Client client;
+				string data = PastTheTutorial(port, out platformId, out client, named: true);
+				client.send_new_get_player_info();
+				Run(client, () => client.Player != null);
+				uint draftPoint = client.Player.draft_point;
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mWarehouseButton/mButton\nwait 10\nscreen\n"
-					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+					+ "tap mContractButtonUI\nwait 1\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\n"
+					+ "tap mSellButtonUI\nwait 1\nscreen\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("scene: Warehouse\n", output);
-				string before = output.Substring(0, output.LastIndexOf("screen: ", StringComparison.Ordinal));
-				Assert.Equal(3, Regex.Matches(before.Substring(before.LastIndexOf("screen: ", StringComparison.Ordinal)), "mName \"Common character full name: New character \\d").Count - 1);
-				string after = LastScreen(output);
-				Assert.Equal(2, Regex.Matches(after, "mName \"Common character full name: New character \\d").Count - 1);
-				Assert.Contains("mFielderCountUI \"4\"", after);
+				string[] screens = output.Split("screen: ");
+				Assert.Equal(3, Regex.Matches(screens[^4], "mName \"Common character full name: New character \\d").Count - 1);
+				Assert.Equal(2, Regex.Matches(screens[^3], "mName \"Common character full name: New character \\d").Count - 1);
+				Assert.Contains("mFielderCountUI \"4\"", screens[^3]);
+				string price = Regex.Match(screens[^2], "Warehouse sell information: (\\d+)").Groups[1].Value;
+				Assert.Equal(1, Regex.Matches(screens[^1], "mName \"Common character full name: New character \\d").Count - 1);
+
+				client = SignIn(port, platformId);
+				client.send_new_get_player_info();
+				Run(client, () => client.Player != null);
+				Assert.Equal(draftPoint + uint.Parse(price), client.Player.draft_point);
 			});
 		}
 
@@ -225,39 +238,54 @@ namespace Selsatia.Tests
 			return items.Where(i => i.stack_num > 0).Select(i => i.item_id).OrderBy(i => i).ToArray();
 		}
 
-		/// <summary>ItemList from MyPage's menu: the drink the player holds is used on him (use_item_player).</summary>
+		/// <summary>ItemList from MyPage's menu: the drink the player holds is used on him (use_item_player), then, on the other items' tab, the batters' item on the member the member dialog selects (use_item_member).</summary>
 		[Fact]
-		public void ItemListUsesAnItem()
+		public void ItemListUsesItemsOnThePlayerAndAMember()
 		{
 			WithServer(port =>
 			{
 				string platformId;
 				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI") + "screen\n"
-					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
-				Assert.Contains("mTitleUI \"Item 1\"", output.Split("screen: ")[^2]);
-				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", LastScreen(output));
-				Assert.Equal(new uint[] { 2, 3 }, HeldItems(SignIn(port, platformId)));
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\ntap ItemListScene/mItemUseConfirmUI/mOKButtonUI\nwait 3\nscreen\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap mScrollItemPrefab(Clone)-4\nwait 2\ntap ItemListScene/mOtherItemScrollUI/mScrollUI/mPrefab0/mUseButtonUI\nwait 2\nscreen\n"
+					+ "tap ItemListScene/mMemberSelectDialogUI/mUseButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("mTitleUI \"Item 1\"", screens[^4]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", screens[^3]);
+				Assert.Contains("New character 1", screens[^2].Substring(screens[^2].IndexOf("    mMemberSelectDialogUI", StringComparison.Ordinal)));
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 3[-]\"", screens[^1]);
+				Assert.Equal(new uint[] { 2 }, HeldItems(SignIn(port, platformId)));
 			});
 		}
 
-		/// <summary>ItemList: the drink is sold (sell_item) for its price in money.</summary>
+		/// <summary>ItemList: the drink is sold (sell_item) for its price in money, then, on the equipment's tab, the first equipment (sell_equip), its dialog counting from the money the first sale left.</summary>
 		[Fact]
-		public void ItemListSellsAnItem()
+		public void ItemListSellsAnItemAndAnEquipment()
 		{
 			WithServer(port =>
 			{
 				string platformId;
 				string data = PastTheTutorial(port, out platformId, out _, named: true);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mItemListButtonUI")
-					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
-				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", output.Split("screen: ")[^2]);
-				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", LastScreen(output));
+					+ "tap ItemListScene/mDrinkItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\ntap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\n"
+					+ "tap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 2\ntap mScrollItemPrefab(Clone)-3\nwait 2\ntap ItemListScene/mEquipItemScrollUI/mScrollUI/mPrefab0/mSellButtonUI\nwait 2\n"
+					+ "tap mOKButtonUI\nwait 2\nscreen\ntap mConfirmOKButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.Contains("mConfirmMoneyNumUI \"10000 10010\"", screens[^4]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Item 1[-]\"", screens[^3]);
+				Assert.Contains("mConfirmMoneyNumUI \"10010 10011\"", screens[^2]);
+				Assert.Contains("mMessageLabelUI \"[000000]Item list 0002: Equip 1[-]\"", screens[^1]);
 				Client client = SignIn(port, platformId);
 				Assert.Equal(new uint[] { 2, 3 }, HeldItems(client));
+				EquipData[] equips = null;
+				client.Recv_get_equip_list_notify_completed += n => equips = n.equip_data_list;
+				client.send_new_get_all_member_data();
+				Run(client, () => equips != null);
+				Assert.DoesNotContain(equips, e => e.equip_id == 1);
 				client.send_new_get_player_info();
 				Run(client, () => client.Player != null);
-				Assert.Equal(10010u, client.Player.money);
+				Assert.Equal(10011u, client.Player.money);
 			});
 		}
 
@@ -363,23 +391,25 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// A team of nine batters through the test's own client: ten members drawn from the money gacha, the first nine
-		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher).
+		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher), the tenth on the bench.
 		/// </summary>
-		private static void StartNineMembers(Client client)
+		private static NewMemberData[] StartNineMembers(Client client)
 		{
 			bool drawn = false, set = false;
 			NewMemberData[] members = null;
 			client.Recv_gacha_lottery_r_completed += r => drawn = true;
 			client.send_gacha_lottery(2, 10, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
 			Run(client, () => drawn);
-			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+			client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
 			client.send_new_get_all_member_data();
 			Run(client, () => members != null);
 			NewSettingOrderMemberData[] starting = members.Take(9).Select((m, i) => new NewSettingOrderMemberData(m.member_id, m.idx, (byte)ATK_POSITION.BATTER, (byte)(i + 1), (byte)MATCH_MEMBER_TYPE.STARTING,
 				(byte)(i == 0 ? 1 : 0), (byte)(i + 1), (byte)(i == 0 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE), 0)).ToArray();
+			var bench = new[] { new NewSettingOrderMemberData(members[9].member_id, members[9].idx, (byte)ATK_POSITION.BATTER, 0, (byte)MATCH_MEMBER_TYPE.BENCH, 0, 0, 0, 0) };
 			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
-			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
+			client.send_new_set_order_member_data(starting, bench, new NewSettingOrderMemberData[0]);
 			Run(client, () => set);
+			return members;
 		}
 
 		/// <summary>The names of the starting order a screen print shows, in batting order.</summary>
@@ -391,21 +421,26 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// OrderSetting: the pitchers' list holds the starting pitcher in the first starter's slot; the second and third
-		/// batters exchanged and the order saved on leaving (back); the next start shows the new order.
+		/// batters exchanged, the fourth's and fifth's positions exchanged (their position buttons) and the sixth exchanged
+		/// with the bench's member, the order saved on leaving (back); the next start shows the new order and the server holds it.
 		/// </summary>
 		[Fact]
-		public void OrderSettingSavesAnExchangedBattingOrder()
+		public void OrderSettingSavesAnExchangedOrder()
 		{
 			WithServer(port =>
 			{
+				string platformId;
 				Client client;
-				string data = PastTheTutorial(port, out _, out client, named: true);
-				StartNineMembers(client);
-				const string slot = "tap OrderSettingScene/mBatterOrderListUI/mStartingMemberUI/{0}-mPrefabItem(Clone)/mColliderUI\nwait 1\n";
+				string data = PastTheTutorial(port, out platformId, out client, named: true);
+				NewMemberData[] members = StartNineMembers(client);
+				const string slot = "tap OrderSettingScene/mBatterOrderListUI/{0}/{1}-mPrefabItem(Clone)/{2}\nwait 1\n";
+				const string exchange = "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\n";
 				string order = PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\n";
 				string output = PlayerRun.Play(order + "tap OrderSettingScene/mButtonUIList/mPitcherButton\nwait 3\nscreen\ntap OrderSettingScene/mButtonUIList/mBatterButton\nwait 3\n"
-					+ string.Format(slot, 1) + string.Format(slot, 2)
-					+ "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\ntap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+					+ string.Format(slot, "mStartingMemberUI", 1, "mColliderUI") + string.Format(slot, "mStartingMemberUI", 2, "mColliderUI") + exchange
+					+ string.Format(slot, "mStartingMemberUI", 3, "mPositionButtonUI") + string.Format(slot, "mStartingMemberUI", 4, "mPositionButtonUI") + exchange
+					+ string.Format(slot, "mStartingMemberUI", 5, "mColliderUI") + string.Format(slot, "mSubMemberUI", 0, "mColliderUI") + exchange
+					+ "tap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
 				string[] before = StartingNames(output.Split("screen: ")[1]);
 				Assert.Equal(9, before.Length);
 				string pitchers = output.Split("screen: ")[2];
@@ -414,8 +449,18 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: MyPage\n", output.Substring(output.LastIndexOf("scene: OrderSetting", StringComparison.Ordinal)));
 
 				string[] after = StartingNames(LastScreen(PlayerRun.Play(order + "quit\n", null, data, port)));
-				Assert.Equal(new[] { before[0], before[2], before[1] }.Concat(before.Skip(3)), after);
-				Assert.NotEqual(before, after);
+				Assert.Equal(new[] { before[0], before[2], before[1], before[3], before[4], "New character " + members[9].card_id }.Concat(before.Skip(6)), after);
+
+				NewMemberData[] saved = null;
+				client = SignIn(port, platformId);
+				client.Recv_new_all_member_data_notify_completed += n => saved = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => saved != null);
+				Func<int, NewMemberData> member = i => saved.Single(m => m.member_id == members[i].member_id);
+				Assert.Equal(new[] { 3, 2 }, new[] { member(1).batter_order, member(2).batter_order }.Select(o => (int)o));
+				Assert.Equal(new[] { DEF_POSITION.NO_5_THIRD, DEF_POSITION.NO_4_SECOND }, new[] { member(3).def_position, member(4).def_position }.Select(p => (DEF_POSITION)p));
+				Assert.Equal((MATCH_MEMBER_TYPE.STARTING, DEF_POSITION.NO_6_SHORT, 6), ((MATCH_MEMBER_TYPE)member(9).member_type, (DEF_POSITION)member(9).def_position, (int)member(9).batter_order));
+				Assert.Equal(MATCH_MEMBER_TYPE.BENCH, (MATCH_MEMBER_TYPE)member(5).member_type);
 			});
 		}
 
