@@ -63,6 +63,9 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.BuyItNow.BuyItNowSortDialogUi.mSortButtonTable"] = (7, new string[0]),
 			// A past draft's round names each team of the group (a league's six) with its pick.
 			["Selsatia.Scenes.PrevDraft.PrevDraftScrollItem.mNominationCollection"] = (6, new string[0]),
+			// A digest's score: the three bases' lamps and the two outs'.
+			["Selsatia.Common.ScoreInfoUI.mBaseSpriteList"] = (3, new string[0]),
+			["Selsatia.Common.ScoreInfoUI.mOutCountSpriteList"] = (2, new string[0]),
 		};
 
 		/// <summary>

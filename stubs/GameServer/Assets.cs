@@ -64,7 +64,7 @@ namespace GameServer
 			IEnumerable<string> files = Directory.Exists(mRoot)
 				? Directory.GetFiles(mRoot, "*", SearchOption.AllDirectories).Where(f => !f.EndsWith(".meta")).OrderBy(f => f, StringComparer.Ordinal)
 				: Enumerable.Empty<string>();
-			foreach (var (assetPath, data) in files.Select(f => (Path.GetRelativePath(mRoot, f).Replace('\\', '/'), (byte[])null)).Concat(Placeholders()).Concat(TutorialPlaceholders()).Concat(TeamPlaceholders()).Concat(PracticePlaceholders()))
+			foreach (var (assetPath, data) in files.Select(f => (Path.GetRelativePath(mRoot, f).Replace('\\', '/'), (byte[])null)).Concat(Placeholders()).Concat(TutorialPlaceholders()).Concat(TeamPlaceholders()).Concat(PracticePlaceholders()).Concat(ResultsPlaceholders()))
 			{
 				if (assetPath.StartsWith("html/")) continue;
 				string name = BundleName(assetPath);

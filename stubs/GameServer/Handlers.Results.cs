@@ -21,6 +21,9 @@ namespace GameServer
 			var teams = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamInfoNotify;
 			if (teams != null)
 			{
+				// The player's team as he has named and dressed it since the league was made (it stays in the league it was made in).
+				NewTeamData own = League.Teams[0];
+				own.team_name = Data.team_name; own.team_color_id = Data.team_color_id; own.team_logo_id = Data.team_logo_id; own.team_prefecture_id = Data.team_home_id;
 				// Each team plays in the league of its real team, as the standings rank it.
 				foreach (NewTeamData team in League.Teams) team.setLeagueType(Handlers.LeagueOf(team.team_id));
 				teams.team_data = League.Teams.ToArray();
@@ -58,8 +61,11 @@ namespace GameServer
 			mStart = DateTime.Now - ROUND_SPAN.Multiply(3);
 			Teams.Add(new NewTeamData { idx = player.Data.idx, is_user = 1, user_id = player.Data.user_id, team_id = (byte)player.Data.team_id, team_name = player.Data.team_name,
 				team_color_id = player.Data.team_color_id, team_logo_id = player.Data.team_logo_id, team_prefecture_id = player.Data.team_home_id, platform_id = player.PlatformId });
+			// Their colours and logos are the master's, in turn (a digest dresses the players in them).
+			uint[] colors = Handlers.MasterRows("cl_team_color").Select(c => uint.Parse(c[0])).ToArray();
+			uint[] logos = Handlers.MasterRows("cl_team_logo").Select(c => uint.Parse(c[0])).ToArray();
 			for (byte i = 1; i <= 5; i++)
-				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = i, team_logo_id = i, team_prefecture_id = i });
+				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = colors[(i - 1) % colors.Length], team_logo_id = logos[(i - 1) % logos.Length], team_prefecture_id = i });
 			// A round robin: in round r team k meets the team r+1 places after it (circle method).
 			uint scheduleId = 1;
 			for (int r = 0; r < ROUND_NUM; r++)
@@ -439,8 +445,10 @@ namespace GameServer
 			Func<MatchResultData, PITCHER_RESULT, PitcherRecordData[]> pitcher = (side, result) => side.match_pitcher_data
 				.Where(p => p.pitcher_result == (byte)result).Select(p => new PitcherRecordData { card_id = p.card_id }).ToArray();
 			Func<PITCHER_RESULT, PitcherRecordData[]> either = result => pitcher(game.Top, result).Concat(pitcher(game.Bottom, result)).ToArray();
+			// The runs by inning, at the inning's number (entry 0 stands before the first), 0 for one not played.
+			int last = game.Top.match_score_data.Concat(game.Bottom.match_score_data).Max(c => c.inning);
 			Func<MatchResultData, InningScoreData> innings = side => new InningScoreData { homerun_num = (ushort)side.match_homer_data.Length,
-				inning_score = side.match_score_data.Select(c => c.score).ToArray() };
+				inning_score = Enumerable.Range(0, last + 1).Select(i => (ushort)side.match_score_data.Where(c => c.inning == i).Sum(c => c.score)).ToArray() };
 			return new DigestData
 			{
 				schedule_id = (ushort)game.ScheduleId, match_num = 1, top_idx = game.TopIdx, bottom_idx = game.BottomIdx,

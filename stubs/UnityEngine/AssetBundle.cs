@@ -4,7 +4,8 @@
 // "<bundle name>\t<hash, 32 hex digits>\t<dependency>,<dependency>...".
 // Text and .bytes entries load as TextAsset, images as Texture2D, settings types from their JSON fields.
 // A .prefab or .fbx entry stands for art the bundles do not hold: it lists, one a line, the type names of
-// the components its blank GameObject carries (e.g. an atlas prefab's "UIAtlas"); none for a blank model.
+// the components its blank GameObject carries (e.g. an atlas prefab's "UIAtlas"); none for a blank model;
+// a line "/bone/child" names a child object (at that path) the code looks the model's parts up by.
 // A .mat entry is a blank material.
 using System;
 using System.Collections.Generic;
@@ -105,6 +106,23 @@ namespace UnityEngine
 			foreach (string line in components.Split('\n'))
 			{
 				string typeName = line.Trim();
+				if (typeName.StartsWith("/"))
+				{
+					Transform parent = go.transform;
+					foreach (string part in typeName.Split('/', StringSplitOptions.RemoveEmptyEntries))
+					{
+						Transform child = parent.Find(part);
+						if (child == null)
+						{
+							var made = new GameObject(part);
+							Engine.Unregister(made);
+							child = made.transform;
+							child.SetParent(parent, false);
+						}
+						parent = child;
+					}
+					continue;
+				}
 				Type t = typeName.Length == 0 ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null);
 				if (t == typeof(AnimationClip)) go.GetComponent<Animation>()?.AddClip(new AnimationClip { name = name }, name);
 				else if (t != null) go.AddComponent(t);

@@ -21,18 +21,32 @@ namespace Selsatia.Tests
 			return "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap " + button + "\nwait 6\n";
 		}
 
+		/// <summary>GameResult's "watch digest", the digest played through, then a look at the screen.</summary>
+		private const string WatchDigest = "tap mDigestButtonUI\nwait 90\nscreen\n";
+
+		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult, with no fault on the way.</summary>
+		private static void AssertDigestPlayedToItsEnd(string output)
+		{
+			int digest = output.IndexOf("scene: Digest");
+			Assert.True(digest >= 0, output);
+			Assert.DoesNotMatch("\n(Error|Exception):", output.Substring(digest));
+			string last = output.Substring(output.LastIndexOf("\nscreen: ", StringComparison.Ordinal));
+			Assert.DoesNotContain("  DigestScene", last);
+			Assert.Contains("  GameResultScene", last);
+		}
+
 		/// <summary>
 		/// Schedule from MyPage's menu, with no "not matching" notice, lists the month's games with the scores of those played; opening the
-		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score.
+		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score; its digest plays to its end.
 		/// </summary>
 		[Fact]
 		public void ScheduleOpensAPlayedGameWithItsBoxScore()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
+				string data = PastTheTutorial(port, named: true);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mScheduleButtonUI") + "screen\n"
-					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\nquit\n", null, data, port);
+					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\nscreen\n" + WatchDigest + "quit\n", null, data, port);
 				int schedule = output.IndexOf("scene: Schedule");
 				int result = output.IndexOf("scene: GameResult");
 				Assert.True(schedule >= 0 && result > schedule, output);
@@ -51,6 +65,7 @@ namespace Selsatia.Tests
 				Assert.Equal(18, innings.Length);
 				Assert.Equal(top, innings.Take(9).Sum());
 				Assert.Equal(bottom, innings.Skip(9).Sum());
+				AssertDigestPlayedToItsEnd(output);
 			});
 		}
 
@@ -162,18 +177,18 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// Ranking's Climax Series (a stage's games, then its first) and Japan Series (its first game): each game
-		/// opens GameResult, whose runs are the score the series shows.
+		/// opens GameResult, whose runs are the score the series shows; the Climax Series game's digest plays to its end.
 		/// </summary>
 		[Fact]
 		public void RankingsClimaxAndJapanSeriesGamesOpenWithTheirScores()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
-				foreach (string series in new[] { "tap Cs\nwait 2\ntap RankingScene/mRankingUI/mCsUI/mCentral1stStageItemUI/mBaseUI\nwait 2\nscreen\ntap mRoundIconUI\n",
-					"tap JapanSeries\nwait 2\nscreen\ntap RankingScene/mRankingUI/mJapanSeriesUI/mScrollUI/mPrefab0/mRoundIconUI\n" })
+				string data = PastTheTutorial(port, named: true);
+				foreach (var (series, digest) in new[] { ("tap Cs\nwait 2\ntap RankingScene/mRankingUI/mCsUI/mCentral1stStageItemUI/mBaseUI\nwait 2\nscreen\ntap mRoundIconUI\n", WatchDigest),
+					("tap JapanSeries\nwait 2\nscreen\ntap RankingScene/mRankingUI/mJapanSeriesUI/mScrollUI/mPrefab0/mRoundIconUI\n", "") })
 				{
-					string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mRankingButtonUI") + series + "wait 5\nscreen\nquit\n", null, data, port);
+					string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mRankingButtonUI") + series + "wait 5\nscreen\n" + digest + "quit\n", null, data, port);
 					int ranking = output.IndexOf("scene: Ranking");
 					Assert.True(ranking >= 0 && output.IndexOf("scene: GameResult") > ranking, output);
 					Assert.DoesNotContain("Exception", output.Substring(ranking));
@@ -183,6 +198,7 @@ namespace Selsatia.Tests
 					int top = int.Parse(Regex.Match(box, "mTopRunLabelUI \"(\\d+)\"").Groups[1].Value);
 					int bottom = int.Parse(Regex.Match(box, "mBottomRunLabelUI \"(\\d+)\"").Groups[1].Value);
 					Assert.Equal(new[] { int.Parse(score.Groups[1].Value), int.Parse(score.Groups[2].Value) }.OrderBy(c => c), new[] { top, bottom }.OrderBy(c => c));
+					if (digest.Length > 0) AssertDigestPlayedToItsEnd(output);
 				}
 			});
 		}
