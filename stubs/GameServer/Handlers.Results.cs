@@ -79,7 +79,8 @@ namespace GameServer
 					int b = 1 + (n - 2 - k + r) % (n - 1);
 					bool swap = r % 2 == 1;
 					var match = new NewMatchData { top_idx = Teams[swap ? b : a].idx, bottom_idx = Teams[swap ? a : b].idx, series_num = 1 };
-					match.score_data = new[] { new NewScoreData { schedule_id = scheduleId++ } };
+					// A game not yet played scores -1 a side (the schedule shows it undecided).
+					match.score_data = new[] { new NewScoreData { schedule_id = scheduleId++, top_score = -1, bottom_score = -1 } };
 					matches.Add(match);
 				}
 				round.match_data = matches.ToArray();
@@ -128,19 +129,24 @@ namespace GameServer
 			return Enumerable.Range(0, 10).Select(i => (members.Length == 0) ? 0 : members[i % members.Length].card_id).ToArray();
 		}
 
-		/// <summary>A team's members: the player's own, or ten of the character master's for a computer team.</summary>
+		/// <summary>
+		/// A team's members: the player's own, or ten of the character master's for a computer team, in the order they
+		/// play (Side): nine batters from the catcher round to the designated hitter, and the starting pitcher.
+		/// </summary>
 		public NewMemberData[] Members(byte idx)
 		{
 			if (idx == mPlayer.Data.idx) return mPlayer.Members.ToArray();
 			uint[] cards = MasterCards.Value;
 			if (cards.Length == 0) return new NewMemberData[0];
-			return Enumerable.Range(0, 10).Select(i => new NewMemberData { member_id = (ulong)idx * 100 + (ulong)i + 1, idx = (uint)i + 1, card_id = cards[(i + idx) % cards.Length], level = 1 }).ToArray();
+			return Enumerable.Range(0, 10).Select(i => new NewMemberData { member_id = (ulong)idx * 100 + (ulong)i + 1, idx = (uint)i + 1, card_id = cards[(i + idx) % cards.Length], level = 1,
+				member_type = (byte)MATCH_MEMBER_TYPE.STARTING, atk_position = (byte)ATK_POSITION.BATTER, def_position = (byte)(i == 9 ? 1 : i + 2 > 9 ? 10 : i + 2),
+				batter_order = (byte)(i == 9 ? 0 : i + 1), pitcher_order = (byte)(i == 9 ? 1 : 0), pitcher_type = (byte)(i == 9 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE) }).ToArray();
 		}
 
-		/// <summary>Each team of the league with its members, as the group-team notify carries them.</summary>
+		/// <summary>Each team of the league with its members and order (a computer team's: a new team's slots, one starting pitcher), as the group-team notify carries them.</summary>
 		public GroupTeamData[] GroupTeams()
 		{
-			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo() }).ToArray();
+			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo(1, 15, 0, 0, 0, 0, 0) }).ToArray();
 		}
 
 		/// <summary>

@@ -69,6 +69,28 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>
+		/// Schedule's June: games not yet played count as neither won, lost nor drawn and show the time left; opening one shows the
+		/// opponent's information, his nine batters in their order.
+		/// </summary>
+		[Fact]
+		public void ScheduleOpensAnUnplayedGamesOpponent()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mScheduleButtonUI") + "tap June\nwait 2\n"
+					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 3\nscreen\nquit\n", null, data, port);
+				int schedule = output.IndexOf("scene: Schedule");
+				Assert.True(schedule >= 0, output);
+				Assert.DoesNotContain("Exception", output.Substring(schedule));
+				Assert.Contains("mRecordLabelUI \"0 0 0\"", output);
+				Assert.Matches("mRemainTimeLabelUI \"[^\"]+\"", output);
+				string dialog = output.Substring(output.LastIndexOf("OtherTeamInfoDialogUI", StringComparison.Ordinal));
+				Assert.Equal(Enumerable.Range(1, 9).Select(c => c.ToString()), Regex.Matches(dialog, "mOrderNumLabel \"(\\d+)\"[^\"]*?mNameUI \"[^\"]+\"").Select(m => m.Groups[1].Value));
+			});
+		}
+
 		/// <summary>Ranking from MyPage's menu: the player's league's three teams ranked 1 to 3 by their win rate, which is their wins over their games decided.</summary>
 		[Fact]
 		public void RankingShowsTheLeaguesStandings()
