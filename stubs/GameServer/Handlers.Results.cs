@@ -21,6 +21,9 @@ namespace GameServer
 			var teams = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamInfoNotify;
 			if (teams != null)
 			{
+				// The player's team as he has named and dressed it since the league was made (it stays in the league it was made in).
+				NewTeamData own = League.Teams[0];
+				own.team_name = Data.team_name; own.team_color_id = Data.team_color_id; own.team_logo_id = Data.team_logo_id; own.team_prefecture_id = Data.team_home_id;
 				// Each team plays in the league of its real team, as the standings rank it.
 				foreach (NewTeamData team in League.Teams) team.setLeagueType(Handlers.LeagueOf(team.team_id));
 				teams.team_data = League.Teams.ToArray();
@@ -58,8 +61,11 @@ namespace GameServer
 			mStart = DateTime.Now - ROUND_SPAN.Multiply(3);
 			Teams.Add(new NewTeamData { idx = player.Data.idx, is_user = 1, user_id = player.Data.user_id, team_id = (byte)player.Data.team_id, team_name = player.Data.team_name,
 				team_color_id = player.Data.team_color_id, team_logo_id = player.Data.team_logo_id, team_prefecture_id = player.Data.team_home_id, platform_id = player.PlatformId });
+			// Their colours and logos are the master's, in turn (a digest dresses the players in them).
+			uint[] colors = Handlers.MasterRows("cl_team_color").Select(c => uint.Parse(c[0])).ToArray();
+			uint[] logos = Handlers.MasterRows("cl_team_logo").Select(c => uint.Parse(c[0])).ToArray();
 			for (byte i = 1; i <= 5; i++)
-				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = i, team_logo_id = i, team_prefecture_id = i });
+				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = colors[(i - 1) % colors.Length], team_logo_id = logos[(i - 1) % logos.Length], team_prefecture_id = i });
 			// A round robin: in round r team k meets the team r+1 places after it (circle method).
 			uint scheduleId = 1;
 			for (int r = 0; r < ROUND_NUM; r++)
@@ -73,7 +79,8 @@ namespace GameServer
 					int b = 1 + (n - 2 - k + r) % (n - 1);
 					bool swap = r % 2 == 1;
 					var match = new NewMatchData { top_idx = Teams[swap ? b : a].idx, bottom_idx = Teams[swap ? a : b].idx, series_num = 1 };
-					match.score_data = new[] { new NewScoreData { schedule_id = scheduleId++ } };
+					// A game not yet played scores -1 a side (the schedule shows it undecided).
+					match.score_data = new[] { new NewScoreData { schedule_id = scheduleId++, top_score = -1, bottom_score = -1 } };
 					matches.Add(match);
 				}
 				round.match_data = matches.ToArray();
@@ -122,19 +129,24 @@ namespace GameServer
 			return Enumerable.Range(0, 10).Select(i => (members.Length == 0) ? 0 : members[i % members.Length].card_id).ToArray();
 		}
 
-		/// <summary>A team's members: the player's own, or ten of the character master's for a computer team.</summary>
+		/// <summary>
+		/// A team's members: the player's own, or ten of the character master's for a computer team, in the order they
+		/// play (Side): nine batters from the catcher round to the designated hitter, and the starting pitcher.
+		/// </summary>
 		public NewMemberData[] Members(byte idx)
 		{
 			if (idx == mPlayer.Data.idx) return mPlayer.Members.ToArray();
 			uint[] cards = MasterCards.Value;
 			if (cards.Length == 0) return new NewMemberData[0];
-			return Enumerable.Range(0, 10).Select(i => new NewMemberData { member_id = (ulong)idx * 100 + (ulong)i + 1, idx = (uint)i + 1, card_id = cards[(i + idx) % cards.Length], level = 1 }).ToArray();
+			return Enumerable.Range(0, 10).Select(i => new NewMemberData { member_id = (ulong)idx * 100 + (ulong)i + 1, idx = (uint)i + 1, card_id = cards[(i + idx) % cards.Length], level = 1,
+				member_type = (byte)MATCH_MEMBER_TYPE.STARTING, atk_position = (byte)ATK_POSITION.BATTER, def_position = (byte)(i == 9 ? 1 : i + 2 > 9 ? 10 : i + 2),
+				batter_order = (byte)(i == 9 ? 0 : i + 1), pitcher_order = (byte)(i == 9 ? 1 : 0), pitcher_type = (byte)(i == 9 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE) }).ToArray();
 		}
 
-		/// <summary>Each team of the league with its members, as the group-team notify carries them.</summary>
+		/// <summary>Each team of the league with its members and order (a computer team's: a new team's slots, one starting pitcher), as the group-team notify carries them.</summary>
 		public GroupTeamData[] GroupTeams()
 		{
-			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo() }).ToArray();
+			return Teams.Select(t => new GroupTeamData { idx = t.idx, member_data = Members(t.idx), order_info = (t.idx == mPlayer.Data.idx) ? mPlayer.Order : new OrderInfo(1, 15, 0, 0, 0, 0, 0) }).ToArray();
 		}
 
 		/// <summary>
@@ -439,8 +451,10 @@ namespace GameServer
 			Func<MatchResultData, PITCHER_RESULT, PitcherRecordData[]> pitcher = (side, result) => side.match_pitcher_data
 				.Where(p => p.pitcher_result == (byte)result).Select(p => new PitcherRecordData { card_id = p.card_id }).ToArray();
 			Func<PITCHER_RESULT, PitcherRecordData[]> either = result => pitcher(game.Top, result).Concat(pitcher(game.Bottom, result)).ToArray();
+			// The runs by inning, at the inning's number (entry 0 stands before the first), 0 for one not played.
+			int last = game.Top.match_score_data.Concat(game.Bottom.match_score_data).Max(c => c.inning);
 			Func<MatchResultData, InningScoreData> innings = side => new InningScoreData { homerun_num = (ushort)side.match_homer_data.Length,
-				inning_score = side.match_score_data.Select(c => c.score).ToArray() };
+				inning_score = Enumerable.Range(0, last + 1).Select(i => (ushort)side.match_score_data.Where(c => c.inning == i).Sum(c => c.score)).ToArray() };
 			return new DigestData
 			{
 				schedule_id = (ushort)game.ScheduleId, match_num = 1, top_idx = game.TopIdx, bottom_idx = game.BottomIdx,
