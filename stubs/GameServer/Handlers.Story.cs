@@ -5,6 +5,8 @@
 // sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
 // event (BurstEventForTest) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
 // far) with the server status after load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
+// An information character's event (TownCharaEventForTest, a row of cl_information_chara_event) brings the
+// town's information character (cl_town_chara_base TOWN_INFORMATION) with load, until read_town_chara_event reads it.
 using System.Collections.Generic;
 using System.Linq;
 using LordaNia;
@@ -18,6 +20,9 @@ namespace GameServer
 
 		/// <summary>The story event's talks the player has read, by talk number.</summary>
 		public readonly List<uint> ReadTalks = new List<uint>();
+
+		/// <summary>Whether the information character's event (Handlers.TownCharaEventForTest) has been read (read_town_chara_event).</summary>
+		public bool ReadTownCharaEvent;
 
 		/// <summary>Set once the client has loaded its data (load): the server status it polls after that tells the season's month switch.</summary>
 		public bool Loaded;
@@ -50,6 +55,34 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the month switch the season has come to (a schedule the server status tells after load; NONE: none). The month it ends holds the games played so far.</summary>
 		public static SCHEDULE_TYPE MonthSwitchForTest;
 
+		/// <summary>Test hook: only a test's own call sets it; the event (cl_information_chara_event) the town's information character has for the player's first member, sent with load until read (0: none).</summary>
+		public static uint TownCharaEventForTest;
+
+		/// <summary>The unique id of the information character's event.</summary>
+		private const ulong TownCharaEventUniqueId = 1;
+
+		/// <summary>The town's characters (its buildings' as the town is first told, FillTown) with the information character, whose event (TownCharaEventForTest, on the player's first member) follows them.</summary>
+		private void SendTownCharaEvent()
+		{
+			const ulong InfoChara = 1000000;
+			var charas = new CJsonMockSendParamGetTownCharaListNotify();
+			mPlayer.FillTown(new CJsonMockSendParamGetPoolBuildingDataListNotify());
+			mPlayer.FillTownCharas(charas);
+			uint info = uint.Parse(MasterRows("cl_town_chara_base").First(c => c[6] == nameof(TOWN_CHARA_EFFECT_TYPE.TOWN_INFORMATION))[0]);
+			charas.town_chara_list = charas.town_chara_list.Append(new TownCharaBaseData(InfoChara, info, mPlayer.Now.ToString("yyyy/MM/dd HH:mm:ss"), 0, 0)).ToArray();
+			mock_send_get_town_chara_list_notify(charas);
+			mock_send_chara_event_data_list_notify(new CJsonMockSendParamCharaEventDataListNotify
+			{
+				event_list = new[] { new InformationCharaEventData(TownCharaEventUniqueId, InfoChara, TownCharaEventForTest, mPlayer.Members[0].member_id, (uint)mPlayer.Now.Year, (uint)mPlayer.Now.Month) },
+			});
+		}
+
+		public override bool mock_recv_read_town_chara_event(CJsonMockRecvParamReadTownCharaEvent param)
+		{
+			if (mPlayer != null && param.event_unique_id == TownCharaEventUniqueId) mPlayer.ReadTownCharaEvent = true;
+			return true;
+		}
+
 		private bool UnderMaintenance(string rpc)
 		{
 			return rpc == MaintenanceAtForTest && mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
@@ -62,6 +95,7 @@ namespace GameServer
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
 			if (mPlayer != null) mPlayer.Loaded = true;
+			if (mPlayer != null && TownCharaEventForTest != 0 && !mPlayer.ReadTownCharaEvent) SendTownCharaEvent();
 			if (mPlayer != null && BurstEventForTest != 0)
 				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = BurstEventForTest, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
 			if (mPlayer == null || StoryEventForTest == 0) return true;

@@ -100,6 +100,37 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// With an event for the town's information character on the server, it stands in the town beside the stadium's
+		/// character, and its balloon (the second) opens the event's message on the team's member; OK reads the event
+		/// (read_town_chara_event) and leads to OrderSetting; the next start brings the character no more.
+		/// </summary>
+		[Fact]
+		public void TownCharactersEventTalkIsReadFromItsBalloon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output, again;
+				GameServer.Handlers.TownCharaEventForTest = 4;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 30\ntap mFrameGameObject#2\nwait 3\nscreen\ntap MyPageScene/mDialogUI/mDialogTownCharaMessage/mOKButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.TownCharaEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 1, output);
+				Assert.Contains("mDialogTownCharaMessage\n", screens[0]);
+				Assert.Contains("mMessage \"[ffffff]Town chara message 6: text\"", screens[0]);
+				Assert.Contains("scene: OrderSetting\n", screens[0]);
+				Assert.Single(Regex.Matches(Screens(again)[0], "chara_blue_0001\\(Clone\\)\n"));
+			});
+		}
+
+		/// <summary>
 		/// With the story event in its result period on the server, the event's banner on MyPage's TOP (after the
 		/// guest's talk) opens the reliability dialog with the event's result comment; its close button closes it.
 		/// </summary>
