@@ -131,6 +131,28 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// The first DraftList (the draft open) plays the draft's explain cut-in (cl_adventure_explain DRAFT_FIRST)
+		/// over the list; a tap ends it, and a second visit plays it no more.
+		/// </summary>
+		[Fact]
+		public void DraftExplainCutInPlaysOnTheFirstDraftList()
+		{
+			const string ToDraft = "tap MyPageScene/mFooterUI/mAdditionButton/mButton\nwait 2\ntap mDraftButton\nwait 10\n";
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + ToDraft + "screen\ntap mBaseFrameUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string again = PlayerRun.Play(PlayerRun.StartToMyPage + ToDraft + "screen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("mMessageUI \"Explain: the draft. Bet your draft points on the candidates you want.\"", screens[0]);
+				Assert.Contains("mMemberUiOrigin(Clone)", screens[1]);
+				Assert.DoesNotContain("Explain: the draft.", screens[1]);
+				Assert.DoesNotContain("Explain: the draft.", Screens(again)[0]);
+			});
+		}
+
+		/// <summary>
 		/// With the story event in its result period on the server, the event's banner on MyPage's TOP (after the
 		/// guest's talk) opens the reliability dialog with the event's result comment; its close button closes it.
 		/// </summary>
