@@ -184,11 +184,12 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
-		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, and the
-		/// next start, which has shown rank 2, opens it no more.
+		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, where the GM's talk
+		/// of the team power tier the team has reached plays (cl_gm_talk: tier 0, not tier 99999999); tapped through,
+		/// the footer answers; the next start, which has shown rank 2 and played the talk, opens neither.
 		/// </summary>
 		[Fact]
-		public void GmRankUpDialogOpensFromTheEventQueueOnce()
+		public void GmRankUpDialogAndTheGmTalkPlayFromTheEventQueueOnce()
 		{
 			WithServer(port =>
 			{
@@ -197,16 +198,21 @@ namespace Selsatia.Tests
 				GameServer.Handlers.GmRankForTest = 2;
 				try
 				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				}
 				finally
 				{
 					GameServer.Handlers.GmRankForTest = 0;
 				}
-				Assert.Contains("\n  GMRankUpDialog\n", Screens(output)[0]);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("\n  GMRankUpDialog\n", screens[0]);
+				Assert.Contains("mMessageUI \"GM talk: the team has taken its first steps. Raise its power.\"", screens[1]);
+				Assert.DoesNotContain("GM talk: the team's power is the league's pride.", screens[1]);
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
+				Assert.DoesNotContain("scene: Adventure", again);
 			});
 		}
 
