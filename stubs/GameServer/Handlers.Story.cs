@@ -1,6 +1,6 @@
 // Stand-in for the game server: the story event. The server's event calendar is empty unless a test
 // opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
-// with load (game_event_data_notify), with the player's story point and the talks the player has read
+// with load (game_event_data_notify), with the player's story point (with what a test adds, StoryPointForTest) and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
 // sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
 // event (BurstEventForTest) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
@@ -39,6 +39,9 @@ namespace GameServer
 	{
 		/// <summary>Test hook: only a test's own call sets it; the id of the story event that is open (0: none).</summary>
 		public static uint StoryEventForTest;
+
+		/// <summary>Test hook: only a test's own call sets it; the story point the player has gained in the open story event (which his rank of its reliability follows).</summary>
+		public static uint StoryPointForTest;
 
 		/// <summary>Test hook: only a test's own call sets it; the GM rank the player's road to GM stands at (0: the road has not started).</summary>
 		public static uint GmRankForTest;
@@ -103,7 +106,7 @@ namespace GameServer
 				StoryEventNow.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), StoryEventNow.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
 			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
 			{
-				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },
+				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint + StoryPointForTest, 1, mPlayer.ReadTalks.ToArray()) },
 			});
 		}
 

@@ -153,6 +153,37 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// The story event's talk takes the branch of the player's reliability rank: with 10 story points (rank S of
+		/// cl_reliability_info) MyPage's event queue plays talk 1's rank S script to its end, not the rank F one.
+		/// </summary>
+		[Fact]
+		public void StoryEventTalkTakesTheBranchOfTheReliabilityRank()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.StoryEventForTest = 1;
+				GameServer.Handlers.StoryPointForTest = 10;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.StoryEventForTest = 0;
+					GameServer.Handlers.StoryPointForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Contains("mMessageUI \"Story event: you have earned my trust.\"", screens[0]);
+				Assert.Contains("mMessageUI \"Story event: let us aim for the top together.\"", screens[1]);
+				Assert.DoesNotContain("Story event:", screens[2]);
+				Assert.DoesNotContain("a guest has come to town", output);
+			});
+		}
+
+		/// <summary>
 		/// With the story event in its result period on the server, the event's banner on MyPage's TOP (after the
 		/// guest's talk) opens the reliability dialog with the event's result comment; its close button closes it.
 		/// </summary>
