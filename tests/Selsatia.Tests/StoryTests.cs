@@ -100,6 +100,90 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
+		/// With an event for the town's information character on the server, it stands in the town beside the stadium's
+		/// character, and its balloon (the second) opens the event's message on the team's member; OK reads the event
+		/// (read_town_chara_event) and leads to OrderSetting; the next start brings the character no more.
+		/// </summary>
+		[Fact]
+		public void TownCharactersEventTalkIsReadFromItsBalloon()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output, again;
+				GameServer.Handlers.TownCharaEventForTest = 4;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 30\ntap mFrameGameObject#2\nwait 3\nscreen\ntap MyPageScene/mDialogUI/mDialogTownCharaMessage/mOKButton\nwait 5\nquit\n", null, data, port);
+					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.TownCharaEventForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 1, output);
+				Assert.Contains("mDialogTownCharaMessage\n", screens[0]);
+				Assert.Contains("mMessage \"[ffffff]Town chara message 6: text\"", screens[0]);
+				Assert.Contains("scene: OrderSetting\n", screens[0]);
+				Assert.Single(Regex.Matches(Screens(again)[0], "chara_blue_0001\\(Clone\\)\n"));
+			});
+		}
+
+		/// <summary>
+		/// The first DraftList (the draft open) plays the draft's explain cut-in (cl_adventure_explain DRAFT_FIRST)
+		/// over the list; a tap ends it, and a second visit plays it no more.
+		/// </summary>
+		[Fact]
+		public void DraftExplainCutInPlaysOnTheFirstDraftList()
+		{
+			const string ToDraft = "tap MyPageScene/mFooterUI/mAdditionButton/mButton\nwait 2\ntap mDraftButton\nwait 10\n";
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + ToDraft + "screen\ntap mBaseFrameUI\nwait 3\nscreen\nquit\n", null, data, port);
+				string again = PlayerRun.Play(PlayerRun.StartToMyPage + ToDraft + "screen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("mMessageUI \"Explain: the draft. Bet your draft points on the candidates you want.\"", screens[0]);
+				Assert.Contains("mMemberUiOrigin(Clone)", screens[1]);
+				Assert.DoesNotContain("Explain: the draft.", screens[1]);
+				Assert.DoesNotContain("Explain: the draft.", Screens(again)[0]);
+			});
+		}
+
+		/// <summary>
+		/// The story event's talk takes the branch of the player's reliability rank: with 10 story points (rank S of
+		/// cl_reliability_info) MyPage's event queue plays talk 1's rank S script to its end, not the rank F one.
+		/// </summary>
+		[Fact]
+		public void StoryEventTalkTakesTheBranchOfTheReliabilityRank()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output;
+				GameServer.Handlers.StoryEventForTest = 1;
+				GameServer.Handlers.StoryPointForTest = 10;
+				try
+				{
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", null, data, port);
+				}
+				finally
+				{
+					GameServer.Handlers.StoryEventForTest = 0;
+					GameServer.Handlers.StoryPointForTest = 0;
+				}
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 3, output);
+				Assert.Contains("mMessageUI \"Story event: you have earned my trust.\"", screens[0]);
+				Assert.Contains("mMessageUI \"Story event: let us aim for the top together.\"", screens[1]);
+				Assert.DoesNotContain("Story event:", screens[2]);
+				Assert.DoesNotContain("a guest has come to town", output);
+			});
+		}
+
+		/// <summary>
 		/// With the story event in its result period on the server, the event's banner on MyPage's TOP (after the
 		/// guest's talk) opens the reliability dialog with the event's result comment; its close button closes it.
 		/// </summary>
@@ -131,11 +215,12 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
-		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, and the
-		/// next start, which has shown rank 2, opens it no more.
+		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, where the GM's talk
+		/// of the team power tier the team has reached plays (cl_gm_talk: tier 0, not tier 99999999); tapped through,
+		/// the footer answers; the next start, which has shown rank 2 and played the talk, opens neither.
 		/// </summary>
 		[Fact]
-		public void GmRankUpDialogOpensFromTheEventQueueOnce()
+		public void GmRankUpDialogAndTheGmTalkPlayFromTheEventQueueOnce()
 		{
 			WithServer(port =>
 			{
@@ -144,16 +229,21 @@ namespace Selsatia.Tests
 				GameServer.Handlers.GmRankForTest = 2;
 				try
 				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				}
 				finally
 				{
 					GameServer.Handlers.GmRankForTest = 0;
 				}
-				Assert.Contains("\n  GMRankUpDialog\n", Screens(output)[0]);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 2, output);
+				Assert.Contains("\n  GMRankUpDialog\n", screens[0]);
+				Assert.Contains("mMessageUI \"GM talk: the team has taken its first steps. Raise its power.\"", screens[1]);
+				Assert.DoesNotContain("GM talk: the team's power is the league's pride.", screens[1]);
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
+				Assert.DoesNotContain("scene: Adventure", again);
 			});
 		}
 
