@@ -129,6 +129,8 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
+			// The 3D test scene's model is made under its models folder.
+			["Selsatia.Scenes.Test3DScene.Test3DScene"] = new[] { "01-Models" },
 		};
 
 		/// <summary>Scenes whose root object carries the class named and holds the scene's other classes below it (scene → class).</summary>
@@ -189,7 +191,7 @@ namespace Selsatia.Player
 			["CommonTapEffect"] = new[] { "Selsatia.Scenes.CommonTapEffect.CommonTapEffectScene" },
 			["FOXTest"] = new[] { "Assets.Scripts.FOXTest" },
 			["PushNotificationTest"] = new[] { "PushNotificationTest" },
-			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene" },
+			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene", "Selsatia.Common.ChangePatternDialogUI" },
 			["EquipmentDialogUITestScene"] = new[] { "Selsatia.Common.EquipmentDialogUITestScene" },
 			["MemberDetailUITestScene"] = new[] { "Selsatia.Common.MemberDetailUITestScene" },
 			["MiniMapTestScene"] = new[] { "Selsatia.Common.MiniMapTestScene" },

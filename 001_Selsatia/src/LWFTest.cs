@@ -128,6 +128,8 @@ public sealed class LWFTest : CachableMonoBehaviour
 	//==================================================
 	void Start()
 	{
+		// Played from its own scene, nothing has chosen the servers yet: the setting's, as StartScene does.
+		ConfigManager.Instance.SetDefaultUrl();
 		AssetBundleAccesor.Init(() =>
 		{
 			Load();
