@@ -80,6 +80,21 @@ namespace GameServer
 				case CHEAT_ID.ADD_PRESENT:
 					AddPresent(args);
 					break;
+				case CHEAT_ID.ADD_DEPOT_MEMBER:
+					string[] card = MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == arg(0));
+					if (card == null) break;
+					MakeTeamStock();
+					mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, arg(0), byte.Parse(card[24]), DefaultSkills(card), 1));
+					mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
+					break;
+				case CHEAT_ID.ADD_MEMBER_SKILL:
+				case CHEAT_ID.ADD_MEMBERS_SKILL:
+					// One member's (member id, skill id) or every member's (skill id) skills take the skill.
+					uint skill = arg(args.Length - 1);
+					NewMemberData[] learners = mPlayer.Members.Where(m => args.Length == 1 || m.member_id == arg(0)).ToArray();
+					foreach (NewMemberData member in learners) member.skill = member.skill.Append(skill).ToArray();
+					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = learners });
+					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));
 					stock.stack_num = arg(2);
