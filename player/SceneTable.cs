@@ -99,6 +99,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Retirement.DialogDestroySkillConfirm.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SkillUI" },
 			["Selsatia.Scenes.Retirement.RetirementScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.RetirementUI" },
 			["Selsatia.Scenes.Retirement.SupplementationScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SupplementationUI" },
+			// A team snap's list item is its lineup plate.
+			["Selsatia.Scenes.TeamSnap.TeamSnapScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapLineupUI" },
 			// A parameter's buff blinks while it is previewed and slides in as it is added.
 			["Selsatia.Scenes.Sugoroku.UI.ParamBuffUI.mRoot"] = new[] { "Selsatia.Common.UILoopAlpha", "Selsatia.Common.UISlideMove" },
 		};
