@@ -4,6 +4,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using LordaNia;
 
 namespace GameServer
@@ -94,6 +95,20 @@ namespace GameServer
 					NewMemberData[] learners = mPlayer.Members.Where(m => args.Length == 1 || m.member_id == arg(0)).ToArray();
 					foreach (NewMemberData member in learners) member.skill = member.skill.Append(skill).ToArray();
 					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = learners });
+					break;
+				case CHEAT_ID.ADD_MEMBER_CONTRACT_PERIOD:
+					// A member's last contract year moves by the amount (member id, amount; less than zero shortens it).
+					NewMemberData contracted = mPlayer.Members.FirstOrDefault(m => m.member_id == arg(0));
+					if (contracted == null) break;
+					contracted.contract_period_end = (byte)(contracted.contract_period_end + int.Parse(args[1], CultureInfo.InvariantCulture));
+					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = new[] { contracted } });
+					break;
+				case CHEAT_ID.CHANGE_MEMBER_TENSION:
+					// The members (a JSON list of member ids) take the tension (TENSION_TYPE).
+					ulong[] ids = Regex.Matches(args[0], "[0-9]+").Select(m => ulong.Parse(m.Value, CultureInfo.InvariantCulture)).ToArray();
+					NewMemberData[] tensed = mPlayer.Members.Where(m => ids.Contains(m.member_id)).ToArray();
+					foreach (NewMemberData member in tensed) member.tension = (byte)arg(1);
+					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = tensed });
 					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));
