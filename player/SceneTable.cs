@@ -105,6 +105,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.Retirement.DialogDestroySkillConfirm.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SkillUI" },
 			["Selsatia.Scenes.Retirement.RetirementScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.RetirementUI" },
 			["Selsatia.Scenes.Retirement.SupplementationScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.Retirement.SupplementationUI" },
+			// A team snap's list item is its lineup plate.
+			["Selsatia.Scenes.TeamSnap.TeamSnapScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.TeamSnap.TeamSnapLineupUI" },
 			// A parameter's buff blinks while it is previewed and slides in as it is added.
 			["Selsatia.Scenes.Sugoroku.UI.ParamBuffUI.mRoot"] = new[] { "Selsatia.Common.UILoopAlpha", "Selsatia.Common.UISlideMove" },
 		};
@@ -138,6 +140,8 @@ namespace Selsatia.Player
 		public static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
 		{
 			["Selsatia.Scenes.MyPage2.MyPageScene"] = new[] { "UI Root/UIPanels/NGUI/Building_UIPanel/Lines" },
+			// The 3D test scene's model is made under its models folder.
+			["Selsatia.Scenes.Test3DScene.Test3DScene"] = new[] { "01-Models" },
 		};
 
 		/// <summary>Scenes whose root object carries the class named and holds the scene's other classes below it (scene → class).</summary>
@@ -198,7 +202,7 @@ namespace Selsatia.Player
 			["CommonTapEffect"] = new[] { "Selsatia.Scenes.CommonTapEffect.CommonTapEffectScene" },
 			["FOXTest"] = new[] { "Assets.Scripts.FOXTest" },
 			["PushNotificationTest"] = new[] { "PushNotificationTest" },
-			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene" },
+			["ChangePatternDialogUITestScene"] = new[] { "Selsatia.Common.ChangePatternDialogUITestScene", "Selsatia.Common.ChangePatternDialogUI" },
 			["EquipmentDialogUITestScene"] = new[] { "Selsatia.Common.EquipmentDialogUITestScene" },
 			["MemberDetailUITestScene"] = new[] { "Selsatia.Common.MemberDetailUITestScene" },
 			["MiniMapTestScene"] = new[] { "Selsatia.Common.MiniMapTestScene" },
