@@ -110,6 +110,10 @@ namespace GameServer
 					foreach (NewMemberData member in tensed) member.tension = (byte)arg(1);
 					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = tensed });
 					break;
+				case CHEAT_ID.LOGIN_TIME_RESET:
+					// The day's login bonus is given again at the next check.
+					mPlayer.LoginBonusDay = DateTime.MinValue;
+					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));
 					stock.stack_num = arg(2);
