@@ -64,6 +64,21 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>Gacha's detail button opens the chosen gacha's page (html/gacha/ORDER.html) in the web view dialog.</summary>
+		[Fact]
+		public void GachaDetailShowsTheGachasPage()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mAdditionButton/mButton\nwait 2\ntap mGachaButton\nwait 10\n"
+					+ "tap GachaScene/ScrollUI/mScrollUI/mPrefab1/mBannerUI\nwait 1\ntap GachaScene/MainBannerUI/mDetailButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
+				string[] screens = Screens(output);
+				Assert.True(screens.Length == 1, output);
+				Assert.Contains("mUIWidget_WebViewObject \"Gacha order 2\\nGacha order 2\\nGacha order 2: description\"", screens[0]);
+			});
+		}
+
 		/// <summary>
 		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
 		/// lines, tapped through), tells the server it was read, and reaches TOP, where the event's banner opens
