@@ -231,8 +231,10 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// With the player's road to GM at rank 2 on the server, MyPage's event queue opens the GM rank-up
 		/// dialog (from the rank the device last showed, none yet); closed, MyPage goes on to TOP, where the GM's talk
-		/// of the team power tier the team has reached plays (cl_gm_talk: tier 0, not tier 99999999); tapped through,
-		/// the footer answers; the next start, which has shown rank 2 and played the talk, opens neither.
+		/// of the team power tier the team has reached plays (cl_gm_talk: tier 0, not tier 99999999); once the missions
+		/// are seen (mission 1 cleared, mission 2 not at its progress), back on MyPage the GM's talk of the cleared
+		/// mission plays; tapped through, the footer answers; the next start, which has shown rank 2 and played the
+		/// talks, opens none of them.
 		/// </summary>
 		[Fact]
 		public void GmRankUpDialogAndTheGmTalkPlayFromTheEventQueueOnce()
@@ -244,7 +246,7 @@ namespace Selsatia.Tests
 				GameServer.Handlers.GmRankForTest = 2;
 				try
 				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mMissionButtonUI/mBaseUI\nwait 5\ntap MissionScene/mCommonHeaderUI/mBackButtonUI\nwait 8\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				}
 				finally
@@ -252,10 +254,12 @@ namespace Selsatia.Tests
 					GameServer.Handlers.GmRankForTest = 0;
 				}
 				string[] screens = Screens(output);
-				Assert.True(screens.Length == 2, output);
+				Assert.True(screens.Length == 3, output);
 				Assert.Contains("\n  GMRankUpDialog\n", screens[0]);
 				Assert.Contains("mMessageUI \"GM talk: the team has taken its first steps. Raise its power.\"", screens[1]);
 				Assert.DoesNotContain("GM talk: the team's power is the league's pride.", screens[1]);
+				Assert.Contains("mMessageUI \"GM talk: a mission is cleared. Take its reward.\"", screens[2]);
+				Assert.DoesNotContain("GM talk: the daily mission is under way.", screens[2]);
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
 				Assert.DoesNotContain("scene: Adventure", again);
