@@ -104,7 +104,7 @@ namespace GameServer
 			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
 		}
 
-		/// <summary>Contracts warehouse members: each becomes a member of the team from this year, for his warehouse contract years.</summary>
+		/// <summary>Contracts warehouse members: each becomes a member of the team from this year, for his warehouse contract years, at his card's minimum stats (cl_new_character columns 45-51), as a new team's members are.</summary>
 		public override bool mock_recv_contract_depot_member(CJsonMockRecvParamContractDepotMember param)
 		{
 			if (mPlayer == null) return true;
@@ -117,11 +117,14 @@ namespace GameServer
 				return Refuse(() => mock_send_contract_depot_member_r(refused));
 			}
 			var added = new List<NewMemberData>();
+			Dictionary<uint, uint[]> cards = MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]), c => c.Skip(44).Take(7).Select(uint.Parse).ToArray());
 			foreach (DepotMemberData depot in taken)
 			{
 				mPlayer.Depot.Remove(depot);
+				uint[] min = cards[depot.card_id];
 				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
-					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill };
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill,
+					p_hit_power = min[0], p_hit_tech = min[1], p_speed = min[2], p_throw_power = min[3], p_throw_tech = min[4], p_throw_change_ball = min[5], p_defense = min[6] };
 				mPlayer.Members.Add(member);
 				added.Add(member);
 			}

@@ -83,7 +83,7 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team and leaves the depot), then the next sold (sell_depot_member) for the draft points its dialog shows.</summary>
+		/// <summary>Warehouse from MyPage's footer: the depot's members, one contracted (it joins the team, at his card's minimum stats, and leaves the depot), then the next sold (sell_depot_member) for the draft points its dialog shows.</summary>
 		[Fact]
 		public void WarehouseContractsAndSellsDepotMembers()
 		{
@@ -111,6 +111,11 @@ namespace Selsatia.Tests
 				client.send_new_get_player_info();
 				Run(client, () => client.Player != null);
 				Assert.Equal(draftPoint + uint.Parse(price), client.Player.draft_point);
+				NewMemberData[] members = null;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null);
+				Assert.Equal(4, members.Count(m => m.p_hit_power > 0));
 			});
 		}
 
