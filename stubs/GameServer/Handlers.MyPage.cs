@@ -164,7 +164,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The first check of a day gives the day's login bonus (the next day of the first schedule of
-		/// cl_login_bonus_schedule) and tells it with login_bonus_notify; a later check that day gives none.
+		/// cl_login_bonus_schedule) and tells it with login_bonus_notify; the day's reward (its lineup's row of that
+		/// login count in cl_login_bonus_lineup) goes to the present box with the row's message. A later check that day gives none.
 		/// </summary>
 		public override bool mock_recv_check_login_bonus(CJsonMockRecvParamCheckLoginBonus param)
 		{
@@ -183,6 +184,8 @@ namespace GameServer
 					{
 						login_bonus = new LoginBonus(uint.Parse(schedule[0]), mPlayer.LoginBonusNum, nowUnix)
 					});
+					foreach (string[] row in MasterRows("cl_login_bonus_lineup").Where(c => c[0] == schedule[1] && uint.Parse(c[1]) == mPlayer.LoginBonusNum))
+						GivePresent((int)Enum.Parse<PRESENT_TYPE>(row[3]), ulong.Parse(row[2]), uint.Parse(row[5]), row[4]);
 				}
 			}
 			reply.get_reward_time = (uint)new DateTimeOffset(mPlayer.LoginBonusDay).ToUnixTimeSeconds();

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the practice part's present box. The player's presents come with the
 // load (present_box_data_list_notify), a present added later with add_present_box_data_list_notify; a
-// present taken (accept_present, accept_present_list) is marked received and its money, draft points or
-// items go to the player.
+// present taken (accept_present, accept_present_list) is marked received and its money, draft points,
+// items, cards (to the warehouse) or buildings (to the buildings not yet placed) go to the player.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,20 +45,6 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Takes a present not yet received: it is flagged received and what it holds goes to the player.</summary>
-		public void TakePresent(ulong presentId)
-		{
-			PresentBoxData present = Presents.FirstOrDefault(p => p.present_id == presentId && p.recv_flag == 0);
-			if (present == null) return;
-			present.recv_flag = 1;
-			PresentsTaken.Add(presentId);
-			switch ((PRESENT_TYPE)present.present_type)
-			{
-				case PRESENT_TYPE.MONEY: Data.money += present.amount; break;
-				case PRESENT_TYPE.DRAFT_POINT: Data.draft_point += present.amount; break;
-				case PRESENT_TYPE.ITEM: AddItem((uint)present.present_detail_id, present.amount); break;
-			}
-		}
 	}
 
 	public partial class Handlers
@@ -67,17 +53,56 @@ namespace GameServer
 		private void AddPresent(string[] args)
 		{
 			Func<int, string> arg = i => i < args.Length ? args[i] : "0";
+			GivePresent(int.Parse(arg(0), CultureInfo.InvariantCulture), ulong.Parse(arg(4), CultureInfo.InvariantCulture),
+				uint.Parse(arg(1), CultureInfo.InvariantCulture), arg(2), (uint)long.Parse(arg(3), CultureInfo.InvariantCulture));
+		}
+
+		/// <summary>Puts a present in the player's present box and tells it (add_present_box_data_list_notify).</summary>
+		private void GivePresent(int type, ulong detailId, uint amount, string message, uint limitTime = 0)
+		{
 			var present = new PresentBoxData
 			{
 				present_id = mPlayer.NextUniqueId++,
-				present_type = int.Parse(arg(0), CultureInfo.InvariantCulture),
-				amount = uint.Parse(arg(1), CultureInfo.InvariantCulture),
-				message = arg(2),
-				limit_time = (uint)long.Parse(arg(3), CultureInfo.InvariantCulture),
-				present_detail_id = ulong.Parse(arg(4), CultureInfo.InvariantCulture),
+				present_type = type,
+				amount = amount,
+				message = message,
+				limit_time = limitTime,
+				present_detail_id = detailId,
 			};
 			mPlayer.Presents.Add(present);
 			mock_send_add_present_box_data_list_notify(new CJsonMockSendParamAddPresentBoxDataListNotify { present_data_list = new[] { present } });
+		}
+
+		/// <summary>
+		/// Takes a present not yet received: it is flagged received and what it holds goes to the player; a card
+		/// (cl_new_character id) joins the warehouse, a building (cl_building_base id) the buildings not yet
+		/// placed, each told to the client.
+		/// </summary>
+		private void TakePresent(ulong presentId)
+		{
+			PresentBoxData present = mPlayer.Presents.FirstOrDefault(p => p.present_id == presentId && p.recv_flag == 0);
+			if (present == null) return;
+			present.recv_flag = 1;
+			mPlayer.PresentsTaken.Add(presentId);
+			switch ((PRESENT_TYPE)present.present_type)
+			{
+				case PRESENT_TYPE.MONEY: mPlayer.Data.money += present.amount; break;
+				case PRESENT_TYPE.DRAFT_POINT: mPlayer.Data.draft_point += present.amount; break;
+				case PRESENT_TYPE.ITEM: mPlayer.AddItem((uint)present.present_detail_id, present.amount); break;
+				case PRESENT_TYPE.CHARA:
+					string[] card = MasterRows("cl_new_character").FirstOrDefault(c => ulong.Parse(c[0]) == present.present_detail_id);
+					if (card == null) break;
+					MakeTeamStock();
+					for (uint i = 0; i < present.amount; i++)
+						mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(card[0]), byte.Parse(card[24]), DefaultSkills(card), 1));
+					mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
+					break;
+				case PRESENT_TYPE.BUILDING:
+					BuildingInventoryData stock = mPlayer.Stock((uint)present.present_detail_id);
+					stock.stack_num += present.amount;
+					mock_send_building_inventory_data_list_notify(new CJsonMockSendParamBuildingInventoryDataListNotify { building_inventory_data_list = new[] { stock } });
+					break;
+			}
 		}
 	}
 }

@@ -98,13 +98,13 @@ namespace GameServer
 
 		public override bool mock_recv_accept_present(CJsonMockRecvParamAcceptPresent param)
 		{
-			if (mPlayer != null) mPlayer.TakePresent(param.present_id);
+			if (mPlayer != null) TakePresent(param.present_id);
 			return true;
 		}
 
 		public override bool mock_recv_accept_present_list(CJsonMockRecvParamAcceptPresentList param)
 		{
-			if (mPlayer != null) foreach (ulong id in param.present_id) mPlayer.TakePresent(id);
+			if (mPlayer != null) foreach (ulong id in param.present_id) TakePresent(id);
 			return true;
 		}
 

@@ -31,11 +31,11 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>The debug menu's present (CheatProtocol.SendAddPresent's arguments), through the test's own client.</summary>
-		private static void AddPresent(Client client, PRESENT_TYPE type, uint amount)
+		private static void AddPresent(Client client, PRESENT_TYPE type, uint amount, uint detailId = 0)
 		{
 			bool added = false;
 			client.Recv_cheat_command_r_completed_once += r => added = true;
-			client.send_cheat_command((uint)CHEAT_ID.ADD_PRESENT, new[] { ((int)type).ToString(), amount.ToString(), "test", "0", "0" });
+			client.send_cheat_command((uint)CHEAT_ID.ADD_PRESENT, new[] { ((int)type).ToString(), amount.ToString(), "test", "0", detailId.ToString() });
 			Run(client, () => added);
 		}
 
@@ -51,6 +51,20 @@ namespace Selsatia.Tests
 			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
 			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
 			Run(client, () => set);
+		}
+
+		/// <summary>What the player holds of a card in the warehouse and of a building not yet placed (its stock, told with the load).</summary>
+		private static int[] Holdings(Client client, uint cardId, uint buildingId)
+		{
+			DepotMemberData[] depot = null;
+			BuildingInventoryData[] stock = null;
+			client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+			client.send_new_get_all_member_data();
+			Run(client, () => depot != null);
+			client.Recv_building_inventory_data_list_notify_completed_once += n => stock = n.building_inventory_data_list;
+			client.send_load();
+			Run(client, () => stock != null);
+			return new[] { depot.Count(d => d.card_id == cardId), (int)stock.Single(b => b.building_id == buildingId).stack_num };
 		}
 
 		private static PlayerData PlayerInfo(Client client)
@@ -97,17 +111,22 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The day's login bonus (cl_login_bonus_lineup's day 1: money 10) waits in the box with the presents added; taken, each goes to the player.</summary>
 		[Fact]
 		public void PresentBoxTakesOnePresentThenAllAndShowsThemInTheHistory()
 		{
 			WithServer(port =>
 			{
 				PlayerData before = null;
+				int[] held = null;
 				string output = PlayFromMyPage(port, c =>
 				{
 					before = PlayerInfo(c);
+					held = Holdings(c, 1, 1);
 					AddPresent(c, PRESENT_TYPE.MONEY, 100);
 					AddPresent(c, PRESENT_TYPE.DRAFT_POINT, 50);
+					AddPresent(c, PRESENT_TYPE.CHARA, 1, 1);
+					AddPresent(c, PRESENT_TYPE.BUILDING, 2, 1);
 				},
 					"tap " + PresentBoxButton + "\nwait 5\nscreen\n" +
 					"tap mReceiveButtonUI\nwait 3\ntap mCloseButtonUI\nwait 2\nscreen\n" +
@@ -115,13 +134,16 @@ namespace Selsatia.Tests
 					"tap mHistoryButtonUI\nwait 2\nscreen\n", out string platformId);
 				Assert.Contains("scene: PresentBox\n", output);
 				string[] screens = Screens(output);
-				Assert.Equal(new[] { 2, 1, 0 }, screens.Take(3).Select(s => Count(s, "mReceiveButtonUI")).ToArray());
+				Assert.Contains("present_message_1", screens[0]);
+				Assert.Equal(new[] { 5, 4, 0 }, screens.Take(3).Select(s => Count(s, "mReceiveButtonUI")).ToArray());
 				Assert.Equal(1, Count(screens[3], "mHistoryUI"));
-				Assert.Equal(2, Count(screens[3], "mPrefab[0-9]+"));
+				Assert.Equal(5, Count(screens[3], "mPrefab[0-9]+"));
 
-				PlayerData after = PlayerInfo(SignIn(port, platformId));
-				Assert.Equal(before.money + 100, after.money);
+				Client client = SignIn(port, platformId);
+				PlayerData after = PlayerInfo(client);
+				Assert.Equal(before.money + 110, after.money);
 				Assert.Equal(before.draft_point + 50, after.draft_point);
+				Assert.Equal(new[] { held[0] + 1, held[1] + 2 }, Holdings(client, 1, 1));
 			});
 		}
 
@@ -139,7 +161,7 @@ namespace Selsatia.Tests
 					"tap " + PresentBoxButton + "\nwait 5\ntap mReceiveButtonUI\nwait 3\nscreen\n", out string platformId);
 				string screen = Screens(output).Single();
 				Assert.Contains("Present box limit", screen);
-				Assert.Equal(1, Count(screen, "mReceiveButtonUI"));
+				Assert.Equal(2, Count(screen, "mReceiveButtonUI")); // the refused present and the day's login bonus
 				Assert.Equal(before.money, PlayerInfo(SignIn(port, platformId)).money);
 			});
 		}
