@@ -44,7 +44,6 @@ namespace GameServer
 				member.bench_type = row.bench_type;
 			}
 		}
-
 	}
 
 	public partial class Handlers
@@ -74,9 +73,9 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Takes a present not yet received: it is flagged received and what it holds goes to the player; a card
-		/// (cl_new_character id) joins the warehouse, a building (cl_building_base id) the buildings not yet
-		/// placed, each told to the client.
+		/// Takes a present not yet received: it is flagged received and what it holds goes to the player; items
+		/// join the inventory, a card (cl_new_character id) the warehouse, a building (cl_building_base id) the
+		/// buildings not yet placed, each told to the client (money and draft points the client adds itself).
 		/// </summary>
 		private void TakePresent(ulong presentId)
 		{
@@ -88,7 +87,10 @@ namespace GameServer
 			{
 				case PRESENT_TYPE.MONEY: mPlayer.Data.money += present.amount; break;
 				case PRESENT_TYPE.DRAFT_POINT: mPlayer.Data.draft_point += present.amount; break;
-				case PRESENT_TYPE.ITEM: mPlayer.AddItem((uint)present.present_detail_id, present.amount); break;
+				case PRESENT_TYPE.ITEM:
+					mPlayer.AddItem((uint)present.present_detail_id, present.amount);
+					Send("item_inventory_notify");
+					break;
 				case PRESENT_TYPE.CHARA:
 					string[] card = MasterRows("cl_new_character").FirstOrDefault(c => ulong.Parse(c[0]) == present.present_detail_id);
 					if (card == null) break;
