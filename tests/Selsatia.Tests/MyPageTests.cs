@@ -125,14 +125,20 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>A building placed, then taken down from its detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.</summary>
+		/// <summary>
+		/// A building placed, then held: its detail's area effect opens the list of what it changes; then taken
+		/// down from the detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.
+		/// </summary>
 		[Fact]
 		public void ABuildingRemovedFromItsDetailLeavesItsPlot()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\ntap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\n"
+					+ "tap MyPageScene/mDialogUI/mDialogBuildingDetail/mRangeEffectDetail/mDetailButton\nwait 3\nscreen\ntap Global/ChangePatternDialogUI/mCloseButtonUI\nwait 3\n"
+					+ "tap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mCommentLabelUI \"My page town effect detail change town chara detail: My page town effect detail change town chara building name: Building 2", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "ChangePatternDialogUI"));
 				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.Contains("mDraftPointLabelUI \"20\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
