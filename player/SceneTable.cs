@@ -79,6 +79,7 @@ namespace Selsatia.Player
 			["Selsatia.Common.SliderUI.mGameObject"] = new[] { "UnityEngine.BoxCollider" },
 			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
 			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
+			["Selsatia.Scenes.BuildingList.DialogTownStatusDetail.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.TownStatusCategoryDetailUI" },
 			// The equipment list dialog blocks its fade's touches while it asks to confirm.
 			["Selsatia.Scenes.MemberDetail.EquipmentDialogUI.mDialogFade"] = new[] { "UnityEngine.BoxCollider" },
 			["Selsatia.Scenes.MemberDetail.ParamCheckUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberDetail.SkillItemUI" },

@@ -82,14 +82,17 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>The BuildingList's town status: its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
+		/// <summary>The BuildingList's town status: its detail describes the building categories; its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
 		[Fact]
 		public void TheTownStatusListsTheTownsCharacters()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\ntap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mDialogUI/mDialogTownStatus/mDetailButton\nwait 3\nscreen\ntap BuildingListScene/mDialogUI/mDialogTownStatus/mDialogTownStatusDetail/mCloseButton\nwait 3\n"
+					+ "tap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mDescription \"Building list category eat description\"", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "mDialogTownStatusDetail"));
 				Assert.Contains("mNameUI \"Town chara 1\"", Shown(output, "mTownCharaScrollUIGameObject"));
 				Assert.DoesNotContain("Exception", output);
 			});
