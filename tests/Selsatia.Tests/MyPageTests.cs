@@ -70,26 +70,32 @@ namespace Selsatia.Tests
 		/// <summary>At TOP, MyPage's build button opens the BuildingList; its first building goes to a free plot of the town (set_building) and stands there.</summary>
 		private const string PlaceFirstBuilding = "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n";
 
+		/// <summary>The town's view switched to an area effect's boost (the view slide's fourth) lays the plots out bare: the building stands hidden.</summary>
 		[Fact]
 		public void ABuildingPickedInTheListIsPlacedOnAFreePlot()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\nquit\n", null, data, port);
-				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\n"
+					+ "tap MyPageScene/mChangeTownViewButtonUI/mChangeButtonUI\nwait 3\ntap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject4\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_3"));
+				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});
 		}
 
-		/// <summary>The BuildingList's town status: its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
+		/// <summary>The BuildingList's town status: its detail describes the building categories; its town characters tab lists the characters the town's buildings hold (the stadium's).</summary>
 		[Fact]
 		public void TheTownStatusListsTheTownsCharacters()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\ntap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mTownStatusButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mDialogUI/mDialogTownStatus/mDetailButton\nwait 3\nscreen\ntap BuildingListScene/mDialogUI/mDialogTownStatus/mDialogTownStatusDetail/mCloseButton\nwait 3\n"
+					+ "tap mTownCharaButton\nwait 3\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mDescription \"Building list category eat description\"", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "mDialogTownStatusDetail"));
 				Assert.Contains("mNameUI \"Town chara 1\"", Shown(output, "mTownCharaScrollUIGameObject"));
 				Assert.DoesNotContain("Exception", output);
 			});
@@ -125,14 +131,20 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>A building placed, then taken down from its detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.</summary>
+		/// <summary>
+		/// A building placed, then held: its detail's area effect opens the list of what it changes; then taken
+		/// down from the detail (remove, OK): the smoke plays out, the plot is empty again and its draft points are paid.
+		/// </summary>
 		[Fact]
 		public void ABuildingRemovedFromItsDetailLeavesItsPlot()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\ntap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "hold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_3/mBuildingPrefab(Clone)/mButtonUI\nwait 3\n"
+					+ "tap MyPageScene/mDialogUI/mDialogBuildingDetail/mRangeEffectDetail/mDetailButton\nwait 3\nscreen\ntap Global/ChangePatternDialogUI/mCloseButtonUI\nwait 3\n"
+					+ "tap mRemoveButton\nwait 3\ntap mOKButtonUI\nwait 8\nscreen\nquit\n", null, data, port);
+				Assert.Contains("mCommentLabelUI \"My page town effect detail change town chara detail: My page town effect detail change town chara building name: Building 2", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "ChangePatternDialogUI"));
 				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.Contains("mDraftPointLabelUI \"20\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
