@@ -236,16 +236,22 @@ namespace GameServer
 			League.RecordRow[] pitchers = best(league.Records(false), r => 10 * r.Get(PERSONAL_RECORD_TYPE.SYOURI_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU));
 			var wbc = new Wbc { Team = new WbcTeamInfo(player.Data.idx, player.Data.team_name ?? string.Empty, player.Data.team_logo_id, player.Data.team_color_id, 0, 0) };
 			var order = new List<WbcMemberInfo>();
-			Action<League.RecordRow[], int, double[]> pick = (rows, take, points) =>
+			// Each member stands in the national team's own order, not his club's: the batters picked bat first to ninth, the pitcher picked starts, the others wait.
+			Action<League.RecordRow[], int, double[], bool> pick = (rows, take, points, batting) =>
 			{
 				for (int i = 0; i < rows.Length; i++)
 				{
 					NewTeamData team = league.Teams.First(t => t.idx == rows[i].Idx);
-					order.Add(new WbcMemberInfo(rows[i].Member, (uint)points[i], (byte)(i < take ? 1 : 0), team.team_logo_id, team.team_color_id, (uint)i + 1));
+					var member = new NewMemberData(rows[i].Member);
+					member.member_type = (byte)(batting && i < take ? MATCH_MEMBER_TYPE.STARTING : MATCH_MEMBER_TYPE.NONE);
+					member.batter_order = (byte)(batting && i < take ? i + 1 : 0);
+					member.pitcher_type = (byte)(!batting && i < take ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE);
+					member.pitcher_order = (byte)(!batting && i < take ? 1 : 0);
+					order.Add(new WbcMemberInfo(member, (uint)points[i], (byte)(i < take ? 1 : 0), team.team_logo_id, team.team_color_id, (uint)i + 1));
 				}
 			};
-			pick(batters, 9, batters.Select(r => r.Get(PERSONAL_RECORD_TYPE.ANDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.HONRUIDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATEN_SUU)).ToArray());
-			pick(pitchers, 1, pitchers.Select(r => 10 * r.Get(PERSONAL_RECORD_TYPE.SYOURI_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU)).ToArray());
+			pick(batters, 9, batters.Select(r => r.Get(PERSONAL_RECORD_TYPE.ANDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.HONRUIDA_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATEN_SUU)).ToArray(), true);
+			pick(pitchers, 1, pitchers.Select(r => 10 * r.Get(PERSONAL_RECORD_TYPE.SYOURI_SUU) + r.Get(PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU)).ToArray(), false);
 			wbc.Order = order.ToArray();
 			WbcMemberInfo[] chosen = order.Where(m => m.is_wbc_member == 1).ToArray();
 			wbc.Users = league.Teams.Select(t => new WbcTeamUserInfo { idx = t.idx, team_name = t.team_name, team_logo = t.team_logo_id, team_color = t.team_color_id, team_prefecture = t.team_prefecture_id,

@@ -274,7 +274,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// WBC from MyPage's menu: the national team's order of nine, the ranking of the candidates by position
+		/// WBC from MyPage's menu: the national team's batting order of nine, the ranking of the candidates by position
 		/// and the rewards of cl_wbc_reward.
 		/// </summary>
 		[Fact]
@@ -288,7 +288,8 @@ namespace Selsatia.Tests
 				Assert.True(wbc >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(wbc));
 				string[] screens = output.Substring(wbc).Split("screen: WBC").Skip(1).Select(c => c.Substring(c.IndexOf("  WbcScene", StringComparison.Ordinal))).ToArray();
-				Assert.Equal(9, Regex.Matches(screens[0], "mMemberPlateUiCollection\\d\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"").Count);
+				Assert.Equal(Enumerable.Range(1, 9).Select(c => c.ToString()),
+					Regex.Matches(screens[0], "mWbcMemberPlateUiCollection\\d\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"[^\"]*?mBatterOrder \"(\\d+)\"").Select(m => m.Groups[1].Value));
 				Assert.Matches("Collection0\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"[^\"]*?mRankingNo \"1\"\\s+mTotalParameter \"\\d+\"", screens[1]);
 				Assert.Equal(File.ReadAllLines(Path.Combine(GameServer.Assets.FindDownloads(), "Master", "cl_wbc_reward.csv")).Count(l => l.Trim().Length > 0),
 					Regex.Matches(screens[2], "mRewadTitle \"[^\"]+\"\\s+mRewad \"[^\"]+\"").Count);
