@@ -227,7 +227,7 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
-		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns, the WBC,
+		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC,
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
 		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
@@ -251,7 +251,8 @@ namespace Selsatia.Tests
 				Run(client, () => contracted && set);
 				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat("tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
 					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
-					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
+					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\n"
+					+ "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + pages, null, data, port);
 				int retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
