@@ -113,18 +113,27 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down.</summary>
+		/// <summary>
+		/// PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down; sorted by home
+		/// runs (the footer's sort button, the sort dialog's tab), the most home runs first.
+		/// </summary>
 		[Fact]
 		public void PersonalRecordListsTheLeaguesBattersBestAverageFirst()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\ntap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\n"
+					+ "tap PersonalRecordScene/mBattingSortDialogUI/mTabButtonUIList/HomeRunCount\nwait 3\nscreen\nquit\n", null, data, port);
 				int records = output.IndexOf("scene: PersonalRecord");
 				Assert.True(records >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(records));
-				string list = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				string sorted = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				int[] homers = Regex.Matches(sorted, "mHomeRunCountLabelUI \"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+				Assert.True(homers.Length > 1 && homers[0] > 0, output);
+				Assert.Equal(homers.OrderByDescending(c => c), homers);
+				int first = output.IndexOf("mBattingRecordListUIOriginal(Clone)", records, StringComparison.Ordinal);
+				string list = output.Substring(first, output.IndexOf("\nscreen: ", first, StringComparison.Ordinal) - first);
 				var rows = Regex.Matches(list, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mBattingRateLabelUI \"([.\\d]+)\"")
 					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Rate: float.Parse("0" + m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
 				Assert.True(rows.Length > 1, output);
