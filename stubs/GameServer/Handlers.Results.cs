@@ -62,10 +62,8 @@ namespace GameServer
 			Teams.Add(new NewTeamData { idx = player.Data.idx, is_user = 1, user_id = player.Data.user_id, team_id = (byte)player.Data.team_id, team_name = player.Data.team_name,
 				team_color_id = player.Data.team_color_id, team_logo_id = player.Data.team_logo_id, team_prefecture_id = player.Data.team_home_id, platform_id = player.PlatformId });
 			// Their colours and logos are the master's, in turn (a digest dresses the players in them).
-			uint[] colors = Handlers.MasterRows("cl_team_color").Select(c => uint.Parse(c[0])).ToArray();
-			uint[] logos = Handlers.MasterRows("cl_team_logo").Select(c => uint.Parse(c[0])).ToArray();
 			for (byte i = 1; i <= 5; i++)
-				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = colors[(i - 1) % colors.Length], team_logo_id = logos[(i - 1) % logos.Length], team_prefecture_id = i });
+				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = MasterId("cl_team_color", i), team_logo_id = MasterId("cl_team_logo", i), team_prefecture_id = i });
 			// A round robin: in round r team k meets the team r+1 places after it (circle method).
 			uint scheduleId = 1;
 			for (int r = 0; r < ROUND_NUM; r++)
@@ -86,6 +84,13 @@ namespace GameServer
 				round.match_data = matches.ToArray();
 				Rounds.Add(round);
 			}
+		}
+
+		/// <summary>The id of a master table's n-th row (from 1), the rows taken in turn.</summary>
+		internal static uint MasterId(string table, uint n)
+		{
+			string[][] rows = Handlers.MasterRows(table);
+			return uint.Parse(rows[(n - 1) % rows.Length][0]);
 		}
 
 		/// <summary>The client reads match times as Japan wall-clock time; this makes them its local clock's.</summary>

@@ -263,7 +263,7 @@ namespace GameServer
 				byte rival = (byte)(220 + round);
 				NewMemberData[] members = league.Members(rival);
 				uint[] theirs = Enumerable.Range(0, 10).Select(i => members.Length == 0 ? 0 : members[i % members.Length].card_id).ToArray();
-				var other = new WbcTeamInfo(rival, string.Empty, round, round, 0, 0);
+				var other = new WbcTeamInfo(rival, string.Empty, League.MasterId("cl_team_logo", round), League.MasterId("cl_team_color", round), 0, 0);
 				uint id = WBC_ID + round;
 				Game game = new Game(id, rival, player.Data.idx, theirs, ours);
 				// A draw is played again (under the next free id) until one side wins: a knockout has no draws.
@@ -353,6 +353,11 @@ namespace GameServer
 			if (mPlayer == null || !PlayWbc(mPlayer).Games.TryGetValue(param.schedule_id, out game))
 				return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_WBC_NOT_DATA });
 			mock_send_get_match_result_notify(new CJsonMockSendParamGetMatchResultNotify { top_match_result_data = game.Top, bottom_match_result_data = game.Bottom });
+			// The digest finds its teams among those the client knows: the rival national team joins the league's.
+			uint round = (uint)(game.TopIdx - 220);
+			var rival = new NewTeamData { idx = game.TopIdx, team_name = string.Empty, team_logo_id = League.MasterId("cl_team_logo", round), team_color_id = League.MasterId("cl_team_color", round),
+				team_prefecture_id = League.MasterId("cl_prefecture", round) };
+			mock_send_new_get_team_info_notify(new CJsonMockSendParamNewGetTeamInfoNotify { team_data = mPlayer.League.Teams.Concat(new[] { rival }).ToArray() });
 			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
 		}
 
