@@ -24,15 +24,17 @@ namespace Selsatia.Tests
 		/// <summary>GameResult's "watch digest", the digest played through, then a look at the screen.</summary>
 		private const string WatchDigest = "tap mDigestButtonUI\nwait 90\nscreen\n";
 
-		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult, with no fault on the way.</summary>
+		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult (the next screen shows it), with no fault on the way.</summary>
 		private static void AssertDigestPlayedToItsEnd(string output)
 		{
 			int digest = output.IndexOf("scene: Digest");
 			Assert.True(digest >= 0, output);
 			Assert.DoesNotMatch("\n(Error|Exception):", output.Substring(digest));
-			string last = output.Substring(output.LastIndexOf("\nscreen: ", StringComparison.Ordinal));
-			Assert.DoesNotContain("  DigestScene", last);
-			Assert.Contains("  GameResultScene", last);
+			int after = output.IndexOf("\nscreen: ", digest, StringComparison.Ordinal);
+			int next = output.IndexOf("\nscreen: ", after + 1, StringComparison.Ordinal);
+			string shown = output.Substring(after, (next < 0 ? output.Length : next) - after);
+			Assert.DoesNotContain("  DigestScene", shown);
+			Assert.Contains("  GameResultScene", shown);
 		}
 
 		/// <summary>
@@ -236,7 +238,7 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
-		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC,
+		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC (a tournament game's digest watched to its end),
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
 		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
@@ -245,7 +247,7 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, out string platformId, out Client client);
+				string data = PastTheTutorial(port, out string platformId, out Client client, named: true);
 				DepotMemberData[] depot = null;
 				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
 				client.send_new_get_all_member_data();
@@ -258,16 +260,22 @@ namespace Selsatia.Tests
 				client.Recv_test_set_server_time_r_completed_once += r => set = true;
 				client.send_test_set_server_time(DateTime.Now.AddDays(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
 				Run(client, () => contracted && set);
-				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat("tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
+				string page = "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
 					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
-					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\n"
-					+ "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + pages, null, data, port);
+					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\n";
+				string turn = "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n";
+				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat(page + turn, 7)) + "quit\n";
+				// The WBC's page (the third): a tournament game opened from the game list, its digest watched to the end, then back.
+				string wbc = "tap mCutinButton\nwait 2\ntap mAllGameResultButton\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mTable/mGameResultUi(Clone)/mTable/mMatchResultUi(Clone)/mMatchTitle\nwait 5\n"
+					+ WatchDigest + "tap GameResultScene/mCommonHeaderUI/mBackButtonUI\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mCloseButton\nwait 2\n";
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 5\ntap mOkButtonUI\nwait 10\n" + page + turn + page + turn + page + wbc + turn
+					+ string.Concat(Enumerable.Repeat(page + turn, 4)) + "quit\n", null, data, port);
 				int retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
 				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
 				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
+				AssertDigestPlayedToItsEnd(output);
 				Client after = SignIn(port, platformId);
 				after.send_load();
 				Run(after, () => after.Player != null);
