@@ -24,15 +24,17 @@ namespace Selsatia.Tests
 		/// <summary>GameResult's "watch digest", the digest played through, then a look at the screen.</summary>
 		private const string WatchDigest = "tap mDigestButtonUI\nwait 90\nscreen\n";
 
-		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult, with no fault on the way.</summary>
+		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult (the next screen shows it), with no fault on the way.</summary>
 		private static void AssertDigestPlayedToItsEnd(string output)
 		{
 			int digest = output.IndexOf("scene: Digest");
 			Assert.True(digest >= 0, output);
 			Assert.DoesNotMatch("\n(Error|Exception):", output.Substring(digest));
-			string last = output.Substring(output.LastIndexOf("\nscreen: ", StringComparison.Ordinal));
-			Assert.DoesNotContain("  DigestScene", last);
-			Assert.Contains("  GameResultScene", last);
+			int after = output.IndexOf("\nscreen: ", digest, StringComparison.Ordinal);
+			int next = output.IndexOf("\nscreen: ", after + 1, StringComparison.Ordinal);
+			string shown = output.Substring(after, (next < 0 ? output.Length : next) - after);
+			Assert.DoesNotContain("  DigestScene", shown);
+			Assert.Contains("  GameResultScene", shown);
 		}
 
 		/// <summary>
@@ -113,18 +115,27 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down.</summary>
+		/// <summary>
+		/// PersonalRecord from MyPage's menu: the league's batters, ranked from the highest batting average down; sorted by home
+		/// runs (the footer's sort button, the sort dialog's tab), the most home runs first.
+		/// </summary>
 		[Fact]
 		public void PersonalRecordListsTheLeaguesBattersBestAverageFirst()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mPersonalRecordButtonUI") + "screen\ntap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\n"
+					+ "tap PersonalRecordScene/mBattingSortDialogUI/mTabButtonUIList/HomeRunCount\nwait 3\nscreen\nquit\n", null, data, port);
 				int records = output.IndexOf("scene: PersonalRecord");
 				Assert.True(records >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(records));
-				string list = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				string sorted = output.Substring(output.LastIndexOf("mBattingRecordListUIOriginal(Clone)", StringComparison.Ordinal));
+				int[] homers = Regex.Matches(sorted, "mHomeRunCountLabelUI \"(\\d+)\"").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+				Assert.True(homers.Length > 1 && homers[0] > 0, output);
+				Assert.Equal(homers.OrderByDescending(c => c), homers);
+				int first = output.IndexOf("mBattingRecordListUIOriginal(Clone)", records, StringComparison.Ordinal);
+				string list = output.Substring(first, output.IndexOf("\nscreen: ", first, StringComparison.Ordinal) - first);
 				var rows = Regex.Matches(list, "mRankLabelUI \"(\\d+)\"[\\s\\S]*?mBattingRateLabelUI \"([.\\d]+)\"")
 					.Select(m => (Rank: int.Parse(m.Groups[1].Value), Rate: float.Parse("0" + m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture))).ToArray();
 				Assert.True(rows.Length > 1, output);
@@ -227,7 +238,7 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
-		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no free slot, forgetting the new one), the WBC,
+		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC (a tournament game's digest watched to its end),
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
 		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
@@ -236,7 +247,7 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, out string platformId, out Client client);
+				string data = PastTheTutorial(port, out string platformId, out Client client, named: true);
 				DepotMemberData[] depot = null;
 				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
 				client.send_new_get_all_member_data();
@@ -249,15 +260,22 @@ namespace Selsatia.Tests
 				client.Recv_test_set_server_time_r_completed_once += r => set = true;
 				client.send_test_set_server_time(DateTime.Now.AddDays(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
 				Run(client, () => contracted && set);
-				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat("tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
+				string page = "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\n"
 					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
-					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\ntap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n", 7)) + "quit\n";
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + pages, null, data, port);
+					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\n";
+				string turn = "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n";
+				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat(page + turn, 7)) + "quit\n";
+				// The WBC's page (the third): a tournament game opened from the game list, its digest watched to the end, then back.
+				string wbc = "tap mCutinButton\nwait 2\ntap mAllGameResultButton\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mTable/mGameResultUi(Clone)/mTable/mMatchResultUi(Clone)/mMatchTitle\nwait 5\n"
+					+ WatchDigest + "tap GameResultScene/mCommonHeaderUI/mBackButtonUI\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mCloseButton\nwait 2\n";
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 5\ntap mOkButtonUI\nwait 10\n" + page + turn + page + turn + page + wbc + turn
+					+ string.Concat(Enumerable.Repeat(page + turn, 4)) + "quit\n", null, data, port);
 				int retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
 				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
 				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
+				AssertDigestPlayedToItsEnd(output);
 				Client after = SignIn(port, platformId);
 				after.send_load();
 				Run(after, () => after.Player != null);
@@ -274,7 +292,7 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// WBC from MyPage's menu: the national team's order of nine, the ranking of the candidates by position
+		/// WBC from MyPage's menu: the national team's batting order of nine, the ranking of the candidates by position
 		/// and the rewards of cl_wbc_reward.
 		/// </summary>
 		[Fact]
@@ -288,7 +306,8 @@ namespace Selsatia.Tests
 				Assert.True(wbc >= 0, output);
 				Assert.DoesNotContain("Exception", output.Substring(wbc));
 				string[] screens = output.Substring(wbc).Split("screen: WBC").Skip(1).Select(c => c.Substring(c.IndexOf("  WbcScene", StringComparison.Ordinal))).ToArray();
-				Assert.Equal(9, Regex.Matches(screens[0], "mMemberPlateUiCollection\\d\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"").Count);
+				Assert.Equal(Enumerable.Range(1, 9).Select(c => c.ToString()),
+					Regex.Matches(screens[0], "mWbcMemberPlateUiCollection\\d\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"[^\"]*?mBatterOrder \"(\\d+)\"").Select(m => m.Groups[1].Value));
 				Assert.Matches("Collection0\\s+mMemberPlateUi[^\"]*?mName \"[^\"]+\"[^\"]*?mRankingNo \"1\"\\s+mTotalParameter \"\\d+\"", screens[1]);
 				Assert.Equal(File.ReadAllLines(Path.Combine(GameServer.Assets.FindDownloads(), "Master", "cl_wbc_reward.csv")).Count(l => l.Trim().Length > 0),
 					Regex.Matches(screens[2], "mRewadTitle \"[^\"]+\"\\s+mRewad \"[^\"]+\"").Count);
