@@ -28,11 +28,21 @@ namespace GameServer
 		/// <summary>
 		/// The town's pool buildings a frame tells (get_pool_building_data_list_notify): the stadium (the
 		/// STADIUM row of cl_building_base) and the TV station, which every town has from the start, and the
-		/// POOL buildings placed; and the PRODUCT buildings placed (get_product_building_data_list_notify).
+		/// POOL buildings placed; the PRODUCT buildings placed (get_product_building_data_list_notify); the town's practice cells (sugoroku_all_cell_notify).
 		/// </summary>
 		public void FillTown(object param)
 		{
 			FillTownCharas(param);
+			var cells = param as CGameClientProtocol.CJsonMockSendParamSugorokuAllCellNotify;
+			if (cells != null)
+			{
+				// The town's practice cells (the town's batter and pitcher views): one a plot of the main area (area 1 of cl_place_area).
+				string[] main = Handlers.MasterRows("cl_place_area").First(c => c[0] == "1");
+				int columns = int.Parse(main[5]);
+				cells.batter_sugoroku_cell_data_list = Enumerable.Range(0, int.Parse(main[4]) * columns)
+					.Select(i => new SugorokuCellData { x = (uint)(i / columns + 1), y = (uint)(i % columns + 1) }).ToArray();
+				cells.pitcher_sugoroku_cell_data_list = cells.batter_sugoroku_cell_data_list;
+			}
 			var products = param as CGameClientProtocol.CJsonMockSendParamGetProductBuildingDataListNotify;
 			if (products != null)
 				products.product_building_data_list = Sites.Values.Where(s => Handlers.MasterRows("cl_building_base").Any(c => uint.Parse(c[0]) == s.building_id && c[7] == "PRODUCT")).Select(Product).ToArray();
