@@ -132,9 +132,15 @@ namespace GameServer
 				contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + (row == null ? 0 : byte.Parse(row[24]))) });
 		}
 
+		/// <summary>The cl_new_character rows of the cards that come by a route (gacha or draft); a card of route NONE joins no lineup or team by itself.</summary>
+		internal static IEnumerable<string[]> RouteCards()
+		{
+			return MasterRows("cl_new_character").Where(c => c[4] != ROUTE_TYPE.NONE.ToString());
+		}
+
 		internal static uint[] CardIds()
 		{
-			return MasterRows("cl_new_character").Select(c => uint.Parse(c[0])).ToArray();
+			return RouteCards().Select(c => uint.Parse(c[0])).ToArray();
 		}
 
 		/// <summary>cl_gacha_order: id, lineup id, consumption type, single/multi cost, single/multi count, item id, single/multi limit, ...</summary>

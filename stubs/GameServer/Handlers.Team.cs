@@ -61,13 +61,13 @@ namespace GameServer
 			return card.Skip(66).Take(int.Parse(card[65])).Select(uint.Parse).ToArray();
 		}
 
-		/// <summary>Makes the player's warehouse and equipment once: a depot member per character and an equipment per equipment row.</summary>
+		/// <summary>Makes the player's warehouse and equipment once: a depot member per character of a route and an equipment per equipment row.</summary>
 		private void MakeTeamStock()
 		{
 			if (mPlayer.Depot != null) return;
 			mPlayer.Depot = new List<DepotMemberData>();
 			mPlayer.Equips = new List<EquipData>();
-			foreach (string[] row in MasterRows("cl_new_character"))
+			foreach (string[] row in RouteCards())
 			{
 				byte contractMin = byte.Parse(row[24]);
 				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, DefaultSkills(row), 1));
