@@ -134,9 +134,15 @@ namespace GameServer
 				p_hit_power = min[0], p_hit_tech = min[1], p_speed = min[2], p_throw_power = min[3], p_throw_tech = min[4], p_throw_change_ball = min[5], p_defense = min[6] });
 		}
 
+		/// <summary>The cl_new_character rows of the cards that come by a route (gacha or draft); a card of route NONE joins no lineup or team by itself.</summary>
+		internal static IEnumerable<string[]> RouteCards()
+		{
+			return MasterRows("cl_new_character").Where(c => c[4] != ROUTE_TYPE.NONE.ToString());
+		}
+
 		internal static uint[] CardIds()
 		{
-			return MasterRows("cl_new_character").Select(c => uint.Parse(c[0])).ToArray();
+			return RouteCards().Select(c => uint.Parse(c[0])).ToArray();
 		}
 
 		/// <summary>cl_gacha_order: id, lineup id, consumption type, single/multi cost, single/multi count, item id, single/multi limit, ...</summary>
