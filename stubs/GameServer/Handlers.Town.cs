@@ -2,7 +2,9 @@
 // the master rows. A pool (cl_new_pool_building, filled on MATCH) gains its building's building_point for
 // each league round played since it was placed or last emptied, up to its limit; a product building
 // (cl_product_building) has its product ready product_time seconds after it was placed or last collected.
-// The stadium stands at the level its exp (the player's stadium_exp) has reached.
+// The stadium stands at the level its exp (the player's stadium_exp) has reached. The town's characters are its
+// buildings', evolved as cl_town_chara_evolve_info says; when they differ from those the client holds, the next
+// timed check is now, and check_timed_town_chara tells who left, evolved or came.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,14 +50,48 @@ namespace GameServer
 				.OrderBy(c => uint.Parse(c[5])).Last()[0]);
 		}
 
-		/// <summary>The town's characters (get_town_chara_list_notify): each placed building whose row names a town_chara_id has that character, its balloon shown from now.</summary>
+		/// <summary>The town characters the client was last told (unique id, town_chara_id), against which check_timed_town_chara finds who left, evolved or came.</summary>
+		public readonly Dictionary<ulong, uint> TownCharasTold = new Dictionary<ulong, uint>();
+
+		/// <summary>The town's characters (get_town_chara_list_notify), which the client then holds.</summary>
 		public void FillTownCharas(object param)
 		{
+			var check = param as CGameClientProtocol.CJsonMockSendParamGetNextTimedTownCharaCheckTimeNotify;
+			if (check != null && TownCharasChanged()) check.next_check_time = Now.ToString("yyyy/MM/dd HH:mm:ss");
 			var charas = param as CGameClientProtocol.CJsonMockSendParamGetTownCharaListNotify;
 			if (charas == null) return;
+			charas.town_chara_list = TownCharas();
+			TownCharasTold.Clear();
+			foreach (TownCharaBaseData chara in charas.town_chara_list) TownCharasTold[chara.town_chara_unique_id] = chara.town_chara_id;
+		}
+
+		/// <summary>
+		/// Whether the town's characters changed since the client was told (a building with a character placed or
+		/// removed, the stadium's level, an evolution's buildings standing): then the next timed check
+		/// (get_next_timed_town_chara_check_time_notify) is now, else the client's default.
+		/// </summary>
+		private bool TownCharasChanged()
+		{
+			TownCharaBaseData[] charas = TownCharas();
+			return charas.Length != TownCharasTold.Count || charas.Any(c => !TownCharasTold.TryGetValue(c.town_chara_unique_id, out uint told) || told != c.town_chara_id);
+		}
+
+		/// <summary>
+		/// The town's characters as the town stands: each placed building whose row names a town_chara_id has that
+		/// character, evolved (cl_town_chara_evolve_info) into its next one while every building the row needs stands
+		/// in the town; its balloon shown from now.
+		/// </summary>
+		public TownCharaBaseData[] TownCharas()
+		{
 			Dictionary<uint, string[]> rows = Handlers.MasterRows("cl_building_base").ToDictionary(c => uint.Parse(c[0]));
-			charas.town_chara_list = Placed.Where(p => rows[p.Value][25] != "0")
-				.Select(p => new TownCharaBaseData(p.Key, uint.Parse(rows[p.Value][25]), Now.ToString("yyyy/MM/dd HH:mm:ss"), p.Key, p.Value)).ToArray();
+			Func<uint, uint> evolved = chara =>
+			{
+				string[] next = Handlers.MasterRows("cl_town_chara_evolve_info")
+					.FirstOrDefault(c => uint.Parse(c[0]) == chara && c[1] != c[0] && c[2].Split('/').All(b => Placed.ContainsValue(uint.Parse(b))));
+				return next == null ? chara : uint.Parse(next[1]);
+			};
+			return Placed.Where(p => rows[p.Value][25] != "0")
+				.Select(p => new TownCharaBaseData(p.Key, evolved(uint.Parse(rows[p.Value][25])), Now.ToString("yyyy/MM/dd HH:mm:ss"), p.Key, p.Value)).ToArray();
 		}
 
 		/// <summary>The league's match times are Japan wall-clock seconds (League.UnixTime).</summary>
@@ -118,6 +154,27 @@ namespace GameServer
 			uint point = uint.Parse(row[14]);
 			mPlayer.Data.draft_point += point;
 			mock_send_remove_building_point_data_notify(new CJsonMockSendParamRemoveBuildingPointDataNotify { get_draft_point = point, after_draft_point = mPlayer.Data.draft_point });
+		}
+
+		/// <summary>
+		/// The timed check: the characters the client holds whose building is gone leave (delete), those whose character
+		/// is now another evolve (change), the new ones come (add); the next check is left to the client's default.
+		/// </summary>
+		public override bool mock_recv_check_timed_town_chara(CJsonMockRecvParamCheckTimedTownChara param)
+		{
+			if (mPlayer == null) return true;
+			mPlayer.FillTown(new CJsonMockSendParamGetPoolBuildingDataListNotify());
+			TownCharaBaseData[] charas = mPlayer.TownCharas();
+			Dictionary<ulong, uint> told = mPlayer.TownCharasTold;
+			TownCharaBaseData[] left = told.Where(t => charas.All(c => c.town_chara_unique_id != t.Key)).Select(t => new TownCharaBaseData(t.Key, t.Value, "", t.Key, 0)).ToArray();
+			TownCharaBaseData[] changed = charas.Where(c => told.ContainsKey(c.town_chara_unique_id) && told[c.town_chara_unique_id] != c.town_chara_id).ToArray();
+			TownCharaBaseData[] came = charas.Where(c => !told.ContainsKey(c.town_chara_unique_id)).ToArray();
+			told.Clear();
+			foreach (TownCharaBaseData chara in charas) told[chara.town_chara_unique_id] = chara.town_chara_id;
+			if (left.Length > 0) mock_send_delete_town_chara_list_notify(new CJsonMockSendParamDeleteTownCharaListNotify { town_chara_list = left });
+			if (changed.Length > 0) mock_send_change_town_chara_list_notify(new CJsonMockSendParamChangeTownCharaListNotify { town_chara_list = changed });
+			if (came.Length > 0) mock_send_add_town_chara_list_notify(new CJsonMockSendParamAddTownCharaListNotify { town_chara_list = came });
+			return mock_send_get_next_timed_town_chara_check_time_notify(new CJsonMockSendParamGetNextTimedTownCharaCheckTimeNotify());
 		}
 
 		/// <summary>The product buildings asked about are told with their production state.</summary>

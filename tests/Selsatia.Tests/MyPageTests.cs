@@ -187,6 +187,8 @@ namespace Selsatia.Tests
 		/// The stadium levels up when its exp reaches the next level's start: the debug menu's stadium button
 		/// (the client's only request that raises it, cheat_command UPDATE_STADIUM_EXP) sends it over MyPage,
 		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
+		/// The stadium's town character evolves with it (cl_town_chara_evolve_info): the server tells a timed check due,
+		/// the client's check (check_timed_town_chara) is answered with the change, and the evolved character walks the town.
 		/// </summary>
 		[Fact]
 		public void TheStadiumsLevelUpOpensItsDialog()
@@ -203,6 +205,7 @@ namespace Selsatia.Tests
 				Assert.Contains("    StadiumLevelUpDialog\n      mNumberSpriteUI", levelUp);
 				Assert.Contains("mNeedExpUI \"My page stadium detail dialog level max\"", Shown(output, "mStadiumDetailDialog"));
 				Assert.Equal("", Shown(output, "StadiumLevelUpDialog"));
+				Assert.Contains("chara_yankee_0001(Clone)", Shown(output, "mCharacterParent"));
 			});
 		}
 
