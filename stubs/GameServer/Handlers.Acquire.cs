@@ -128,10 +128,8 @@ namespace GameServer
 		{
 			// He joins this year for his card's contract years (the year the client counts from, and his last), at the card's minimum stats.
 			string[] row = MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == card);
-			uint[] min = row == null ? new uint[7] : row.Skip(44).Take(7).Select(uint.Parse).ToArray();
-			mPlayer.Members.Add(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1,
-				contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + (row == null ? 0 : byte.Parse(row[24]))),
-				p_hit_power = min[0], p_hit_tech = min[1], p_speed = min[2], p_throw_power = min[3], p_throw_tech = min[4], p_throw_change_ball = min[5], p_defense = min[6] });
+			mPlayer.Members.Add(AtCardStats(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1,
+				contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + (row == null ? 0 : byte.Parse(row[24]))) }, row));
 		}
 
 		/// <summary>The cl_new_character rows of the cards that come by a route (gacha or draft); a card of route NONE joins no lineup or team by itself.</summary>

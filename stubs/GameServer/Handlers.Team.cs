@@ -55,6 +55,15 @@ namespace GameServer
 			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
 		}
 
+		/// <summary>Gives a new member his card's minimum stats (cl_new_character columns 45-51), as every member joins; none for no card.</summary>
+		internal static NewMemberData AtCardStats(NewMemberData member, string[] card)
+		{
+			uint[] min = card == null ? new uint[7] : card.Skip(44).Take(7).Select(uint.Parse).ToArray();
+			member.p_hit_power = min[0]; member.p_hit_tech = min[1]; member.p_speed = min[2]; member.p_throw_power = min[3];
+			member.p_throw_tech = min[4]; member.p_throw_change_ball = min[5]; member.p_defense = min[6];
+			return member;
+		}
+
 		/// <summary>A card's skills as a new member holds them: its default skills (cl_new_character columns 67-72), one for each of its skill slots (column 66).</summary>
 		internal static uint[] DefaultSkills(string[] card)
 		{
@@ -117,14 +126,12 @@ namespace GameServer
 				return Refuse(() => mock_send_contract_depot_member_r(refused));
 			}
 			var added = new List<NewMemberData>();
-			Dictionary<uint, uint[]> cards = MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]), c => c.Skip(44).Take(7).Select(uint.Parse).ToArray());
+			Dictionary<uint, string[]> cards = MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]));
 			foreach (DepotMemberData depot in taken)
 			{
 				mPlayer.Depot.Remove(depot);
-				uint[] min = cards[depot.card_id];
-				var member = new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
-					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill,
-					p_hit_power = min[0], p_hit_tech = min[1], p_speed = min[2], p_throw_power = min[3], p_throw_tech = min[4], p_throw_change_ball = min[5], p_defense = min[6] };
+				NewMemberData member = AtCardStats(new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill }, cards[depot.card_id]);
 				mPlayer.Members.Add(member);
 				added.Add(member);
 			}
@@ -136,11 +143,9 @@ namespace GameServer
 		{
 			if (mPlayer == null) return true;
 			MakeTeamStock();
-			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
 			DepotMemberData[] sold = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToArray();
 			mPlayer.Depot.RemoveAll(d => sold.Contains(d));
-			uint draftPoint = 0, price;
-			foreach (DepotMemberData depot in sold) if (prices.TryGetValue(depot.card_id, out price)) draftPoint += price;
+			uint draftPoint = SellValue(sold.Select(d => d.card_id));
 			mPlayer.Data.draft_point += draftPoint;
 			return mock_send_sell_depot_member_result_notify(new CJsonMockSendParamSellDepotMemberResultNotify { player_data = mPlayer.Data, sell_depot_member_data = sold, add_draft_point = draftPoint });
 		}
@@ -155,13 +160,20 @@ namespace GameServer
 		/// <summary>Releases members for what the client's release dialog shows (cl_new_character sell_value_min, column 27, in money), told back in the sell notify.</summary>
 		private bool SellMember(ulong[] memberIds)
 		{
-			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
 			NewMemberData[] sold = mPlayer.Members.Where(m => memberIds.Contains(m.member_id)).ToArray();
 			mPlayer.Members.RemoveAll(m => sold.Contains(m));
-			uint money = 0, price;
-			foreach (NewMemberData member in sold) if (prices.TryGetValue(member.card_id, out price)) money += price;
+			uint money = SellValue(sold.Select(m => m.card_id));
 			mPlayer.Data.money += money;
 			return mock_send_sell_member_result_notify(new CJsonMockSendParamSellMemberResultNotify { player_data = mPlayer.Data, sell_member_data = sold, add_money = money });
+		}
+
+		/// <summary>What the cards sold fetch: each card's sell_value_min (cl_new_character column 27), nothing for a card the master lacks.</summary>
+		private static uint SellValue(IEnumerable<uint> cards)
+		{
+			Dictionary<uint, uint> prices = MasterRows("cl_new_character").ToDictionary(r => uint.Parse(r[0]), r => uint.Parse(r[26]));
+			uint value = 0, price;
+			foreach (uint card in cards) if (prices.TryGetValue(card, out price)) value += price;
+			return value;
 		}
 
 		/// <summary>A member's records for his detail: his row of the season's batting records (pitching, for a pitcher by his card's position); the stand-in's league is one season, so the total is the same.</summary>

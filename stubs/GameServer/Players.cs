@@ -84,9 +84,8 @@ namespace GameServer
 				player.Data.team_home_id_2 = MasterIds("cl_municipality").FirstOrDefault();
 				foreach (uint building in MasterIds("cl_building_base")) player.Stock(building).stack_num = 1;
 				foreach (uint item in MasterIds("cl_item")) player.Items.Add(new ItemData(player.NextUniqueId++, item, 1));
-				foreach (uint[] card in Handlers.RouteCards().Select(c => c.Take(51).Select(v => uint.TryParse(v, out uint n) ? n : 0).ToArray()))
-					player.Members.Add(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = card[0], level = 1,
-						p_hit_power = card[44], p_hit_tech = card[45], p_speed = card[46], p_throw_power = card[47], p_throw_tech = card[48], p_throw_change_ball = card[49], p_defense = card[50] });
+				foreach (string[] card in Handlers.RouteCards())
+					player.Members.Add(Handlers.AtCardStats(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = uint.Parse(card[0]), level = 1 }, card));
 				player.DefaultOrder();
 				mByPlatform[platformId] = player;
 			}
