@@ -20,10 +20,11 @@ namespace GameServer
 			const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
 			string Const(Type type, string name) => (string)type.GetField(name, Static).GetRawConstantValue();
 
-			// The digest's players: batter, runner, fielders and base coaches (NORMAL 1), the catcher, the umpire and the umpire's mask (2 and 3).
+			// The digest's players: batter, runner, fielders and base coaches (NORMAL 1), the catcher, the umpire and the umpire's mask (2 and 3);
+			// Test3DScene's model (RED 1), whose uniform the harness's arrow keys change.
 			string bones = "UnityEngine.Animation\n/bone_ch_cmn_root/bone_ch_cmn_waist\n" + string.Concat(BoneTypeTable.Name.Values.Select(b => "/bone_ch_cmn_root/" + b + "\n"));
 			string chara = Const(typeof(CharacterModelUtility), "PATH_FORMAT");
-			foreach (var (type, id) in new[] { (CHARACTER_MODEL_TYPE.NORMAL, 1), (CHARACTER_MODEL_TYPE.CATCHER, 1), (CHARACTER_MODEL_TYPE.UMPIRE_01, 2), (CHARACTER_MODEL_TYPE.UMPIRE_01, 3) })
+			foreach (var (type, id) in new[] { (CHARACTER_MODEL_TYPE.NORMAL, 1), (CHARACTER_MODEL_TYPE.CATCHER, 1), (CHARACTER_MODEL_TYPE.UMPIRE_01, 2), (CHARACTER_MODEL_TYPE.UMPIRE_01, 3), (CHARACTER_MODEL_TYPE.RED, 1) })
 				yield return (string.Format(chara, CEnumCharacterModelType.toLower(type), id.ToString("D4")), Encoding.UTF8.GetBytes(bones));
 
 			// Their accessories, for each hand (and both).
