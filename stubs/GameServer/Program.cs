@@ -1,6 +1,6 @@
 // Stand-in for the game server: not the real server. It answers on 127.0.0.1 so that the client's own
 // code runs: the game API (one POST endpoint in the client's own format), the asset list and bundles
-// built from Assets/Downloads, and the draft WebSocket.
+// built from Assets/Downloads, the draft WebSocket, and the Sakasho SDK's server (the accounts of every device).
 using System;
 using System.IO;
 using System.Net;
@@ -29,6 +29,7 @@ namespace GameServer
 		private readonly Api mApi;
 		private readonly Assets mAssets;
 		private readonly Draft mDraft;
+		private readonly SakashoService.Accounts mSakasho = new SakashoService.Accounts();
 		private Task mLoop;
 
 		public Server(int port, string downloads)
@@ -83,6 +84,12 @@ namespace GameServer
 					Api.Reply reply = mApi.Handle(body.ToArray(), context.Request.Headers["Cookie"]);
 					if (reply.Cookie != null) context.Response.Headers["Set-Cookie"] = reply.Cookie;
 					Write(context, 200, reply.Body);
+					return;
+				}
+				if (path.StartsWith("/sakasho/") && context.Request.HttpMethod == "POST")
+				{
+					string call = new StreamReader(context.Request.InputStream).ReadToEnd();
+					Write(context, 200, System.Text.Encoding.UTF8.GetBytes(mSakasho.Serve(path.Substring("/sakasho/".Length), call)));
 					return;
 				}
 				if (path.StartsWith("/assets/"))

@@ -1,9 +1,13 @@
-// Stand-in for the Sakasho native library and its server: accounts, balances and settings kept in a file under Application.persistentDataPath.
+// Stand-in for the Sakasho native library and its server: the device's player id kept in a file under Application.persistentDataPath;
+// the accounts (passphrases, balances and settings of every device's player) on the SDK's server, which the game server stand-in hosts
+// at the setting's Sakasho address.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Security.Cryptography;
+using System.Text;
 using LitJson;
 
 /// <summary>
@@ -15,6 +19,7 @@ public static class SakashoService
 {
 	private const string STATE_FILE = "sakasho.json";
 	private const string PASSPHRASE_CHARS = "abcdefghijkmnpqrstuvwxyz23456789";
+	private static readonly HttpClient mHttp = new HttpClient { Timeout = TimeSpan.FromSeconds(20) };
 
 	/// <summary>Test hook: only a test's own call sets it; then a purchase is paid and credits the product's amount.</summary>
 	public static bool PurchasesPaidForTest;
@@ -32,7 +37,71 @@ public static class SakashoService
 	private class State
 	{
 		public string device_player_id;
-		public Dictionary<string, Player> players = new Dictionary<string, Player>();
+	}
+
+	/// <summary>The SDK's server: the accounts of every device, answering each device's calls (the game server stand-in holds one).</summary>
+	public sealed class Accounts
+	{
+		private readonly Dictionary<string, Player> mPlayers = new Dictionary<string, Player>();
+
+		/// <summary>
+		/// Answers a device's call {"player_id" (null: none yet), "args"}: {"player_id", "answer"}, or the error's
+		/// "response_code", "error_code", "error_detail".
+		/// </summary>
+		public string Serve(string entryPoint, string call)
+		{
+			lock (this)
+			{
+				SakashoError error = null;
+				JsonData data = JsonMapper.ToObject(call);
+				string id = data["player_id"]?.ToString(), json = data["args"]?.ToString();
+				JsonData args = string.IsNullOrEmpty(json) ? new JsonData() : JsonMapper.ToObject(json);
+				Player player = id != null && mPlayers.ContainsKey(id) ? mPlayers[id] : null;
+				string answer = null;
+				switch (entryPoint)
+				{
+					case "SakashoUserTokenGetPlayerStatus":
+						answer = player == null ? Json("is_created", 0) : Json("is_created", 1, "player_id", id, "player_account_status", 1);
+						break;
+					case "SakashoUserTokenCreatePlayer":
+						if (player != null)
+						{
+							error = new SakashoError(409, "PLAYER_ALREADY_CREATED");
+							break;
+						}
+						do
+						{
+							id = RandomNumberGenerator.GetInt32(10000000, 100000000).ToString();
+						} while (mPlayers.ContainsKey(id));
+						mPlayers[id] = new Player();
+						answer = Json("player_id", id, "player_account_status", 1);
+						break;
+					case "SakashoUserTokenCreatePlayerFromPassphrase":
+						string passphrase = (string)args["passphrase"];
+						string owner = mPlayers.Keys.FirstOrDefault(k => mPlayers[k].passphrase == passphrase);
+						if (string.IsNullOrEmpty(passphrase) || owner == null)
+						{
+							error = new SakashoError(404, "PASSPHRASE_NOT_FOUND");
+							break;
+						}
+						// A passphrase moves the account once; the next transfer needs a new one.
+						mPlayers[owner].passphrase = null;
+						id = owner;
+						answer = Json("player_id", owner, "player_account_status", 1);
+						break;
+					default:
+						if (player == null)
+						{
+							error = new SakashoError(401, "SESSION_NOT_FOUND");
+							break;
+						}
+						answer = RunForPlayer(entryPoint, args, id, player, out error);
+						break;
+				}
+				return error == null ? Json("player_id", id, "answer", answer)
+					: Json("player_id", id, "response_code", error.ResponseCode, "error_code", error.ErrorCode, "error_detail", error.ErrorDetailJSON);
+			}
+		}
 	}
 
 	public static string Run(string entryPoint, string json, out SakashoError error)
@@ -42,41 +111,10 @@ public static class SakashoService
 		string path = Path.Combine(global::UnityEngine.Application.persistentDataPath, STATE_FILE);
 		State state = File.Exists(path) ? JsonMapper.ToObject<State>(File.ReadAllText(path)) : new State();
 		string id = state.device_player_id;
-		Player player = id != null && state.players.ContainsKey(id) ? state.players[id] : null;
 		string answer = null;
 
 		switch (entryPoint)
 		{
-			case "SakashoUserTokenGetPlayerStatus":
-				answer = player == null ? Json("is_created", 0) : Json("is_created", 1, "player_id", id, "player_account_status", 1);
-				break;
-			case "SakashoUserTokenCreatePlayer":
-				if (player != null)
-				{
-					error = new SakashoError(409, "PLAYER_ALREADY_CREATED");
-					break;
-				}
-				do
-				{
-					id = RandomNumberGenerator.GetInt32(10000000, 100000000).ToString();
-				} while (state.players.ContainsKey(id));
-				state.players[id] = new Player();
-				state.device_player_id = id;
-				answer = Json("player_id", id, "player_account_status", 1);
-				break;
-			case "SakashoUserTokenCreatePlayerFromPassphrase":
-				string passphrase = (string)args["passphrase"];
-				string owner = state.players.Keys.FirstOrDefault(k => state.players[k].passphrase == passphrase);
-				if (string.IsNullOrEmpty(passphrase) || owner == null)
-				{
-					error = new SakashoError(404, "PASSPHRASE_NOT_FOUND");
-					break;
-				}
-				// A passphrase moves the account once; the next transfer needs a new one.
-				state.players[owner].passphrase = null;
-				state.device_player_id = owner;
-				answer = Json("player_id", owner, "player_account_status", 1);
-				break;
 			case "SakashoUserTokenClearDeviceLoginData":
 				state.device_player_id = null;
 				answer = "{}";
@@ -84,13 +122,34 @@ public static class SakashoService
 			case "SakashoNgWordsValidate":
 				answer = ValidateWords(args, out error);
 				break;
+			case "SakashoSupportSiteGetCommonTemplateURL":
+				answer = Json("url_with_token", ConfigManager.Instance.AssetBundleURL + "support/" + (string)args["name"] + ".html?token=" + id);
+				break;
+			case "SakashoSupportSiteGetInquiryURL":
+				answer = Json("url_with_token", ConfigManager.Instance.AssetBundleURL + "support/inquiry.html?token=" + id);
+				break;
 			default:
-				if (player == null)
+				// The SDK's server, where the accounts of every device are kept.
+				string reply;
+				try
 				{
-					error = new SakashoError(401, "SESSION_NOT_FOUND");
+					reply = mHttp.PostAsync(ConfigManager.Instance.Get("Sakasho") + entryPoint, new StringContent(Json("player_id", id, "args", json), Encoding.UTF8)).Result.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+				}
+				catch (Exception)
+				{
+					error = new SakashoError(503, "SERVER_NOT_REACHED");
 					break;
 				}
-				answer = RunForPlayer(entryPoint, args, id, player, out error);
+				JsonData data = JsonMapper.ToObject(reply);
+				state.device_player_id = data["player_id"]?.ToString();
+				if (data.ContainsKey("error_code"))
+				{
+					error = new SakashoError((int)data["response_code"], (string)data["error_code"], (string)data["error_detail"]);
+				}
+				else
+				{
+					answer = (string)data["answer"];
+				}
 				break;
 		}
 		File.WriteAllText(path, JsonMapper.ToJson(state));
@@ -190,10 +249,6 @@ public static class SakashoService
 			case "SakashoPushNotificationSendPushNotification":
 				Console.WriteLine("push: to " + args["player_ids"].ToJson() + " \"" + (string)args["payload"]["message"] + "\"");
 				return "{}";
-			case "SakashoSupportSiteGetCommonTemplateURL":
-				return Json("url_with_token", ConfigManager.Instance.AssetBundleURL + "support/" + (string)args["name"] + ".html?token=" + id);
-			case "SakashoSupportSiteGetInquiryURL":
-				return Json("url_with_token", ConfigManager.Instance.AssetBundleURL + "support/inquiry.html?token=" + id);
 			case "SakashoPlayerDataSavePlayerData":
 				foreach (JsonData key in args["keys"])
 				{

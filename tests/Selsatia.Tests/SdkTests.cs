@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using GameData;
 using Selsatia.Common;
@@ -28,21 +29,33 @@ namespace Selsatia.Tests
 			Assert.True(CacheData.LoadToBool(CacheDataType.PLAY_OPENING));
 		}
 
+		/// <summary>The SDK's accounts are on its server, which the game server stand-in hosts at the setting's address.</summary>
 		[Fact]
 		public void UnpaidPurchaseLeavesBalancesUnchanged()
 		{
-			Application.persistentDataPath = Directory.CreateTempSubdirectory("selsatia-sakasho").FullName;
-			new UserToken().CreatePlayer();
-			var payment = new Payment();
-			payment.GetBillingPoint();
-			uint before = payment.BillingData.Value;
+			ServerRun.WithServer(port =>
+			{
+				Environment.SetEnvironmentVariable("SELSATIA_SERVER", "127.0.0.1:" + port);
+				try
+				{
+					Application.persistentDataPath = Directory.CreateTempSubdirectory("selsatia-sakasho").FullName;
+					new UserToken().CreatePlayer();
+					var payment = new Payment();
+					payment.GetBillingPoint();
+					uint before = payment.BillingData.Value;
 
-			string result = null;
-			payment.Purchase(1, () => result = "paid", () => result = "cancelled", code => result = code);
-			payment.GetBillingPoint();
+					string result = null;
+					payment.Purchase(1, () => result = "paid", () => result = "cancelled", code => result = code);
+					payment.GetBillingPoint();
 
-			Assert.Equal("PAYMENT_NOT_COMPLETED", result);
-			Assert.Equal(before, payment.BillingData.Value);
+					Assert.Equal("PAYMENT_NOT_COMPLETED", result);
+					Assert.Equal(before, payment.BillingData.Value);
+				}
+				finally
+				{
+					Environment.SetEnvironmentVariable("SELSATIA_SERVER", null);
+				}
+			});
 		}
 	}
 }

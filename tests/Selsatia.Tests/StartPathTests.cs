@@ -107,20 +107,27 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>The Title shows the account's transfer passphrase; entering it takes the account over.</summary>
+		/// <summary>
+		/// The Title shows the account's transfer passphrase; on another device (a fresh data folder) a wrong one is
+		/// refused and entering it takes the account over: that device starts to MyPage with the first one's team.
+		/// </summary>
 		[Fact]
 		public void TitleShowsThePassphraseAndTakesAnEnteredOneOver()
 		{
 			WithServer(port =>
 			{
-				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
+				string data = PastTheTutorial(port, named: true);
 				string view = PlayerRun.Play("wait 10\ntap mInheritViewButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				Match shown = Regex.Match(view, "mPassphraseUI \"([a-z0-9]{10})\"");
 				Assert.True(shown.Success, view);
-				string input = "wait 10\ntap mInheritInputButtonUI\nwait 2\ntype mInputUI {0}\ntap mInheritButton\nwait 3\nscreen\nquit\n";
-				Assert.Contains("Inherit failed", PlayerRun.Play(string.Format(input, "aaaaaaaaaa"), null, data, port));
-				Assert.Contains("Inherit success", PlayerRun.Play(string.Format(input, shown.Groups[1].Value), null, data, port));
+				string other = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				PlayerRun.Play(ToTitle + "quit\n", null, other, port);
+				string input = "wait 10\ntap mInheritInputButtonUI\nwait 2\ntype mInputUI {0}\ntap mInheritButton\nwait 3\nscreen\n";
+				Assert.Contains("Inherit failed", PlayerRun.Play(string.Format(input, "aaaaaaaaaa") + "quit\n", null, other, port));
+				string output = PlayerRun.Play(string.Format(input, shown.Groups[1].Value) + "tap mOkButtonUI\nwait 2\n" + PlayerRun.StartToMyPage
+					+ "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap mTeamInfoButtonUI\nwait 10\nscreen\nquit\n", null, other, port);
+				Assert.Contains("Inherit success", output);
+				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
 		}
 
