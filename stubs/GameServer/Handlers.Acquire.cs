@@ -160,7 +160,7 @@ namespace GameServer
 			return mock_send_gacha_order_list_notify(new CJsonMockSendParamGachaOrderListNotify { gacha_order_data = MasterRows("cl_gacha_order").Select(GachaOrder).ToArray() });
 		}
 
-		/// <summary>A draw of the single or multi count of an order: its cost is taken, then as many cards as drawn join the team.</summary>
+		/// <summary>A draw of the single or multi count of an order: its cost is taken, then as many cards as drawn join the team (new_member_data_list_notify).</summary>
 		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
 		{
 			if (mPlayer == null) return true;
@@ -174,6 +174,7 @@ namespace GameServer
 				return mock_send_gacha_lottery_r(reply);
 			}
 			uint[] cards = CardIds();
+			int before = mPlayer.Members.Count;
 			var drawn = new List<GachaResultData>();
 			for (uint i = 0; i < param.count && cards.Length > 0; i++)
 			{
@@ -182,19 +183,25 @@ namespace GameServer
 				drawn.Add(new GachaResultData(card));
 			}
 			mock_send_gacha_result_list_notify(new CJsonMockSendParamGachaResultListNotify { gacha_result_data = drawn.ToArray() });
+			mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = mPlayer.Members.Skip(before).ToArray() });
 			Send("get_player_info_notify");
 			return mock_send_gacha_lottery_r(reply);
 		}
 
-		/// <summary>Takes the cost of drawing count from the order, where the player holds it and the order's limit allows.</summary>
+		/// <summary>
+		/// Takes the cost of drawing count from the order, where the player holds it and the order's limit allows. A
+		/// money draw of fewer than the multi count (the client's multi button offers as many as the money covers)
+		/// costs the single cost a draw.
+		/// </summary>
 		private RESULT_CODE Pay(GachaOrderData order, string[] row, uint count)
 		{
 			bool single = count == order.single_count;
-			if (!single && count != order.multi_count) return RESULT_CODE.ERROR_GACHA_COUNT_OVER;
+			bool fewer = !single && order.getConsumptionType() == CONSUMPTION_TYPE.MONEY && count > 0 && count < order.multi_count;
+			if (!single && !fewer && count != order.multi_count) return RESULT_CODE.ERROR_GACHA_COUNT_OVER;
 			uint limit = uint.Parse(single ? row[8] : row[9]);
 			uint used = single ? order.lottery_count_single : order.lottery_count_multi;
 			if (limit != 0 && used >= limit) return RESULT_CODE.ERROR_GACHA_COUNT_OVER;
-			uint cost = single ? order.single_cost : order.multi_cost;
+			uint cost = single ? order.single_cost : fewer ? order.single_cost * count : order.multi_cost;
 			switch (order.getConsumptionType())
 			{
 				case CONSUMPTION_TYPE.MONEY:
@@ -307,17 +314,18 @@ namespace GameServer
 
 		/// <summary>
 		/// The draft's result (new_get_draft_result) and the last draft's (get_prev_draft_result): once the draft has
-		/// closed, its lottery (Players.DraftResult); before, there is none and only the player's own team is named.
+		/// closed, its lottery (Players.DraftResult), with the members the player's team won (new_member_data_list_notify:
+		/// the newest member of each card won, whom the lottery made); before, there is none and only the player's own team is named.
 		/// </summary>
 		private bool SendDraftResult()
 		{
 			if (mPlayer == null) return true;
 			bool closed = mPlayer.DraftStatus == DRAFT_PROGRESS_STATUS.RESULT;
+			DraftResultTeamData[] teams = closed ? mPlayers.DraftResult(mPlayer) : new[] { new DraftResultTeamData(mPlayer.Team(), 1, new DraftTargetCharaData[0]) };
+			uint[] won = teams[0].chara_list.Where(c => c.target_rank != 0).Select(c => c.card_id).ToArray();
+			if (won.Length > 0) mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = won.Select(card => mPlayer.Members.Where(m => m.card_id == card).MaxBy(m => m.member_id)).Where(m => m != null).ToArray() });
 			mock_send_is_exist_prev_draft_result_notify(new CJsonMockSendParamIsExistPrevDraftResultNotify { is_exist_prev_data = (byte)(closed ? 1 : 0) });
-			return mock_send_new_get_draft_result_notify(new CJsonMockSendParamNewGetDraftResultNotify
-			{
-				team_data = closed ? mPlayers.DraftResult(mPlayer) : new[] { new DraftResultTeamData(mPlayer.Team(), 1, new DraftTargetCharaData[0]) },
-			});
+			return mock_send_new_get_draft_result_notify(new CJsonMockSendParamNewGetDraftResultNotify { team_data = teams });
 		}
 
 		public override bool mock_recv_new_get_draft_result(CJsonMockRecvParamNewGetDraftResult param) { return SendDraftResult(); }
@@ -332,17 +340,17 @@ namespace GameServer
 			return mock_send_get_server_status_r(new CJsonMockSendParamGetServerStatusR());
 		}
 
-		/// <summary>The bets standing on each candidate, by team.</summary>
+		/// <summary>The bets standing on each candidate, by team of the player's group.</summary>
 		public override bool mock_recv_new_get_bet_draft_point(CJsonMockRecvParamNewGetBetDraftPoint param)
 		{
 			if (mPlayer == null) return true;
 			return mock_send_new_get_bet_draft_point_notify(new CJsonMockSendParamNewGetBetDraftPointNotify
 			{
-				draft_chara_bet_data = mPlayers.Bets().Select(b => new NewDraftCharaBetData { idx = b.idx, team_bet_data = b.team_bet_data.Select(t => new NewTeamBetData { user_idx = t.user_idx, point = t.point }).ToArray() }).ToArray()
+				draft_chara_bet_data = mPlayers.Bets(mPlayer).Select(b => new NewDraftCharaBetData { idx = b.idx, team_bet_data = b.team_bet_data.Select(t => new NewTeamBetData { user_idx = t.user_idx, point = t.point }).ToArray() }).ToArray()
 			});
 		}
 
-		/// <summary>Signs a buy-it-now offer for its draft points; the card joins the team.</summary>
+		/// <summary>Signs a buy-it-now offer for its draft points; the card joins the team (new_member_data_list_notify).</summary>
 		public override bool mock_recv_bet_summary_draft_chara(CJsonMockRecvParamBetSummaryDraftChara param)
 		{
 			if (mPlayer == null) return true;
@@ -359,6 +367,7 @@ namespace GameServer
 			mPlayer.Data.draft_point -= offer.need_bet_point;
 			offer.is_get = 1;
 			AddMember(offer.card_id);
+			mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = new[] { mPlayer.Members.Last() } });
 			mock_send_update_summary_chara_notify(new CJsonMockSendParamUpdateSummaryCharaNotify { summary_draft_chara_data = new[] { offer } });
 			Send("get_player_info_notify");
 			return mock_send_bet_summary_draft_chara_r(reply);

@@ -75,6 +75,7 @@ namespace GameServer
 					break;
 				case CHEAT_ID.UPDATE_STADIUM_EXP:
 					mPlayer.Data.stadium_exp = arg(0);
+					mPlayer.Data.stadium_level = uint.Parse(MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == mPlayer.StadiumBuilding())[5]);
 					Send("get_player_info_notify");
 					Send("get_pool_building_data_list_notify");
 					break;

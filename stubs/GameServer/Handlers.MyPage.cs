@@ -85,16 +85,20 @@ namespace GameServer
 	public partial class Handlers
 	{
 		/// <summary>
-		/// set_building: the building stands at the plot sent (it can be removed) and is told with the add
-		/// notify of its type, which the client reads before the reply to find it at that plot.
+		/// set_building: the building stands at the plot sent, not collapsing (can_remove 0), until its alive_time (its
+		/// row's alive_time seconds from now; 0: no end), and is told with the add notify of its type, which the client
+		/// reads before the reply to find it at that plot.
 		/// </summary>
 		private void Place(CJsonMockRecvParamSetBuilding param)
 		{
 			ulong id = mPlayer.NextUniqueId++;
-			var site = new BuildingBaseData(id, param.building_id, param.area_id, param.x_pos, param.y_pos, 1, 0, 1, 0, "");
+			string[] row = MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id);
+			uint alive = uint.Parse(row[13]);
+			var site = new BuildingBaseData(id, param.building_id, param.area_id, param.x_pos, param.y_pos, 1, 0, 0, 0,
+				(alive == 0 ? DateTime.MaxValue : mPlayer.Now.AddSeconds(alive)).ToString("yyyy/MM/dd HH:mm:ss"));
 			mPlayer.Placed[id] = param.building_id;
 			mPlayer.Sites[id] = site;
-			var type = (BUILDING_TYPE)Enum.Parse(typeof(BUILDING_TYPE), MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id)[7]);
+			var type = (BUILDING_TYPE)Enum.Parse(typeof(BUILDING_TYPE), row[7]);
 			if (type == BUILDING_TYPE.POOL)
 			{
 				mPlayer.PoolSince[id] = DateTime.Now;

@@ -368,11 +368,13 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>The switch seen: the next year begins; its teams and standings go back with the reply.</summary>
+		/// <summary>The switch seen: the next year begins; its new members (new_member_data_list_notify), teams and standings go back with the reply.</summary>
 		public override bool mock_recv_show_switch_season(CJsonMockRecvParamShowSwitchSeason param)
 		{
-			if (mPlayer != null) mPlayer.SwitchSeason();
-			return true;
+			if (mPlayer == null) return true;
+			NewMemberData[] supply = mPlayer.End.Supply.ToArray();
+			mPlayer.SwitchSeason();
+			return mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = supply });
 		}
 
 		/// <summary>Forgets one of a member's skills (the retirement's skill dialog, when a new one has no free slot).</summary>

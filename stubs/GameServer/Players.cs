@@ -96,8 +96,8 @@ namespace GameServer
 		/// <summary>The draft bets standing, by draft chara idx, then by the betting player's idx.</summary>
 		private readonly SortedDictionary<byte, SortedDictionary<byte, uint>> mBets = new SortedDictionary<byte, SortedDictionary<byte, uint>>();
 
-		/// <summary>Raised with the bets standing whenever a bet is added (the draft WebSocket tells them on).</summary>
-		public event Action<JsonNewDraftCharaBetData[]> BetsChanged = bets => { };
+		/// <summary>Raised whenever a bet is added (the draft WebSocket tells each client the bets of its group).</summary>
+		public event Action BetsChanged = () => { };
 
 		public void AddBet(Player player, byte charaIdx, uint point)
 		{
@@ -106,16 +106,18 @@ namespace GameServer
 			uint before;
 			teams.TryGetValue(player.Data.idx, out before);
 			teams[player.Data.idx] = before + point;
-			BetsChanged(Bets());
+			BetsChanged();
 		}
 
-		public JsonNewDraftCharaBetData[] Bets()
+		/// <summary>The bets standing of the teams of the asking player's group (his league's, as get_group_team_info lists them): the client holds one panel per team of its group.</summary>
+		public JsonNewDraftCharaBetData[] Bets(Player asking)
 		{
+			HashSet<byte> group = new HashSet<byte>(asking.League.Teams.Select(t => t.idx));
 			return mBets.Select(c => new JsonNewDraftCharaBetData
 			{
 				idx = c.Key,
-				team_bet_data = c.Value.Select(t => new JsonNewTeamBetData { user_idx = t.Key, point = t.Value }).ToArray()
-			}).ToArray();
+				team_bet_data = c.Value.Where(t => group.Contains(t.Key)).Select(t => new JsonNewTeamBetData { user_idx = t.Key, point = t.Value }).ToArray()
+			}).Where(c => c.team_bet_data.Length > 0).ToArray();
 		}
 
 		public Player BySession(string sessionId)

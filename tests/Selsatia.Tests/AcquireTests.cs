@@ -151,13 +151,25 @@ namespace Selsatia.Tests
 			Assert.Contains("mAccumulatedLabel", screens[2]);
 		}
 
-		/// <summary>Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; a candidate is looked into and bet on with the team's draft points, and the list shows the bet (the highest bet first); its sort dialog sorts it by name.</summary>
+		/// <summary>
+		/// Draft from the addition dialog: DraftSelect opens DraftList while the draft stands open; a candidate is looked into and bet on with the team's draft points, and the list shows the bet (the highest bet first); its sort dialog sorts it by name.
+		/// A player of another league has bet on every candidate: his bets are not his group's, and neither the bet view nor the list shows them.
+		/// </summary>
 		[Fact]
 		public void DraftListBetsOnACandidate()
 		{
-			string output = PlayFromMyPage(OpenAddition + "tap mDraftButton\nwait 10\nscreen\ntap mInvestigationButton\nwait 3\ntap mPlusButton\nwait 1\ntap mBetButton\nwait 5\nscreen\n"
-				+ "tap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\ntap DraftListScene/mDraftListUi/mSortDialog/Name\nwait 2\nscreen\n",
-				client => DraftCandidatesWithPoints(client, 100));
+			string output = null;
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, out _, out Client client);
+				DraftCandidatesWithPoints(client, 100);
+				Client rival = SignIn(port, "acquire-other-league");
+				foreach (NewDraftCharaData candidate in DraftCandidatesWithPoints(rival, 1000)) Bet(rival, candidate.idx, 500);
+				output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenAddition + "tap mDraftButton\nwait 10\nscreen\ntap mInvestigationButton\nwait 3\ntap mPlusButton\nwait 1\ntap mBetButton\nwait 5\nscreen\n"
+					+ "tap Global/FrontUI/mFooterMenuUI/mList5/Button\nwait 2\ntap DraftListScene/mDraftListUi/mSortDialog/Name\nwait 2\nscreen\nquit\n", null, data, port);
+			});
+			output = output.Substring(output.IndexOf("scene: MyPage\n"));
+			Assert.DoesNotContain("Exception", output);
 			Assert.Contains("scene: DraftSelect\n", output);
 			Assert.Contains("scene: DraftList\n", output);
 			string[] screens = output.Split("screen: ");
@@ -231,13 +243,26 @@ namespace Selsatia.Tests
 				uint money = client.Player.money;
 				RecvGachaResultListNotify drawn = null;
 				RecvGachaLotteryR reply = null;
+				NewMemberData[] joined = null;
 				client.Recv_gacha_result_list_notify_completed += n => drawn = n;
 				client.Recv_gacha_lottery_r_completed += r => reply = r;
+				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
 				client.send_gacha_lottery(order.gacha_order_id, order.single_count, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
 				Run(client, () => reply != null);
 				Assert.Equal(0, reply.result);
 				Assert.Equal((int)order.single_count, drawn.gacha_result_data.Length);
 				Assert.Equal(money - order.single_cost, client.Player.money);
+				Assert.Equal(drawn.gacha_result_data.Select(d => d.card_id), joined.Select(m => m.card_id));
+
+				// A count between one and the multi count (what the client offers when the money covers fewer) costs the single cost a draw.
+				money = client.Player.money;
+				reply = null;
+				client.send_gacha_lottery(order.gacha_order_id, 3, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
+				Run(client, () => reply != null);
+				Assert.Equal(0, reply.result);
+				Assert.Equal(3, drawn.gacha_result_data.Length);
+				Assert.Equal(3, joined.Length);
+				Assert.Equal(money - 3 * order.single_cost, client.Player.money);
 			});
 		}
 
@@ -315,9 +340,12 @@ namespace Selsatia.Tests
 				client.send_sell_item(items.item_data.Select(i => new SellItemData(i.item_unique_id, i.stack_num)).ToArray());
 				Run(client, () => sold);
 				reply = null;
+				NewMemberData[] joined = null;
+				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
 				client.send_bet_summary_draft_chara(offer.summary_draft_unique_id);
 				Run(client, () => reply != null);
 				Assert.Equal(0, reply.result);
+				Assert.Equal(offer.card_id, Assert.Single(joined).card_id);
 			});
 		}
 
@@ -336,6 +364,23 @@ namespace Selsatia.Tests
 				client.send_new_get_bet_draft_point();
 				Run(client, () => bets != null);
 				Assert.Equal(5u, bets.Single(b => b.idx == candidates[0].idx).team_bet_data.Single(t => t.user_idx == client.Player.idx).point);
+
+				// Closed, the draft's lottery gives the candidate to the one team that bet: its result tells the new member.
+				NewMemberData[] joined = null;
+				bool result = false;
+				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
+				client.Recv_new_get_draft_result_r_completed += r => result = true;
+				GameServer.Handlers.DraftClosedForTest = true;
+				try
+				{
+					client.send_new_get_draft_result();
+					Run(client, () => result);
+				}
+				finally
+				{
+					GameServer.Handlers.DraftClosedForTest = false;
+				}
+				Assert.Equal(candidates[0].card_id, Assert.Single(joined).card_id);
 			});
 		}
 	}

@@ -167,6 +167,7 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// A product building (Building 3, on the list's last tab) placed: once its product time has passed,
 		/// the town's check shows its icon, which collects the product (get_product): its draft points show.
+		/// The building stands on (it is not collapsing): a tap where its icon was, before the next product, removes nothing.
 		/// </summary>
 		[Fact]
 		public void AProductBuildingsProductIsCollectedFromItsIcon()
@@ -176,9 +177,13 @@ namespace Selsatia.Tests
 				string data = PastTheTutorial(port);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\n"
 					+ "tap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-6/mButtonUI\nwait 3\n"
-					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n"
-					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\nquit\n", null, data, port);
-				Assert.Contains("Label \"My page label effect draft point format: 30\"", Shown(output, "mLabelEffect"));
+					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 35\n"
+					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 1\nscreen\n"
+					+ "wait 5\ntap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 3\nscreen\nquit\n", null, data, port);
+				string first = output.Substring(0, output.LastIndexOf("screen: "));
+				Assert.Contains("Label \"My page label effect draft point format: 30\"", Shown(first, "mLabelEffect"));
+				Assert.Contains("mDraftPointLabelUI \"30\"", first.Substring(first.LastIndexOf("screen: ")));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.Contains("mDraftPointLabelUI \"30\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
 		}
@@ -189,6 +194,7 @@ namespace Selsatia.Tests
 		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
 		/// The stadium's town character evolves with it (cl_town_chara_evolve_info): the server tells a timed check due,
 		/// the client's check (check_timed_town_chara) is answered with the change, and the evolved character walks the town.
+		/// TeamInfo then shows the team's stadium at the new level.
 		/// </summary>
 		[Fact]
 		public void TheStadiumsLevelUpOpensItsDialog()
@@ -200,12 +206,15 @@ namespace Selsatia.Tests
 					+ "tap DebugMenuScene/mSceneListUI/mScrollUI/mPrefab7/mLabelButtonUI\nwait 2\ntap DebugUrlSelectScene/mServerSelectScrollUI/mScrollUI/mPrefab0/mNormalButtonUI\nwait 0.2\n"
 					+ "tap mDecideButtonUI\nwait 1\n" + PlayerRun.StartToMyPage
 					+ "tap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 0.2\ntap mStadiumLevelButtonUI\nwait 10\nscreen\n"
-					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\nquit\n", "DebugMenu", data, port);
+					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\n"
+					+ "tap MyPageScene/mDialogUI/mStadiumDetailDialog/mCloseButton\nwait 2\ntap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap mTeamInfoButtonUI\nwait 10\nscreen\nquit\n", "DebugMenu", data, port);
 				string levelUp = output.Substring(output.IndexOf("screen: "));
+				string myPage = output.Substring(0, output.LastIndexOf("screen: "));
 				Assert.Contains("    StadiumLevelUpDialog\n      mNumberSpriteUI", levelUp);
-				Assert.Contains("mNeedExpUI \"My page stadium detail dialog level max\"", Shown(output, "mStadiumDetailDialog"));
-				Assert.Equal("", Shown(output, "StadiumLevelUpDialog"));
-				Assert.Contains("chara_yankee_0001(Clone)", Shown(output, "mCharacterParent"));
+				Assert.Contains("mNeedExpUI \"My page stadium detail dialog level max\"", Shown(myPage, "mStadiumDetailDialog"));
+				Assert.Equal("", Shown(myPage, "StadiumLevelUpDialog"));
+				Assert.Contains("chara_yankee_0001(Clone)", Shown(myPage, "mCharacterParent"));
+				Assert.Contains("mStadiumLevelLabelUI \"2\"", output.Substring(output.LastIndexOf("screen: ")));
 			});
 		}
 

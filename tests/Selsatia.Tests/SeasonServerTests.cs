@@ -97,9 +97,12 @@ namespace Selsatia.Tests
 				Assert.Equal(0, confirm.is_switch_season);
 				uint year = client.Player.year;
 				bool shown = false;
+				NewMemberData[] joined = null;
 				client.Recv_show_switch_season_r_completed_once += r => shown = true;
+				client.Recv_new_member_data_list_notify_completed_once += n => joined = n.member_data;
 				client.send_show_switch_season();
 				Run(client, () => shown);
+				Assert.Contains(joined, m => m.member_id == newcomer.member_id);
 				NewMemberData[] members = null;
 				client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
 				client.Player = null;

@@ -41,6 +41,12 @@ namespace Selsatia.Tests
 				Run(client, () => loads == 2);
 				Assert.Equal(userId, player.user_id);
 				Assert.Equal((int)TUTORIAL_ID.DESIGNATED_DRAFT_1, player.tutorial_id);
+				// The card picked at the designated draft joins the team, told as a new member.
+				NewMemberData[] joined = null;
+				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
+				client.send_update_tutorial_id(new[] { "2" });
+				Run(client, () => joined != null);
+				Assert.Equal(2u, Assert.Single(joined).card_id);
 			}
 			finally
 			{
