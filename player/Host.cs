@@ -10,7 +10,7 @@ namespace Selsatia.Player
 {
 	/// <summary>
 	/// Plays the game headless: loads scenes from the scene table, runs frames and carries out the
-	/// player's commands (wait, tap, hold, type, load, screen, quit).
+	/// player's commands (wait, tap, hold, drag, type, load, screen, quit).
 	/// </summary>
 	public sealed class Host
 	{
@@ -212,6 +212,9 @@ namespace Selsatia.Player
 				case "hold":
 					Hold(string.Join(" ", parts.Skip(1)));
 					return true;
+				case "drag":
+					Drag(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
+					return true;
 				case "type":
 					Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : "");
 					RunFrames(FrameTime);
@@ -276,6 +279,28 @@ namespace Selsatia.Player
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			RunFrames(1.5f);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
+		}
+
+		/// <summary>
+		/// Press on the object, drag it over the target, release there, as NGUI's UICamera sends a touch's drag: the pressed
+		/// object gets OnDragStart, OnDrag and OnDragEnd, the target OnDragOver, OnDragOut and OnDrop, and no click.
+		/// </summary>
+		private void Drag(string name, string targetName)
+		{
+			GameObject go = Find("drag", name);
+			GameObject target = Find("drag", targetName);
+			if (go == null || target == null) return;
+			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
+			go.SendMessage("OnDragStart", SendMessageOptions.DontRequireReceiver);
+			target.SendMessage("OnDragOver", go, SendMessageOptions.DontRequireReceiver);
+			go.SendMessage("OnDrag", (Vector2)(target.transform.position - go.transform.position), SendMessageOptions.DontRequireReceiver);
+			RunFrames(FrameTime);
+			target.SendMessage("OnDragOut", go, SendMessageOptions.DontRequireReceiver);
+			go.SendMessage("OnDragEnd", SendMessageOptions.DontRequireReceiver);
+			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+			target.SendMessage("OnDrop", go, SendMessageOptions.DontRequireReceiver);
 			RunFrames(FrameTime);
 		}
 

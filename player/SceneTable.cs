@@ -69,6 +69,8 @@ namespace Selsatia.Player
 			// A digest's score: the three bases' lamps and the two outs'.
 			["Selsatia.Common.ScoreInfoUI.mBaseSpriteList"] = (3, new string[0]),
 			["Selsatia.Common.ScoreInfoUI.mOutCountSpriteList"] = (2, new string[0]),
+			// A game's result shows its first three home runs, each on a plate.
+			["Selsatia.Scenes.GameResult.ScoreUI.mHomeRunResultUIList"] = (3, new string[0]),
 		};
 
 		/// <summary>

@@ -4,6 +4,7 @@
 // and an item cell on a plot left over; the end grades
 // the run with the clear-rank master and adds the exp gained to the member who played it, the draft points
 // of the NPCs met and the items picked up (to a run that reached the goal), and spends the items taken onto the board.
+// The board's minimap, told with load, is the board the next start lays out.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +23,22 @@ namespace GameServer
 
 		/// <summary>The player's items taken onto the board now (spent when the board ends).</summary>
 		public List<ItemData> SugorokuTakenItems = new List<ItemData>();
+
+		/// <summary>The board's minimap (sugoroku_minimap_data_notify, sugoroku_road_minimap_data_notify): the board the next start lays out, a batter's and a pitcher's, and its roads.</summary>
+		public void FillMiniMap(object param)
+		{
+			var cells = param as CGameClientProtocol.CJsonMockSendParamSugorokuMinimapDataNotify;
+			if (cells != null)
+			{
+				cells.batter_sugoroku_cell_data_list = Handlers.Board(false, new List<SugorokuRoadData>()).ToArray();
+				cells.pitcher_sugoroku_cell_data_list = Handlers.Board(true, new List<SugorokuRoadData>()).ToArray();
+			}
+			var roads = param as CGameClientProtocol.CJsonMockSendParamSugorokuRoadMinimapDataNotify;
+			if (roads == null) return;
+			var list = new List<SugorokuRoadData>();
+			Handlers.Board(false, list);
+			roads.sugoroku_road_data = list.ToArray();
+		}
 	}
 
 	public partial class Handlers
@@ -51,50 +68,9 @@ namespace GameServer
 			mPlayer.SugorokuTakenItems = (param.take_item_list ?? new SugorokuTakeItem[0])
 				.Select(t => mPlayer.Items.FirstOrDefault(i => i.item_unique_id == t.item_unique_id && i.stack_num > 0)).Where(i => i != null).ToList();
 
-			// The master rows give the cells between start (the area's first plot) and goal; a param
-			// cell carries the batter's or pitcher's number of effects by the member's position.
 			bool isPitcher = member.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
-			string[][] rows = MasterRows("cl_sugoroku_param_cell");
-			List<(uint Row, uint Column)> plots = MainAreaPlots();
-			var cells = new List<SugorokuCellData>();
-			cells.Add(new SugorokuCellData { x = plots[0].Row, y = plots[0].Column, is_start = 1 });
-			for (int i = 0; i < rows.Length; i++)
-			{
-				SUGOROKU_CELL_EFFECT_TYPE type;
-				Enum.TryParse(rows[i][1], out type);
-				var cell = new SugorokuCellData { x = plots[i + 1].Row, y = plots[i + 1].Column };
-				cell.setSugorokuCellEffectType(type);
-				int effect = int.Parse(rows[i][isPitcher ? 2 : 3]);
-				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
-				cells.Add(cell);
-			}
-			// Then one event cell a row of the event-result master (the client plays the event of that id).
-			foreach (string[] eventRow in MasterRows("cl_sugoroku_event_result"))
-			{
-				var cell = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
-				cell.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.EVENT);
-				cell.sugoroku_cell_question = new[] { new SugorokuCellQuestion((int)SUGOROKU_EVENT_TYPE.FIX, uint.Parse(eventRow[0])) };
-				cells.Add(cell);
-			}
-			cells.Add(new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column, is_goal = 1 });
-
 			var roads = new List<SugorokuRoadData>();
-			for (int i = 1; i < cells.Count; i++)
-			{
-				roads.Add(new SugorokuRoadData(cells[i - 1].x, cells[i - 1].y, cells[i].x, cells[i].y, ROAD_LIFE));
-			}
-			// A plot left over holds an item cell (one of the first item), on a side road joining the cells beside it.
-			if (plots.Count > cells.Count)
-			{
-				var item = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
-				item.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM);
-				item.sugoroku_cell_item = new[] { new SugorokuCellItem(int.Parse(MasterRows("cl_item")[0][0]), (int)SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM, 1) };
-				foreach (SugorokuCellData beside in cells.Where(c => Math.Abs((int)c.x - (int)item.x) + Math.Abs((int)c.y - (int)item.y) == 1))
-				{
-					roads.Add(new SugorokuRoadData(beside.x, beside.y, item.x, item.y, ROAD_LIFE));
-				}
-				cells.Add(item);
-			}
+			List<SugorokuCellData> cells = Board(isPitcher, roads);
 			mock_send_sugoroku_cell_notify(new CJsonMockSendParamSugorokuCellNotify { sugoroku_cell_data_list = cells.ToArray() });
 			mock_send_sugoroku_road_data_notify(new CJsonMockSendParamSugorokuRoadDataNotify { sugoroku_road_data = roads.ToArray() });
 
@@ -176,6 +152,57 @@ namespace GameServer
 			result.setClearRank(clearRank);
 			mock_send_sugoroku_result_notify(result);
 			return mock_send_new_end_sugoroku_r(reply);
+		}
+
+		/// <summary>
+		/// The board a start lays out (its minimap, told with load, is the same): its cells, whose param cells carry the
+		/// batter's or the pitcher's number of effects, and the roads joining them.
+		/// </summary>
+		internal static List<SugorokuCellData> Board(bool isPitcher, List<SugorokuRoadData> roads)
+		{
+			// The master rows give the cells between start (the area's first plot) and goal; a param
+			// cell carries the batter's or pitcher's number of effects by the member's position.
+			string[][] rows = MasterRows("cl_sugoroku_param_cell");
+			List<(uint Row, uint Column)> plots = MainAreaPlots();
+			var cells = new List<SugorokuCellData>();
+			cells.Add(new SugorokuCellData { x = plots[0].Row, y = plots[0].Column, is_start = 1 });
+			for (int i = 0; i < rows.Length; i++)
+			{
+				SUGOROKU_CELL_EFFECT_TYPE type;
+				Enum.TryParse(rows[i][1], out type);
+				var cell = new SugorokuCellData { x = plots[i + 1].Row, y = plots[i + 1].Column };
+				cell.setSugorokuCellEffectType(type);
+				int effect = int.Parse(rows[i][isPitcher ? 2 : 3]);
+				cell.sugoroku_cell_status = new[] { new SugorokuCellStatus(effect, 0, (int)BOARD_PARAMS[i % BOARD_PARAMS.Length]) };
+				cells.Add(cell);
+			}
+			// Then one event cell a row of the event-result master (the client plays the event of that id).
+			foreach (string[] eventRow in MasterRows("cl_sugoroku_event_result"))
+			{
+				var cell = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
+				cell.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.EVENT);
+				cell.sugoroku_cell_question = new[] { new SugorokuCellQuestion((int)SUGOROKU_EVENT_TYPE.FIX, uint.Parse(eventRow[0])) };
+				cells.Add(cell);
+			}
+			cells.Add(new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column, is_goal = 1 });
+
+			for (int i = 1; i < cells.Count; i++)
+			{
+				roads.Add(new SugorokuRoadData(cells[i - 1].x, cells[i - 1].y, cells[i].x, cells[i].y, ROAD_LIFE));
+			}
+			// A plot left over holds an item cell (one of the first item), on a side road joining the cells beside it.
+			if (plots.Count > cells.Count)
+			{
+				var item = new SugorokuCellData { x = plots[cells.Count].Row, y = plots[cells.Count].Column };
+				item.setSugorokuCellEffectType(SUGOROKU_CELL_EFFECT_TYPE.GET_ITEM);
+				item.sugoroku_cell_item = new[] { new SugorokuCellItem(int.Parse(MasterRows("cl_item")[0][0]), (int)SUGOROKU_ITEM_CELL_ITEM_TYPE.ITEM, 1) };
+				foreach (SugorokuCellData beside in cells.Where(c => Math.Abs((int)c.x - (int)item.x) + Math.Abs((int)c.y - (int)item.y) == 1))
+				{
+					roads.Add(new SugorokuRoadData(beside.x, beside.y, item.x, item.y, ROAD_LIFE));
+				}
+				cells.Add(item);
+			}
+			return cells;
 		}
 
 		/// <summary>The plots of the town's main area (area 1 of cl_place_area, rows and columns from 1) in the board's order: along the first row, back along the next, and so on.</summary>

@@ -1,7 +1,8 @@
 // Stand-in for the game server: which notifies come with each request, read off the client: the
 // notifies it waits for around each of its sends (MngLoadInfo for load), and item_inventory_notify, which
 // ItemData keeps a standing handler for, with get_item_inventory; and the next timed town character check
-// (MngTownCharaInfo's standing handler) with load and the requests that change the town's buildings.
+// (MngTownCharaInfo's standing handler) with load and the requests that change the town's buildings; the practice
+// board's minimap (MngSugorokuInfo's standing handlers) with load.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -40,7 +41,7 @@ namespace GameServer
 			["get_wbc_order"] = new[] { "wbc_order_notify", "wbc_reward_notify" },
 			["get_wbc_reward"] = new[] { "wbc_match_result_notify", "wbc_order_notify", "wbc_reward_notify" },
 			["is_valid_play_own_match"] = new[] { "is_valid_play_own_match_notify" },
-			["load"] = new[] { "building_inventory_data_list_notify", "chara_event_list_notify", "get_building_not_disp_new_flag_data_list_notify", "get_cs_js_result_data_notify", "get_next_schedule_info_notify", "get_next_timed_town_chara_check_time_notify", "get_opponent_result_notify", "get_player_info_notify", "get_pool_building_data_list_notify", "get_product_building_data_list_notify", "get_push_flag_notify", "get_summary_chara_notify", "get_team_info_notify", "get_town_chara_list_notify", "is_valid_play_own_match_notify", "item_inventory_notify", "new_get_match_schedule_notify", "new_get_team_result_info_notify", "present_box_data_list_notify", "prev_get_team_info_notify", "prev_season_ranking_notify", "sugoroku_all_cell_notify", "switch_season_confirm_notify" },
+			["load"] = new[] { "building_inventory_data_list_notify", "chara_event_list_notify", "get_building_not_disp_new_flag_data_list_notify", "get_cs_js_result_data_notify", "get_next_schedule_info_notify", "get_next_timed_town_chara_check_time_notify", "get_opponent_result_notify", "get_player_info_notify", "get_pool_building_data_list_notify", "get_product_building_data_list_notify", "get_push_flag_notify", "get_summary_chara_notify", "get_team_info_notify", "get_town_chara_list_notify", "is_valid_play_own_match_notify", "item_inventory_notify", "new_get_match_schedule_notify", "new_get_team_result_info_notify", "present_box_data_list_notify", "prev_get_team_info_notify", "prev_season_ranking_notify", "sugoroku_all_cell_notify", "sugoroku_minimap_data_notify", "sugoroku_road_minimap_data_notify", "switch_season_confirm_notify" },
 			["login"] = new[] { "get_session_notify", "user_status_notify" },
 			["new_end_sugoroku"] = new[] { "chara_event_list_notify", "sugoroku_all_cell_notify", "sugoroku_result_notify" },
 			["new_get_all_member_data"] = new[] { "new_all_member_data_notify" },

@@ -34,6 +34,7 @@ namespace GameServer
 			player.FillSeason(param);
 			player.FillSchedule(param);
 			player.FillTown(param);
+			player.FillMiniMap(param);
 			player.FillPresents(param);
 			player.FillDraft(param);
 		}

@@ -70,17 +70,25 @@ namespace Selsatia.Tests
 		/// <summary>At TOP, MyPage's build button opens the BuildingList; its first building goes to a free plot of the town (set_building) and stands there.</summary>
 		private const string PlaceFirstBuilding = "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\n";
 
-		/// <summary>The town's view switched to an area effect's boost (the view slide's fourth), then to the batters' practice cells (its second), lays the plots out bare: the building stands hidden.</summary>
+		/// <summary>
+		/// A second building (the product building, on the list's last tab) would go to the plot the first took: dragged onto
+		/// another free plot, it is placed there. The town's view switched to an area effect's boost (the view slide's fourth),
+		/// then to the batters' practice cells (its second), lays the plots out bare: the building stands hidden.
+		/// </summary>
 		[Fact]
 		public void ABuildingPickedInTheListIsPlacedOnAFreePlot()
 		{
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding + "screen\n"
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding
+					+ "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-6/mButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\n"
+					+ "drag MyPageScene/mSetBuildingUI/mBuilding/mButtonUI MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_2_3/mPlace\nwait 1\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\nscreen\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mChangeButtonUI\nwait 3\ntap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject4\nwait 3\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject2\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_3"));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_2_3"));
 				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});

@@ -39,7 +39,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// Schedule from MyPage's menu, with no "not matching" notice, lists the month's games with the scores of those played; opening the
-		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score; its digest plays to its end.
+		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score, and whose plates show its
+		/// home runs (the game played for that schedule has some); its digest plays to its end.
 		/// </summary>
 		[Fact]
 		public void ScheduleOpensAPlayedGameWithItsBoxScore()
@@ -67,6 +68,7 @@ namespace Selsatia.Tests
 				Assert.Equal(18, innings.Length);
 				Assert.Equal(top, innings.Take(9).Sum());
 				Assert.Equal(bottom, innings.Skip(9).Sum());
+				Assert.Matches("mHomeRunResultUIList0\n[^\"]*mName \"Common character full name: [^\"]+\"\n[^\"]*mRecordLabelUI \"[1-9]", box);
 				AssertDigestPlayedToItsEnd(output);
 			});
 		}

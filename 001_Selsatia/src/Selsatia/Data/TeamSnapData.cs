@@ -18,6 +18,7 @@ namespace Selsatia.Data
         }
         public void SetCurrentIndex(int index)
         {
+            CurrentIndex = index;
         }
     }
 }
