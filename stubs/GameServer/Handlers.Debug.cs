@@ -2,6 +2,7 @@
 // test_draft_entry_simulation). Each changes or reads the player's state; the notifies that tell the
 // client of a change go with the reply.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -13,6 +14,9 @@ namespace GameServer
 	{
 		/// <summary>How far the player's server clock is set off the machine's (test_set_server_time).</summary>
 		public TimeSpan ClockOffset = TimeSpan.Zero;
+
+		/// <summary>The missions the debug menu's CLEAR_MISSION cheats have cleared, by mission id.</summary>
+		public readonly HashSet<uint> ClearedMissions = new HashSet<uint>();
 
 		/// <summary>The server time the player sees.</summary>
 		public DateTime Now { get { return DateTime.Now + ClockOffset; } }
@@ -122,6 +126,40 @@ namespace GameServer
 				case CHEAT_ID.LOGIN_TIME_RESET:
 					// The day's login bonus is given again at the next check.
 					mPlayer.LoginBonusDay = DateTime.MinValue;
+					break;
+				case CHEAT_ID.CLEAR_MISSION:
+				case CHEAT_ID.CLEAR_MISSION_BY_ID:
+				case CHEAT_ID.CLEAR_MISSION_EVENT:
+					// One mission (its id), else every mission but the event ones, or (CLEAR_MISSION_EVENT) every event mission, is cleared.
+					foreach (string[] row in MasterRows("cl_mission"))
+						if (args.Length > 0 ? uint.Parse(row[0]) == arg(0) : (row[3] == nameof(MISSION_TYPE.EVENT)) == ((CHEAT_ID)param.command == CHEAT_ID.CLEAR_MISSION_EVENT))
+							mPlayer.ClearedMissions.Add(uint.Parse(row[0]));
+					mock_send_get_mission_data_notify(new CJsonMockSendParamGetMissionDataNotify { mission_data = Missions().ToArray() });
+					break;
+				case CHEAT_ID.UPDATE_MEMBER_ALL_PARAM_MAX:
+					// Every member's seven stats stand at their top level (cl_new_character columns 51-57) and its value (columns 37-43).
+					foreach (NewMemberData member in mPlayer.Members)
+					{
+						string[] row = MasterRows("cl_new_character").First(c => uint.Parse(c[0]) == member.card_id);
+						uint[] top = Enumerable.Range(37, 7).Concat(Enumerable.Range(51, 7)).Select(i => uint.Parse(row[i])).ToArray();
+						member.p_hit_power = top[0]; member.p_hit_tech = top[1]; member.p_speed = top[2]; member.p_throw_power = top[3];
+						member.p_throw_tech = top[4]; member.p_throw_change_ball = top[5]; member.p_defense = top[6];
+						member.p_hit_power_lv = top[7]; member.p_hit_tech_lv = top[8]; member.p_speed_lv = top[9]; member.p_throw_power_lv = top[10];
+						member.p_throw_tech_lv = top[11]; member.p_throw_change_ball_lv = top[12]; member.p_defense_lv = top[13];
+					}
+					mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = mPlayer.Members.ToArray() });
+					break;
+				case CHEAT_ID.EVENT_INIT:
+					// The player's part in the story event (its id) starts over: his story point as the event's first, its talks unread.
+					if (mPlayer.StoryEvent == arg(0)) mPlayer.StoryEvent = 0;
+					break;
+				case CHEAT_ID.ADD_CHARA_EVENT:
+					// The information character's event (member id, cl_information_chara_event id) on the member, sent with the next load until read.
+					AddCharaEvent(arg(1), ulong.Parse(args[0], CultureInfo.InvariantCulture));
+					break;
+				case CHEAT_ID.MAINTENANCE:
+					// From now on the server is under maintenance for the player: his calls are answered so and his login refused.
+					mPlayer.Maintenance = true;
 					break;
 				case CHEAT_ID.UPDATE_BUILDING_INVENTORY:
 					BuildingInventoryData stock = mPlayer.Stock(arg(0));

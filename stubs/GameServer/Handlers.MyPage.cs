@@ -108,7 +108,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The player's missions with their progress: a mission of the TUTORIAL category is done once the
-		/// tutorial has ended; the stand-in counts nothing else, so the others stay at zero.
+		/// tutorial has ended, and one the debug menu's cheat cleared; the stand-in counts nothing else, so the others stay at zero.
 		/// </summary>
 		private List<MissionData> Missions()
 		{
@@ -117,7 +117,7 @@ namespace GameServer
 			Dictionary<uint, string> categories = MasterRows("cl_mission").ToDictionary(c => uint.Parse(c[0]), c => c[4]);
 			foreach (MissionData mission in mPlayer.Missions)
 			{
-				mission.progress = categories[mission.mission_id] == "TUTORIAL" && mPlayer.EndTutorial ? 1u : 0u;
+				mission.progress = categories[mission.mission_id] == "TUTORIAL" && mPlayer.EndTutorial || mPlayer.ClearedMissions.Contains(mission.mission_id) ? 1u : 0u;
 				mission.is_clear = mission.progress >= mission.progress_max ? 1u : 0u;
 			}
 			return mPlayer.Missions;

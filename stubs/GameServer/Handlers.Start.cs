@@ -3,6 +3,7 @@
 // it after each part it plays); the one argument the client sends is the card picked at a designated
 // draft, which joins the team. end_tutorial moves it to the id past the last part. Each
 // change goes back to the client in get_player_tutorial_id_notify, which is where the client reads it.
+// Under maintenance (the setting maintenance=all, or the player's flag the MAINTENANCE cheat sets) a login is refused.
 using LordaNia;
 
 namespace GameServer
@@ -13,16 +14,27 @@ namespace GameServer
 		{
 			Data.tutorial_id = (int)TUTORIAL_ID.PROLOGUE;
 		}
+
+		/// <summary>Set by the debug menu's MAINTENANCE cheat: the server is under maintenance for this player (every call of his answered so, his login refused).</summary>
+		public bool Maintenance;
+	}
+
+	public sealed partial class Players
+	{
+		/// <summary>Whether the player of a platform id is under maintenance (his own flag).</summary>
+		public bool UnderMaintenance(string platformId)
+		{
+			Player player;
+			return platformId != null && mByPlatform.TryGetValue(platformId, out player) && player.Maintenance;
+		}
 	}
 
 	public partial class Handlers
 	{
-		/// <summary>Test hook: only a test's own call sets it; then the server is under maintenance and refuses every login.</summary>
-		public static bool MaintenanceForTest;
-
-		private bool RefuseLogin()
+		/// <summary>Under maintenance of every call (the setting maintenance=all, or the player's own flag) a login is refused.</summary>
+		private bool RefuseLogin(string platformId)
 		{
-			if (!MaintenanceForTest) return false;
+			if (Settings.Maintenance != "all" && !mPlayers.UnderMaintenance(platformId)) return false;
 			var reply = new CJsonMockSendParamLoginR();
 			reply.setResult(RESULT_CODE.ERROR_MAINTENANCE);
 			mRefused = true;

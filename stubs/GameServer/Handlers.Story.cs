@@ -1,12 +1,13 @@
-// Stand-in for the game server: the story event. The server's event calendar is empty unless a test
-// opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
-// with load (game_event_data_notify), with the player's story point (with what a test adds, StoryPointForTest) and the talks the player has read
-// (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
+// Stand-in for the game server: the story event. The server's event calendar is empty unless the operator
+// opens an event (the start setting story-event, a STORY row of cl_game_event_info); an open event goes to the client
+// with load (game_event_data_notify), with the player's story point (from story-point when he first meets the event) and the talks the player has read
+// (read_story_talk_event adds one). The road to GM likewise stands at the rank the operator sets (gm-rank),
 // sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
-// event (BurstEventForTest) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
-// far) with the server status after load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
-// An information character's event (TownCharaEventForTest, a row of cl_information_chara_event) brings the
-// town's information character (cl_town_chara_base TOWN_INFORMATION) with load, until read_town_chara_event reads it.
+// event (burst-event) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
+// far) with the server status after load, and a maintenance (maintenance) answers every call or the rpc it names.
+// An information character's event (town-chara-event, a row of cl_information_chara_event, given to each player
+// at his first load; or one the ADD_CHARA_EVENT cheat gives) brings the town's information character
+// (cl_town_chara_base TOWN_INFORMATION) with load, until read_town_chara_event reads it.
 using System.Collections.Generic;
 using System.Linq;
 using LordaNia;
@@ -15,14 +16,20 @@ namespace GameServer
 {
 	public sealed partial class Player
 	{
+		/// <summary>The story event the player's story point and read talks count in (0: none yet; EVENT_INIT sets it back).</summary>
+		public uint StoryEvent;
+
 		/// <summary>The story event's point the player has gained.</summary>
 		public uint StoryPoint;
 
 		/// <summary>The story event's talks the player has read, by talk number.</summary>
 		public readonly List<uint> ReadTalks = new List<uint>();
 
-		/// <summary>Whether the information character's event (Handlers.TownCharaEventForTest) has been read (read_town_chara_event).</summary>
-		public bool ReadTownCharaEvent;
+		/// <summary>The information character's events the player has not read yet (read_town_chara_event reads one).</summary>
+		public readonly List<InformationCharaEventData> CharaEvents = new List<InformationCharaEventData>();
+
+		/// <summary>Whether the player has been given the setting town-chara-event's event (at his first load).</summary>
+		public bool GotTownCharaEvent;
 
 		/// <summary>Set once the client has loaded its data (load): the server status it polls after that tells the season's month switch.</summary>
 		public bool Loaded;
@@ -37,37 +44,27 @@ namespace GameServer
 
 	public partial class Handlers
 	{
-		/// <summary>Test hook: only a test's own call sets it; the id of the story event that is open (0: none).</summary>
-		public static uint StoryEventForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the story point the player has gained in the open story event (which his rank of its reliability follows).</summary>
-		public static uint StoryPointForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the GM rank the player's road to GM stands at (0: the road has not started).</summary>
-		public static uint GmRankForTest;
-
 		/// <summary>Test hook: only a test's own call sets it; the stage of the season the server stands at, sent with load (get_server_status_notify; NONE: not sent).</summary>
 		public static SEASON_DELIMITER_TYPE SeasonDelimiterForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the id of the burst event (cl_burst_event) that has broken out in the player's town, sent with load (0: none).</summary>
-		public static uint BurstEventForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the rpc (by name) whose requests the server, gone under maintenance, answers with error_notify (ERROR_MAINTENANCE).</summary>
-		public static string MaintenanceAtForTest;
 
 		/// <summary>Test hook: only a test's own call sets it; the month switch the season has come to (a schedule the server status tells after load; NONE: none). The month it ends holds the games played so far.</summary>
 		public static SCHEDULE_TYPE MonthSwitchForTest;
 
-		/// <summary>Test hook: only a test's own call sets it; the event (cl_information_chara_event) the town's information character has for the player's first member, sent with load until read (0: none).</summary>
-		public static uint TownCharaEventForTest;
+		/// <summary>What the operator has scheduled (the stand-in's start settings).</summary>
+		private Settings Settings { get { return mPlayers.Settings; } }
 
-		/// <summary>The unique id of the information character's event.</summary>
-		private const ulong TownCharaEventUniqueId = 1;
+		/// <summary>The unique id of the town's information character.</summary>
+		private const ulong InfoChara = 1000000;
 
-		/// <summary>The town's characters (its buildings' as the town is first told, FillTown) with the information character, whose event (TownCharaEventForTest, on the player's first member) follows them.</summary>
+		/// <summary>Gives the player an event (cl_information_chara_event) of the information character on one of his members.</summary>
+		private void AddCharaEvent(uint eventId, ulong memberId)
+		{
+			mPlayer.CharaEvents.Add(new InformationCharaEventData(mPlayer.NextUniqueId++, InfoChara, eventId, memberId, (uint)mPlayer.Now.Year, (uint)mPlayer.Now.Month));
+		}
+
+		/// <summary>The town's characters (its buildings' as the town is first told, FillTown) with the information character, whose unread events follow them.</summary>
 		private void SendTownCharaEvent()
 		{
-			const ulong InfoChara = 1000000;
 			var charas = new CJsonMockSendParamGetTownCharaListNotify();
 			mPlayer.FillTown(new CJsonMockSendParamGetPoolBuildingDataListNotify());
 			mPlayer.FillTownCharas(charas);
@@ -76,37 +73,50 @@ namespace GameServer
 			mock_send_get_town_chara_list_notify(charas);
 			mock_send_chara_event_data_list_notify(new CJsonMockSendParamCharaEventDataListNotify
 			{
-				event_list = new[] { new InformationCharaEventData(TownCharaEventUniqueId, InfoChara, TownCharaEventForTest, mPlayer.Members[0].member_id, (uint)mPlayer.Now.Year, (uint)mPlayer.Now.Month) },
+				event_list = mPlayer.CharaEvents.ToArray(),
 			});
 		}
 
 		public override bool mock_recv_read_town_chara_event(CJsonMockRecvParamReadTownCharaEvent param)
 		{
-			if (mPlayer != null && param.event_unique_id == TownCharaEventUniqueId) mPlayer.ReadTownCharaEvent = true;
+			if (mPlayer != null) mPlayer.CharaEvents.RemoveAll(e => e.event_unique_id == param.event_unique_id);
 			return true;
 		}
 
+		/// <summary>Under maintenance the rpc it names, or every call of a player signed in (all, or his own flag set by the MAINTENANCE cheat; a login is refused instead), is answered with error_notify (ERROR_MAINTENANCE).</summary>
 		private bool UnderMaintenance(string rpc)
 		{
-			return rpc == MaintenanceAtForTest && mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
+			bool all = mPlayer != null && rpc != "login" && (Settings.Maintenance == "all" || mPlayer.Maintenance);
+			return (all || rpc == Settings.Maintenance) && mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
 		}
 
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{
 			if (mPlayer != null && SeasonDelimiterForTest != SEASON_DELIMITER_TYPE.NONE)
 				mock_send_get_server_status_notify(new CJsonMockSendParamGetServerStatusNotify { group_data = new ServerStatusData { is_valid = 1, delimiter_type = (int)SeasonDelimiterForTest, next_contact_unixtime = (uint)new System.DateTimeOffset(mPlayer.Now.AddHours(1)).ToUnixTimeSeconds() } });
-			if (mPlayer != null && GmRankForTest != 0)
-				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
+			if (mPlayer != null && Settings.GmRank != null)
+				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = Settings.GmRank.Value, progress = 0, progress_max = 1 });
 			if (mPlayer != null) mPlayer.Loaded = true;
-			if (mPlayer != null && TownCharaEventForTest != 0 && !mPlayer.ReadTownCharaEvent) SendTownCharaEvent();
-			if (mPlayer != null && BurstEventForTest != 0)
-				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = BurstEventForTest, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
-			if (mPlayer == null || StoryEventForTest == 0) return true;
-			var data = new GameEventData(StoryEventForTest, (int)StoryEventStatusForTest, StoryEventNow.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
+			if (mPlayer != null && Settings.TownCharaEvent != 0 && !mPlayer.GotTownCharaEvent)
+			{
+				mPlayer.GotTownCharaEvent = true;
+				AddCharaEvent(Settings.TownCharaEvent, mPlayer.Members[0].member_id);
+			}
+			if (mPlayer != null && mPlayer.CharaEvents.Count > 0) SendTownCharaEvent();
+			if (mPlayer != null && Settings.BurstEvent != 0)
+				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = Settings.BurstEvent, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
+			if (mPlayer == null || Settings.StoryEvent == 0) return true;
+			if (mPlayer.StoryEvent != Settings.StoryEvent)
+			{
+				mPlayer.StoryEvent = Settings.StoryEvent;
+				mPlayer.StoryPoint = Settings.StoryPoint;
+				mPlayer.ReadTalks.Clear();
+			}
+			var data = new GameEventData(Settings.StoryEvent, (int)Settings.StoryStatus, StoryEventNow.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"),
 				StoryEventNow.AddDays(6).ToString("yyyy-MM-dd HH:mm:ss"), StoryEventNow.AddDays(7).ToString("yyyy-MM-dd HH:mm:ss"));
 			return mock_send_game_event_data_notify(new CJsonMockSendParamGameEventDataNotify
 			{
-				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint + StoryPointForTest, 1, mPlayer.ReadTalks.ToArray()) },
+				story_event_data = new[] { new StoryGameEventData(data, mPlayer.StoryPoint, 1, mPlayer.ReadTalks.ToArray()) },
 			});
 		}
 

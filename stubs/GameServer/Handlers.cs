@@ -9,7 +9,7 @@ namespace GameServer
 	{
 		public override bool mock_recv_login(CJsonMockRecvParamLogin param)
 		{
-			if (RefuseLogin()) return true;
+			if (RefuseLogin(param.auth.platform_id)) return true;
 			mPlayer = mPlayers.Login(param.auth.platform_id);
 			SetCookie = "connect.sid=s%3A" + mPlayer.SessionId + ".stand-in; Path=/";
 			return true;

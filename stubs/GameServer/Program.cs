@@ -3,6 +3,7 @@
 // built from Assets/Downloads, and the draft WebSocket.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 
@@ -10,11 +11,11 @@ namespace GameServer
 {
 	public static class Program
 	{
-		/// <summary>GameServer [PORT]: serves until stopped. PORT defaults to 8280, as the client's setting.</summary>
+		/// <summary>GameServer [PORT [NAME=VALUE ...]]: serves until stopped. PORT defaults to 8280, as the client's setting; the settings are what the operator schedules (Settings).</summary>
 		public static int Main(string[] args)
 		{
 			int port = args.Length > 0 ? int.Parse(args[0]) : 8280;
-			var server = new Server(port, Assets.FindDownloads());
+			var server = new Server(port, Assets.FindDownloads(), args.Skip(1).ToArray());
 			server.Start();
 			Console.WriteLine("game server stand-in on http://127.0.0.1:" + port + "/");
 			Console.Out.Flush();
@@ -31,10 +32,11 @@ namespace GameServer
 		private readonly Draft mDraft;
 		private Task mLoop;
 
-		public Server(int port, string downloads)
+		public Server(int port, string downloads, params string[] settings)
 		{
 			mListener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			mApi = new Api();
+			mApi.Players.Settings = new Settings(settings);
 			mAssets = new Assets(downloads);
 			mDraft = new Draft(mApi.Players);
 		}

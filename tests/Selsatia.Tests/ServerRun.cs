@@ -60,11 +60,11 @@ namespace Selsatia.Tests
 			return candidates;
 		}
 
-		/// <summary>Starts a server stand-in on a free port for the test and stops it after.</summary>
-		public static void WithServer(Action<int> test)
+		/// <summary>Starts a server stand-in on a free port (with the start settings given, as its program takes them) for the test and stops it after.</summary>
+		public static void WithServer(Action<int> test, params string[] settings)
 		{
 			int port = FreePort();
-			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads());
+			var server = new GameServer.Server(port, GameServer.Assets.FindDownloads(), settings);
 			server.Start();
 			try
 			{

@@ -139,30 +139,21 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>A login the server refuses (under maintenance) shows the error dialog; the player stays on the Title.</summary>
+		/// <summary>A login the server refuses (started under maintenance, after the device first reached the Title) shows the error dialog; the player stays on the Title.</summary>
 		[Fact]
 		public void LoginTheServerRefusesShowsTheErrorDialogAndStaysOnTitle()
 		{
+			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+			WithServer(port => PlayerRun.Play(ToTitle + "quit\n", null, data, port));
 			WithServer(port =>
 			{
-				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
-				PlayerRun.Play(ToTitle + "quit\n", null, data, port);
-				string output;
-				GameServer.Handlers.MaintenanceForTest = true;
-				try
-				{
-					output = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.MaintenanceForTest = false;
-				}
+				string output = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", null, data, port);
 				int screen = output.IndexOf("screen: Title");
 				Assert.True(screen >= 0, output);
 				Assert.Contains("Error 012", output.Substring(screen));
 				Assert.DoesNotContain("Title 002", output);
 				Assert.DoesNotContain("scene: Download", output);
-			});
+			}, "maintenance=all");
 		}
 	}
 }

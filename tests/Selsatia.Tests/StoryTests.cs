@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using LordaNia;
 using Xunit;
@@ -82,27 +83,19 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
 		/// lines, tapped through), tells the server it was read, and reaches TOP, where the event's banner opens
-		/// the event's page; the next start plays the talk no more.
+		/// the event's page; the next start plays the talk no more, until the debug menu's EVENT_INIT sets the player's part
+		/// in the event back (the next load tells its talks unread).
 		/// </summary>
 		[Fact]
 		public void StoryEventTalkPlaysFromTheEventQueueOnce()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, named: true);
-				string output, again;
-				GameServer.Handlers.StoryEventForTest = 1;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
-						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
-						+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-					again = PlayerRun.Play(PlayerRun.StartToMyPage + "quit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.StoryEventForTest = 0;
-				}
+				string data = PastTheTutorial(port, out string platformId, out _, named: true);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+					+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
+					+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string again = PlayerRun.Play(PlayerRun.StartToMyPage + "quit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 3, output);
 				Assert.Matches("mNameUI \"Guest\"\n *mMessageUI \"Story event: a guest has come to town.\"", screens[0]);
@@ -111,7 +104,14 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.Contains("scene: MyPage\n", again);
 				Assert.DoesNotContain("scene: Adventure", again);
-			});
+				Client client = SignIn(port, platformId);
+				StoryGameEventData story = null;
+				client.Recv_game_event_data_notify_completed += n => story = n.story_event_data.Single();
+				client.send_cheat_command((uint)CHEAT_ID.EVENT_INIT, new[] { "1" });
+				client.send_load();
+				Run(client, () => story != null);
+				Assert.Empty(story.read_number);
+			}, "story-event=1");
 		}
 
 		/// <summary>
@@ -125,24 +125,15 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output, again;
-				GameServer.Handlers.TownCharaEventForTest = 4;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 30\ntap mFrameGameObject#2\nwait 3\nscreen\ntap MyPageScene/mDialogUI/mDialogTownCharaMessage/mOKButton\nwait 5\nquit\n", null, data, port);
-					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.TownCharaEventForTest = 0;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "wait 30\ntap mFrameGameObject#2\nwait 3\nscreen\ntap MyPageScene/mDialogUI/mDialogTownCharaMessage/mOKButton\nwait 5\nquit\n", null, data, port);
+				string again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 1, output);
 				Assert.Contains("mDialogTownCharaMessage\n", screens[0]);
 				Assert.Contains("mMessage \"[ffffff]Town chara message 6: text\"", screens[0]);
 				Assert.Contains("scene: OrderSetting\n", screens[0]);
 				Assert.Single(Regex.Matches(Screens(again)[0], "chara_blue_0001\\(Clone\\)\n"));
-			});
+			}, "town-chara-event=4");
 		}
 
 		/// <summary>
@@ -177,25 +168,14 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.StoryEventForTest = 1;
-				GameServer.Handlers.StoryPointForTest = 10;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.StoryEventForTest = 0;
-					GameServer.Handlers.StoryPointForTest = 0;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 3, output);
 				Assert.Contains("mMessageUI \"Story event: you have earned my trust.\"", screens[0]);
 				Assert.Contains("mMessageUI \"Story event: let us aim for the top together.\"", screens[1]);
 				Assert.DoesNotContain("Story event:", screens[2]);
 				Assert.DoesNotContain("a guest has come to town", output);
-			});
+			}, "story-event=1", "story-point=10");
 		}
 
 		/// <summary>
@@ -208,24 +188,13 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.StoryEventForTest = 1;
-				GameServer.Handlers.StoryEventStatusForTest = GAME_EVENT_STATUS.RESULT;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap mBaseFrameUI\nwait 2\ntap mBaseFrameUI\nwait 5\n"
-						+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 3\nscreen\ntap MyPageScene/mDialogUI/ReliabilityDialog/mCloseButton\nwait 2\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.StoryEventForTest = 0;
-					GameServer.Handlers.StoryEventStatusForTest = GAME_EVENT_STATUS.OPEN;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap mBaseFrameUI\nwait 2\ntap mBaseFrameUI\nwait 5\n"
+					+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 3\nscreen\ntap MyPageScene/mDialogUI/ReliabilityDialog/mCloseButton\nwait 2\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 2, output);
 				Assert.Matches("\n *ReliabilityDialog\n(.*\n)* *mComment \"That was a good practice.\"", screens[0]);
 				Assert.DoesNotContain("ReliabilityDialog", screens[1]);
-			});
+			}, "story-event=1", "story-status=RESULT");
 		}
 
 		/// <summary>
@@ -242,17 +211,8 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output, again;
-				GameServer.Handlers.GmRankForTest = 2;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mMissionButtonUI/mBaseUI\nwait 5\ntap MissionScene/mCommonHeaderUI/mBackButtonUI\nwait 8\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-					again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.GmRankForTest = 0;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap GMRankUpDialog/mCloseButton\nwait 3\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mMissionButtonUI/mBaseUI\nwait 5\ntap MissionScene/mCommonHeaderUI/mBackButtonUI\nwait 8\nscreen\ntap mBaseFrameUI\nwait 3\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string again = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 3, output);
 				Assert.Contains("\n  GMRankUpDialog\n", screens[0]);
@@ -263,7 +223,7 @@ namespace Selsatia.Tests
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.DoesNotContain("\n  GMRankUpDialog\n", Screens(again)[0]);
 				Assert.DoesNotContain("scene: Adventure", again);
-			});
+			}, "gm-rank=2");
 		}
 
 		/// <summary>
@@ -303,22 +263,13 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.BurstEventForTest = 1;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mScreenFade\nwait 3\nscreen\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.BurstEventForTest = 0;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mScreenFade\nwait 3\nscreen\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 2, output);
 				Assert.Contains("Cut event news 1: caption", screens[0]);
 				Assert.DoesNotContain("Cut event news 1: caption", screens[1]);
 				Assert.Contains("scene: OrderSetting\n", output);
-			});
+			}, "burst-event=1");
 		}
 
 		/// <summary>
@@ -331,22 +282,13 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.MaintenanceAtForTest = "get_shop_list";
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap Global/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.MaintenanceAtForTest = null;
-				}
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap Global/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 2, output);
 				Assert.Contains("mUIWidget_WebViewObject \"Maintenance\\nMaintenance\\nThe server is under maintenance.\"", screens[0]);
 				Assert.DoesNotContain("The server is under maintenance.", screens[1]);
 				Assert.Contains("scene: MyPage\n", output.Substring(output.IndexOf("screen: ")));
-			});
+			}, "maintenance=get_shop_list");
 		}
 
 		/// <summary>
