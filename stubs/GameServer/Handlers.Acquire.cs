@@ -23,13 +23,13 @@ namespace GameServer
 
 		/// <summary>
 		/// The server status a frame carries (get_server_status_notify, told first with get_server_info, since the
-		/// client's season timer polls only once it has had one): the draft's stage and the schedules the season has come to (Schedules).
+		/// client's season timer polls only once it has had one): the draft's stage, the season's (League.Stage) and the schedules the season has come to (Schedules).
 		/// </summary>
 		public void FillDraft(object param)
 		{
 			FieldInfo status = param.GetType().GetField("group_data");
 			if (status != null && status.FieldType == typeof(ServerStatusData))
-				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DraftStatus, schedule_data = Schedules() });
+				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DraftStatus, delimiter_type = (int)League.Stage, schedule_data = Schedules() });
 		}
 
 		/// <summary>The draft stands open until its candidates' end time; after it, or once a test has closed it (DraftClosedForTest), its result is out.</summary>

@@ -1,7 +1,9 @@
 // Stand-in for the game server: the league a player plays in. His team and five computer teams of
 // the shipped master data meet in rounds an hour apart, from his first login on; a game whose hour
-// has come is played out at-bat by at-bat from its schedule id, so its box score, standings and
-// records always agree. Answers the schedule, standings, group-team and match-result requests.
+// has come on the player's server clock is played out at-bat by at-bat from its schedule id, so its
+// box score, standings and records always agree. The season's months (April to September, two rounds
+// each, as the client's Schedule counts them) follow the same clock. Answers the schedule, standings,
+// group-team and match-result requests, and the team's monthly batting average and earned run average.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,12 +39,16 @@ namespace GameServer
 			}
 			var standings = param as CGameClientProtocol.CJsonMockSendParamNewGetTeamResultInfoNotify;
 			if (standings != null) standings.team_result_data = League.Standings();
+			var records = param as CGameClientProtocol.CJsonMockSendParamGetTeamMatchRecordNotify;
+			if (records != null) records.team_match_record_data = League.MonthRecords();
 		}
 	}
 
 	public sealed class League
 	{
-		public const int ROUND_NUM = 20;
+		/// <summary>The rounds of a month: the client's Schedule counts two (MngRoundData) and has tabs for six months, April to September.</summary>
+		public const int MONTH_ROUND_NUM = 2;
+		public const int ROUND_NUM = 6 * MONTH_ROUND_NUM;
 		public static readonly TimeSpan ROUND_SPAN = TimeSpan.FromHours(1);
 		private const byte COM_IDX = 200;
 
@@ -54,16 +60,20 @@ namespace GameServer
 		/// <summary>The card ids of the character master, which the computer teams field.</summary>
 		private static readonly Lazy<uint[]> MasterCards = new Lazy<uint[]>(Handlers.CardIds);
 
-		/// <summary>The player's team and five computer teams; three rounds are already played at the first login.</summary>
+		/// <summary>The player's team and five computer teams; April's two rounds are already played at the first login.</summary>
 		public League(Player player)
 		{
 			mPlayer = player;
-			mStart = DateTime.Now - ROUND_SPAN.Multiply(3);
+			mStart = player.Now - ROUND_SPAN.Multiply(MONTH_ROUND_NUM - 1);
 			Teams.Add(new NewTeamData { idx = player.Data.idx, is_user = 1, user_id = player.Data.user_id, team_id = (byte)player.Data.team_id, team_name = player.Data.team_name,
 				team_color_id = player.Data.team_color_id, team_logo_id = player.Data.team_logo_id, team_prefecture_id = player.Data.team_home_id, platform_id = player.PlatformId });
-			// Their colours and logos are the master's, in turn (a digest dresses the players in them).
-			for (byte i = 1; i <= 5; i++)
-				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = i, team_name = "", team_color_id = MasterId("cl_team_color", i), team_logo_id = MasterId("cl_team_logo", i), team_prefecture_id = i });
+			// Their colours and logos are the master's, in turn (a digest dresses the players in them). Their team ids are
+			// the first five past the player's own, so each league (odd and even ids alternate) holds three teams.
+			for (byte i = 1, id = 1; i <= 5; i++, id++)
+			{
+				if (id == player.Data.team_id) id++;
+				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = id, team_name = "", team_color_id = MasterId("cl_team_color", i), team_logo_id = MasterId("cl_team_logo", i), team_prefecture_id = i });
+			}
 			// A round robin: in round r team k meets the team r+1 places after it (circle method).
 			uint scheduleId = 1;
 			for (int r = 0; r < ROUND_NUM; r++)
@@ -99,10 +109,32 @@ namespace GameServer
 			return (uint)(local - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds;
 		}
 
-		/// <summary>The games whose hour has come, played (once) and with their scores in the schedule.</summary>
+		/// <summary>The season's stage on the player's clock: the month of the last round played; SEASON_OFF once the last round is played.</summary>
+		public SEASON_DELIMITER_TYPE Stage
+		{
+			get
+			{
+				int played = Rounds.Count(r => r.match_time <= UnixTime(mPlayer.Now));
+				return played >= ROUND_NUM ? SEASON_DELIMITER_TYPE.SEASON_OFF : SEASON_DELIMITER_TYPE.MONTH_3_4 + Math.Max(0, played - 1) / MONTH_ROUND_NUM;
+			}
+		}
+
+		/// <summary>The month (MONTH_3_4 to MONTH_9) a round (by its number, from 1) is played in.</summary>
+		public static SEASON_DELIMITER_TYPE MonthOf(int matchNum)
+		{
+			return SEASON_DELIMITER_TYPE.MONTH_3_4 + (matchNum - 1) / MONTH_ROUND_NUM;
+		}
+
+		/// <summary>The hour a month's first round is played (as the schedule writes match times).</summary>
+		public uint MonthStart(SEASON_DELIMITER_TYPE month)
+		{
+			return Rounds[(month - SEASON_DELIMITER_TYPE.MONTH_3_4) * MONTH_ROUND_NUM].match_time;
+		}
+
+		/// <summary>The games whose hour has come on the player's clock, played (once) and with their scores in the schedule.</summary>
 		public IEnumerable<Game> PlayedGames()
 		{
-			uint now = UnixTime(DateTime.Now);
+			uint now = UnixTime(mPlayer.Now);
 			foreach (NewRoundData round in Rounds.Where(r => r.match_time <= now))
 				foreach (NewMatchData match in round.match_data)
 				{
@@ -113,12 +145,35 @@ namespace GameServer
 				}
 		}
 
+		/// <summary>The player's own played games, each with its round and his side's result.</summary>
+		public IEnumerable<(NewRoundData Round, NewMatchData Match, Game Game, MatchResultData Own)> OwnGames()
+		{
+			byte own = mPlayer.Data.idx;
+			foreach (NewRoundData round in Rounds)
+				foreach (NewMatchData match in round.match_data.Where(m => m.top_idx == own || m.bottom_idx == own))
+				{
+					Game game = Find(match.score_data[0].schedule_id);
+					if (game != null) yield return (round, match, game, match.top_idx == own ? game.Top : game.Bottom);
+				}
+		}
+
+		/// <summary>The player's team's batting average and earned run average (thousandths) of each month it has played in.</summary>
+		public TeamMatchRecordData[] MonthRecords()
+		{
+			return OwnGames().GroupBy(g => MonthOf(g.Round.match_num)).Select(month =>
+			{
+				int ab = month.Sum(g => g.Own.match_batter_data.Sum(b => b.daseki_num)), hits = month.Sum(g => g.Own.match_batter_data.Sum(b => b.hit_num));
+				int innings = month.Sum(g => g.Own.match_pitcher_data.Sum(p => p.inning_num)), earned = month.Sum(g => g.Own.match_pitcher_data.Sum(p => p.earned_runs_num));
+				return new TeamMatchRecordData((int)month.Key, (short)(ab == 0 ? 0 : 1000 * hits / ab), (short)(innings == 0 ? 0 : 9000 * earned / innings));
+			}).ToArray();
+		}
+
 		/// <summary>A played game of the schedule; null for an id the schedule does not hold or not yet played.</summary>
 		public Game Find(uint scheduleId)
 		{
 			Game game;
 			if (mGames.TryGetValue(scheduleId, out game)) return game;
-			uint now = UnixTime(DateTime.Now);
+			uint now = UnixTime(mPlayer.Now);
 			NewRoundData round = Rounds.FirstOrDefault(r => r.match_data.Any(m => m.score_data[0].schedule_id == scheduleId));
 			if (round == null || now < round.match_time) return null;
 			NewMatchData match = round.match_data.First(m => m.score_data[0].schedule_id == scheduleId);

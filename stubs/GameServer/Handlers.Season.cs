@@ -60,10 +60,10 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Whether the last round's hour has come on the player's server clock (match times as the league writes them).</summary>
+		/// <summary>Whether the last round's hour has come on the player's server clock (the league's stage is SEASON_OFF).</summary>
 		public bool IsSeasonOver
 		{
-			get { return League.Rounds.Last().match_time <= (uint)(Now - new DateTime(1970, 1, 1, 9, 0, 0)).TotalSeconds; }
+			get { return League.Stage == SEASON_DELIMITER_TYPE.SEASON_OFF; }
 		}
 
 		/// <summary>The next year: the retirees go, the new members and the skills come, and a new league begins.</summary>

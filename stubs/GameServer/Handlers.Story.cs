@@ -2,9 +2,9 @@
 // opens an event (StoryEventForTest, a STORY row of cl_game_event_info); an open event goes to the client
 // with load (game_event_data_notify), with the player's story point (with what a test adds, StoryPointForTest) and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank a test sets (GmRankForTest),
-// sent with load, and the season's stage (SeasonDelimiterForTest), which MyPage's RoyalTV news follows; a burst
-// event (BurstEventForTest) goes with load, a month switch (MonthSwitchForTest, whose ended month holds the games played so
-// far) with the server status after load, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
+// sent with load; a burst event (BurstEventForTest) goes with load, a month switch (the league's month the
+// player's clock has come to) with the server status after load until get_opponent_result has answered the
+// ended month's games, and a maintenance (MaintenanceAtForTest) answers the rpc a test names.
 // An information character's event (TownCharaEventForTest, a row of cl_information_chara_event) brings the
 // town's information character (cl_town_chara_base TOWN_INFORMATION) with load, until read_town_chara_event reads it.
 using System.Collections.Generic;
@@ -24,14 +24,27 @@ namespace GameServer
 		/// <summary>Whether the information character's event (Handlers.TownCharaEventForTest) has been read (read_town_chara_event).</summary>
 		public bool ReadTownCharaEvent;
 
-		/// <summary>Set once the client has loaded its data (load): the server status it polls after that tells the season's month switch.</summary>
+		/// <summary>Set once the client has loaded its data (load) since its login: the server status it polls after that tells the season's month switch.</summary>
 		public bool Loaded;
 
-		/// <summary>The schedules the server status tells: the month switch the season has come to (Handlers.MonthSwitchForTest), once the client has loaded.</summary>
+		/// <summary>The month switch whose ended month's games the client has asked for (get_opponent_result).</summary>
+		public SCHEDULE_TYPE SwitchSeen;
+
+		/// <summary>The switch into the month of the season the player's clock has come to (May to September; of the year's schedules, Y1 to Y3 in turn); NONE in April and once the season is over.</summary>
+		public SCHEDULE_TYPE MonthSwitch()
+		{
+			SEASON_DELIMITER_TYPE month = League.Stage;
+			if (month < SEASON_DELIMITER_TYPE.MONTH_5 || month > SEASON_DELIMITER_TYPE.MONTH_9) return SCHEDULE_TYPE.NONE;
+			const int YearSchedules = SCHEDULE_TYPE.Y2_SEASON_START - SCHEDULE_TYPE.Y1_SEASON_START, MonthSchedules = SCHEDULE_TYPE.Y1_SWITCH_MONTH_5_6 - SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5;
+			return SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5 + MonthSchedules * (month - SEASON_DELIMITER_TYPE.MONTH_5) + YearSchedules * (int)((Data.year - 1) % 3);
+		}
+
+		/// <summary>The schedules the server status tells: once the client has loaded, the month switch (at its month's first round), until the client has asked for its games.</summary>
 		public ScheduleData[] Schedules()
 		{
-			if (!Loaded || Handlers.MonthSwitchForTest == SCHEDULE_TYPE.NONE) return new ScheduleData[0];
-			return new[] { new ScheduleData((int)Handlers.MonthSwitchForTest, (uint)new System.DateTimeOffset(Now).ToUnixTimeSeconds()) };
+			SCHEDULE_TYPE type = MonthSwitch();
+			if (!Loaded || type == SCHEDULE_TYPE.NONE || type == SwitchSeen) return new ScheduleData[0];
+			return new[] { new ScheduleData((int)type, League.MonthStart(League.Stage)) };
 		}
 	}
 
@@ -46,17 +59,11 @@ namespace GameServer
 		/// <summary>Test hook: only a test's own call sets it; the GM rank the player's road to GM stands at (0: the road has not started).</summary>
 		public static uint GmRankForTest;
 
-		/// <summary>Test hook: only a test's own call sets it; the stage of the season the server stands at, sent with load (get_server_status_notify; NONE: not sent).</summary>
-		public static SEASON_DELIMITER_TYPE SeasonDelimiterForTest;
-
 		/// <summary>Test hook: only a test's own call sets it; the id of the burst event (cl_burst_event) that has broken out in the player's town, sent with load (0: none).</summary>
 		public static uint BurstEventForTest;
 
 		/// <summary>Test hook: only a test's own call sets it; the rpc (by name) whose requests the server, gone under maintenance, answers with error_notify (ERROR_MAINTENANCE).</summary>
 		public static string MaintenanceAtForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the month switch the season has come to (a schedule the server status tells after load; NONE: none). The month it ends holds the games played so far.</summary>
-		public static SCHEDULE_TYPE MonthSwitchForTest;
 
 		/// <summary>Test hook: only a test's own call sets it; the event (cl_information_chara_event) the town's information character has for the player's first member, sent with load until read (0: none).</summary>
 		public static uint TownCharaEventForTest;
@@ -93,8 +100,6 @@ namespace GameServer
 
 		public override bool mock_recv_load(CJsonMockRecvParamLoad param)
 		{
-			if (mPlayer != null && SeasonDelimiterForTest != SEASON_DELIMITER_TYPE.NONE)
-				mock_send_get_server_status_notify(new CJsonMockSendParamGetServerStatusNotify { group_data = new ServerStatusData { is_valid = 1, delimiter_type = (int)SeasonDelimiterForTest, next_contact_unixtime = (uint)new System.DateTimeOffset(mPlayer.Now.AddHours(1)).ToUnixTimeSeconds() } });
 			if (mPlayer != null && GmRankForTest != 0)
 				mock_send_get_road_to_gm_data_notify(new CJsonMockSendParamGetRoadToGmDataNotify { rank = GmRankForTest, progress = 0, progress_max = 1 });
 			if (mPlayer != null) mPlayer.Loaded = true;
@@ -110,27 +115,22 @@ namespace GameServer
 			});
 		}
 
-		/// <summary>The results of the month the season's switch ended (MonthSwitchForTest): the player's games played so far, by opponent.</summary>
+		/// <summary>The player's games played so far, by month and opponent: a month switch shows those of the month it ended.</summary>
 		public override bool mock_recv_get_opponent_result(CJsonMockRecvParamGetOpponentResult param)
 		{
-			if (mPlayer == null || MonthSwitchForTest == SCHEDULE_TYPE.NONE) return true;
-			byte own = mPlayer.Data.idx;
-			int month = (int)Selsatia.Common.SeasonDelimiterTypeExtensions.ToPrevSeasonDelimiterType(Selsatia.Common.ScheduleTypeExtensions.ToSeasonDelimiterType(MonthSwitchForTest));
-			var rounds = new List<OpponentResultRoundData>();
-			foreach (NewRoundData round in mPlayer.League.Rounds)
-				foreach (NewMatchData match in round.match_data)
-				{
-					if (match.top_idx != own && match.bottom_idx != own) continue;
-					Game game = mPlayer.League.Find(match.score_data[0].schedule_id);
-					if (game == null) continue;
-					int ours = (match.top_idx == own ? game.Top : game.Bottom).match_record_data.score, theirs = (match.top_idx == own ? game.Bottom : game.Top).match_record_data.score;
-					rounds.Add(new OpponentResultRoundData { round_num = round.match_num, match_num = 1, schedule_id = game.ScheduleId, idx = match.top_idx == own ? match.bottom_idx : match.top_idx,
-						top_score = (ushort)game.Top.match_record_data.score, bottom_score = (ushort)game.Bottom.match_record_data.score,
-						match_result = (int)(ours > theirs ? MATCH_RESULT.WIN : ours < theirs ? MATCH_RESULT.LOSE : MATCH_RESULT.DRAW) });
-				}
+			if (mPlayer == null) return true;
+			mPlayer.SwitchSeen = mPlayer.MonthSwitch();
+			var rounds = mPlayer.League.OwnGames().Select(g =>
+			{
+				int ours = g.Own.match_record_data.score, theirs = (g.Own == g.Game.Top ? g.Game.Bottom : g.Game.Top).match_record_data.score;
+				return new OpponentResultRoundData { round_num = g.Round.match_num, match_num = 1, schedule_id = g.Game.ScheduleId, idx = g.Own == g.Game.Top ? g.Match.bottom_idx : g.Match.top_idx,
+					top_score = (ushort)g.Game.Top.match_record_data.score, bottom_score = (ushort)g.Game.Bottom.match_record_data.score,
+					match_result = (int)(ours > theirs ? MATCH_RESULT.WIN : ours < theirs ? MATCH_RESULT.LOSE : MATCH_RESULT.DRAW) };
+			});
 			return mock_send_get_opponent_result_notify(new CJsonMockSendParamGetOpponentResultNotify
 			{
-				opponent_result_data_list = rounds.GroupBy(r => r.idx).Select(g => new OpponentResultData { delimiter_type = month, round_num = (byte)g.Count(), opponent_result_round_data = g.ToArray() }).ToArray(),
+				opponent_result_data_list = rounds.GroupBy(r => new { month = League.MonthOf(r.round_num), r.idx })
+					.Select(g => new OpponentResultData { delimiter_type = (int)g.Key.month, round_num = (byte)g.Count(), opponent_result_round_data = g.ToArray() }).ToArray(),
 			});
 		}
 

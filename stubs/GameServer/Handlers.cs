@@ -11,6 +11,7 @@ namespace GameServer
 		{
 			if (RefuseLogin()) return true;
 			mPlayer = mPlayers.Login(param.auth.platform_id);
+			mPlayer.Loaded = false;
 			SetCookie = "connect.sid=s%3A" + mPlayer.SessionId + ".stand-in; Path=/";
 			return true;
 		}

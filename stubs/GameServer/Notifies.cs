@@ -1,7 +1,8 @@
 // Stand-in for the game server: which notifies come with each request, read off the client: the
 // notifies it waits for around each of its sends (MngLoadInfo for load), and item_inventory_notify, which
 // ItemData keeps a standing handler for, with get_item_inventory; and the next timed town character check
-// (MngTownCharaInfo's standing handler) with load and the requests that change the town's buildings.
+// (MngTownCharaInfo's standing handler) with load and the requests that change the town's buildings; and the
+// schedule and the team's monthly records (MngRoundData's standing handlers) with get_after_match_data, which Schedule sends.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -14,7 +15,7 @@ namespace GameServer
 			["check_building_status"] = new[] { "add_lock_building_data_list_notify", "add_product_building_data_list_notify", "sugoroku_all_cell_notify" },
 			["confirm_campaign_serial_code"] = new[] { "serial_code_reward_notify" },
 			["gacha_lottery"] = new[] { "gacha_result_list_notify" },
-			["get_after_match_data"] = new[] { "get_next_schedule_info_notify" },
+			["get_after_match_data"] = new[] { "get_next_schedule_info_notify", "get_team_match_record_notify", "new_get_match_schedule_notify" },
 			["get_cs_match_result_scene_data"] = new[] { "get_match_result_notify" },
 			["get_cs_one_digest"] = new[] { "get_digest_data_notify", "get_match_result_notify" },
 			["get_js_match_result_scene_data"] = new[] { "get_match_result_notify" },

@@ -55,6 +55,9 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("Exception", output.Substring(schedule));
 				// The player's team is matched in its league: no "not matching" notice.
 				Assert.DoesNotContain("mOkDialogUI", output.Substring(schedule, output.IndexOf("scene: GameResult") - schedule));
+				// The month's batting average and earned run average are its games'.
+				Assert.Matches("mBattingRateLabelUI \"\\.(?!000)\\d{3}\"", output.Substring(schedule, result - schedule));
+				Assert.Matches("mERALabelUI \"(?!0\\.00)\\d+\\.\\d{2}\"", output.Substring(schedule, result - schedule));
 				Match score = Regex.Match(output.Substring(schedule), "mScoreLabelUI \"(\\d+) (\\d+)\"");
 				Assert.True(score.Success, output);
 				string box = output.Substring(output.LastIndexOf("  GameResultScene", StringComparison.Ordinal));
@@ -173,6 +176,8 @@ namespace Selsatia.Tests
 				client.send_load();
 				Run(client, () => schedule != null);
 
+				// The season's rounds fill Schedule's month tabs: April to September, two rounds each (MngRoundData).
+				Assert.Equal(6 * 2, schedule.round_data.Length);
 				NewScoreData played = schedule.round_data[0].match_data[0].score_data[0];
 				client.send_get_match_result(played.schedule_id);
 				Run(client, () => result != null);
@@ -236,9 +241,18 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>The games each team of the player's league has played, as Retirement's standings (its first page) list them.</summary>
+		private static string[] RetirementStandingsGames(string output)
+		{
+			string table = output.Substring(output.IndexOf("      mLeagueRecordListUI", output.IndexOf("screen: Retirement"), StringComparison.Ordinal));
+			table = table.Substring(0, Regex.Match(table, "\n {6}\\S").Index);
+			return Regex.Matches(table, "mGameCountLabelUI \"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
+		}
+
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
-		/// season, and Retirement plays its pages (standings, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC (a tournament game's digest watched to its end),
+		/// season, and Retirement plays its pages (standings: the player's league's three teams, each through the season's
+		/// twelve games, two rounds a month from April to September, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC (a tournament game's digest watched to its end),
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
 		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
 		/// </summary>
@@ -275,17 +289,23 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
 				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
 				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
+				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
 				AssertDigestPlayedToItsEnd(output);
 				Client after = SignIn(port, platformId);
 				after.send_load();
 				Run(after, () => after.Player != null);
 				Assert.Equal(year + 1, after.Player.year);
 
-				// The next start: the new season is over too (the clock stays a day on); the contracted member retires.
+				// The next start, the clock another day on: the new season (the team named since it began) is over too; the contracted member retires.
+				set = false;
+				after.Recv_test_set_server_time_r_completed_once += r => set = true;
+				after.send_test_set_server_time(DateTime.Now.AddDays(2).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+				Run(after, () => set);
 				output = PlayerRun.Play(PlayerRun.TapStart + pages, null, data, port);
 				retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
+				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
 				Assert.Matches("mRetirementScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 				Assert.Matches("mSupplementationScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 			});

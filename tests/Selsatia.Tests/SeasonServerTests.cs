@@ -93,7 +93,7 @@ namespace Selsatia.Tests
 				client.send_get_switch_season();
 				client.send_load();
 				Run(client, () => confirm != null && client.Player != null);
-				// Three of the league's twenty rounds are played at the first login: the season goes on.
+				// The new league has played April's two rounds of its twelve: the season goes on.
 				Assert.Equal(0, confirm.is_switch_season);
 				uint year = client.Player.year;
 				bool shown = false;

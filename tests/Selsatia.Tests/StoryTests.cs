@@ -267,30 +267,17 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// With the season at May on the server, MyPage's event queue plays the RoyalTV news of the
-		/// pennant race (the announcer names the month and the team's rank from the season's data);
-		/// tapped through, MyPage goes on to TOP.
+		/// The player's data loaded (his league made), then his server clock an hour and a half on (the league's May: its
+		/// first round is played), as the debug menu's server time sends it.
 		/// </summary>
-		[Fact]
-		public void RoyalTvNewsOfThePennantRacePlaysFromTheEventQueue()
+		private static void ClockToMay(Client client)
 		{
-			WithServer(port =>
-			{
-				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.MONTH_5;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.SeasonDelimiterForTest = SEASON_DELIMITER_TYPE.NONE;
-				}
-				Assert.Contains("scene: Adventure\n", output);
-				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*5: your team (leads the league!|stands at rank \\d[^\"]*)\"", Screens(output)[0]);
-				Assert.Contains("scene: OrderSetting\n", output);
-			});
+			bool set = false;
+			client.send_load();
+			Run(client, () => client.Player != null);
+			client.Recv_test_set_server_time_r_completed_once += r => set = true;
+			client.send_test_set_server_time(DateTime.Now.AddMinutes(90).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+			Run(client, () => set);
 		}
 
 		/// <summary>
@@ -350,31 +337,29 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// With the season come to the switch into May on the server, MyPage's event queue asks to watch April's
-		/// games; yes shows the score sheet of the player's games, which closes by itself after the month's
-		/// standings, and the month's news cut event follows.
+		/// With the player's server clock past April's games (the switch into May), MyPage's event queue plays May's RoyalTV
+		/// news of the pennant race (the announcer names the month and the team's rank from the season's data); tapped
+		/// through, it asks to watch April's games; yes shows the score sheet of the player's games, which closes by
+		/// itself after the month's standings, and the month's news cut event follows.
 		/// </summary>
 		[Fact]
 		public void MonthSwitchShowsTheScoreSheetOfTheMonthsGames()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, named: true);
-				string output;
-				GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.Y1_SWITCH_MONTH_4_5;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.MonthSwitchForTest = SCHEDULE_TYPE.NONE;
-				}
+				string data = PastTheTutorial(port, out _, out Client client, named: true);
+				ClockToMay(client);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\nscreen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
-				Assert.True(screens.Length == 3, output);
+				Assert.True(screens.Length == 4, output);
+				Assert.Contains("scene: Adventure\n", output);
+				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*5: your team (leads the league!|stands at rank \\d[^\"]*)\"", screens[0]);
+				screens = screens[1..];
 				Assert.Contains("mDialogDigestConfirm\n          mYesButton\n          mNoButton\n          mText \"My page dialog matching text format force: My page dialog matching text month 3 4\"", screens[0]);
 				Assert.Contains("\n        mDialogScoreSheet\n", screens[1]);
 				Assert.Matches("mScrollItemPrefab\\(Clone\\)-1\n(.*\n){7} *mScoreUI \"Month result score sheet score: \\d+ \\d+\"", screens[1]);
+				// April's two games, not May's first.
+				Assert.Equal(2, Regex.Matches(screens[1], "mScoreUI \"Month result score sheet score: \\d+ \\d+\"").Count);
 				Assert.DoesNotContain("mDialogScoreSheet", screens[2]);
 				Assert.Contains("mTitle \"May\"", screens[2]);
 			});
