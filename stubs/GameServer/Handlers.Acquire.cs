@@ -78,8 +78,8 @@ namespace GameServer
 				mDraftWinners[chara.Key] = winner;
 				Player team = mByPlatform.Values.First(p => p.Data.idx == winner);
 				NewDraftCharaData won = candidates[chara.Key - 1];
-				team.Members.Add(new NewMemberData { member_id = team.NextUniqueId++, idx = (uint)team.Members.Count + 1, card_id = won.card_id, level = 1,
-					contract_period = (byte)team.Data.year, contract_period_end = (byte)(team.Data.year + won.contract_period) });
+				team.Members.Add(Handlers.AtCardStats(new NewMemberData { member_id = team.NextUniqueId++, idx = (uint)team.Members.Count + 1, card_id = won.card_id, level = 1,
+					contract_period = (byte)team.Data.year, contract_period_end = (byte)(team.Data.year + won.contract_period) }, Handlers.MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == won.card_id)));
 			}
 			// The asking player's group: his team, the other teams that bet, then his league's computer teams, as many as the league holds.
 			IEnumerable<NewTeamData> teams = new[] { asking }.Concat(mByPlatform.Values.Where(p => p != asking && mBets.Values.Any(t => t.ContainsKey(p.Data.idx)))).Select(p => p.Team())

@@ -24,7 +24,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The order set (new_set_order_member_data) stands on the members: each member of the starting, bench
-		/// and training rows takes its row's type, positions and orders; a member in no row is out of the order
+		/// and training rows takes its row's type, place (idx), positions and orders; a member in no row is out of the order
 		/// (the practice board takes only members in it).
 		/// </summary>
 		public void TakeOrder()
@@ -36,6 +36,7 @@ namespace GameServer
 				NewMemberData member = Members.FirstOrDefault(m => m.member_id == row.member_id);
 				if (member == null) continue;
 				member.member_type = row.member_type;
+				member.idx = row.idx;
 				member.atk_position = row.atk_position;
 				member.def_position = row.def_position;
 				member.pitcher_order = row.pitcher_order;

@@ -45,8 +45,8 @@ namespace GameServer
 					uint card = cards[(int)(NextUniqueId % (ulong)cards.Length)];
 					byte years;
 					contract.TryGetValue(card, out years);
-					mSeasonEnd.Supply.Add(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1, def_position = member.def_position,
-						contract_period = (byte)(Data.year + 1), contract_period_end = (byte)(Data.year + 1 + years) });
+					mSeasonEnd.Supply.Add(Handlers.AtCardStats(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1,
+						contract_period = (byte)(Data.year + 1), contract_period_end = (byte)(Data.year + 1 + years) }, Handlers.MasterRows("cl_new_character").FirstOrDefault(r => uint.Parse(r[0]) == card)));
 				}
 				uint[] skills = Handlers.MasterRows("cl_skill").Select(r => uint.Parse(r[0])).ToArray();
 				foreach (SeasonRewardPersonalData title in League.Titles().Where(t => t.idx == Data.idx && skills.Length > 0))

@@ -1,7 +1,7 @@
 // Stand-in for the game server: the start's tutorial progress. A new player's tutorial stands at its
 // first part; update_tutorial_id moves it on to the next part when nothing is sent (as the client sends
 // it after each part it plays); the one argument the client sends is the card picked at a designated
-// draft, which joins the team. end_tutorial moves it to the id past the last part. Each
+// draft, which joins the team (told in new_member_data_list_notify). end_tutorial moves it to the id past the last part. Each
 // change goes back to the client in get_player_tutorial_id_notify, which is where the client reads it.
 using LordaNia;
 
@@ -38,7 +38,11 @@ namespace GameServer
 		private void UpdateTutorialId(string[] args)
 		{
 			uint card;
-			if (args.Length > 0 && uint.TryParse(args[0], out card)) AddMember(card);
+			if (args.Length > 0 && uint.TryParse(args[0], out card))
+			{
+				AddMember(card);
+				mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = new[] { mPlayer.Members[mPlayer.Members.Count - 1] } });
+			}
 			else mPlayer.Data.tutorial_id++;
 			mock_send_get_player_tutorial_id_notify(new CJsonMockSendParamGetPlayerTutorialIdNotify { tutorial_id = mPlayer.Data.tutorial_id });
 		}

@@ -18,8 +18,9 @@ namespace GameServer
 		public NotificationData Notification = new NotificationData(1, 1, 1, 1, 1, 1, 1);
 
 		/// <summary>
-		/// A new team's order (one starting pitcher's slot), stood on its members: each starts, batting in the order he was made, at his
-		/// card's position (cl_new_character); a pitcher is the starting pitcher. Each joins in the current year
+		/// A new team's order (one starting pitcher's slot), stood on its members: the first at each of his card's positions
+		/// (cl_new_character) starts, batting in the order he was made, a pitcher as the starting pitcher; the others are on
+		/// the bench, a pitcher in relief. Each joins in the current year
 		/// (contract_period, the year the client counts his years from) and holds his card's contract years from it
 		/// (contract_period_end, the year that is his last; the client counts a member past it as retired).
 		/// </summary>
@@ -28,20 +29,24 @@ namespace GameServer
 			// The pitching staff's slots: the one starting pitcher, the rest of the sixteen relief (as the client counts them).
 			Order = new OrderInfo(1, 15, 0, 0, 0, 0, 0);
 			Dictionary<uint, string[]> cards = Handlers.MasterRows("cl_new_character").ToDictionary(c => uint.Parse(c[0]));
-			Starting = Members.Select((m, i) =>
+			var positions = new HashSet<DEF_POSITION>();
+			NewSettingOrderMemberData[] order = Members.Select(m =>
 			{
-				bool pitcher = cards[m.card_id][11] == DEF_POSITION.NO_1_PITCHER.ToString();
+				DEF_POSITION position = Enum.Parse<DEF_POSITION>(cards[m.card_id][11]);
+				bool pitcher = position == DEF_POSITION.NO_1_PITCHER, starts = positions.Add(position);
 				m.contract_period = (byte)Data.year;
 				m.contract_period_end = (byte)(Data.year + byte.Parse(cards[m.card_id][24]));
 				m.skill = Handlers.DefaultSkills(cards[m.card_id]);
-				m.member_type = (byte)MATCH_MEMBER_TYPE.STARTING;
+				m.member_type = (byte)(starts ? MATCH_MEMBER_TYPE.STARTING : MATCH_MEMBER_TYPE.BENCH);
 				m.atk_position = (byte)ATK_POSITION.BATTER;
-				m.def_position = (byte)Enum.Parse<DEF_POSITION>(cards[m.card_id][11]);
-				m.batter_order = (byte)(i + 1);
-				m.pitcher_order = (byte)(pitcher ? 1 : 0);
-				m.pitcher_type = (byte)(pitcher ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE);
+				m.def_position = (byte)position;
+				m.batter_order = (byte)(starts ? positions.Count : 0);
+				m.pitcher_order = (byte)(pitcher && starts ? 1 : 0);
+				m.pitcher_type = (byte)(!pitcher ? PITCHER_TYPE.NONE : starts ? PITCHER_TYPE.STARTER : PITCHER_TYPE.RELIEF);
 				return new NewSettingOrderMemberData(m.member_id, m.idx, m.atk_position, m.def_position, m.member_type, m.pitcher_order, m.batter_order, m.pitcher_type, m.bench_type);
 			}).ToArray();
+			Starting = order.Where(o => o.member_type == (byte)MATCH_MEMBER_TYPE.STARTING).ToArray();
+			Bench = order.Where(o => o.member_type == (byte)MATCH_MEMBER_TYPE.BENCH).ToArray();
 		}
 	}
 
@@ -55,9 +60,14 @@ namespace GameServer
 			return File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => l.TrimEnd('\r').Split(',')).ToArray();
 		}
 
-		/// <summary>Gives a new member his card's minimum stats (cl_new_character columns 45-51), as every member joins; none for no card.</summary>
+		/// <summary>
+		/// Gives a new member his card's minimum stats (cl_new_character columns 45-51), as every member joins; none for no card.
+		/// He joins out of the order, where OrderSetting lists him for the user to put in (training), at his card's position.
+		/// </summary>
 		internal static NewMemberData AtCardStats(NewMemberData member, string[] card)
 		{
+			member.member_type = (byte)MATCH_MEMBER_TYPE.TRAINING;
+			if (card != null) member.def_position = (byte)Enum.Parse<DEF_POSITION>(card[11]);
 			uint[] min = card == null ? new uint[7] : card.Skip(44).Take(7).Select(uint.Parse).ToArray();
 			member.p_hit_power = min[0]; member.p_hit_tech = min[1]; member.p_speed = min[2]; member.p_throw_power = min[3];
 			member.p_throw_tech = min[4]; member.p_throw_change_ball = min[5]; member.p_defense = min[6];

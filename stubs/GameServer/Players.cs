@@ -84,7 +84,8 @@ namespace GameServer
 				player.Data.team_home_id_2 = MasterIds("cl_municipality").FirstOrDefault();
 				foreach (uint building in MasterIds("cl_building_base")) player.Stock(building).stack_num = 1;
 				foreach (uint item in MasterIds("cl_item")) player.Items.Add(new ItemData(player.NextUniqueId++, item, 1));
-				foreach (string[] card in Handlers.RouteCards())
+				// The new team: a member per card of the first rarity that no route (gacha, draft) gives.
+				foreach (string[] card in Handlers.MasterRows("cl_new_character").Where(c => c[4] == ROUTE_TYPE.NONE.ToString() && c[3] == RARE.RARE_1.ToString()))
 					player.Members.Add(Handlers.AtCardStats(new NewMemberData { member_id = player.NextUniqueId++, idx = (uint)player.Members.Count + 1, card_id = uint.Parse(card[0]), level = 1 }, card));
 				player.DefaultOrder();
 				mByPlatform[platformId] = player;

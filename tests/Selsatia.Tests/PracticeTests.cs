@@ -183,13 +183,13 @@ namespace Selsatia.Tests
 				string[] screens = Screens(output);
 				// The dialog shows the member to train; the board's panel shows that member once the dialog has
 				// closed and after the move; the result shows the member it trained.
-				const string Member = "mMemberNameUI \"Common character full name: New character 1 New character 1\"";
+				const string Member = "mMemberNameUI \"Common character full name: Team member 1 Team member 1\"";
 				Assert.Equal(1, Count(screens[0], "mDialogSugoroku"));
 				Assert.Equal(0, Count(screens[1], "mDialogSugoroku"));
 				Assert.Contains(Member, screens[1]);
 				Assert.Contains(Member, screens[2]);
 				Assert.Equal(1, Count(screens[3], "mResultDialog"));
-				Assert.Contains("mName \"Common character full name: New character 1 New character 1\"", screens[3]);
+				Assert.Contains("mName \"Common character full name: Team member 1 Team member 1\"", screens[3]);
 				Assert.Equal(1, Count(screens[3], "mCloseButton"));
 				Assert.Equal(0, Count(screens[4], "mResultDialog"));
 				Assert.DoesNotContain(Member, screens[4]);
@@ -200,7 +200,7 @@ namespace Selsatia.Tests
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null);
-				NewMemberData trained = members.Single(m => m.card_id == 1);
+				NewMemberData trained = members.Single(m => m.card_id == 5);
 				Assert.True(trained.p_hit_power_exp + trained.p_hit_tech_exp + trained.p_speed_exp + trained.p_throw_power_exp + trained.p_throw_tech_exp + trained.p_throw_change_ball_exp + trained.p_defense_exp > 0);
 			});
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -103,7 +104,7 @@ namespace Selsatia.Tests
 				string[] screens = output.Split("screen: ");
 				Assert.Equal(3, Regex.Matches(screens[^4], "mName \"Common character full name: New character \\d").Count - 1);
 				Assert.Equal(2, Regex.Matches(screens[^3], "mName \"Common character full name: New character \\d").Count - 1);
-				Assert.Contains("mFielderCountUI \"4\"", screens[^3]);
+				Assert.Contains("mFielderCountUI \"10\"", screens[^3]);
 				string price = Regex.Match(screens[^2], "Warehouse sell information: (\\d+)").Groups[1].Value;
 				Assert.Equal(1, Regex.Matches(screens[^1], "mName \"Common character full name: New character \\d").Count - 1);
 
@@ -115,14 +116,14 @@ namespace Selsatia.Tests
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null);
-				Assert.Equal(4, members.Count(m => m.p_hit_power > 0));
+				Assert.Equal(13, members.Count(m => m.p_hit_power > 0));
 			});
 		}
 
 		/// <summary>The names the member plates of a screen print show, in order.</summary>
 		private static string[] MemberNames(string screen)
 		{
-			return Regex.Matches(screen, "mName \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+			return Regex.Matches(screen, "mName \"Common character full name: (.+?) \\1\"").Select(m => m.Groups[1].Value).ToArray();
 		}
 
 		/// <summary>MemberList from MyPage's menu: sorted by name (footer), a member's detail (held) with his card's skills (as many as its slots) and, on its records page, his season's games; a member of the starting order is not released (the screen tells so and sends no sell_member).</summary>
@@ -142,27 +143,27 @@ namespace Selsatia.Tests
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("scene: MemberList\n", output);
 				string sorted = screens[screens.Length - 5];
-				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
+				Assert.Equal(new[] { "Team member 1", "Team member 2", "Team member 3" }, MemberNames(sorted.Substring(sorted.IndexOf("  MemberListScene", StringComparison.Ordinal))).Take(3));
 				string detail = screens[screens.Length - 3];
-				Assert.Contains("New character 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
+				Assert.Contains("Team member 2", detail.Substring(detail.IndexOf("    MemberDetailUI", StringComparison.Ordinal), 600));
 				string records = detail.Substring(detail.IndexOf("      mRecordCheckUI", StringComparison.Ordinal));
 				Assert.True(int.Parse(Regex.Match(records, "mThisYearLabelUI0001 \"(\\d+)\"").Groups[1].Value) > 0, records);
 				string skills = detail.Substring(detail.IndexOf("        mSkillScrollUI", StringComparison.Ordinal));
-				Assert.Equal(2, Regex.Matches(skills.Substring(0, skills.IndexOf("SortParent", StringComparison.Ordinal)), "mNameLabelUI \"Skill 2\"").Count);
+				Assert.Equal(1, Regex.Matches(skills.Substring(0, skills.IndexOf("SortParent", StringComparison.Ordinal)), "mNameLabelUI \"Skill 1\"").Count);
 				Assert.Contains("Member list sell starting message", screens[screens.Length - 2]);
 				string kept = screens[screens.Length - 1];
-				Assert.Contains("New character 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
+				Assert.Contains("Team member 2", kept.Substring(kept.IndexOf("  MemberListScene", StringComparison.Ordinal)));
 
 				Client client = SignIn(port, platformId);
 				NewMemberData[] members = null;
 				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null);
-				Assert.Equal(new uint[] { 1, 2, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+				Assert.Equal(Enumerable.Range(5, 12).Select(c => (uint)c), members.Select(m => m.card_id).OrderBy(c => c));
 			});
 		}
 
-		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, last on the list) is released from his detail (sell_member) for the sell value its dialog shows, paid to the player, and leaves the list.</summary>
+		/// <summary>MemberList: a member out of the order (contracted from the warehouse by the test's own client, in training: the tenth on the list) is released from his detail (sell_member) for the sell value its dialog shows, paid to the player, and leaves the list.</summary>
 		[Fact]
 		public void MemberListReleasesAMemberOutOfTheOrder()
 		{
@@ -183,15 +184,15 @@ namespace Selsatia.Tests
 				uint money = client.Player.money;
 
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mMemberListButtonUI") + "screen\n"
-					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab3/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
+					+ "hold MemberListScene/mMemberScrollUI/mScrollUI/mPrefab9/mMemberPlateUI/mBaseFrame\nwait 2\ntap Global/MemberDetailUI/mLeaveButtonUI\nwait 1\nscreen\n"
 					+ "tap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\ntap GlobalSystemUI/mOkDialogUI/mSecondBaseUI/mOkButtonUI\nwait 3\nscreen\nquit\n", null, data, port);
 				string[] screens = output.Split("screen: ");
 				string before = screens[screens.Length - 4];
-				Assert.Equal(4, MemberNames(before.Substring(before.IndexOf("  MemberListScene", StringComparison.Ordinal))).Length - 1);
+				Assert.Equal(13, MemberNames(before.Substring(before.IndexOf("  MemberListScene", StringComparison.Ordinal))).Length - 1);
 				Assert.Contains("Member list leave information: 20", screens[screens.Length - 3]);
 				Assert.Contains("Member list leave complete", screens[screens.Length - 2]);
 				string after = LastScreen(output);
-				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, MemberNames(after.Substring(after.IndexOf("  MemberListScene", StringComparison.Ordinal))).SkipLast(1).OrderBy(n => n));
+				Assert.Equal(Enumerable.Range(1, 12).Select(i => "Team member " + i).OrderBy(n => n), MemberNames(after.Substring(after.IndexOf("  MemberListScene", StringComparison.Ordinal))).SkipLast(1).OrderBy(n => n));
 
 				NewMemberData[] members = null;
 				Client again = SignIn(port, platformId);
@@ -199,7 +200,7 @@ namespace Selsatia.Tests
 				again.send_new_get_all_member_data();
 				Run(again, () => members != null);
 				Assert.DoesNotContain(members, m => m.member_id == released);
-				Assert.Equal(3, members.Length);
+				Assert.Equal(12, members.Length);
 				again.send_load();
 				Run(again, () => again.Player != null);
 				Assert.Equal(money + 20, again.Player.money);
@@ -258,7 +259,7 @@ namespace Selsatia.Tests
 				string[] screens = output.Split("screen: ");
 				Assert.Contains("mTitleUI \"Item 1\"", screens[^4]);
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 1[-]\"", screens[^3]);
-				Assert.Contains("New character 1", screens[^2].Substring(screens[^2].IndexOf("    mMemberSelectDialogUI", StringComparison.Ordinal)));
+				Assert.Contains("Team member 1", screens[^2].Substring(screens[^2].IndexOf("    mMemberSelectDialogUI", StringComparison.Ordinal)));
 				Assert.Contains("mMessageLabelUI \"[000000]Item list 0001: Item 3[-]\"", screens[^1]);
 				Assert.Equal(new uint[] { 2 }, HeldItems(SignIn(port, platformId)));
 			});
@@ -301,8 +302,8 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// Evolution: the first member (cl_character_evolution: card 1 becomes card 2 for one rarity-1 member of any
-		/// team and position) takes a warehouse member as material and evolves (evolve_member); the effect plays
+		/// Evolution: the first member, the starting pitcher (cl_character_evolution: card 13 becomes card 2 for one
+		/// rarity-1 member of any team and position) takes a warehouse member as material and evolves (evolve_member); the effect plays
 		/// to the acquired member, whose close button goes back to the list.
 		/// </summary>
 		[Fact]
@@ -316,7 +317,7 @@ namespace Selsatia.Tests
 					+ "tap EvolutionScene/mEvolutionDialogUI/mEvolutionButtonUI\nwait 10\nscreen\ntap Global/MemberAcquiredUI/mCloseButtonUIList0\nwait 3\nscreen\n");
 				string check = output.Split("screen: ")[^3];
 				string dialog = check.Substring(check.IndexOf("    mEvolutionDialogUI", StringComparison.Ordinal));
-				Assert.Equal(new[] { "New character 1", "New character 2" }, MemberNames(dialog).Take(2));
+				Assert.Equal(new[] { "Team member 9", "New character 2" }, MemberNames(dialog).Take(2));
 				Assert.Contains("    MemberAcquiredUI", output.Split("screen: ")[^2]);
 				string list = LastScreen(output);
 				Assert.DoesNotContain("    MemberAcquiredUI", list);
@@ -329,7 +330,7 @@ namespace Selsatia.Tests
 				client.Recv_depot_member_data_list_notify_completed += n => depot = n.depot_member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null && depot != null);
-				Assert.Equal(new uint[] { 2, 2, 3 }, members.Select(m => m.card_id).OrderBy(c => c).ToArray());
+				Assert.Equal(new uint[] { 2 }.Concat(Enumerable.Range(5, 12).Select(c => (uint)c).Where(c => c != 13)), members.Select(m => m.card_id).OrderBy(c => c));
 				Assert.Equal(new uint[] { 2, 3 }, depot.Select(d => d.card_id).OrderBy(c => c).ToArray());
 			});
 		}
@@ -347,10 +348,10 @@ namespace Selsatia.Tests
 				string list = screen.Substring(start, screen.IndexOf("    mFabricMemberScrollUI", StringComparison.Ordinal) - start);
 				foreach (string plate in list.Split("        mPrefab").Skip(1))
 				{
-					bool qualifies = plate.Contains("New character 1");
+					bool qualifies = plate.Contains("Team member 9 ");
 					Assert.Equal(!qualifies, plate.Contains("mWarningLabelUI \"Evolution 0"));
 				}
-				Assert.Equal(3, list.Split("        mPrefab").Length - 1);
+				Assert.Equal(12, list.Split("        mPrefab").Length - 1);
 			});
 		}
 
@@ -394,40 +395,25 @@ namespace Selsatia.Tests
 			Assert.False(MngOptionData.RenderSetting.mIsHighQuality);
 		}
 
-		/// <summary>
-		/// A team of nine batters through the test's own client: ten members drawn from the money gacha, the first nine
-		/// put in the starting order (batting and fielding one to nine, the first the starting pitcher), the tenth on the bench.
-		/// </summary>
-		private static NewMemberData[] StartNineMembers(Client client)
+		/// <summary>The names a list of a screen print shows, in order (from the list's object to the next one named).</summary>
+		private static string[] ListNames(string screen, string list, string next)
 		{
-			bool drawn = false, set = false;
-			NewMemberData[] members = null;
-			client.Recv_gacha_lottery_r_completed += r => drawn = true;
-			client.send_gacha_lottery(2, 10, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
-			Run(client, () => drawn);
-			client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
-			client.send_new_get_all_member_data();
-			Run(client, () => members != null);
-			NewSettingOrderMemberData[] starting = members.Take(9).Select((m, i) => new NewSettingOrderMemberData(m.member_id, m.idx, (byte)ATK_POSITION.BATTER, (byte)(i + 1), (byte)MATCH_MEMBER_TYPE.STARTING,
-				(byte)(i == 0 ? 1 : 0), (byte)(i + 1), (byte)(i == 0 ? PITCHER_TYPE.STARTER : PITCHER_TYPE.NONE), 0)).ToArray();
-			var bench = new[] { new NewSettingOrderMemberData(members[9].member_id, members[9].idx, (byte)ATK_POSITION.BATTER, 0, (byte)MATCH_MEMBER_TYPE.BENCH, 0, 0, 0, 0) };
-			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
-			client.send_new_set_order_member_data(starting, bench, new NewSettingOrderMemberData[0]);
-			Run(client, () => set);
-			return members;
+			string part = screen.Substring(screen.IndexOf(list, StringComparison.Ordinal));
+			return Regex.Matches(part.Substring(0, part.IndexOf(next, StringComparison.Ordinal)), "mNameUI \"Common character full name: (.+?) \\1\"").Select(m => m.Groups[1].Value).ToArray();
 		}
 
 		/// <summary>The names of the starting order a screen print shows, in batting order.</summary>
 		private static string[] StartingNames(string screen)
 		{
-			string starting = screen.Substring(screen.IndexOf("mStartingMemberUI", StringComparison.Ordinal));
-			return Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value).ToArray();
+			return ListNames(screen, "mStartingMemberUI", "mSubMemberUI");
 		}
 
 		/// <summary>
-		/// OrderSetting: the pitchers' list holds the starting pitcher in the first starter's slot; the second and third
-		/// batters exchanged, the fourth's and fifth's positions exchanged (their position buttons) and the sixth exchanged
-		/// with the bench's member, the order saved on leaving (back); the next start shows the new order and the server holds it.
+		/// OrderSetting by taps alone: a member contracted from the warehouse is listed in training; the auto-assign
+		/// (footer) places every fielder; then the second and third batters exchanged, the fourth's and fifth's positions
+		/// exchanged (their position buttons), the bench's first member put in for the sixth and, in the pitchers' list,
+		/// the starting pitcher exchanged with the first reliever; leaving (back) saves the order. The next start shows
+		/// the order as it was left and the server holds it.
 		/// </summary>
 		[Fact]
 		public void OrderSettingSavesAnExchangedOrder()
@@ -437,50 +423,61 @@ namespace Selsatia.Tests
 				string platformId;
 				Client client;
 				string data = PastTheTutorial(port, out platformId, out client, named: true);
-				NewMemberData[] members = StartNineMembers(client);
+				NewMemberData[] members = null;
+				DepotMemberData[] depot = null;
+				bool contracted = false;
+				client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
+				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => members != null && depot != null);
+				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
+				client.send_contract_depot_member(new[] { depot.First(d => d.card_id == 2).depot_member_id });
+				Run(client, () => contracted);
+
 				const string slot = "tap OrderSettingScene/mBatterOrderListUI/{0}/{1}-mPrefabItem(Clone)/{2}\nwait 1\n";
+				const string pitcher = "tap OrderSettingScene/mPitcherOrderListUI/{0}-mPrefabItem(Clone)/mColliderUI\nwait 1\n";
 				const string exchange = "tap OrderSettingScene/mButtonUIList/mExchangeButton\nwait 3\n";
+				const string pitchers = "tap OrderSettingScene/mButtonUIList/mPitcherButton\nwait 3\nscreen\n";
 				string order = PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\n";
-				string output = PlayerRun.Play(order + "tap OrderSettingScene/mButtonUIList/mPitcherButton\nwait 3\nscreen\ntap OrderSettingScene/mButtonUIList/mBatterButton\nwait 3\n"
+				string output = PlayerRun.Play(order + Footer(4) + "tap OrderSettingScene/mDialogUI/mTeamPowerCheckDialog/mOkButton\nwait 3\nscreen\n"
 					+ string.Format(slot, "mStartingMemberUI", 1, "mColliderUI") + string.Format(slot, "mStartingMemberUI", 2, "mColliderUI") + exchange
 					+ string.Format(slot, "mStartingMemberUI", 3, "mPositionButtonUI") + string.Format(slot, "mStartingMemberUI", 4, "mPositionButtonUI") + exchange
 					+ string.Format(slot, "mStartingMemberUI", 5, "mColliderUI") + string.Format(slot, "mSubMemberUI", 0, "mColliderUI") + exchange
-					+ "tap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
-				string[] before = StartingNames(output.Split("screen: ")[1]);
-				Assert.Equal(9, before.Length);
-				string pitchers = output.Split("screen: ")[2];
-				pitchers = pitchers.Substring(pitchers.IndexOf("      0-mPrefabItem(Clone)", pitchers.IndexOf("    mPitcherOrderListUI", StringComparison.Ordinal), StringComparison.Ordinal));
-				Assert.Matches("^      0-mPrefabItem\\(Clone\\)\n        mNumberLabel \"1\"(\n {8,}.*)*\n        mNameUI \"Common character full name: New character 1 ", pitchers.Substring(0, pitchers.IndexOf("      1-mPrefabItem", StringComparison.Ordinal)));
+					+ pitchers + string.Format(pitcher, 0) + string.Format(pitcher, 1) + exchange + "screen\n"
+					+ "tap OrderSettingScene/mButtonUIList/mBatterButton\nwait 3\nscreen\ntap OrderSettingScene/mHeader/mBackButtonUI\nwait 10\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ");
+				Assert.DoesNotContain("Exception", output);
+				Assert.Equal(Enumerable.Range(1, 9).Select(i => "Team member " + i), StartingNames(screens[1]));
+				Assert.Equal(new[] { "New character 2" }, ListNames(screens[1], "mTrainingUI", "mButtonUIList"));
+				string[] assigned = StartingNames(screens[2]), bench = ListNames(screens[2], "mSubMemberUI", "mTrainingUI");
+				Assert.NotEqual(StartingNames(screens[1]), assigned);
+				Assert.Equal(9, assigned.Length);
+				Assert.Contains("New character 2", bench);
+				Assert.Equal("Team member 9", ListNames(screens[3], "mPitcherOrderListUI", "mButtonUIList")[0]);
+				Assert.Equal("Team member 10", ListNames(screens[4], "mPitcherOrderListUI", "mButtonUIList")[0]);
+				string[] left = StartingNames(screens[5]), leftBench = ListNames(screens[5], "mSubMemberUI", "mTrainingUI");
+				Assert.Equal(new[] { assigned[0], assigned[2], assigned[1], assigned[3], assigned[4], bench[0] }.Concat(assigned.Skip(6).Select(n => n == "Team member 9" ? "Team member 10" : n)), left);
 				Assert.Contains("scene: MyPage\n", output.Substring(output.LastIndexOf("scene: OrderSetting", StringComparison.Ordinal)));
 
-				string[] after = StartingNames(LastScreen(PlayerRun.Play(order + "quit\n", null, data, port)));
-				Assert.Equal(new[] { before[0], before[2], before[1], before[3], before[4], "New character " + members[9].card_id }.Concat(before.Skip(6)), after);
+				screens = PlayerRun.Play(order + pitchers + "quit\n", null, data, port).Split("screen: ");
+				Assert.Equal(left, StartingNames(screens[^2]));
+				Assert.Equal(leftBench, ListNames(screens[^2], "mSubMemberUI", "mTrainingUI"));
+				Assert.Equal("Team member 10", ListNames(screens[^1], "mPitcherOrderListUI", "mButtonUIList")[0]);
 
 				NewMemberData[] saved = null;
 				client = SignIn(port, platformId);
 				client.Recv_new_all_member_data_notify_completed += n => saved = n.member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => saved != null);
-				Func<int, NewMemberData> member = i => saved.Single(m => m.member_id == members[i].member_id);
-				Assert.Equal(new[] { 3, 2 }, new[] { member(1).batter_order, member(2).batter_order }.Select(o => (int)o));
-				Assert.Equal(new[] { DEF_POSITION.NO_5_THIRD, DEF_POSITION.NO_4_SECOND }, new[] { member(3).def_position, member(4).def_position }.Select(p => (DEF_POSITION)p));
-				Assert.Equal((MATCH_MEMBER_TYPE.STARTING, DEF_POSITION.NO_6_SHORT, 6), ((MATCH_MEMBER_TYPE)member(9).member_type, (DEF_POSITION)member(9).def_position, (int)member(9).batter_order));
-				Assert.Equal(MATCH_MEMBER_TYPE.BENCH, (MATCH_MEMBER_TYPE)member(5).member_type);
-			});
-		}
-
-		/// <summary>OrderSetting from MyPage's footer: the new team's members stand in the starting order, in their batting order.</summary>
-		[Fact]
-		public void OrderSettingShowsTheOrder()
-		{
-			WithServer(port =>
-			{
-				string platformId;
-				string data = PastTheTutorial(port, out platformId, out _, named: true);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 10\nscreen\nquit\n", null, data, port);
-				Assert.Contains("scene: OrderSetting\n", output);
-				string starting = output.Substring(output.LastIndexOf("mStartingMemberUI", StringComparison.Ordinal));
-				Assert.Equal(new[] { "New character 1", "New character 2", "New character 3" }, Regex.Matches(starting.Substring(0, starting.IndexOf("mSubMemberUI", StringComparison.Ordinal)), "mNameUI \"Common character full name: (New character \\d)").Select(m => m.Groups[1].Value));
+				Dictionary<string, uint> cards = File.ReadLines(Path.Combine(GameServer.Assets.FindDownloads(), "Master", "cl_new_character.csv")).Select(l => l.Split(',')).ToDictionary(c => c[5], c => uint.Parse(c[0]));
+				Func<string, NewMemberData> member = name => saved.Single(m => m.card_id == cards[name]);
+				Func<string, byte> position = name => members.Single(m => m.card_id == cards[name]).def_position;
+				Assert.Equal(Enumerable.Range(1, 9), left.Select(n => (MATCH_MEMBER_TYPE)member(n).member_type == MATCH_MEMBER_TYPE.STARTING ? member(n).batter_order : 0).Select(o => (int)o));
+				Assert.Equal(new[] { position(left[4]), position(left[3]) }, new[] { member(left[3]).def_position, member(left[4]).def_position });
+				Assert.Equal(position(assigned[5]), member(left[5]).def_position);
+				Assert.Equal(MATCH_MEMBER_TYPE.BENCH, (MATCH_MEMBER_TYPE)member(assigned[5]).member_type);
+				Assert.Equal((MATCH_MEMBER_TYPE.STARTING, PITCHER_TYPE.STARTER), ((MATCH_MEMBER_TYPE)member("Team member 10").member_type, (PITCHER_TYPE)member("Team member 10").pitcher_type));
+				Assert.Equal((MATCH_MEMBER_TYPE.BENCH, PITCHER_TYPE.RELIEF), ((MATCH_MEMBER_TYPE)member("Team member 9").member_type, (PITCHER_TYPE)member("Team member 9").pitcher_type));
 			});
 		}
 	}

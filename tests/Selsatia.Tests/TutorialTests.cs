@@ -61,8 +61,8 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// The player picked at the designated draft (sent with update_tutorial_id) is the one the draft lottery
-		/// (DraftResult) then plays; taps play the lottery through, the acquired member's card closes, and the
+		/// The player picked at the designated draft (the right one, sent with update_tutorial_id) is the one the draft
+		/// lottery (DraftResult) then plays; taps play the lottery through, the acquired member's card closes, and the
 		/// tutorial moves on to the season start.
 		/// </summary>
 		[Fact]
@@ -72,13 +72,13 @@ namespace Selsatia.Tests
 			{
 				const string Lottery = "tap DraftResultScene/LotteryUI/mBackgroundUI\nwait 3\n";
 				string output = PlayerRun.Play(ToTeamSelect + "type mUserNameInputUI Tanaka\ntype mTeamNameInputUI Kites\n" + NamesToSend
-					+ "tap mBaseFrameUI\nwait 5\ntap DraftDesignatedScene/LeftMemberInfoUI/mSelectButtonUI\nwait 1\ntap mDicideButtonUI\nwait 5\ntap mBaseFrameUI\nwait 5\nscreen\n"
+					+ "tap mBaseFrameUI\nwait 5\ntap DraftDesignatedScene/RightMemberInfoUI/mSelectButtonUI\nwait 1\ntap mDicideButtonUI\nwait 5\ntap mBaseFrameUI\nwait 5\nscreen\n"
 					+ Lottery + Lottery + Lottery + "wait 2\ntap mCloseButtonUIList0\nwait 5\nscreen\nquit\n", port: port);
 				int designated = output.IndexOf("scene: DraftDesignated\n");
 				int lottery = output.IndexOf("scene: DraftResult\n");
 				int seasonStart = output.IndexOf("\"Tutorial: season start.\"");
 				Assert.True(designated >= 0 && lottery > designated && seasonStart > lottery, output);
-				Assert.Contains("mName \"Common character full name: New character 1 New character 1\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
+				Assert.Contains("mName \"Common character full name: New character 2 New character 2\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
 			});
 		}
 

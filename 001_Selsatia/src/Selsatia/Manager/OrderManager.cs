@@ -21,6 +21,7 @@ namespace Selsatia.Manager
         private static readonly Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>> mDefenceCondition = new Dictionary<DEF_POSITION, Func<MemberDataWithMst, object>>()
         {
             {DEF_POSITION.DH, (member) => -member.PHitPower},
+            {DEF_POSITION.NO_2_CATCHER, (member) => -member.PDefence},
             {DEF_POSITION.NO_9_RIGHT, (member) => -member.PHitPower},
             {DEF_POSITION.NO_7_LEFT, (member) => -member.PHitTech},
             {DEF_POSITION.NO_8_CENTER, (member) => -member.PHitTech},
