@@ -78,7 +78,7 @@ namespace Selsatia.Tests
 				int lottery = output.IndexOf("scene: DraftResult\n");
 				int seasonStart = output.IndexOf("\"Tutorial: season start.\"");
 				Assert.True(designated >= 0 && lottery > designated && seasonStart > lottery, output);
-				Assert.Contains("mName \"Common character full name: New character 2 New character 2\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
+				Assert.Contains("mName \"Common character full name: New character 17 New character 17\"", output.Substring(output.IndexOf("  DraftResultScene\n")));
 			});
 		}
 
