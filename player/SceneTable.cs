@@ -85,6 +85,8 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MyPage2.DialogTownStatus.mTownCharaScrollUIGameObject.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MyPage2.TownCharaScrollItemRoot" },
 			// A slider is dragged on its collider (the item count slider turns it off, its buttons move it).
 			["Selsatia.Common.SliderUI.mGameObject"] = new[] { "UnityEngine.BoxCollider" },
+			// An input's object is NGUI's input (the cheat input is typed into before the code first reads it).
+			["Selsatia.Common.InputUI.mGameObject"] = new[] { "UIInput" },
 			["Selsatia.Scenes.BuildingList.BuildingCategoryScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingCategoryUI" },
 			["Selsatia.Scenes.BuildingList.BuildingLineupScrollUI.mScrollUI3.mItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.BuildingLineupUI", "Selsatia.Common.ButtonScaleBehaviour" },
 			["Selsatia.Scenes.BuildingList.DialogTownStatusDetail.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.BuildingList.TownStatusCategoryDetailUI" },

@@ -2,7 +2,7 @@
 // opens an event (the start setting story-event, a STORY row of cl_game_event_info); an open event goes to the client
 // with load (game_event_data_notify), with the player's story point (from story-point when he first meets the event) and the talks the player has read
 // (read_story_talk_event adds one). The road to GM likewise stands at the rank the operator sets (gm-rank),
-// sent with load; a burst event (burst-event) goes with load, a month switch (the league's month the
+// sent with load; a burst event (burst-event) goes with load (its news with the first only), a month switch (the league's month the
 // player's clock has come to) with the server status after load until get_opponent_result has answered the
 // ended month's games, and a maintenance (maintenance) answers every call or the rpc it names.
 // An information character's event (town-chara-event, a row of cl_information_chara_event, given to each player
@@ -27,6 +27,9 @@ namespace GameServer
 
 		/// <summary>The information character's events the player has not read yet (read_town_chara_event reads one).</summary>
 		public readonly List<InformationCharaEventData> CharaEvents = new List<InformationCharaEventData>();
+
+		/// <summary>The burst event (burst-event) broken out in the player's town at his first load: its news shown with that load only, new until update_burst_event_new_flag.</summary>
+		public BurstEventData BurstEvent;
 
 		/// <summary>Whether the player has been given the setting town-chara-event's event (at his first load).</summary>
 		public bool GotTownCharaEvent;
@@ -109,7 +112,11 @@ namespace GameServer
 			}
 			if (mPlayer != null && mPlayer.CharaEvents.Count > 0) SendTownCharaEvent();
 			if (mPlayer != null && Settings.BurstEvent != 0)
-				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = Settings.BurstEvent, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") } } });
+			{
+				mPlayer.BurstEvent = mPlayer.BurstEvent ?? new BurstEventData { burst_event_unique_id = 1, user_id = mPlayer.Data.user_id, event_id = Settings.BurstEvent, is_new = 1, is_disp = 1, disp_time = mPlayer.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+				mock_send_get_burst_event_notify(new CJsonMockSendParamGetBurstEventNotify { burst_event_data_list = new[] { mPlayer.BurstEvent } });
+				mPlayer.BurstEvent.is_disp = 0;
+			}
 			if (mPlayer == null || Settings.StoryEvent == 0) return true;
 			if (mPlayer.StoryEvent != Settings.StoryEvent)
 			{
@@ -142,6 +149,12 @@ namespace GameServer
 				opponent_result_data_list = rounds.GroupBy(r => new { month = League.MonthOf(r.round_num), r.idx })
 					.Select(g => new OpponentResultData { delimiter_type = (int)g.Key.month, round_num = (byte)g.Count(), opponent_result_round_data = g.ToArray() }).ToArray(),
 			});
+		}
+
+		public override bool mock_recv_update_burst_event_new_flag(CJsonMockRecvParamUpdateBurstEventNewFlag param)
+		{
+			if (mPlayer != null && mPlayer.BurstEvent != null && param.burst_event_unique_id_list.Contains(mPlayer.BurstEvent.burst_event_unique_id)) mPlayer.BurstEvent.is_new = 0;
+			return true;
 		}
 
 		public override bool mock_recv_read_story_talk_event(CJsonMockRecvParamReadStoryTalkEvent param)

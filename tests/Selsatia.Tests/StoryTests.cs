@@ -242,7 +242,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// With a burst event broken out in the player's town on the server, MyPage's event queue plays its
-		/// news cut event (the news row the event names); tapped, it closes and MyPage goes on to TOP.
+		/// news cut event (the news row the event names); tapped, it closes and MyPage goes on to TOP. A second start
+		/// does not play it again.
 		/// </summary>
 		[Fact]
 		public void BurstEventNewsCutEventPlaysFromTheEventQueue()
@@ -256,6 +257,10 @@ namespace Selsatia.Tests
 				Assert.Contains("Cut event news 1: caption", screens[0]);
 				Assert.DoesNotContain("Cut event news 1: caption", screens[1]);
 				Assert.Contains("scene: OrderSetting\n", output);
+
+				output = PlayerRun.Play(PlayerRun.TapStart + "wait 10\nscreen\nquit\n", null, data, port);
+				Assert.Contains("scene: MyPage\n", output);
+				Assert.DoesNotContain("Cut event news 1: caption", output);
 			}, "burst-event=1");
 		}
 
