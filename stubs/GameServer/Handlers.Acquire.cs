@@ -32,10 +32,10 @@ namespace GameServer
 				status.SetValue(param, new ServerStatusData { is_valid = 1, draft_status = (int)DraftStatus, delimiter_type = (int)League.Stage, schedule_data = Schedules() });
 		}
 
-		/// <summary>The draft stands open until its candidates' end time; after it, or once a test has closed it (DraftClosedForTest), its result is out.</summary>
+		/// <summary>The draft stands open until its candidates' end time; once the player's server clock has passed it, its result is out.</summary>
 		public DRAFT_PROGRESS_STATUS DraftStatus
 		{
-			get { return Handlers.DraftClosedForTest || Now >= Handlers.DraftEnd() ? DRAFT_PROGRESS_STATUS.RESULT : DRAFT_PROGRESS_STATUS.DURING; }
+			get { return Now >= Handlers.DraftEnd() ? DRAFT_PROGRESS_STATUS.RESULT : DRAFT_PROGRESS_STATUS.DURING; }
 		}
 
 		/// <summary>The player's team, as a draft's result names it.</summary>
@@ -64,17 +64,16 @@ namespace GameServer
 		/// <summary>
 		/// The closed draft's result by team of the asking player's group: each team the candidates it bet on with its
 		/// share of their points, those it won ranked in the order drawn. Each candidate goes by lottery to one of the
-		/// teams that bet on it, weighted by their points, and joins the winner's team.
+		/// teams that bet on it, weighted by their points and drawn from its card id (as a game from its schedule id: the
+		/// same bets draw the same winner), and joins the winner's team.
 		/// </summary>
 		public DraftResultTeamData[] DraftResult(Player asking)
 		{
 			NewDraftCharaData[] candidates = Handlers.DraftCandidates();
 			foreach (KeyValuePair<byte, SortedDictionary<byte, uint>> chara in mBets.Where(c => !mDraftWinners.ContainsKey(c.Key)))
 			{
-				long draw = Random.Shared.NextInt64(chara.Value.Values.Sum(p => (long)p));
-				Player chosen;
-				byte winner = mByPlatform.TryGetValue(Handlers.DraftWinnerForTest ?? "", out chosen) && chara.Value.ContainsKey(chosen.Data.idx)
-					? chosen.Data.idx : chara.Value.First(t => (draw -= t.Value) < 0).Key;
+				long draw = new Random((int)candidates[chara.Key - 1].card_id).NextInt64(chara.Value.Values.Sum(p => (long)p));
+				byte winner = chara.Value.First(t => (draw -= t.Value) < 0).Key;
 				mDraftWinners[chara.Key] = winner;
 				Player team = mByPlatform.Values.First(p => p.Data.idx == winner);
 				NewDraftCharaData won = candidates[chara.Key - 1];
@@ -99,12 +98,6 @@ namespace GameServer
 	public partial class Handlers
 	{
 		private static readonly Random mRandom = new Random();
-
-		/// <summary>Test hook: only a test's own call sets it; the draft has closed, and its result is out.</summary>
-		public static bool DraftClosedForTest;
-
-		/// <summary>Test hook: only a test's own call sets it; the platform id of the player who wins each lottery of the closed draft he bet in (null: drawn by the points bet).</summary>
-		public static string DraftWinnerForTest;
 
 		/// <summary>
 		/// 64-bit ids travel as text both ways (the client's Json* records and Serializer.push_uint64

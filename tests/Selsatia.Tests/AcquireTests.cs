@@ -49,6 +49,16 @@ namespace Selsatia.Tests
 			Run(client, () => bet);
 		}
 
+		/// <summary>The player's server clock set to the draft's end (the month's end), as the debug menu's server time sends it: the draft has closed.</summary>
+		private static void ClockPastTheDraft(Client client)
+		{
+			bool set = false;
+			DateTime now = DateTime.Now;
+			client.Recv_test_set_server_time_r_completed_once += r => set = true;
+			client.send_test_set_server_time(new DateTime(now.Year, now.Month, 1).AddMonths(1).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+			Run(client, () => set);
+		}
+
 		private static GachaOrderData[] GachaOrders(Client client)
 		{
 			GachaOrderData[] orders = null;
@@ -185,9 +195,10 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// Once the draft has closed, DraftSelect opens PrevDraftList, which first plays the lottery (DraftResult) of the
-		/// candidate the player bet on against a rival team; won, the member's card opens, then the list names the pick
-		/// for the player's team in the first round, beside the group's other teams.
+		/// Once the draft has closed (the player's server clock at the month's end), DraftSelect opens PrevDraftList, which
+		/// first plays the lottery (DraftResult) of the candidate the player bet 60 on against a rival team's 40 (the draw
+		/// the candidate's card makes falls to the player); won, the member's card opens, then the list names the pick for
+		/// the player's team in the first round, beside the group's other teams.
 		/// </summary>
 		[Fact]
 		public void ClosedDraftPlaysTheLotteryOfABetThenListsThePicks()
@@ -196,24 +207,15 @@ namespace Selsatia.Tests
 			string output = null;
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, out string platformId, out Client client);
+				string data = PastTheTutorial(port, out _, out Client client);
 				byte candidate = DraftCandidatesWithPoints(client, 100)[0].idx;
 				Bet(client, candidate, 60);
 				Client rival = SignIn(port, "acquire-rival");
 				DraftCandidatesWithPoints(rival, 100);
 				Bet(rival, candidate, 40);
-				GameServer.Handlers.DraftClosedForTest = true;
-				GameServer.Handlers.DraftWinnerForTest = platformId;
-				try
-				{
-					output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenAddition + "tap mDraftButton\nwait 10\nscreen\n" + Lottery + Lottery + Lottery
-						+ "wait 2\nscreen\ntap mCloseButtonUIList0\nwait 5\nscreen\nquit\n", null, data, port);
-				}
-				finally
-				{
-					GameServer.Handlers.DraftClosedForTest = false;
-					GameServer.Handlers.DraftWinnerForTest = null;
-				}
+				ClockPastTheDraft(client);
+				output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenAddition + "tap mDraftButton\nwait 10\nscreen\n" + Lottery + Lottery + Lottery
+					+ "wait 2\nscreen\ntap mCloseButtonUIList0\nwait 5\nscreen\nquit\n", null, data, port);
 			});
 			int select = output.IndexOf("scene: DraftSelect\n");
 			int prev = output.IndexOf("scene: PrevDraftList\n");
@@ -370,16 +372,9 @@ namespace Selsatia.Tests
 				bool result = false;
 				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
 				client.Recv_new_get_draft_result_r_completed += r => result = true;
-				GameServer.Handlers.DraftClosedForTest = true;
-				try
-				{
-					client.send_new_get_draft_result();
-					Run(client, () => result);
-				}
-				finally
-				{
-					GameServer.Handlers.DraftClosedForTest = false;
-				}
+				ClockPastTheDraft(client);
+				client.send_new_get_draft_result();
+				Run(client, () => result);
 				Assert.Equal(candidates[0].card_id, Assert.Single(joined).card_id);
 			});
 		}
