@@ -74,8 +74,9 @@ namespace GameServer
 				if (id == player.Data.team_id) id++;
 				Teams.Add(new NewTeamData { idx = (byte)(COM_IDX + i), team_id = id, team_name = "", team_color_id = MasterId("cl_team_color", i), team_logo_id = MasterId("cl_team_logo", i), team_prefecture_id = i });
 			}
-			// A round robin: in round r team k meets the team r+1 places after it (circle method).
-			uint scheduleId = 1;
+			// A round robin: in round r team k meets the team r+1 places after it (circle method). The schedule ids run on
+			// from the seasons before, so a season's games are its own, not the last season's played again.
+			uint scheduleId = (player.Data.year - 1) * ROUND_NUM * (uint)(Teams.Count / 2) + 1;
 			for (int r = 0; r < ROUND_NUM; r++)
 			{
 				var round = new NewRoundData { match_num = (byte)(r + 1), match_time = UnixTime(mStart + ROUND_SPAN.Multiply(r)) };

@@ -254,9 +254,10 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
 		/// season, and Retirement plays its pages (standings: the player's league's three teams, each through the season's
-		/// twelve games, two rounds a month from April to September, titles and the skill a title holder learns (with no slot free, he forgets the new one), the WBC (a tournament game's digest watched to its end),
+		/// twelve games, two rounds a month from April to September, titles, the WBC (a tournament game's digest watched to its end),
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
-		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place.
+		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place; that
+		/// season's games are its own, and a title of the player's team brings its holder a skill (with no slot free, he forgets the new one).
 		/// </summary>
 		[Fact]
 		public void AtTheSeasonsEndRetirementPlaysItsPagesIntoTheNextYear()
@@ -289,7 +290,6 @@ namespace Selsatia.Tests
 				int retirement = output.IndexOf("scene: Retirement");
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
-				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
 				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
 				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
 				AssertDigestPlayedToItsEnd(output);
@@ -310,6 +310,7 @@ namespace Selsatia.Tests
 				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
 				Assert.Matches("mRetirementScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 				Assert.Matches("mSupplementationScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
+				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
 			});
 		}
 
