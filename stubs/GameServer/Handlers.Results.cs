@@ -183,11 +183,12 @@ namespace GameServer
 			return game;
 		}
 
-		/// <summary>Nine batters and a pitcher by card id: the team's members in order.</summary>
-		private uint[] Lineup(byte idx)
+		/// <summary>A team as its order fields it: its nine starters in their batting order, then its starting pitcher.</summary>
+		internal NewMemberData[] Lineup(byte idx)
 		{
 			NewMemberData[] members = Members(idx);
-			return Enumerable.Range(0, 10).Select(i => (members.Length == 0) ? 0 : members[i % members.Length].card_id).ToArray();
+			return members.Where(m => m.member_type == (byte)MATCH_MEMBER_TYPE.STARTING && m.batter_order > 0).OrderBy(m => m.batter_order)
+				.Concat(members.Where(m => m.pitcher_type == (byte)PITCHER_TYPE.STARTER)).ToArray();
 		}
 
 		/// <summary>
@@ -211,46 +212,18 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The season's titles so far, from the played games: the leaders in hits, home runs, runs
-		/// batted in and batting average (point_rate 1000: thousandths), in wins and in strikeouts.
+		/// The season's titles so far, from the members' records: the leaders in hits, home runs, runs batted
+		/// in and batting average (point_rate 1000: thousandths), in wins and in strikeouts; each with its holder.
 		/// </summary>
-		public SeasonRewardPersonalData[] Titles()
+		public (NewMemberData Member, SeasonRewardPersonalData Title)[] Titles()
 		{
-			var batters = new List<KeyValuePair<byte, MatchBatterData>>();
-			var pitchers = new List<KeyValuePair<byte, MatchPitcherData>>();
-			foreach (Game game in PlayedGames())
-			{
-				batters.AddRange(game.Top.match_batter_data.Select(b => new KeyValuePair<byte, MatchBatterData>(game.TopIdx, b)));
-				batters.AddRange(game.Bottom.match_batter_data.Select(b => new KeyValuePair<byte, MatchBatterData>(game.BottomIdx, b)));
-				pitchers.AddRange(game.Top.match_pitcher_data.Select(p => new KeyValuePair<byte, MatchPitcherData>(game.TopIdx, p)));
-				pitchers.AddRange(game.Bottom.match_pitcher_data.Select(p => new KeyValuePair<byte, MatchPitcherData>(game.BottomIdx, p)));
-			}
-			var batting = batters.GroupBy(b => new { b.Key, b.Value.card_id }).Select(g => new
-			{
-				idx = g.Key.Key, g.Key.card_id,
-				hit = (uint)g.Sum(b => b.Value.hit_num), homer = (uint)g.Sum(b => b.Value.homerun_num), rbi = (uint)g.Sum(b => b.Value.score_num), ab = g.Sum(b => b.Value.daseki_num),
-			}).ToList();
-			var pitching = pitchers.GroupBy(p => new { p.Key, p.Value.card_id }).Select(g => new
-			{
-				idx = g.Key.Key, g.Key.card_id, win = (uint)g.Sum(p => p.Value.win_pitcher_num), k = (uint)g.Sum(p => p.Value.strikeouts_num),
-			}).ToList();
-			var titles = new List<SeasonRewardPersonalData>();
-			Action<SEASON_REWARD_TYPE, byte, uint, uint, uint> add = (type, idx, card, point, rate) =>
-				titles.Add(new SeasonRewardPersonalData { season_reward_type = (int)type, idx = idx, card_id = card, point = point, point_rate = rate });
-			if (batting.Count > 0)
-			{
-				var b = batting.OrderByDescending(c => c.hit).First(); add(SEASON_REWARD_TYPE.MOST_HIT, b.idx, b.card_id, b.hit, 1);
-				b = batting.OrderByDescending(c => c.homer).First(); add(SEASON_REWARD_TYPE.MOST_HOMERUN, b.idx, b.card_id, b.homer, 1);
-				b = batting.OrderByDescending(c => c.rbi).First(); add(SEASON_REWARD_TYPE.MOST_DATEN, b.idx, b.card_id, b.rbi, 1);
-				b = batting.Where(c => c.ab > 0).OrderByDescending(c => (double)c.hit / c.ab).FirstOrDefault();
-				if (b != null) add(SEASON_REWARD_TYPE.HIGHEST_BATTING_AVERAGE, b.idx, b.card_id, (uint)(1000 * b.hit / b.ab), 1000);
-			}
-			if (pitching.Count > 0)
-			{
-				var p = pitching.OrderByDescending(c => c.win).First(); add(SEASON_REWARD_TYPE.MOST_WIN, p.idx, p.card_id, p.win, 1);
-				p = pitching.OrderByDescending(c => c.k).First(); add(SEASON_REWARD_TYPE.MOST_STRIKEOUTS, p.idx, p.card_id, p.k, 1);
-			}
-			return titles.ToArray();
+			List<RecordRow> batting = Records(true), pitching = Records(false);
+			Func<SEASON_REWARD_TYPE, IEnumerable<RecordRow>, PERSONAL_RECORD_TYPE, IEnumerable<(NewMemberData, SeasonRewardPersonalData)>> best = (type, rows, key) => rows.OrderByDescending(r => r.Get(key)).Take(1)
+				.Select(r => (r.Member, new SeasonRewardPersonalData { season_reward_type = (int)type, idx = r.Idx, card_id = r.Member.card_id, point = r.Values[key].Key, point_rate = r.Values[key].Value }));
+			return best(SEASON_REWARD_TYPE.MOST_HIT, batting, PERSONAL_RECORD_TYPE.ANDA_SUU).Concat(best(SEASON_REWARD_TYPE.MOST_HOMERUN, batting, PERSONAL_RECORD_TYPE.HONRUIDA_SUU))
+				.Concat(best(SEASON_REWARD_TYPE.MOST_DATEN, batting, PERSONAL_RECORD_TYPE.DATEN_SUU))
+				.Concat(best(SEASON_REWARD_TYPE.HIGHEST_BATTING_AVERAGE, batting.Where(r => r.Get(PERSONAL_RECORD_TYPE.DA_SUU) > 0), PERSONAL_RECORD_TYPE.DA_RITSU))
+				.Concat(best(SEASON_REWARD_TYPE.MOST_WIN, pitching, PERSONAL_RECORD_TYPE.SYOURI_SUU)).Concat(best(SEASON_REWARD_TYPE.MOST_STRIKEOUTS, pitching, PERSONAL_RECORD_TYPE.DATSUSANSIN_SUU)).ToArray();
 		}
 
 		/// <summary>One member's season record, by record type: value and the divisor of a rate.</summary>
@@ -278,15 +251,14 @@ namespace GameServer
 		public List<RecordRow> Records(bool isBatting)
 		{
 			var rows = new List<RecordRow>();
+			Dictionary<object, NewMemberData> member = PlayedGames().SelectMany(g => g.Members).ToDictionary(m => m.Key, m => m.Value);
 			foreach (var team in PlayedGames().SelectMany(g => new[] { new { idx = g.TopIdx, side = g.Top }, new { idx = g.BottomIdx, side = g.Bottom } }).GroupBy(t => t.idx))
 			{
-				NewMemberData[] members = Members(team.Key);
-				Func<uint, NewMemberData> member = card => members.FirstOrDefault(m => m.card_id == card) ?? new NewMemberData { card_id = card };
 				if (isBatting)
 				{
-					foreach (var batter in team.SelectMany(t => t.side.match_batter_data).GroupBy(b => b.card_id))
+					foreach (var batter in team.SelectMany(t => t.side.match_batter_data).GroupBy(b => member[b].member_id))
 					{
-						var row = new RecordRow { Idx = team.Key, Member = member(batter.Key) };
+						var row = new RecordRow { Idx = team.Key, Member = member[batter.First()] };
 						int ab = batter.Sum(b => b.daseki_num), hits = batter.Sum(b => b.hit_num);
 						row.Set(PERSONAL_RECORD_TYPE.TOUBAN_SUU, batter.Count());
 						row.Set(PERSONAL_RECORD_TYPE.DASEKI_SUU, ab + batter.Sum(b => b.fourball_num));
@@ -301,9 +273,9 @@ namespace GameServer
 				}
 				else
 				{
-					foreach (var pitcher in team.SelectMany(t => t.side.match_pitcher_data).GroupBy(p => p.card_id))
+					foreach (var pitcher in team.SelectMany(t => t.side.match_pitcher_data).GroupBy(p => member[p].member_id))
 					{
-						var row = new RecordRow { Idx = team.Key, Member = member(pitcher.Key) };
+						var row = new RecordRow { Idx = team.Key, Member = member[pitcher.First()] };
 						int innings = pitcher.Sum(p => p.inning_num), earned = pitcher.Sum(p => p.earned_runs_num);
 						int win = pitcher.Sum(p => p.win_pitcher_num), lose = pitcher.Sum(p => p.lose_pitcher_num);
 						row.Set(PERSONAL_RECORD_TYPE.TOUBAN_SUU, pitcher.Count());
@@ -358,16 +330,19 @@ namespace GameServer
 		public readonly MatchResultData Top = new MatchResultData(), Bottom = new MatchResultData();
 		/// <summary>The digest's plays: every at-bat that brought runs in, and the game's last.</summary>
 		public readonly List<OneDigestData> Plays = new List<OneDigestData>();
+		/// <summary>The member each batter's and pitcher's row of the box score stands for.</summary>
+		public readonly Dictionary<object, NewMemberData> Members = new Dictionary<object, NewMemberData>();
 		private readonly Random mRandom;
 
-		public Game(uint scheduleId, byte topIdx, byte bottomIdx, uint[] topLineup, uint[] bottomLineup)
+		/// <summary>A game between two lineups (League.Lineup): nine batters, then the pitcher.</summary>
+		public Game(uint scheduleId, byte topIdx, byte bottomIdx, NewMemberData[] topLineup, NewMemberData[] bottomLineup)
 		{
 			ScheduleId = scheduleId;
 			TopIdx = topIdx;
 			BottomIdx = bottomIdx;
 			mRandom = new Random((int)scheduleId);
-			var top = new Side(Top, topLineup);
-			var bottom = new Side(Bottom, bottomLineup);
+			var top = new Side(Top, topLineup, Members);
+			var bottom = new Side(Bottom, bottomLineup, Members);
 			for (int inning = 1; inning <= 12; inning++)
 			{
 				HalfInning(top, bottom, inning);
@@ -462,12 +437,14 @@ namespace GameServer
 			public readonly List<uint> Homers = new List<uint>();
 			public int Next, Runs;
 
-			public Side(MatchResultData result, uint[] lineup)
+			public Side(MatchResultData result, NewMemberData[] lineup, Dictionary<object, NewMemberData> members)
 			{
 				Result = result;
-				Batters = Enumerable.Range(0, 9).Select(i => new MatchBatterData { card_id = lineup[i], batter_order = (byte)(i + 1), def_position = (byte)(i + 2 > 9 ? 10 : i + 2) }).ToArray();
+				Batters = Enumerable.Range(0, 9).Select(i => new MatchBatterData { card_id = lineup[i].card_id, batter_order = (byte)(i + 1), def_position = lineup[i].def_position }).ToArray();
 				foreach (MatchBatterData batter in Batters) Daseki[batter] = new List<MatchDasekiData>();
-				Pitcher = new MatchPitcherData { card_id = lineup[9], pitching_num = 1 };
+				Pitcher = new MatchPitcherData { card_id = lineup[9].card_id, pitching_num = 1 };
+				for (int i = 0; i < 9; i++) members[Batters[i]] = lineup[i];
+				members[Pitcher] = lineup[9];
 			}
 
 			/// <summary>The fielders' card ids by defence position (1 the pitcher to 9 right field; 0 stands for none).</summary>
@@ -550,7 +527,7 @@ namespace GameServer
 		public override bool mock_recv_get_season_reward(CJsonMockRecvParamGetSeasonReward param)
 		{
 			if (mPlayer == null) return true;
-			return mock_send_season_reward_notify(new CJsonMockSendParamSeasonRewardNotify { season_reward_data = new SeasonRewardData { season_reward_personal_data = mPlayer.League.Titles() } });
+			return mock_send_season_reward_notify(new CJsonMockSendParamSeasonRewardNotify { season_reward_data = new SeasonRewardData { season_reward_personal_data = mPlayer.League.Titles().Select(t => t.Title).ToArray() } });
 		}
 
 		/// <summary>The record type a batting sort orders by; an order the records do not hold goes by average.</summary>

@@ -49,10 +49,10 @@ namespace GameServer
 						contract_period = (byte)(Data.year + 1), contract_period_end = (byte)(Data.year + 1 + years) }, Handlers.MasterRows("cl_new_character").FirstOrDefault(r => uint.Parse(r[0]) == card)));
 				}
 				uint[] skills = Handlers.MasterRows("cl_skill").Select(r => uint.Parse(r[0])).ToArray();
-				foreach (SeasonRewardPersonalData title in League.Titles().Where(t => t.idx == Data.idx && skills.Length > 0))
+				foreach (var title in League.Titles().Where(t => t.Title.idx == Data.idx && skills.Length > 0))
 				{
-					NewMemberData member = Members.FirstOrDefault(m => m.card_id == title.card_id);
-					uint skill = skills[title.season_reward_type % skills.Length];
+					NewMemberData member = Members.FirstOrDefault(m => m.member_id == title.Member.member_id);
+					uint skill = skills[title.Title.season_reward_type % skills.Length];
 					if (member == null || member.skill.Contains(skill) || mSeasonEnd.Skills.Any(s => s.member_id == member.member_id && s.skill_id == skill)) continue;
 					mSeasonEnd.Skills.Add(new SeasonGetSkillData(member.member_id, member.card_id, skill));
 				}
@@ -178,13 +178,12 @@ namespace GameServer
 		/// <summary>Plays a series until one side has its wins (at most two games more than that for draws); returns the side that goes through.</summary>
 		private static byte Series(PostSeason post, League league, List<SeriesSeasonRankingData> list, byte better, byte other, int wins, uint num, LEAGUE_TYPE type)
 		{
-			Func<byte, uint[]> lineup = idx => { NewMemberData[] m = league.Members(idx); return Enumerable.Range(0, 10).Select(i => m.Length == 0 ? 0 : m[i % m.Length].card_id).ToArray(); };
 			var matches = new List<SeriesSeasonMatchData>();
 			int betterWins = 0, otherWins = 0;
 			for (int n = 0; betterWins < wins && otherWins < wins && n < 2 * wins + 1; n++)
 			{
 				uint id = SERIES_ID + (uint)post.Games.Count + 1;
-				var game = new Game(id, better, other, lineup(better), lineup(other));
+				var game = new Game(id, better, other, league.Lineup(better), league.Lineup(other));
 				post.Games[id] = game;
 				int diff = game.Top.match_record_data.score - game.Bottom.match_record_data.score;
 				if (diff > 0) betterWins++; else if (diff < 0) otherWins++;
@@ -256,13 +255,13 @@ namespace GameServer
 			WbcMemberInfo[] chosen = order.Where(m => m.is_wbc_member == 1).ToArray();
 			wbc.Users = league.Teams.Select(t => new WbcTeamUserInfo { idx = t.idx, team_name = t.team_name, team_logo = t.team_logo_id, team_color = t.team_color_id, team_prefecture = t.team_prefecture_id,
 				pickup_num = (uint)chosen.Count(m => league.Members(t.idx).Any(x => x.member_id == m.member_data.member_id)) }).ToArray();
-			uint[] ours = Enumerable.Range(0, 10).Select(i => chosen.Length == 0 ? 0 : chosen[i % chosen.Length].member_data.card_id).ToArray();
+			// The national team fields its batters by their places in its order (its members may share a position).
+			NewMemberData[] ours = Enumerable.Range(0, 10).Select(i => new NewMemberData { card_id = chosen.Length == 0 ? 0 : chosen[i % chosen.Length].member_data.card_id, def_position = (byte)(i + 2 > 9 ? 10 : i + 2) }).ToArray();
 			wbc.Rank = WBC_RANK_TYPE.RANK_1;
 			for (uint round = 1; round <= WBC_ROUND_NUM; round++)
 			{
 				byte rival = (byte)(220 + round);
-				NewMemberData[] members = league.Members(rival);
-				uint[] theirs = Enumerable.Range(0, 10).Select(i => members.Length == 0 ? 0 : members[i % members.Length].card_id).ToArray();
+				NewMemberData[] theirs = league.Lineup(rival);
 				var other = new WbcTeamInfo(rival, string.Empty, League.MasterId("cl_team_logo", round), League.MasterId("cl_team_color", round), 0, 0);
 				uint id = WBC_ID + round;
 				Game game = new Game(id, rival, player.Data.idx, theirs, ours);

@@ -40,7 +40,7 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// Schedule from MyPage's menu, with no "not matching" notice, lists the month's games with the scores of those played; opening the
 		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score, and whose plates show its
-		/// home runs (the game played for that schedule has some); its digest plays to its end.
+		/// home runs (the game played for that schedule has some) and the player's starting pitcher; its digest plays to its end.
 		/// </summary>
 		[Fact]
 		public void ScheduleOpensAPlayedGameWithItsBoxScore()
@@ -72,6 +72,8 @@ namespace Selsatia.Tests
 				Assert.Equal(top, innings.Take(9).Sum());
 				Assert.Equal(bottom, innings.Skip(9).Sum());
 				Assert.Matches("mHomeRunResultUIList0\n[^\"]*mName \"Common character full name: [^\"]+\"\n[^\"]*mRecordLabelUI \"[1-9]", box);
+				// The player's team plays his order: his starting pitcher (the new team's ninth) is the game's winning or losing pitcher.
+				Assert.Matches("m(Win|Lose)PitcherResultUI\n[^\"]*mName \"Common character full name: Team member 9 ", box);
 				AssertDigestPlayedToItsEnd(output);
 			});
 		}
