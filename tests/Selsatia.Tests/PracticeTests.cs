@@ -39,20 +39,6 @@ namespace Selsatia.Tests
 			Run(client, () => added);
 		}
 
-		/// <summary>Puts every member of the team in the starting order (new_set_order_member_data, as the order screen sends it).</summary>
-		private static void StartEveryMember(Client client)
-		{
-			NewMemberData[] members = null;
-			bool set = false;
-			client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
-			client.send_new_get_all_member_data();
-			Run(client, () => members != null);
-			NewSettingOrderMemberData[] starting = members.Select(m => new NewSettingOrderMemberData(m.member_id, m.idx, m.atk_position, m.def_position, (byte)MATCH_MEMBER_TYPE.STARTING, 0, 0, 0, 0)).ToArray();
-			client.Recv_new_set_order_member_data_r_completed_once += r => set = true;
-			client.send_new_set_order_member_data(starting, new NewSettingOrderMemberData[0], new NewSettingOrderMemberData[0]);
-			Run(client, () => set);
-		}
-
 		/// <summary>What the player holds of a card in the warehouse and of a building not yet placed (its stock, told with the load).</summary>
 		private static int[] Holdings(Client client, uint cardId, uint buildingId)
 		{
@@ -173,7 +159,7 @@ namespace Selsatia.Tests
 			{
 				// The player's piece goes to the first place it can reach; ended there, the result is
 				// counted to its end and closed.
-				string output = PlayFromMyPage(port, StartEveryMember,
+				string output = PlayFromMyPage(port, null,
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\ntap mStartButton\nwait 30\nscreen\n" +
 					"tap mPlaceButton#1\nwait 15\nscreen\n" +
 					"tap SugorokuScene/mButtonList/mEndSugorokuButton/mButton\nwait 2\ntap mOkButtonUI\nwait 12\nscreen\n" +
@@ -215,7 +201,7 @@ namespace Selsatia.Tests
 			{
 				// Along the first row to its end, down, then onto the first event cell; closed, onto the next.
 				// (A place button's number counts the reachable places in the board's order, after the hidden template.)
-				string output = PlayFromMyPage(port, StartEveryMember, ToBoard +
+				string output = PlayFromMyPage(port, null, ToBoard +
 					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\nscreen\n" +
 					"tap mTapScreen\nwait 10\ntap mPlaceButton#2\nwait 15\nscreen\ntap mTapScreen\nwait 10\nscreen\n", out _);
 				string[] screens = Screens(output);
@@ -234,7 +220,6 @@ namespace Selsatia.Tests
 				PlayerData before = null;
 				string output = PlayFromMyPage(port, c =>
 				{
-					StartEveryMember(c);
 					before = PlayerInfo(c);
 				}, ToBoard +
 					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
@@ -266,7 +251,6 @@ namespace Selsatia.Tests
 				uint before = 0;
 				string output = PlayFromMyPage(port, c =>
 				{
-					StartEveryMember(c);
 					before = HeldStack(c, 1);
 				}, ToBoard +
 					"tap mPlaceButton#2\nwait 15\nscreen\ntap mPlaceButton#4\nwait 15\nscreen\n" +
@@ -301,7 +285,6 @@ namespace Selsatia.Tests
 				uint before = 0;
 				string output = PlayFromMyPage(port, c =>
 				{
-					StartEveryMember(c);
 					before = HeldStack(c, 2);
 				},
 					"tap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\ntap " + Dialog + "mItemInfoUI/mChangeButton\nwait 3\n" +
