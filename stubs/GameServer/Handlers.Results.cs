@@ -180,6 +180,12 @@ namespace GameServer
 			NewMatchData match = round.match_data.First(m => m.score_data[0].schedule_id == scheduleId);
 			game = new Game(scheduleId, match.top_idx, match.bottom_idx, Lineup(match.top_idx), Lineup(match.bottom_idx));
 			mGames[scheduleId] = game;
+			// A home run's count is its batter's in the season: his home runs in the earlier rounds' games come before this game's.
+			NewMatchData[] earlier = Rounds.TakeWhile(r => r != round).SelectMany(r => r.match_data).ToArray();
+			foreach (var side in new[] { (Idx: match.top_idx, Result: game.Top), (Idx: match.bottom_idx, Result: game.Bottom) })
+				foreach (MatchHomerData homer in side.Result.match_homer_data)
+					homer.season_hr_num += (ushort)earlier.Where(m => m.top_idx == side.Idx || m.bottom_idx == side.Idx).Select(m => Find(m.score_data[0].schedule_id))
+						.Sum(g => (g.TopIdx == side.Idx ? g.Top : g.Bottom).match_batter_data.Where(b => g.Members[b].member_id == game.Members[homer].member_id).Sum(b => b.homerun_num));
 			return game;
 		}
 
@@ -403,7 +409,7 @@ namespace GameServer
 					if (hit == 4)
 					{
 						batter.homerun_num++;
-						batting.Homers.Add(batter.card_id);
+						batting.Homers.Add(batter);
 					}
 				}
 				if (daseki.daseki_result != (byte)DASEKI_RESULT.FOUR_BALL) batter.daseki_num++;
@@ -434,12 +440,14 @@ namespace GameServer
 			public readonly MatchPitcherData Pitcher;
 			public readonly Dictionary<MatchBatterData, List<MatchDasekiData>> Daseki = new Dictionary<MatchBatterData, List<MatchDasekiData>>();
 			public readonly List<MatchScoreData> Scores = new List<MatchScoreData>();
-			public readonly List<uint> Homers = new List<uint>();
+			public readonly List<MatchBatterData> Homers = new List<MatchBatterData>();
+			private readonly Dictionary<object, NewMemberData> mMembers;
 			public int Next, Runs;
 
 			public Side(MatchResultData result, NewMemberData[] lineup, Dictionary<object, NewMemberData> members)
 			{
 				Result = result;
+				mMembers = members;
 				Batters = Enumerable.Range(0, 9).Select(i => new MatchBatterData { card_id = lineup[i].card_id, batter_order = (byte)(i + 1), def_position = lineup[i].def_position }).ToArray();
 				foreach (MatchBatterData batter in Batters) Daseki[batter] = new List<MatchDasekiData>();
 				Pitcher = new MatchPitcherData { card_id = lineup[9].card_id, pitching_num = 1 };
@@ -465,7 +473,8 @@ namespace GameServer
 				Result.match_dp_data = new MatchDpData { dp = isWin ? 30u : isDraw ? 20u : 10u, win = isWin ? new byte[] { 30 } : new byte[0],
 					draw = isDraw ? new byte[] { 20 } : new byte[0], lose = (!isWin && !isDraw) ? new byte[] { 10 } : new byte[0] };
 				Result.match_score_data = Scores.ToArray();
-				Result.match_homer_data = Homers.Select(c => new MatchHomerData { card_id = c, season_hr_num = (ushort)Homers.Count(h => h == c) }).ToArray();
+				Result.match_homer_data = Homers.Select((b, i) => new MatchHomerData { card_id = b.card_id, season_hr_num = (ushort)Homers.Take(i + 1).Count(h => h == b) }).ToArray();
+				foreach (var homer in Result.match_homer_data.Zip(Homers, (h, b) => (h, b))) mMembers[homer.h] = mMembers[homer.b];
 				Result.match_batter_data = Batters;
 				Result.match_member_daseki_data = Batters.Select(b => new MatchMemberDasekiData { card_id = b.card_id, def_position = b.def_position, batter_order = b.batter_order, match_daseki_data = Daseki[b].ToArray() }).ToArray();
 				Result.match_pitcher_data = new[] { Pitcher };

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -178,7 +179,7 @@ namespace Selsatia.Tests
 				client.Recv_new_get_match_schedule_notify_completed += n => schedule = n;
 				client.Recv_get_match_result_notify_completed += n => result = n;
 				client.send_load();
-				Run(client, () => schedule != null);
+				Run(client, () => schedule != null && client.Player != null);
 
 				// The season's rounds fill Schedule's month tabs: April to September, two rounds each (MngRoundData).
 				Assert.Equal(6 * 2, schedule.round_data.Length);
@@ -192,6 +193,23 @@ namespace Selsatia.Tests
 				Assert.Equal(played.bottom_score, bottom.RecordData.Score);
 				Assert.Equal(top.RecordData.Score, top.ScoreList.Sum(c => c.Score));
 				Assert.NotEqual(0u, top.DpData.TotalDp);
+
+				// A home run's count is its batter's in the season so far, over the player's games in their order.
+				bool set = false;
+				client.Recv_test_set_server_time_r_completed_once += r => set = true;
+				client.send_test_set_server_time(DateTime.Now.AddHours(10).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+				Run(client, () => set);
+				byte own = client.Player.idx;
+				var season = new Dictionary<uint, int>();
+				foreach (NewMatchData match in schedule.round_data.Take(10).SelectMany(r => r.match_data).Where(m => m.top_idx == own || m.bottom_idx == own))
+				{
+					result = null;
+					client.send_get_match_result(match.score_data[0].schedule_id);
+					Run(client, () => result != null);
+					foreach (MatchHomerData homer in (match.top_idx == own ? result.top_match_result_data : result.bottom_match_result_data).match_homer_data)
+						Assert.Equal(season[homer.card_id] = season.GetValueOrDefault(homer.card_id) + 1, homer.season_hr_num);
+				}
+				Assert.Contains(season.Values, c => c > 1);
 			});
 		}
 
