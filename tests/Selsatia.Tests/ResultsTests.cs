@@ -268,7 +268,7 @@ namespace Selsatia.Tests
 		{
 			string table = output.Substring(output.IndexOf("      mLeagueRecordListUI", output.IndexOf("screen: Retirement"), StringComparison.Ordinal));
 			table = table.Substring(0, Regex.Match(table, "\n {6}\\S").Index);
-			return Regex.Matches(table, "mGameCountLabelUI \"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
+			return Regex.Matches(table, "mTeamNameLabelUI \"[^\"]+\"(?:(?!mTeamNameLabelUI)[\\s\\S])*?mGameCountLabelUI \"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
 		}
 
 		/// <summary>
