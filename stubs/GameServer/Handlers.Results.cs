@@ -533,7 +533,10 @@ namespace GameServer
 			return mock_send_group_team_notify(new CJsonMockSendParamGroupTeamNotify { group_team_data = mPlayer.League.GroupTeams() });
 		}
 
-		public override bool mock_recv_get_season_reward(CJsonMockRecvParamGetSeasonReward param)
+		public override bool mock_recv_get_season_reward(CJsonMockRecvParamGetSeasonReward param) { return SendSeasonReward(); }
+
+		/// <summary>The season's titles (season_reward_notify), asked by PersonalTitle and brought by the season's switch to Retirement's titles page.</summary>
+		private bool SendSeasonReward()
 		{
 			if (mPlayer == null) return true;
 			return mock_send_season_reward_notify(new CJsonMockSendParamSeasonRewardNotify { season_reward_data = new SeasonRewardData { season_reward_personal_data = mPlayer.League.Titles().Select(t => t.Title).ToArray() } });

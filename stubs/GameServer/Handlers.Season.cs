@@ -262,7 +262,9 @@ namespace GameServer
 			{
 				byte rival = (byte)(220 + round);
 				NewMemberData[] theirs = league.Lineup(rival);
-				var other = new WbcTeamInfo(rival, string.Empty, League.MasterId("cl_team_logo", round), League.MasterId("cl_team_color", round), 0, 0);
+				// The rival is named as the client names a team of no name of its own: by its prefecture's short name (the digest's team, below).
+				string name = MasterRows("cl_prefecture").First(r => r[0] == League.MasterId("cl_prefecture", round).ToString())[2];
+				var other = new WbcTeamInfo(rival, name, League.MasterId("cl_team_logo", round), League.MasterId("cl_team_color", round), 0, 0);
 				uint id = WBC_ID + round;
 				Game game = new Game(id, rival, player.Data.idx, theirs, ours);
 				// A draw is played again (under the next free id) until one side wins: a knockout has no draws.
@@ -359,6 +361,9 @@ namespace GameServer
 			mock_send_new_get_team_info_notify(new CJsonMockSendParamNewGetTeamInfoNotify { team_data = mPlayer.League.Teams.Concat(new[] { rival }).ToArray() });
 			return mock_send_get_digest_data_notify(new CJsonMockSendParamGetDigestDataNotify { digest_data = new[] { ToDigest(game) } });
 		}
+
+		/// <summary>Retirement's data of the season's end; its titles come too (the client's list of them is emptied at the Title and at the season's switch, which come first).</summary>
+		public override bool mock_recv_get_switch_season_data(CJsonMockRecvParamGetSwitchSeasonData param) { return SendSeasonReward(); }
 
 		/// <summary>Whether the season is to switch: the client reads it from switch_season_confirm_notify once the reply is in.</summary>
 		public override bool mock_recv_get_switch_season(CJsonMockRecvParamGetSwitchSeason param)

@@ -271,10 +271,14 @@ namespace Selsatia.Tests
 			return Regex.Matches(table, "mTeamNameLabelUI \"[^\"]+\"(?:(?!mTeamNameLabelUI)[\\s\\S])*?mGameCountLabelUI \"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
 		}
 
+		/// <summary>Retirement's titles page: its title list's first row names a title and its holder.</summary>
+		private const string RetirementTitle = "\n {6}mTitleUI\n(?:(?!\n {6}\\S)[^\"])*?mTitleNameLabelUI \"[^\"]+\"[^\"]*?mName \"[^\"]+\"";
+
 		/// <summary>
 		/// The season's end: with the server clock past the league's last round, MyPage asks to go on to the new
 		/// season, and Retirement plays its pages (standings: the player's league's three teams, each through the season's
-		/// twelve games, two rounds a month from April to September, titles, the WBC (a tournament game's digest watched to its end),
+		/// twelve games, two rounds a month from April to September, the season's titles with their holders, the WBC (a tournament
+		/// game, its rival named in its header, and its digest watched to its end),
 		/// the retirements, the season's review), each talk read and each page turned, back to MyPage in the next
 		/// year. A member contracted for one year retires at the end of the next, and a new member comes in his place; that
 		/// season's games are its own, and a title of the player's team brings its holder a skill (with no slot free, he forgets the new one).
@@ -312,6 +316,8 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
 				Assert.Matches("mMyTeamScore \"\\d+\"[^\"]*?mOponentTeamScore \"\\d+\"", output);
 				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
+				Assert.Matches(RetirementTitle, output);
+				Assert.Matches("mYourTeamNameUI \"[^\"]*: \\S[^\"]* Nine\"", output.Substring(output.IndexOf("scene: GameResult", retirement)));
 				AssertDigestPlayedToItsEnd(output);
 				Client after = SignIn(port, platformId);
 				after.send_load();
@@ -328,6 +334,7 @@ namespace Selsatia.Tests
 				Assert.True(retirement >= 0 && output.IndexOf("scene: MyPage", retirement) > retirement, output);
 				Assert.DoesNotContain("Exception", output.Substring(retirement));
 				Assert.Equal(new[] { "12", "12", "12" }, RetirementStandingsGames(output));
+				Assert.Matches(RetirementTitle, output);
 				Assert.Matches("mRetirementScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 				Assert.Matches("mSupplementationScrollUI(?:(?!\n {4}\\S)[^\"])*?mName \"[^\"]+\"", output);
 				Assert.Matches("DialogSkillAcquirement[^\"]*?mNameLabelUI \"[^\"]+\"", output);
