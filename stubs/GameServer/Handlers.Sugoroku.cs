@@ -2,7 +2,8 @@
 // cells over the town's main area (area 1 of cl_place_area, where the client finds a cell's place), one
 // per row of the param-cell master and then one per row of the event-result master, between a start and a goal, joined by roads,
 // and an item cell on a plot left over; the end grades
-// the run with the clear-rank master and adds the exp gained to the member who played it, the draft points
+// the run with the clear-rank master and adds the exp gained to the member who played it (its level and value the
+// client computes for that exp), the draft points
 // of the NPCs met and the items picked up (to a run that reached the goal), and spends the items taken onto the board.
 // The board's minimap, told with load, is the board the next start lays out.
 using System;
@@ -10,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using LordaNia;
+using Selsatia.Common.Users;
 
 namespace GameServer
 {
@@ -215,20 +217,41 @@ namespace GameServer
 				.ToList();
 		}
 
-		/// <summary>Adds exp to the member's parameter of that type.</summary>
+		/// <summary>
+		/// Adds exp to the member's parameter of that type: the parameter takes the level its exp reaches and that level's
+		/// value by the card's curve, as the client computes them (MemberDataWithMst.StatusData.SetExp).
+		/// </summary>
 		private static void AddExp(NewMemberData member, PARAM_TYPE type, int exp)
 		{
 			uint add = (uint)Math.Max(0, exp);
 			switch (type)
 			{
-				case PARAM_TYPE.HIT_POWER: member.p_hit_power_exp += add; break;
-				case PARAM_TYPE.HIT_TECH: member.p_hit_tech_exp += add; break;
-				case PARAM_TYPE.SPEED: member.p_speed_exp += add; break;
-				case PARAM_TYPE.THROW_POWER: member.p_throw_power_exp += add; break;
-				case PARAM_TYPE.THROW_TECH: member.p_throw_tech_exp += add; break;
-				case PARAM_TYPE.THROW_CHANGE_BALL: member.p_throw_change_ball_exp += add; break;
-				case PARAM_TYPE.DEFENSE: member.p_defense_exp += add; break;
+				case PARAM_TYPE.HIT_POWER: Grow(member, type, add, ref member.p_hit_power_exp, ref member.p_hit_power_lv, ref member.p_hit_power); break;
+				case PARAM_TYPE.HIT_TECH: Grow(member, type, add, ref member.p_hit_tech_exp, ref member.p_hit_tech_lv, ref member.p_hit_tech); break;
+				case PARAM_TYPE.SPEED: Grow(member, type, add, ref member.p_speed_exp, ref member.p_speed_lv, ref member.p_speed); break;
+				case PARAM_TYPE.THROW_POWER: Grow(member, type, add, ref member.p_throw_power_exp, ref member.p_throw_power_lv, ref member.p_throw_power); break;
+				case PARAM_TYPE.THROW_TECH: Grow(member, type, add, ref member.p_throw_tech_exp, ref member.p_throw_tech_lv, ref member.p_throw_tech); break;
+				case PARAM_TYPE.THROW_CHANGE_BALL: Grow(member, type, add, ref member.p_throw_change_ball_exp, ref member.p_throw_change_ball_lv, ref member.p_throw_change_ball); break;
+				case PARAM_TYPE.DEFENSE: Grow(member, type, add, ref member.p_defense_exp, ref member.p_defense_lv, ref member.p_defense); break;
 			}
+		}
+
+		private static void Grow(NewMemberData member, PARAM_TYPE type, uint add, ref uint exp, ref uint level, ref uint value)
+		{
+			exp += add;
+			// The client's card, level and exp tables, from the master.
+			string master = Path.Combine(Assets.FindDownloads(), "Master");
+			ClNewCharacterTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_new_character.csv")));
+			ClCharacterLevelTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_level.csv")));
+			ClCharacterExpTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_exp.csv")));
+			// Exp short of the exp table's first level leaves the level and value as they are.
+			uint reached = exp;
+			if (!ClCharacterExpTable.Items.Any(r => r.Exp <= reached)) return;
+			var status = new MemberDataWithMst.StatusData(type);
+			status.SetExp(ClNewCharacterTable.Find(member.card_id), (int)exp);
+			exp = (uint)status.Exp;
+			level = (uint)status.Level;
+			value = (uint)status.Value;
 		}
 	}
 }

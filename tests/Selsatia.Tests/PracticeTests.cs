@@ -225,7 +225,7 @@ namespace Selsatia.Tests
 					"tap mPlaceButton#2\nwait 15\ntap mPlaceButton#3\nwait 15\ntap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\n" +
 					"tap mPlaceButton#2\nwait 15\ntap mTapScreen\nwait 10\ntap mPlaceButton#3\nwait 15\nscreen\ntap mTapScreen\nwait 15\nscreen\n" +
 					"tap mPlaceButton#2\nwait 15\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 15\nscreen\n" +
-					"wait 10\ntap mCloseButton\nwait 15\nscreen\n", out string platformId);
+					"wait 10\ntap mCloseButton\nwait 15\nscreen\ntap MyPageScene/mSugorokuInfoUI/mBaseFrame\nwait 3\nscreen\n", out string platformId);
 				string[] screens = Screens(output);
 				// The meeting plays the town character's cut event; closed, its draft points are kept; the
 				// result of the cleared run lists them as got, and its count (the member's exp over several
@@ -237,6 +237,12 @@ namespace Selsatia.Tests
 				string got = screens[2].Substring(screens[2].IndexOf("mGetItemListUI"));
 				Assert.Contains("mCount \"Sugoroku item count format: 10\"", got.Substring(0, got.IndexOf("mFailureItemListUI")));
 				Assert.Equal(0, Count(screens[3], "mResultDialog"));
+				// The result's raised stats (each parameter's before and after values) stay in the server's copy of
+				// the member the client keeps: the practice dialog opened again shows them.
+				int[] shown = Regex.Matches(screens[2].Substring(screens[2].IndexOf("mResultDialog")), "mParamValueUI \"([0-9]+)\"").Select(m => int.Parse(m.Groups[1].Value)).Take(8).ToArray();
+				int[] after = shown.Where((v, i) => i % 2 == 1).ToArray();
+				Assert.True(after.Where((v, i) => v > shown[2 * i]).Any(), screens[2]);
+				Assert.Equal(after, Regex.Matches(screens[4].Substring(screens[4].IndexOf("mDialogSugoroku")), "mParamValueUI \"([0-9]+)\"").Select(m => int.Parse(m.Groups[1].Value)).Take(4).ToArray());
 
 				Assert.Equal(before.draft_point + 10, PlayerInfo(SignIn(port, platformId)).draft_point);
 			});
