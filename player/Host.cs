@@ -73,7 +73,8 @@ namespace Selsatia.Player
 			if (mFirstLoad)
 			{
 				mFirstLoad = false;
-				foreach (Type t in SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null)) Create(t);
+				GameObject[] present = SceneTable.AlwaysPresent.Select(FindType).Where(t => t != null).Select(t => Create(t)).ToArray();
+				foreach (Type t in SceneTable.SystemDialogs.Select(FindType)) Create(t, present[0]);
 			}
 			// A scene whose root object holds its other classes below it (SceneTable.HeldBy): they live as long as it does.
 			string holder;
@@ -87,7 +88,7 @@ namespace Selsatia.Player
 			return SceneTable.Roots.TryGetValue(name, out roots) ? roots : new[] { name };
 		}
 
-		private void Create(Type type, GameObject holder = null, bool onHolder = false)
+		private GameObject Create(Type type, GameObject holder = null, bool onHolder = false)
 		{
 			var go = onHolder ? holder : new GameObject(type.Name);
 			if (holder != null && !onHolder) go.transform.SetParent(holder.transform, false);
@@ -107,6 +108,7 @@ namespace Selsatia.Player
 			foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
 				if (SceneTable.FieldValues.TryGetValue(type.FullName + "." + f.Name, out object value)) f.SetValue(root, value);
 			FillSlots(go);
+			return go;
 		}
 
 		/// <summary>Gives the scene's empty serialized lists and tables the slots its scene file holds (SceneTable.ListSlots).</summary>

@@ -3,7 +3,8 @@
 // it after each part it plays); the one argument the client sends is the card picked at a designated
 // draft, which joins the team (new_member_data_list_notify). end_tutorial moves it to the id past the last part. Each
 // change goes back to the client in get_player_tutorial_id_notify, which is where the client reads it.
-// Under maintenance (the setting maintenance=all, or the player's flag the MAINTENANCE cheat sets) a login is refused.
+// Under maintenance (the setting maintenance=all, or the player's flag the MAINTENANCE cheat sets) a login is refused
+// with error_notify (ERROR_MAINTENANCE), as every call is: the client opens its maintenance page.
 using System.Linq;
 using LordaNia;
 
@@ -32,14 +33,11 @@ namespace GameServer
 
 	public partial class Handlers
 	{
-		/// <summary>Under maintenance of every call (the setting maintenance=all, or the player's own flag) a login is refused.</summary>
+		/// <summary>Under maintenance of every call (the setting maintenance=all, or the player's own flag) a login is refused with the maintenance error, as every call is.</summary>
 		private bool RefuseLogin(string platformId)
 		{
 			if (Settings.Maintenance != "all" && !mPlayers.UnderMaintenance(platformId)) return false;
-			var reply = new CJsonMockSendParamLoginR();
-			reply.setResult(RESULT_CODE.ERROR_MAINTENANCE);
-			mRefused = true;
-			return mock_send_login_r(reply);
+			return mock_send_error_notify(new CJsonMockSendParamErrorNotify { result = (int)RESULT_CODE.ERROR_MAINTENANCE });
 		}
 
 		/// <summary>Asked before login: both platforms stand at the version the client's setting names.</summary>

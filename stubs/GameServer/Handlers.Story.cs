@@ -93,7 +93,7 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Under maintenance the rpc it names, or every call of a player signed in (all, or his own flag set by the MAINTENANCE cheat; a login is refused instead), is answered with error_notify (ERROR_MAINTENANCE).</summary>
+		/// <summary>Under maintenance the rpc it names, or every call of a player signed in (all, or his own flag set by the MAINTENANCE cheat; his login refused so by RefuseLogin, which knows his platform id), is answered with error_notify (ERROR_MAINTENANCE).</summary>
 		private bool UnderMaintenance(string rpc)
 		{
 			bool all = mPlayer != null && rpc != "login" && (Settings.Maintenance == "all" || mPlayer.Maintenance);

@@ -146,19 +146,28 @@ namespace Selsatia.Tests
 			});
 		}
 
-		/// <summary>A login the server refuses (started under maintenance, after the device first reached the Title) shows the error dialog; the player stays on the Title.</summary>
+		/// <summary>
+		/// A login under maintenance (the server started so) opens the maintenance page: at a first launch's FirstStarting, and
+		/// on the Title for a device that first reached it before; closed, the player is on the Title, not past it.
+		/// </summary>
 		[Fact]
-		public void LoginTheServerRefusesShowsTheErrorDialogAndStaysOnTitle()
+		public void LoginUnderMaintenanceShowsTheMaintenancePage()
 		{
+			const string Page = "MaintenanceDialogUI\n      mWebViewWidgetUI\n        mUIWidget\n          mUIWidget_WebViewObject \"Maintenance\\nMaintenance\\nThe server is under maintenance.\"";
 			string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
 			WithServer(port => PlayerRun.Play(ToTitle + "quit\n", null, data, port));
 			WithServer(port =>
 			{
-				string output = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\nscreen\nquit\n", null, data, port);
-				int screen = output.IndexOf("screen: Title");
-				Assert.True(screen >= 0, output);
-				Assert.Contains("Error 012", output.Substring(screen));
-				Assert.DoesNotContain("Title 002", output);
+				string first = PlayerRun.Play("wait 30\nscreen\nquit\n", null, null, port);
+				Assert.Contains("screen: FirstStarting", first);
+				Assert.Contains(Page, first);
+				Assert.DoesNotContain("Error_012", first);
+				string output = PlayerRun.Play("wait 10\ntap mNextButtonUI\nwait 20\nscreen\ntap GlobalSystemUI/MaintenanceDialogUI/mCloseButtonUI\nwait 10\nscreen\nquit\n", null, data, port);
+				string[] screens = output.Split("screen: ")[1..];
+				Assert.True(screens.Length == 2 && screens[0].StartsWith("Title") && screens[1].StartsWith("Title"), output);
+				Assert.Contains(Page, screens[0]);
+				Assert.DoesNotContain("MaintenanceDialogUI", screens[1]);
+				Assert.DoesNotContain("Error 012", output);
 				Assert.DoesNotContain("scene: Download", output);
 			}, "maintenance=all");
 		}

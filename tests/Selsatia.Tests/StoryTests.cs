@@ -81,10 +81,10 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// With a story event open on the server, MyPage's event queue plays its talk (the guest's two
-		/// lines, tapped through), tells the server it was read, and reaches TOP, where the event's banner opens
-		/// the event's page; the next start plays the talk no more, until the debug menu's EVENT_INIT sets the player's part
-		/// in the event back (the next load tells its talks unread).
+		/// With story event 3 open on the server (the player at story point 0, its lowest reliability row), MyPage's event
+		/// queue plays its talk (the newcomer's line, tapped through), tells the server it was read, and reaches TOP, where the
+		/// event's banner opens the event's page; the next start plays the talk no more, until the debug menu's EVENT_INIT sets
+		/// the player's part in the event back (the next load tells its talks unread).
 		/// </summary>
 		[Fact]
 		public void StoryEventTalkPlaysFromTheEventQueueOnce()
@@ -92,31 +92,30 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, out string platformId, out _, named: true);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 2\nscreen\ntap mBaseFrameUI\nwait 5\n"
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\n"
 					+ "tap MyPageScene/GameEventBannerUI/mWrapContent/mOriginBanner(Clone)/mTextureUI\nwait 5\nscreen\ntap Global/WebViewDialog/mCloseButton\nwait 2\n"
 					+ "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				string again = PlayerRun.Play(PlayerRun.StartToMyPage + "quit\n", null, data, port);
 				string[] screens = Screens(output);
-				Assert.True(screens.Length == 3, output);
-				Assert.Matches("mNameUI \"Guest\"\n *mMessageUI \"Story event: a guest has come to town.\"", screens[0]);
-				Assert.Contains("mMessageUI \"Story event: practise with me and we will get along.\"", screens[1]);
-				Assert.Contains("mUIWidget_WebViewObject \"Story event\\nStory event\\nA guest has come to town: practise together to earn the guest's trust.\"", screens[2]);
+				Assert.True(screens.Length == 2, output);
+				Assert.Matches("mNameUI \"Newcomer\"\n *mMessageUI \"Story event: a newcomer has come to town.\"", screens[0]);
+				Assert.Contains("mUIWidget_WebViewObject \"Story event\\nStory event\\nA newcomer has come to town: practise together to earn the newcomer's trust.\"", screens[1]);
 				Assert.Contains("scene: OrderSetting\n", output);
 				Assert.Contains("scene: MyPage\n", again);
 				Assert.DoesNotContain("scene: Adventure", again);
 				Client client = SignIn(port, platformId);
 				StoryGameEventData story = null;
 				client.Recv_game_event_data_notify_completed += n => story = n.story_event_data.Single();
-				client.send_cheat_command((uint)CHEAT_ID.EVENT_INIT, new[] { "1" });
+				client.send_cheat_command((uint)CHEAT_ID.EVENT_INIT, new[] { "3" });
 				client.send_load();
 				Run(client, () => story != null);
 				Assert.Empty(story.read_number);
-			}, "story-event=1");
+			}, "story-event=3");
 		}
 
 		/// <summary>
-		/// With an event for the town's information character on the server, it stands in the town beside the stadium's
-		/// character, and its balloon (the second) opens the event's message on the team's member; OK reads the event
+		/// With an event for the town's information character on the server (event 2), it stands in the town beside the stadium's
+		/// character, and its balloon (the second) opens the event's message (its talk of the event's priority) on the team's member; OK reads the event
 		/// (read_town_chara_event) and leads to OrderSetting; the next start brings the character no more.
 		/// </summary>
 		[Fact]
@@ -130,10 +129,10 @@ namespace Selsatia.Tests
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 1, output);
 				Assert.Contains("mDialogTownCharaMessage\n", screens[0]);
-				Assert.Contains("mMessage \"[ffffff]Town chara message 6: text\"", screens[0]);
+				Assert.Contains("mMessage \"[ffffff]Town chara message 11: text\"", screens[0]);
 				Assert.Contains("scene: OrderSetting\n", screens[0]);
 				Assert.Single(Regex.Matches(Screens(again)[0], "chara_blue_0001\\(Clone\\)\n"));
-			}, "town-chara-event=4");
+			}, "town-chara-event=2");
 		}
 
 		/// <summary>
@@ -274,7 +273,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap Global/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "tap MyPageScene/mFooterUI/mShopButton/mButton\nwait 5\nscreen\ntap GlobalSystemUI/MaintenanceDialogUI/mCloseButtonUI\nwait 5\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 2, output);
 				Assert.Contains("mUIWidget_WebViewObject \"Maintenance\\nMaintenance\\nThe server is under maintenance.\"", screens[0]);
