@@ -97,6 +97,7 @@ namespace Selsatia.Player
 			["Selsatia.Scenes.MemberList.MemberInfoUI.mSkillScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Scenes.MemberList.SkillNameUI" },
 			["Selsatia.Common.ScoreSheet.ScoreScrollUI.mScrollUI.mScrollItemPrefab"] = new[] { "Selsatia.Common.ScoreScrollItemUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mPlacePrefabObject"] = new[] { "Selsatia.Scenes.MyPage2.PlaceUI" },
+			["Selsatia.Scenes.MyPage2.PlaceUI.mSubRangeEffectBorderOriginal"] = new[] { "Selsatia.Scenes.MyPage2.RangeEffectBorderUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mBuildingPrefab"] = new[] { "Selsatia.Scenes.MyPage2.BuildingUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mIconGameObject"] = new[] { "Selsatia.Scenes.MyPage2.IconUI" },
 			["Selsatia.Scenes.MyPage2.TownUIFactory.mShadowPrefab"] = new[] { "Selsatia.Scenes.MyPage2.ShadowUI" },

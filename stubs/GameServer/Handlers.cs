@@ -42,19 +42,31 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Places one building of the player's stock; its inventory row goes back with the reply.</summary>
+		/// <summary>
+		/// Places one building of the player's stock, or, with none in stock, one bought for its row's buy_cost of draft
+		/// points (told with buy_building_consumption_data_notify; refused beyond them); its inventory row goes back with the reply.
+		/// </summary>
 		public override bool mock_recv_set_building(CJsonMockRecvParamSetBuilding param)
 		{
 			if (mPlayer == null) return true;
-			BuildingInventoryData stock = mPlayer.Inventory.FirstOrDefault(b => b.building_id == param.building_id);
+			BuildingInventoryData stock = mPlayer.Stock(param.building_id);
+			bool stocked = stock.stack_num > 0;
+			uint cost = stocked ? 0 : uint.Parse(MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id)[17]);
 			var reply = new CJsonMockSendParamSetBuildingR();
-			if (stock == null || stock.stack_num == 0)
+			if (mPlayer.Data.draft_point < cost)
 			{
-				reply.setResult(RESULT_CODE.ERROR_GENERIC);
+				reply.setResult(RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY);
 				mRefused = true;
 				return mock_send_set_building_r(reply);
 			}
-			stock.stack_num--;
+			if (stocked) stock.stack_num--;
+			else
+			{
+				mPlayer.Data.draft_point -= cost;
+				var buy = new CJsonMockSendParamBuyBuildingConsumptionDataNotify { buy_cost = cost };
+				buy.setBuyBuildingConsumptionType(BUY_BUILDING_CONSUMPTION_TYPE.DRAFT_POINT);
+				mock_send_buy_building_consumption_data_notify(buy);
+			}
 			Place(param);
 			mock_send_set_building_r(reply);
 			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });

@@ -19,15 +19,15 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// A player who has played the tutorial (a first launch to the Title, then the tutorial ended on the
 		/// server for the platform id the device signed in with) starts again: Start, Title, then MyPage,
-		/// which lays out the town and plays its event queue to TOP, where the footer's buttons answer.
+		/// which lays out the town and plays its event queue to TOP, where the header shows the team and the footer's buttons answer.
 		/// </summary>
 		[Fact]
 		public void SecondStartOfAPlayerPastTheTutorialGoesFromTitleToMyPage()
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port);
-				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + "tap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
+				string data = PastTheTutorial(port, named: true);
+				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + "screen\ntap MyPageScene/mFooterUI/mOrderButton/mButton\nwait 5\nquit\n", null, data, port);
 				int start = output.IndexOf("scene: Start\n");
 				int title = output.IndexOf("scene: Title\n");
 				int myPage = output.IndexOf("scene: MyPage\n");
@@ -36,6 +36,7 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("Exception", output.Substring(myPage, order - myPage));
 				Assert.DoesNotContain("scene: FirstStarting", output);
 				Assert.DoesNotContain("scene: Adventure", output);
+				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", Shown(output, "mUserInfoUI"));
 			});
 		}
 
@@ -72,7 +73,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// A second building (the product building, on the list's last tab) would go to the plot the first took: dragged onto
-		/// another free plot, it is placed there. The town's view switched to an area effect's boost (the view slide's fourth),
+		/// another free plot, it is placed there. Its product's draft points buy a second of the first kind, which stands
+		/// dragged onto a third plot, the points falling by its price. The town's view switched to an area effect's boost (the view slide's fourth),
 		/// then to the batters' practice cells (its second), lays the plots out bare: the building stands hidden.
 		/// </summary>
 		[Fact]
@@ -84,11 +86,16 @@ namespace Selsatia.Tests
 				string output = PlayerRun.Play(PlayerRun.TapStart + TakeLoginBonus + PlaceFirstBuilding
 					+ "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-6/mButtonUI\nwait 3\n"
 					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\n"
-					+ "drag MyPageScene/mSetBuildingUI/mBuilding/mButtonUI MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_2_3/mPlace\nwait 1\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\nscreen\n"
+					+ "drag MyPageScene/mSetBuildingUI/mBuilding/mButtonUI MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_2_3/mPlace\nwait 1\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 30\n"
+					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 3\ntap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mButtonUI\nwait 3\n"
+					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\n"
+					+ "drag MyPageScene/mSetBuildingUI/mBuilding/mButtonUI MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_1/mPlace\nwait 1\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\nscreen\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mChangeButtonUI\nwait 3\ntap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject4\nwait 3\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject2\nwait 3\nscreen\nquit\n", null, data, port);
 				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_3"));
 				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_2_3"));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_1"));
+				Assert.Contains("mDraftPointLabelUI \"10\"", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "mUserInfoUI"));
 				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});

@@ -541,6 +541,7 @@ namespace Selsatia.Scenes.MyPage2
             // made on this page.
             GameData.SceneData.MyPageData.SetBeforeDraftPoint(GameData.SceneData.MyPageData.DraftPoint);
             TopUIScene.UpdateDraftPointUI(GameData.SceneData.MyPageData.DraftPoint);
+            TopUIScene.UpdateTeamInfo();
             // Auto-update stays off while this page is open. DoOnDestroy turns it back on and
             // redraws from MngDraftPoint.Value.
             TopUIScene.IsAutoUpdateDraftpointUI = false;
