@@ -115,10 +115,13 @@ namespace GameServer
 		{
 			get
 			{
-				int played = Rounds.Count(r => r.match_time <= UnixTime(mPlayer.Now));
+				int played = RoundsPlayed;
 				return played >= ROUND_NUM ? SEASON_DELIMITER_TYPE.SEASON_OFF : SEASON_DELIMITER_TYPE.MONTH_3_4 + Math.Max(0, played - 1) / MONTH_ROUND_NUM;
 			}
 		}
+
+		/// <summary>The rounds whose hour has come on the player's clock.</summary>
+		public int RoundsPlayed { get { return Rounds.Count(r => r.match_time <= UnixTime(mPlayer.Now)); } }
 
 		/// <summary>The month (MONTH_3_4 to MONTH_9) a round (by its number, from 1) is played in.</summary>
 		public static SEASON_DELIMITER_TYPE MonthOf(int matchNum)

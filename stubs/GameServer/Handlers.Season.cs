@@ -91,9 +91,13 @@ namespace GameServer
 		/// <summary>The season's part of a frame the client waits for (Values.Fill hands each frame here).</summary>
 		public void FillSeason(object param)
 		{
-			// The world's matching is over once the player's league stands (made at his first login).
+			// The world's matching is over once the player's league stands (made at his first login); its match count is the rounds played.
 			var world = param.GetType().GetField("world_data");
-			if (world != null && world.GetValue(param) is NewWorldData worldData) worldData.season_status = (byte)SEASON_STATUS.OUT;
+			if (world != null && world.GetValue(param) is NewWorldData worldData)
+			{
+				worldData.season_status = (byte)SEASON_STATUS.OUT;
+				worldData.match_num = (ushort)League.RoundsPlayed;
+			}
 			var confirm = param as CGameClientProtocol.CJsonMockSendParamSwitchSeasonConfirmNotify;
 			if (confirm != null) confirm.is_switch_season = (byte)(IsSeasonOver ? 1 : 0);
 			var ranking = param as CGameClientProtocol.CJsonMockSendParamSeasonRankingNotify;

@@ -72,7 +72,7 @@ namespace GameServer
 			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
 		}
 
-		/// <summary>Takes a placed building back into the player's stock; an unknown one is answered with error_notify, as the client waits for.</summary>
+		/// <summary>Takes a placed building down for its draft points (the client keeps no stock of it); an unknown one is answered with error_notify, as the client waits for.</summary>
 		public override bool mock_recv_remove_building(CJsonMockRecvParamRemoveBuilding param)
 		{
 			if (mPlayer == null) return true;
@@ -83,7 +83,6 @@ namespace GameServer
 			}
 			mPlayer.Placed.Remove(param.building_unique_id);
 			Removed(param.building_unique_id, building);
-			mPlayer.Stock(building).stack_num++;
 			return mock_send_remove_building_r(new CJsonMockSendParamRemoveBuildingR());
 		}
 

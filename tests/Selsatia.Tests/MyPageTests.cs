@@ -37,6 +37,7 @@ namespace Selsatia.Tests
 				Assert.DoesNotContain("scene: FirstStarting", output);
 				Assert.DoesNotContain("scene: Adventure", output);
 				Assert.Contains("mTeamNameLabelUI \"Prefecture 1Nine\"", Shown(output, "mUserInfoUI"));
+				Assert.Matches("mLeagueRankLabelUI \"[1-3]\"", Shown(output, "mUserInfoUI"));
 			});
 		}
 
