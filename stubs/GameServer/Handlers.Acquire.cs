@@ -65,7 +65,7 @@ namespace GameServer
 		/// The closed draft's result by team of the asking player's group: each team the candidates it bet on with its
 		/// share of their points, those it won ranked in the order drawn. Each candidate goes by lottery to one of the
 		/// teams that bet on it, weighted by their points and drawn from its card id (as a game from its schedule id: the
-		/// same bets draw the same winner), and joins the winner's team.
+		/// same bets draw the same winner), and comes to the winner's team (Player.Acquire).
 		/// </summary>
 		public DraftResultTeamData[] DraftResult(Player asking)
 		{
@@ -76,9 +76,8 @@ namespace GameServer
 				byte winner = chara.Value.First(t => (draw -= t.Value) < 0).Key;
 				mDraftWinners[chara.Key] = winner;
 				Player team = mByPlatform.Values.First(p => p.Data.idx == winner);
-				NewDraftCharaData won = candidates[chara.Key - 1];
-				team.Members.Add(Handlers.AtCardStats(new NewMemberData { member_id = team.NextUniqueId++, idx = (uint)team.Members.Count + 1, card_id = won.card_id, level = 1,
-					contract_period = (byte)team.Data.year, contract_period_end = (byte)(team.Data.year + won.contract_period) }, Handlers.MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == won.card_id)));
+				uint card = candidates[chara.Key - 1].card_id;
+				team.DraftWon[card] = team.Acquire(team.NewMember(card), true);
 			}
 			// The asking player's group: his team, the other teams that bet, then his league's computer teams, as many as the league holds.
 			IEnumerable<NewTeamData> teams = new[] { asking }.Concat(mByPlatform.Values.Where(p => p != asking && mBets.Values.Any(t => t.ContainsKey(p.Data.idx)))).Select(p => p.Team())
@@ -117,12 +116,18 @@ namespace GameServer
 			return MasterRows("cl_new_character").Where(c => c[4] == "DRAFT").ToList();
 		}
 
-		private void AddMember(uint card)
+		/// <summary>
+		/// Tells the player's client where new members went (Player.Acquire): into the team (new_member_data_list_notify), the
+		/// warehouse (add_depot_member_data_list_notify) or the present box (present_box_data_list_notify, the whole box).
+		/// </summary>
+		private bool Tell(IEnumerable<object> got)
 		{
-			// He joins this year for his card's contract years (the year the client counts from, and his last), at the card's minimum stats.
-			string[] row = MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == card);
-			mPlayer.Members.Add(AtCardStats(new NewMemberData { member_id = mPlayer.NextUniqueId++, idx = (uint)mPlayer.Members.Count + 1, card_id = card, level = 1,
-				contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + (row == null ? 0 : byte.Parse(row[24]))) }, row));
+			NewMemberData[] joined = got.OfType<NewMemberData>().ToArray();
+			DepotMemberData[] depot = got.OfType<DepotMemberData>().ToArray();
+			if (joined.Length > 0) mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = joined });
+			if (depot.Length > 0) mock_send_add_depot_member_data_list_notify(new CJsonMockSendParamAddDepotMemberDataListNotify { depot_member_data = depot });
+			if (got.OfType<PresentBoxData>().Any()) Send("present_box_data_list_notify");
+			return true;
 		}
 
 		/// <summary>The cl_new_character rows of the cards that come by a route (gacha or draft); a card of route NONE joins no lineup or team by itself.</summary>
@@ -153,13 +158,17 @@ namespace GameServer
 			return mock_send_gacha_order_list_notify(new CJsonMockSendParamGachaOrderListNotify { gacha_order_data = MasterRows("cl_gacha_order").Select(GachaOrder).ToArray() });
 		}
 
-		/// <summary>A draw of the single or multi count of an order: its cost is taken, then as many cards as drawn join the team (new_member_data_list_notify).</summary>
+		/// <summary>
+		/// A draw of the single or multi count of an order, where the warehouse and the present box have places for them all
+		/// (as the client checks first): its cost is taken, then the cards drawn go to the warehouse, once it is full to the present box.
+		/// </summary>
 		public override bool mock_recv_gacha_lottery(CJsonMockRecvParamGachaLottery param)
 		{
 			if (mPlayer == null) return true;
 			var reply = new CJsonMockSendParamGachaLotteryR();
 			string[] row = MasterRows("cl_gacha_order").FirstOrDefault(c => uint.Parse(c[0]) == param.gacha_order_id);
-			RESULT_CODE result = row == null ? RESULT_CODE.ERROR_GACHA_OUT_OF_PERIOD : Pay(GachaOrder(row), row, param.count);
+			RESULT_CODE result = row == null ? RESULT_CODE.ERROR_GACHA_OUT_OF_PERIOD
+				: mPlayer.FreePlaces() < param.count ? RESULT_CODE.ERROR_GACHA_STRAGE_LIMIT_OVER : Pay(GachaOrder(row), row, param.count);
 			if (result != RESULT_CODE.SUCCESS)
 			{
 				reply.setResult(result);
@@ -167,16 +176,16 @@ namespace GameServer
 				return mock_send_gacha_lottery_r(reply);
 			}
 			uint[] cards = CardIds();
-			int before = mPlayer.Members.Count;
 			var drawn = new List<GachaResultData>();
+			var got = new List<object>();
 			for (uint i = 0; i < param.count && cards.Length > 0; i++)
 			{
 				uint card = cards[mRandom.Next(cards.Length)];
-				AddMember(card);
+				got.Add(mPlayer.Acquire(mPlayer.NewMember(card), false));
 				drawn.Add(new GachaResultData(card));
 			}
 			mock_send_gacha_result_list_notify(new CJsonMockSendParamGachaResultListNotify { gacha_result_data = drawn.ToArray() });
-			mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = mPlayer.Members.Skip(before).ToArray() });
+			Tell(got);
 			Send("get_player_info_notify");
 			return mock_send_gacha_lottery_r(reply);
 		}
@@ -307,8 +316,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The draft's result (new_get_draft_result) and the last draft's (get_prev_draft_result): once the draft has
-		/// closed, its lottery (Players.DraftResult), with the members the player's team won (new_member_data_list_notify:
-		/// the newest member of each card won, whom the lottery made); before, there is none and only the player's own team is named.
+		/// closed, its lottery (Players.DraftResult), with where the members the player's team won went, told once (Tell);
+		/// before, there is none and only the player's own team is named.
 		/// </summary>
 		private bool SendDraftResult()
 		{
@@ -316,7 +325,9 @@ namespace GameServer
 			bool closed = mPlayer.DraftStatus == DRAFT_PROGRESS_STATUS.RESULT;
 			DraftResultTeamData[] teams = closed ? mPlayers.DraftResult(mPlayer) : new[] { new DraftResultTeamData(mPlayer.Team(), 1, new DraftTargetCharaData[0]) };
 			uint[] won = teams[0].chara_list.Where(c => c.target_rank != 0).Select(c => c.card_id).ToArray();
-			if (won.Length > 0) mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = won.Select(card => mPlayer.Members.Where(m => m.card_id == card).MaxBy(m => m.member_id)).Where(m => m != null).ToArray() });
+			var got = new List<object>();
+			foreach (uint card in won) if (mPlayer.DraftWon.Remove(card, out object member)) got.Add(member);
+			Tell(got);
 			mock_send_is_exist_prev_draft_result_notify(new CJsonMockSendParamIsExistPrevDraftResultNotify { is_exist_prev_data = (byte)(closed ? 1 : 0) });
 			return mock_send_new_get_draft_result_notify(new CJsonMockSendParamNewGetDraftResultNotify { team_data = teams });
 		}
@@ -343,14 +354,15 @@ namespace GameServer
 			});
 		}
 
-		/// <summary>Signs a buy-it-now offer for its draft points; the card joins the team (new_member_data_list_notify).</summary>
+		/// <summary>Signs a buy-it-now offer for its draft points, where the warehouse or the present box has a place (as the client checks first); the card goes to the warehouse, once it is full to the present box.</summary>
 		public override bool mock_recv_bet_summary_draft_chara(CJsonMockRecvParamBetSummaryDraftChara param)
 		{
 			if (mPlayer == null) return true;
 			var reply = new CJsonMockSendParamBetSummaryDraftCharaR();
 			SummaryDraftCharaData offer = mPlayer.Summary().FirstOrDefault(c => c.summary_draft_unique_id == param.summary_draft_unique_id && c.is_get == 0);
 			RESULT_CODE result = offer == null ? RESULT_CODE.ERROR_SUMMARY_DRAFT_CHARA_OUT_TERM
-				: mPlayer.Data.draft_point < offer.need_bet_point ? RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY : RESULT_CODE.SUCCESS;
+				: mPlayer.Data.draft_point < offer.need_bet_point ? RESULT_CODE.ERROR_INSUFFICIENT_CURRENCY_QUANTITY
+				: mPlayer.FreePlaces() < 1 ? RESULT_CODE.ERROR_PRESENT_NUM_LIMIT : RESULT_CODE.SUCCESS;
 			if (result != RESULT_CODE.SUCCESS)
 			{
 				reply.setResult(result);
@@ -359,8 +371,7 @@ namespace GameServer
 			}
 			mPlayer.Data.draft_point -= offer.need_bet_point;
 			offer.is_get = 1;
-			AddMember(offer.card_id);
-			mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = new[] { mPlayer.Members.Last() } });
+			Tell(new[] { mPlayer.Acquire(mPlayer.NewMember(offer.card_id), false) });
 			mock_send_update_summary_chara_notify(new CJsonMockSendParamUpdateSummaryCharaNotify { summary_draft_chara_data = new[] { offer } });
 			Send("get_player_info_notify");
 			return mock_send_bet_summary_draft_chara_r(reply);

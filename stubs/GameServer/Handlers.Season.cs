@@ -67,17 +67,13 @@ namespace GameServer
 		}
 
 		/// <summary>The next year: the retirees go, the new members and the skills come, and a new league begins.</summary>
-		public void SwitchSeason()
+		public List<object> SwitchSeason()
 		{
 			SeasonEnd end = End;
 			PrevRanking = Handlers.Ranking(this).Ranking;
 			PrevTeams = League.Teams.ToArray();
 			Members.RemoveAll(m => end.Retire.Contains(m));
-			foreach (NewMemberData member in end.Supply)
-			{
-				member.idx = (uint)Members.Count + 1;
-				Members.Add(member);
-			}
+			List<object> supply = end.Supply.Select(member => Acquire(member, true)).ToList();
 			foreach (SeasonGetSkillData got in end.Skills)
 			{
 				NewMemberData member = Members.FirstOrDefault(m => m.member_id == got.member_id);
@@ -86,6 +82,7 @@ namespace GameServer
 			Data.year++;
 			mSeasonEnd = null;
 			mLeague = null;
+			return supply;
 		}
 
 		/// <summary>The season's part of a frame the client waits for (Values.Fill hands each frame here).</summary>
@@ -367,13 +364,11 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>The switch seen: the next year begins; its new members (new_member_data_list_notify), teams and standings go back with the reply.</summary>
+		/// <summary>The switch seen: the next year begins; where its new members went (Tell), teams and standings go back with the reply.</summary>
 		public override bool mock_recv_show_switch_season(CJsonMockRecvParamShowSwitchSeason param)
 		{
 			if (mPlayer == null) return true;
-			NewMemberData[] supply = mPlayer.End.Supply.ToArray();
-			mPlayer.SwitchSeason();
-			return mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = supply });
+			return Tell(mPlayer.SwitchSeason());
 		}
 
 		/// <summary>Forgets one of a member's skills (the retirement's skill dialog, when a new one has no free slot).</summary>

@@ -53,8 +53,7 @@ namespace GameServer
 			uint card;
 			if (args.Length > 0 && uint.TryParse(args[0], out card))
 			{
-				AddMember(card);
-				mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = new[] { mPlayer.Members.Last() } });
+				Tell(new[] { mPlayer.Acquire(mPlayer.NewMember(card), true) });
 			}
 			else mPlayer.Data.tutorial_id++;
 			mock_send_get_player_tutorial_id_notify(new CJsonMockSendParamGetPlayerTutorialIdNotify { tutorial_id = mPlayer.Data.tutorial_id });

@@ -1,6 +1,6 @@
 // Stand-in for the game server: the team screens' requests (warehouse, equipment, evolution, team info,
-// push setting), answered from the player's state. The warehouse and the equipment are made at the first
-// member data request, one per row of the character and equipment masters.
+// push setting), answered from the player's state. The warehouse and the equipment are made when first
+// needed, one per row of the character and equipment masters.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +48,26 @@ namespace GameServer
 			Starting = order.Where(o => o.member_type == (byte)MATCH_MEMBER_TYPE.STARTING).ToArray();
 			Bench = order.Where(o => o.member_type == (byte)MATCH_MEMBER_TYPE.BENCH).ToArray();
 		}
+
+		/// <summary>Makes the player's warehouse and equipment once: a depot member per character of a route and an equipment per equipment row.</summary>
+		public void MakeTeamStock()
+		{
+			if (Depot != null) return;
+			Depot = new List<DepotMemberData>();
+			Equips = new List<EquipData>();
+			foreach (string[] row in Handlers.RouteCards())
+			{
+				byte contractMin = byte.Parse(row[24]);
+				Depot.Add(new DepotMemberData(NextUniqueId++, Data.user_id, uint.Parse(row[0]), contractMin, Handlers.DefaultSkills(row), 1));
+			}
+			var random = new Random((int)Data.user_id);
+			foreach (string[] row in Handlers.MasterRows("cl_equip"))
+			{
+				Func<ushort> roll = () => (ushort)random.Next(1, 11);
+				Equips.Add(new EquipData(NextUniqueId++, Data.user_id, 0, ulong.Parse(row[0]),
+					roll(), roll(), roll(), roll(), roll(), roll(), roll(), uint.Parse(row[4]), 0));
+			}
+		}
 	}
 
 	public partial class Handlers
@@ -80,24 +100,9 @@ namespace GameServer
 			return card.Skip(66).Take(int.Parse(card[65])).Select(uint.Parse).ToArray();
 		}
 
-		/// <summary>Makes the player's warehouse and equipment once: a depot member per character of a route and an equipment per equipment row.</summary>
 		private void MakeTeamStock()
 		{
-			if (mPlayer.Depot != null) return;
-			mPlayer.Depot = new List<DepotMemberData>();
-			mPlayer.Equips = new List<EquipData>();
-			foreach (string[] row in RouteCards())
-			{
-				byte contractMin = byte.Parse(row[24]);
-				mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(row[0]), contractMin, DefaultSkills(row), 1));
-			}
-			var random = new Random((int)mPlayer.Data.user_id);
-			foreach (string[] row in MasterRows("cl_equip"))
-			{
-				Func<ushort> roll = () => (ushort)random.Next(1, 11);
-				mPlayer.Equips.Add(new EquipData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, 0, ulong.Parse(row[0]),
-					roll(), roll(), roll(), roll(), roll(), roll(), roll(), uint.Parse(row[4]), 0));
-			}
+			mPlayer.MakeTeamStock();
 		}
 
 		/// <summary>The equipment type (cl_equip column 2) of an equipment id.</summary>
@@ -123,13 +128,13 @@ namespace GameServer
 			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
 		}
 
-		/// <summary>Contracts warehouse members: each becomes a member of the team from this year, for his warehouse contract years, at his card's minimum stats (cl_new_character columns 45-51), as a new team's members are.</summary>
+		/// <summary>Contracts warehouse members where the team has room for them all within the client's caps (Player.HasRoom): each becomes a member of the team from this year, for his warehouse contract years, at his card's minimum stats (cl_new_character columns 45-51), as a new team's members are, where OrderSetting lists him (Player.Join).</summary>
 		public override bool mock_recv_contract_depot_member(CJsonMockRecvParamContractDepotMember param)
 		{
 			if (mPlayer == null) return true;
 			MakeTeamStock();
 			List<DepotMemberData> taken = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToList();
-			if (taken.Count == 0 || taken.Count != param.depot_member_id_list.Length)
+			if (taken.Count == 0 || taken.Count != param.depot_member_id_list.Length || !mPlayer.HasRoom(taken.Select(d => d.card_id).ToArray()))
 			{
 				var refused = new CJsonMockSendParamContractDepotMemberR();
 				refused.setResult(RESULT_CODE.ERROR_GENERIC);
@@ -140,10 +145,8 @@ namespace GameServer
 			foreach (DepotMemberData depot in taken)
 			{
 				mPlayer.Depot.Remove(depot);
-				NewMemberData member = AtCardStats(new NewMemberData { member_id = depot.depot_member_id, idx = (uint)mPlayer.Members.Count + 1, card_id = depot.card_id, level = 1,
-					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill }, cards[depot.card_id]);
-				mPlayer.Members.Add(member);
-				added.Add(member);
+				added.Add(mPlayer.Join(AtCardStats(new NewMemberData { member_id = depot.depot_member_id, card_id = depot.card_id, level = 1,
+					contract_period = (byte)mPlayer.Data.year, contract_period_end = (byte)(mPlayer.Data.year + depot.contract_period), skill = depot.skill }, cards[depot.card_id])));
 			}
 			return mock_send_new_member_data_list_notify(new CJsonMockSendParamNewMemberDataListNotify { member_data = added.ToArray() });
 		}

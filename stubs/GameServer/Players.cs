@@ -26,6 +26,77 @@ namespace GameServer
 		public readonly HashSet<ulong> PresentsTaken = new HashSet<ulong>();
 		public readonly List<ItemData> Items = new List<ItemData>();
 
+		/// <summary>The places of the client's warehouse (MngDepotMemberData's limit).</summary>
+		public const int DepotPlaces = 100;
+		/// <summary>What each card the player's team won at the draft's lottery became (Acquire), until his result tells it.</summary>
+		public readonly Dictionary<uint, object> DraftWon = new Dictionary<uint, object>();
+
+		/// <summary>A new member of a card: he joins this year for his card's contract years (the year the client counts from, and his last), at the card's minimum stats.</summary>
+		public NewMemberData NewMember(uint card)
+		{
+			string[] row = Handlers.MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == card);
+			return Handlers.AtCardStats(new NewMemberData { member_id = NextUniqueId++, card_id = card, level = 1,
+				contract_period = (byte)Data.year, contract_period_end = (byte)(Data.year + (row == null ? 0 : byte.Parse(row[24]))) }, row);
+		}
+
+		/// <summary>The places free for new members, as the client's draw and signing checks count them: the warehouse's, then the present box's not received (PresentBoxDataWithMst.MAX_COUNT).</summary>
+		public int FreePlaces()
+		{
+			MakeTeamStock();
+			return Math.Max(0, DepotPlaces - Depot.Count) + Math.Max(0, Selsatia.Common.PresentBoxDataWithMst.MAX_COUNT - Presents.Count(p => p.recv_flag == 0));
+		}
+
+		/// <summary>
+		/// Whether the team has room for members of these cards, within the client's caps (MemberDataWithMstExtensions.IsLimit*:
+		/// 18 pitchers, 17 fielders, 35 in all), each counted by his card's top position as the client reads it (DefencePositionManager:
+		/// the last of the position ranks, cl_new_character columns 73-81 from the pitcher's, ranked S).
+		/// </summary>
+		public bool HasRoom(params uint[] cards)
+		{
+			HashSet<uint> pitchers = new HashSet<uint>(Handlers.MasterRows("cl_new_character").Where(c => Array.LastIndexOf(c, "S", 80, 9) == 72).Select(c => uint.Parse(c[0])));
+			int pitching = Members.Count(m => pitchers.Contains(m.card_id)) + cards.Count(pitchers.Contains);
+			return Members.Count + cards.Length <= 35 && pitching <= 18 && Members.Count + cards.Length - pitching <= 17;
+		}
+
+		/// <summary>
+		/// A member joins the team where OrderSetting lists him: in training while its two places for his side (pitchers,
+		/// fielders) are free, else on the bench (a pitcher in relief), which has room for him within the caps.
+		/// </summary>
+		public NewMemberData Join(NewMemberData member)
+		{
+			Func<NewMemberData, bool> pitcher = m => m.def_position == (byte)DEF_POSITION.NO_1_PITCHER;
+			if (Members.Count(m => m.member_type == (byte)MATCH_MEMBER_TYPE.TRAINING && pitcher(m) == pitcher(member)) >= 2)
+			{
+				member.member_type = (byte)MATCH_MEMBER_TYPE.BENCH;
+				if (pitcher(member)) member.pitcher_type = (byte)PITCHER_TYPE.RELIEF;
+			}
+			member.idx = (uint)Members.Count + 1;
+			Members.Add(member);
+			return member;
+		}
+
+		/// <summary>
+		/// Where a new member goes. One who comes to the team (join: a designated draft, the draft's lottery, the season's new
+		/// members) joins it within the caps; one drawn or signed, or past the caps, goes to the warehouse, as the client's
+		/// draw and signing checks expect, and once it is full to the present box, as a card present. What he became: his
+		/// NewMemberData, DepotMemberData or PresentBoxData.
+		/// </summary>
+		public object Acquire(NewMemberData member, bool join)
+		{
+			if (join && HasRoom(member.card_id)) return Join(member);
+			MakeTeamStock();
+			if (Depot.Count < DepotPlaces)
+			{
+				string[] card = Handlers.MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == member.card_id);
+				var depot = new DepotMemberData(member.member_id, Data.user_id, member.card_id, (byte)(member.contract_period_end - member.contract_period), card == null ? new uint[0] : Handlers.DefaultSkills(card), 1);
+				Depot.Add(depot);
+				return depot;
+			}
+			var present = new PresentBoxData { present_id = NextUniqueId++, present_type = (int)PRESENT_TYPE.CHARA, amount = 1, message = "The warehouse was full.", present_detail_id = member.card_id };
+			Presents.Add(present);
+			return present;
+		}
+
 		/// <summary>Takes num of an item stack, where it holds that many; a stack used up is gone.</summary>
 		public void TakeItem(ulong uniqueId, uint num)
 		{

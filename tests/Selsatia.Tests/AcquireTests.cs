@@ -97,24 +97,58 @@ namespace Selsatia.Tests
 		private const string OpenAddition = "tap MyPageScene/mFooterUI/mAdditionButton/mButton\nwait 2\n";
 		private const string GachaByGameMoney = "tap GachaScene/ScrollUI/mScrollUI/mPrefab1/mBannerUI\nwait 1\n";
 
-		/// <summary>Gacha from the footer's addition dialog: ten draws for game money play the lottery and show ten cards in the result dialog, then one draw shows one, and its member card opens.</summary>
+		/// <summary>
+		/// Gacha from the footer's addition dialog, the warehouse five places short of full: ten draws for game money first warn
+		/// that the warehouse is full, then play the lottery and show ten cards in the result dialog; one draw, the warehouse
+		/// full, warns again and shows one, and its member card opens. The first five drawn fill the warehouse, the other six
+		/// wait in the present box, and none joins the team.
+		/// </summary>
 		[Fact]
 		public void GachaDrawsTenAndOneForGameMoney()
 		{
-			string output = PlayFromMyPage(OpenAddition + "tap mGachaButton\nwait 10\n" + GachaByGameMoney
-				+ "tap GachaScene/MainBannerUI/mMultiExecButtonUI/mButtonUI\nwait 1\nscreen\ntap mOkButtonUI\nwait 25\nscreen\n"
-				+ "tap GachaScene/DialogUI/GachaResultDialog/mCloseButtonUI\nwait 2\n"
-				+ "tap GachaScene/MainBannerUI/mSingleExecButtonUI/mButtonUI\nwait 1\nscreen\ntap mOkButtonUI\nwait 13\nscreen\n");
-			string[] screens = output.Split("screen: ");
-			Assert.Equal(5, screens.Length);
-			Assert.Contains("Gacha currency game money ex format: 1000[", screens[1]);
-			Assert.Contains("Gacha gacha result name format: Gacha order 2", screens[2]);
-			Assert.Contains("mCardTextureUIList9", screens[2]);
-			Assert.Contains("mCloseButtonUI", screens[2]);
-			Assert.Contains("Gacha currency game money ex format: 100[", screens[3]);
-			Assert.Contains("mCardTextureUIList0", screens[4]);
-			Assert.DoesNotContain("mCardTextureUIList1", screens[4]);
-			Assert.Contains("MemberAcquiredUI", screens[4]);
+			const string Warned = "wait 1\nscreen\ntap GachaScene/DialogUI/WarehouseLimitDialog/mYesButtonUI\nwait 1\nscreen\n";
+			string output = null;
+			DepotMemberData[] depot = null;
+			NewMemberData[] members = null;
+			PresentBoxData[] presents = null;
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port, out string platformId, out Client client);
+				// The warehouse's three route cards and 92 more (the debug menu's ADD_DEPOT_MEMBER): five short of the client's 100.
+				for (int i = 0; i < 92; i++)
+				{
+					bool added = false;
+					client.Recv_cheat_command_r_completed_once += r => added = true;
+					client.send_cheat_command((uint)CHEAT_ID.ADD_DEPOT_MEMBER, new[] { "1" });
+					Run(client, () => added);
+				}
+				output = PlayerRun.Play(PlayerRun.StartToMyPage + OpenAddition + "tap mGachaButton\nwait 10\n" + GachaByGameMoney
+					+ "tap GachaScene/MainBannerUI/mMultiExecButtonUI/mButtonUI\n" + Warned + "tap mOkButtonUI\nwait 25\nscreen\n"
+					+ "tap GachaScene/DialogUI/GachaResultDialog/mCloseButtonUI\nwait 2\n"
+					+ "tap GachaScene/MainBannerUI/mSingleExecButtonUI/mButtonUI\n" + Warned + "tap mOkButtonUI\nwait 13\nscreen\nquit\n", null, data, port);
+				client = SignIn(port, platformId);
+				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
+				client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
+				client.Recv_present_box_data_list_notify_completed += n => presents = n.present_data_list;
+				client.send_new_get_all_member_data();
+				client.send_load();
+				Run(client, () => depot != null && members != null && presents != null);
+			});
+			string[] screens = output.Substring(output.IndexOf("scene: MyPage\n")).Split("screen: ");
+			Assert.Equal(7, screens.Length);
+			Assert.Contains("mLabelUI \"Gacha warehouse limit text\"", screens[1]);
+			Assert.Contains("Gacha currency game money ex format: 1000[", screens[2]);
+			Assert.Contains("Gacha gacha result name format: Gacha order 2", screens[3]);
+			Assert.Contains("mCardTextureUIList9", screens[3]);
+			Assert.Contains("mCloseButtonUI", screens[3]);
+			Assert.Contains("mLabelUI \"Gacha warehouse limit text\"", screens[4]);
+			Assert.Contains("Gacha currency game money ex format: 100[", screens[5]);
+			Assert.Contains("mCardTextureUIList0", screens[6]);
+			Assert.DoesNotContain("mCardTextureUIList1", screens[6]);
+			Assert.Contains("MemberAcquiredUI", screens[6]);
+			Assert.Equal(100, depot.Length);
+			Assert.Equal(6, presents.Count(p => (PRESENT_TYPE)p.present_type == PRESENT_TYPE.CHARA && p.recv_flag == 0));
+			Assert.Equal(12, members.Length);
 		}
 
 		/// <summary>The ten cards drawn stand in the result dialog; a card held opens the detail of the member drawn there.</summary>
@@ -246,15 +280,19 @@ namespace Selsatia.Tests
 				RecvGachaResultListNotify drawn = null;
 				RecvGachaLotteryR reply = null;
 				NewMemberData[] joined = null;
+				DepotMemberData[] stored = null;
 				client.Recv_gacha_result_list_notify_completed += n => drawn = n;
 				client.Recv_gacha_lottery_r_completed += r => reply = r;
 				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
+				client.Recv_add_depot_member_data_list_notify_completed += n => stored = n.depot_member_data;
 				client.send_gacha_lottery(order.gacha_order_id, order.single_count, (int)CONSUMPTION_TYPE.MONEY, string.Empty);
 				Run(client, () => reply != null);
 				Assert.Equal(0, reply.result);
 				Assert.Equal((int)order.single_count, drawn.gacha_result_data.Length);
 				Assert.Equal(money - order.single_cost, client.Player.money);
-				Assert.Equal(drawn.gacha_result_data.Select(d => d.card_id), joined.Select(m => m.card_id));
+				// Drawn members go to the warehouse (the client checks its places before a draw), none to the team.
+				Assert.Equal(drawn.gacha_result_data.Select(d => d.card_id), stored.Select(m => m.card_id));
+				Assert.Null(joined);
 
 				// A count between one and the multi count (what the client offers when the money covers fewer) costs the single cost a draw.
 				money = client.Player.money;
@@ -263,8 +301,16 @@ namespace Selsatia.Tests
 				Run(client, () => reply != null);
 				Assert.Equal(0, reply.result);
 				Assert.Equal(3, drawn.gacha_result_data.Length);
-				Assert.Equal(3, joined.Length);
+				Assert.Equal(3, stored.Length);
 				Assert.Equal(money - 3 * order.single_cost, client.Player.money);
+				DepotMemberData[] depot = null;
+				NewMemberData[] members = null;
+				client.Recv_depot_member_data_list_notify_completed += n => depot = n.depot_member_data;
+				client.Recv_new_all_member_data_notify_completed += n => members = n.member_data;
+				client.send_new_get_all_member_data();
+				Run(client, () => depot != null && members != null);
+				Assert.Equal(3 + (int)order.single_count + 3, depot.Length);
+				Assert.Equal(12, members.Length);
 			});
 		}
 
@@ -343,11 +389,15 @@ namespace Selsatia.Tests
 				Run(client, () => sold);
 				reply = null;
 				NewMemberData[] joined = null;
+				DepotMemberData[] stored = null;
 				client.Recv_new_member_data_list_notify_completed += n => joined = n.member_data;
+				client.Recv_add_depot_member_data_list_notify_completed += n => stored = n.depot_member_data;
 				client.send_bet_summary_draft_chara(offer.summary_draft_unique_id);
 				Run(client, () => reply != null);
 				Assert.Equal(0, reply.result);
-				Assert.Equal(offer.card_id, Assert.Single(joined).card_id);
+				// The signed member goes to the warehouse, as the client's checks before a signing expect.
+				Assert.Equal(offer.card_id, Assert.Single(stored).card_id);
+				Assert.Null(joined);
 			});
 		}
 

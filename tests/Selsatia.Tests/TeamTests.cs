@@ -409,7 +409,8 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// OrderSetting by taps alone: a member contracted from the warehouse is listed in training; the auto-assign
+		/// OrderSetting by taps alone: three fielders contracted from the warehouse are listed, the first two in training's two
+		/// places, the third on the bench; the auto-assign
 		/// (footer) places every fielder; then the second and third batters exchanged, the fourth's and fifth's positions
 		/// exchanged (their position buttons), the bench's first member put in for the sixth and, in the pitchers' list,
 		/// the starting pitcher exchanged with the first reliever; leaving (back) saves the order. The next start shows
@@ -425,13 +426,16 @@ namespace Selsatia.Tests
 				string data = PastTheTutorial(port, out platformId, out client, named: true);
 				NewMemberData[] members = null;
 				DepotMemberData[] depot = null;
-				bool contracted = false;
+				bool contracted = false, added = false;
+				client.Recv_cheat_command_r_completed_once += r => added = true;
+				client.send_cheat_command((uint)CHEAT_ID.ADD_DEPOT_MEMBER, new[] { "17" });
+				Run(client, () => added);
 				client.Recv_new_all_member_data_notify_completed_once += n => members = n.member_data;
 				client.Recv_depot_member_data_list_notify_completed_once += n => depot = n.depot_member_data;
 				client.send_new_get_all_member_data();
 				Run(client, () => members != null && depot != null);
 				client.Recv_contract_depot_member_r_completed_once += r => contracted = true;
-				client.send_contract_depot_member(new[] { depot.First(d => d.card_id == 2).depot_member_id });
+				client.send_contract_depot_member(depot.Where(d => d.card_id == 2 || d.card_id == 3 || d.card_id == 17).Select(d => d.depot_member_id).ToArray());
 				Run(client, () => contracted);
 
 				const string slot = "tap OrderSettingScene/mBatterOrderListUI/{0}/{1}-mPrefabItem(Clone)/{2}\nwait 1\n";
@@ -448,7 +452,8 @@ namespace Selsatia.Tests
 				string[] screens = output.Split("screen: ");
 				Assert.DoesNotContain("Exception", output);
 				Assert.Equal(Enumerable.Range(1, 9).Select(i => "Team member " + i), StartingNames(screens[1]));
-				Assert.Equal(new[] { "New character 2" }, ListNames(screens[1], "mTrainingUI", "mButtonUIList"));
+				Assert.Equal(new[] { "New character 2", "New character 3" }, ListNames(screens[1], "mTrainingUI", "mButtonUIList"));
+				Assert.Equal(new[] { "Team member 12", "New character 17" }, ListNames(screens[1], "mSubMemberUI", "mTrainingUI"));
 				string[] assigned = StartingNames(screens[2]), bench = ListNames(screens[2], "mSubMemberUI", "mTrainingUI");
 				Assert.NotEqual(StartingNames(screens[1]), assigned);
 				Assert.Equal(9, assigned.Length);
