@@ -236,14 +236,20 @@ namespace GameServer
 			}
 		}
 
+		private static bool mGrowthTablesLoaded;
+
 		private static void Grow(NewMemberData member, PARAM_TYPE type, uint add, ref uint exp, ref uint level, ref uint value)
 		{
 			exp += add;
-			// The client's card, level and exp tables, from the master.
-			string master = Path.Combine(Assets.FindDownloads(), "Master");
-			ClNewCharacterTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_new_character.csv")));
-			ClCharacterLevelTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_level.csv")));
-			ClCharacterExpTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_exp.csv")));
+			// The client's card, level and exp tables, from the master (read once).
+			if (!mGrowthTablesLoaded)
+			{
+				string master = Path.Combine(Assets.FindDownloads(), "Master");
+				ClNewCharacterTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_new_character.csv")));
+				ClCharacterLevelTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_level.csv")));
+				ClCharacterExpTable.LoadFromCsv(File.ReadAllText(Path.Combine(master, "cl_character_exp.csv")));
+				mGrowthTablesLoaded = true;
+			}
 			// Exp short of the exp table's first level leaves the level and value as they are.
 			uint reached = exp;
 			if (!ClCharacterExpTable.Items.Any(r => r.Exp <= reached)) return;
