@@ -44,7 +44,7 @@ namespace GameServer
 
 		/// <summary>
 		/// Places one building of the player's stock, or, with none in stock, one bought for its row's buy_cost of draft
-		/// points (told with buy_building_consumption_data_notify; refused beyond them); its inventory row goes back with the reply.
+		/// points (told with buy_building_consumption_data_notify and the player's info; refused beyond them); its inventory row goes back with the reply.
 		/// </summary>
 		public override bool mock_recv_set_building(CJsonMockRecvParamSetBuilding param)
 		{
@@ -66,6 +66,7 @@ namespace GameServer
 				var buy = new CJsonMockSendParamBuyBuildingConsumptionDataNotify { buy_cost = cost };
 				buy.setBuyBuildingConsumptionType(BUY_BUILDING_CONSUMPTION_TYPE.DRAFT_POINT);
 				mock_send_buy_building_consumption_data_notify(buy);
+				Send("get_player_info_notify");
 			}
 			Place(param);
 			mock_send_set_building_r(reply);
