@@ -75,7 +75,7 @@ namespace Selsatia.Tests
 		/// <summary>
 		/// A second building (the product building, on the list's last tab) would go to the plot the first took: dragged onto
 		/// another free plot, it is placed there. Its product's draft points buy a second of the first kind, which stands
-		/// dragged onto a third plot, the points falling by its price. The town's view switched to an area effect's boost (the view slide's fourth),
+		/// dragged onto a third plot, the points falling by its price, too few for another (the list greys it). The town's view switched to an area effect's boost (the view slide's fourth),
 		/// then to the batters' practice cells (its second), lays the plots out bare: the building stands hidden.
 		/// </summary>
 		[Fact]
@@ -91,12 +91,16 @@ namespace Selsatia.Tests
 					+ "tap MyPageScene/mTownUI/mIconUIParent/mIconGameObject(Clone)/mButton\nwait 3\ntap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\ntap BuildingListScene/mBuildingCategoryScrollUI/mScrollUI/ScrollItemRoot/mScrollItemPrefab(Clone)-1/mButtonUI\nwait 3\n"
 					+ "tap BuildingListScene/mBuildingLineupScrollUI/mScrollUI3/mGrid/mItemPrefab0/mBuildButton\nwait 5\n"
 					+ "drag MyPageScene/mSetBuildingUI/mBuilding/mButtonUI MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_1_3_1/mPlace\nwait 1\ntap MyPageScene/mSetBuildingUI/mBuildButton\nwait 8\nscreen\n"
+					+ "tap MyPageScene/mBuildButtonUI/mButtonUI\nwait 5\nscreen\ntap BuildingListScene/mHeaderUI/mBackButtonUI\nwait 5\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mChangeButtonUI\nwait 3\ntap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject4\nwait 3\n"
 					+ "tap MyPageScene/mChangeTownViewButtonUI/mSlideGameObject2\nwait 3\nscreen\nquit\n", null, data, port);
-				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_3"));
-				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_2_3"));
-				Assert.Contains("mBuildingPrefab(Clone)", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "PlaceUI_1_3_1"));
-				Assert.Contains("mDraftPointLabelUI \"10\"", Shown(output.Substring(0, output.LastIndexOf("screen: ")), "mUserInfoUI"));
+				string list = output.Substring(0, output.LastIndexOf("screen: "));
+				string placed = list.Substring(0, list.LastIndexOf("screen: "));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(placed, "PlaceUI_1_3_3"));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(placed, "PlaceUI_1_2_3"));
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(placed, "PlaceUI_1_3_1"));
+				Assert.Contains("mDraftPointLabelUI \"10\"", Shown(placed, "mUserInfoUI"));
+				Assert.Contains("mNotBuyLabelUI \"Building list under draft point\"", Shown(list, "mItemPrefab0"));
 				Assert.DoesNotContain("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
 				Assert.DoesNotContain("Exception", output);
 			});
