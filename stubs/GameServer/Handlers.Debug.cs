@@ -89,7 +89,7 @@ namespace GameServer
 				case CHEAT_ID.ADD_DEPOT_MEMBER:
 					string[] card = MasterRows("cl_new_character").FirstOrDefault(c => uint.Parse(c[0]) == arg(0));
 					if (card == null) break;
-					MakeTeamStock();
+					mPlayer.MakeTeamStock();
 					mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, arg(0), byte.Parse(card[24]), DefaultSkills(card), 1));
 					mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
 					break;
@@ -97,7 +97,7 @@ namespace GameServer
 					// An equipment of cl_equip (equip id, base card id, then its seven stats, each held in the stat's range) joins the stock.
 					string[] equip = MasterRows("cl_equip").FirstOrDefault(r => uint.Parse(r[0]) == arg(0));
 					if (equip == null) break;
-					MakeTeamStock();
+					mPlayer.MakeTeamStock();
 					Func<int, ushort> stat = i => (ushort)Math.Min(arg(i), ushort.MaxValue);
 					mPlayer.Equips.Add(new EquipData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, 0, arg(0), stat(2), stat(3), stat(4), stat(5), stat(6), stat(7), stat(8), uint.Parse(equip[4]), arg(1)));
 					mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });

@@ -95,7 +95,7 @@ namespace GameServer
 				case PRESENT_TYPE.CHARA:
 					string[] card = MasterRows("cl_new_character").FirstOrDefault(c => ulong.Parse(c[0]) == present.present_detail_id);
 					if (card == null) break;
-					MakeTeamStock();
+					mPlayer.MakeTeamStock();
 					for (uint i = 0; i < present.amount; i++)
 						mPlayer.Depot.Add(new DepotMemberData(mPlayer.NextUniqueId++, mPlayer.Data.user_id, uint.Parse(card[0]), byte.Parse(card[24]), DefaultSkills(card), 1));
 					mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });

@@ -100,11 +100,6 @@ namespace GameServer
 			return card.Skip(66).Take(int.Parse(card[65])).Select(uint.Parse).ToArray();
 		}
 
-		private void MakeTeamStock()
-		{
-			mPlayer.MakeTeamStock();
-		}
-
 		/// <summary>The equipment type (cl_equip column 2) of an equipment id.</summary>
 		private static string EquipmentType(ulong equipId)
 		{
@@ -122,7 +117,7 @@ namespace GameServer
 		public override bool mock_recv_new_get_all_member_data(CJsonMockRecvParamNewGetAllMemberData param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			mock_send_order_info_notify(new CJsonMockSendParamOrderInfoNotify { order_info = mPlayer.Order });
 			mock_send_depot_member_data_list_notify(new CJsonMockSendParamDepotMemberDataListNotify { depot_member_data = mPlayer.Depot.ToArray() });
 			return mock_send_get_equip_list_notify(new CJsonMockSendParamGetEquipListNotify { equip_data_list = mPlayer.Equips.ToArray() });
@@ -132,7 +127,7 @@ namespace GameServer
 		public override bool mock_recv_contract_depot_member(CJsonMockRecvParamContractDepotMember param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			List<DepotMemberData> taken = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToList();
 			if (taken.Count == 0 || taken.Count != param.depot_member_id_list.Length || !mPlayer.HasRoom(taken.Select(d => d.card_id).ToArray()))
 			{
@@ -155,7 +150,7 @@ namespace GameServer
 		public override bool mock_recv_sell_depot_member(CJsonMockRecvParamSellDepotMember param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			DepotMemberData[] sold = mPlayer.Depot.Where(d => param.depot_member_id_list.Contains(d.depot_member_id)).ToArray();
 			mPlayer.Depot.RemoveAll(d => sold.Contains(d));
 			uint draftPoint = SellValue(sold.Select(d => d.card_id));
@@ -208,7 +203,7 @@ namespace GameServer
 		public override bool mock_recv_wear_equip(CJsonMockRecvParamWearEquip param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			EquipData equip = mPlayer.Equips.FirstOrDefault(e => e.equip_unique_id == param.equip_unique_id);
 			if (equip == null || !mPlayer.Members.Any(m => m.member_id == param.member_id))
 			{
@@ -226,7 +221,7 @@ namespace GameServer
 		public override bool mock_recv_sell_equip(CJsonMockRecvParamSellEquip param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			List<EquipData> sold = mPlayer.Equips.Where(e => param.equip_unique_id_list.Contains(e.equip_unique_id) && e.equip_member_id == 0).ToList();
 			if (sold.Count != param.equip_unique_id_list.Length)
 			{
@@ -255,7 +250,7 @@ namespace GameServer
 		public override bool mock_recv_evolve_member(CJsonMockRecvParamEvolveMember param)
 		{
 			if (mPlayer == null) return true;
-			MakeTeamStock();
+			mPlayer.MakeTeamStock();
 			var refused = new CJsonMockSendParamEvolveMemberR();
 			NewMemberData member = mPlayer.Members.FirstOrDefault(m => m.member_id == param.base_member_id);
 			string[] row = member == null ? null : MasterRows("cl_character_evolution").FirstOrDefault(r => uint.Parse(r[0]) == member.card_id);
