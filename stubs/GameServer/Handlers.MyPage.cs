@@ -89,10 +89,9 @@ namespace GameServer
 		/// row's alive_time seconds from now; 0: no end), and is told with the add notify of its type, which the client
 		/// reads before the reply to find it at that plot.
 		/// </summary>
-		private void Place(CJsonMockRecvParamSetBuilding param)
+		private void Place(CJsonMockRecvParamSetBuilding param, string[] row)
 		{
 			ulong id = mPlayer.NextUniqueId++;
-			string[] row = MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id);
 			uint alive = uint.Parse(row[13]);
 			var site = new BuildingBaseData(id, param.building_id, param.area_id, param.x_pos, param.y_pos, 1, 0, 0, 0,
 				(alive == 0 ? DateTime.MaxValue : mPlayer.Now.AddSeconds(alive)).ToString("yyyy/MM/dd HH:mm:ss"));

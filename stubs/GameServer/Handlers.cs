@@ -51,7 +51,8 @@ namespace GameServer
 			if (mPlayer == null) return true;
 			BuildingInventoryData stock = mPlayer.Stock(param.building_id);
 			bool stocked = stock.stack_num > 0;
-			uint cost = stocked ? 0 : uint.Parse(MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id)[17]);
+			string[] row = MasterRows("cl_building_base").First(c => uint.Parse(c[0]) == param.building_id);
+			uint cost = stocked ? 0 : uint.Parse(row[17]);
 			var reply = new CJsonMockSendParamSetBuildingR();
 			if (mPlayer.Data.draft_point < cost)
 			{
@@ -68,7 +69,7 @@ namespace GameServer
 				mock_send_buy_building_consumption_data_notify(buy);
 				Send("get_player_info_notify");
 			}
-			Place(param);
+			Place(param, row);
 			mock_send_set_building_r(reply);
 			return mock_send_building_inventory_data_notify(new CJsonMockSendParamBuildingInventoryDataNotify { building_inventory_data_list = stock });
 		}
