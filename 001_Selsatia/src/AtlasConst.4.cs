@@ -872,7 +872,7 @@ public static partial class AtlasConst
 		public static readonly string retirement_icon_explanation_new = "retirement_icon_explanation_new";
 		public static readonly string retirement_icon_skill_new = "retirement_icon_skill_new";
 		public static readonly string scoreboard_line1 = "scoreboard_line1";
-		public static readonly string scoreboard_line2 = "scoreboard_line2 ";
+		public static readonly string scoreboard_line2 = "scoreboard_line2";
 		public static readonly string scoreboard_line3 = "scoreboard_line3";
 		/// <summary>
 		/// Two scoresheet icons sit ahead of the pickup set.
