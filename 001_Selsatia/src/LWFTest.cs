@@ -169,7 +169,7 @@ public sealed class LWFTest : CachableMonoBehaviour
 		{
 			foreach (var obj in mLwfDataList)
 			{
-				if (obj.IsDisp)
+				if (obj.IsDisp && obj.Labels.Count > 0)
 				{
 					// With no label chosen, Labels[0] plays, so at least one label is needed.
 					if (obj.CurrentLabel == 0)
@@ -261,7 +261,10 @@ public sealed class LWFTest : CachableMonoBehaviour
 								// height. A 200x100 animation moves to (-100, 50).
 								lwfUI.SetLocalPosition(new Vector3(-data.LwfObject.lwf.width * 0.5f, data.LwfObject.lwf.height * 0.5f, 0f));
 							}
-							if (data.CurrentLabel == 0)
+							if (data.Labels.Count == 0)
+							{
+							}
+							else if (data.CurrentLabel == 0)
 							{
 								lwfUI.Play(data.Labels[0]);
 							}
