@@ -65,7 +65,7 @@ namespace LordaNia
 			}
 
 			var isMissionClear = IsMissionClear();									// 使用ミッション達成済みか
-			var isSetLimitNum = SetLimitNum > MngMyTownData.GetBuildCount( BuildingId );// 建物の限界数にいっていないか
+			var isSetLimitNum = SetLimitNum == 0 || SetLimitNum > MngMyTownData.GetBuildCount( BuildingId );// 建物の限界数にいっていないか
 			var isBuyCost = MngDraftPoint.Value >= BuyCost;							// ドラフトポイント足りているか
 			var isNeedStadiumLv = MngMyTownData.StadiumInfo.Level >= NeedStadiumLv;	// スタジアムのレベル足りいるか
 			var notAllowBuildingId = !IsAllowBuildingId();							// 配置できるかどうか

@@ -31,8 +31,8 @@ namespace LordaNia
 		[SerializeField] private BUILDING_CATEGORY				_buildingCategory;						// @brief BUILDING_CATEGORYを参照 BUILDING_CATEGORY
 		[SerializeField] private uint							_buildingPoint;							// @brief 建物の建物使用ポイント BUILDING_POINT
 		/// <summary>
-		/// CanBuyBuilding requires this to be greater than the number already built. For example, a
-		/// limit of 3 with 3 built blocks the purchase.
+		/// CanBuyBuilding requires this to be greater than the number already built, unless it is 0
+		/// (no limit). For example, a limit of 3 with 3 built blocks the purchase.
 		/// </summary>
 		[SerializeField] private uint							_setLimitNum;							// @brief 設置できる個数の上限。0制限なし SET_LIMIT_NUM
 		[SerializeField] private uint							_maxStackNum;							// @brief 最大スタック数 MAX_STACK_NUM
