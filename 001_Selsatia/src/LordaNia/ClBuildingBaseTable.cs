@@ -59,6 +59,7 @@ namespace LordaNia
 		 */
 		public static void LoadFromCsv(string csv)
 		{
+			mListWithoutStadium = null;
 			// Null or blank text leaves an empty table rather than null, so Items, ToString and
 			// Find keep working after a missing or empty file.
 			if (csv.IsNullOrWhiteSpace())
@@ -164,8 +165,8 @@ namespace LordaNia
 			get
 			{
 				// The stadium-free list is built once, on first access, from whatever Items holds
-				// at that moment. No load method clears it, so it keeps the rows of the first
-				// table read through here. Reading it before any load passes a null array to
+				// at that moment. LoadFromCsv clears it, so it is rebuilt from the new table
+				// after each load. Reading it before any load passes a null array to
 				// Where, which throws.
 				return mListWithoutStadium ?? (mListWithoutStadium = Items.Where(c => c.BuildingCategory != BUILDING_CATEGORY.STADIUM).ToArray());
 			}
