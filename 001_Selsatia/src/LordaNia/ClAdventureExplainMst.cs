@@ -39,7 +39,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// As with the other tables, onLoaded fires even when the bundle fails, leaving the
-		/// previous table in place.
+		/// previous table, or an empty one, in place.
 		/// </summary>
 		public static void LoadFromAssetBundle(System.Action onLoaded = null)
 		{
@@ -52,6 +52,7 @@ namespace LordaNia
 				onLoaded.Call();
 			},
 				()=>{
+				if(mTable == null) { mTable = new ClAdventureExplainMst[0]; }
 				onLoaded.Call();
 			}
 			);

@@ -97,7 +97,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// onLoaded runs on both success and failure. On failure the previous table stays in place,
-		/// or null before any load.
+		/// or an empty one before any load.
 		/// </summary>
 		public static void LoadFromAssetBundle(System.Action onLoaded = null)
 		{
@@ -110,6 +110,7 @@ namespace LordaNia
 				onLoaded.Call();
 			},
 				()=>{
+				if(mTable == null) { mTable = new ClAdventureMst[0]; }
 				onLoaded.Call();
 			}
 			);

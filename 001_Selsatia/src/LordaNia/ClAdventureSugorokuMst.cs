@@ -66,7 +66,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// onLoaded is called whether or not the bundle loads. A failed load keeps whatever table
-		/// was there, which is null before the first success.
+		/// was there, which is empty before the first success.
 		/// </summary>
 		public static void LoadFromAssetBundle(System.Action onLoaded = null)
 		{
@@ -79,6 +79,7 @@ namespace LordaNia
 				onLoaded.Call();
 			},
 				()=>{
+				if(mTable == null) { mTable = new ClAdventureSugorokuMst[0]; }
 				onLoaded.Call();
 			}
 			);

@@ -22,7 +22,7 @@ namespace LordaNia
 		public static void LoadFromAssetBundle( Action onLoaded = null )
 		{
 			// On a load failure onLoaded still fires, but mTable keeps whatever it held before,
-			// which is null if nothing has loaded yet.
+			// which is empty if nothing has loaded yet.
 			Loader.LoadAssetBundle<TextAsset>( "Master/cl_batting_record_sort_settings.csv" ,
 			                              ( text ) =>
 			{
@@ -33,6 +33,7 @@ namespace LordaNia
 			} ,
 			                              () =>
 			{
+				if ( mTable == null ) { mTable = new ClBattingRecordSortSettingsMst[ 0 ]; }
 				onLoaded.Call();
 			} );
 		}

@@ -35,7 +35,8 @@ namespace LordaNia
 			() =>
 			{
 				// On a failed asset bundle load the callback still runs, but the table keeps its
-				// previous contents, or stays null if nothing was loaded before.
+				// previous contents, or becomes empty if nothing was loaded before.
+				if (mTable == null) { mTable = new ClBuildingBaseMst[0]; }
 				onLoaded.Call();
 			});
 		}

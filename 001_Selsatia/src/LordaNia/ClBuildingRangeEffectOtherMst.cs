@@ -126,7 +126,7 @@ namespace LordaNia
 	public static void LoadFromAssetBundle(Action onLoaded = null)
 	{
 	    // On failure onLoaded still runs, but mTable is left as it was: the last loaded table, or
-	    // null if nothing has loaded yet.
+	    // an empty one if nothing has loaded yet.
 	    Loader.LoadAssetBundle<TextAsset>("Master/cl_building_range_effect_other.csv",
 		text => {
 		    // A null asset is passed on as null text and gives an empty table.
@@ -134,6 +134,7 @@ namespace LordaNia
 		    onLoaded.Call();
 		},
 		() => {
+		    if (mTable == null) { mTable = new ClBuildingRangeEffectOtherMst[0]; }
 		    onLoaded.Call();
 		});
 	}

@@ -127,13 +127,14 @@ namespace LordaNia
 	/// </summary>
 	public static void LoadFromAssetBundle(Action onLoaded = null)
 	{
-	    // On failure onLoaded still runs, but the previous table, or null, stays in place.
+	    // On failure onLoaded still runs, but the previous table, or an empty one, stays in place.
 	    Loader.LoadAssetBundle<TextAsset>("Master/cl_building_range_effect_town_chara.csv",
 		text => {
 		    LoadFromCsv(text != null ? text.text : null);
 		    onLoaded.Call();
 		},
 		() => {
+		    if (mTable == null) { mTable = new ClBuildingRangeEffectTownCharaMst[0]; }
 		    onLoaded.Call();
 		});
 	}

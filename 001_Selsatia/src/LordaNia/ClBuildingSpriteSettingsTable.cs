@@ -16,13 +16,13 @@ namespace LordaNia
 
 		/// <summary>
 		/// Reads the downloaded CSV. If the bundle load fails, onLoaded still runs but mTable keeps
-		/// whatever it held before, possibly null.
+		/// whatever it held before, possibly empty.
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onLoaded = null )
 		{
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_building_sprite_settings.csv" , 
 			text => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, 
-			() => { onLoaded.Call(); });
+			() => { if(mTable == null) { mTable = new ClBuildingSpriteSettingsMst[0]; } onLoaded.Call(); });
 		}
 
         /// <summary>

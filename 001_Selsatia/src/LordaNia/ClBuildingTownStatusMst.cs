@@ -52,14 +52,14 @@ namespace LordaNia
         static ClBuildingTownStatusMst[] mTable;
 
 		/// <summary>
-		/// If the bundle load fails, onLoaded still runs and the previous table, possibly null, is
+		/// If the bundle load fails, onLoaded still runs and the previous table, possibly empty, is
 		/// kept.
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onLoaded = null )
 		{
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_building_town_status.csv" , 
 			text => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, 
-			() => { onLoaded.Call(); });
+			() => { if(mTable == null) { mTable = new ClBuildingTownStatusMst[0]; } onLoaded.Call(); });
 		}
 
         public static void LoadFromLocal( Action onLoaded = null )

@@ -17,7 +17,7 @@ namespace LordaNia
 
         /// <summary>
         /// Loads the downloaded copy. When the second callback runs, onLoaded still fires, but
-        /// mTable keeps what it held before, which is null if nothing was ever loaded.
+        /// mTable keeps what it held before, which is empty if nothing was ever loaded.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -31,6 +31,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClBuildingTrainingInfoMst[0]; }
                     onLoaded.Call();
                 });
         }

@@ -135,7 +135,7 @@ namespace LordaNia
 
         /// <summary>
         /// onLoaded fires from both callbacks, but only the first one reparses. After the second,
-        /// the previous rows remain, or null if nothing was loaded.
+        /// the previous rows remain, or an empty one if nothing was loaded.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -147,6 +147,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClBurstEventEffectMst[0]; }
                     onLoaded.Call();
                 });
         }

@@ -71,6 +71,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClBurstEventMst[0]; }
                     onLoaded.Call();
                 });
         }

@@ -33,7 +33,7 @@ public static class	ClCarouselTable
 	public static void	LoadFromAssetBundle (Action onLoaded = null)
 	{
 		// If the bundle fails to load, only onLoaded runs and the table keeps what it held before,
-		// which is null if nothing was loaded yet.
+		// which is empty if nothing was loaded yet.
 		Loader.LoadAssetBundle <TextAsset> (
 			"Master/cl_carousel.csv",
 			(text) => {
@@ -41,6 +41,7 @@ public static class	ClCarouselTable
 				onLoaded.Call ();
 			},
 			() => {
+				if ( mTable == null ) { mTable = new ClCarouselMst [0]; }
 				onLoaded.Call ();
 			}
 		);

@@ -84,7 +84,7 @@ public sealed class ClCharaEventMst
 public static class ClCharaEventTable
 {
 	/// <summary>
-	/// Null until LoadFromCsv runs. After that it is never null, because blank input gives an empty
+	/// Null until a load runs. After that it is never null, because blank input gives an empty
 	/// array.
 	/// </summary>
 	private static ClCharaEventMst[] mTable = null;
@@ -98,12 +98,13 @@ public static class ClCharaEventTable
 	/// </summary>
 	public static void LoadFromAssetBundle(System.Action onLoaded = null)
 	{
-		// The failure callback leaves the table untouched but still calls onLoaded.
+		// The failure callback leaves the table untouched (empty if null) but still calls onLoaded.
 		Loader.LoadAssetBundle<TextAsset>("Master/cl_chara_event.csv", (text) => {
 			var csv = (text != null) ? text.text : null;
 			ClCharaEventTable.LoadFromCsv(csv);
 			onLoaded.Call();
 		}, () => {
+			if (ClCharaEventTable.mTable == null) { ClCharaEventTable.mTable = new ClCharaEventMst[]{}; }
 			onLoaded.Call();
 		});
 	}

@@ -36,9 +36,10 @@ namespace LordaNia
                 },
                 () =>
                 {
-                    // On a failed load the table keeps its previous contents, or stays null, yet
+                    // On a failed load the table keeps its previous contents, or becomes empty, yet
                     // onLoaded still runs, so the callback alone does not tell failure from
                     // success.
+                    if(mTable == null) { mTable = new ClCharacterEvolutionMst[0]; }
                     onLoaded.Call();
                 }
             );

@@ -32,8 +32,9 @@ namespace LordaNia
                 },
                 () =>
                 {
-                    // On a failed load the table keeps its previous contents, or stays null, and
+                    // On a failed load the table keeps its previous contents, or becomes empty, and
                     // onLoaded still runs.
+                    if(mTable == null) { mTable = new ClCharacterExpMst[0]; }
                     onLoaded.Call();
                 }
             );

@@ -122,7 +122,7 @@ public sealed class ClCharacterLevelMst
 public static class ClCharacterLevelTable
 {
 	/// <summary>
-	/// Null until a load reaches LoadFromCsv. Items returns null and Find throws before that, so a
+	/// Null until a load runs. Items returns null and Find throws before that, so a
 	/// load must run first.
 	/// </summary>
 	private static ClCharacterLevelMst[] mTable = null;
@@ -136,7 +136,7 @@ public static class ClCharacterLevelTable
 	/// </summary>
 	public static void LoadFromAssetBundle(System.Action onLoaded = null)
 	{
-		// On the failure callback the table is left as it was (still null if never loaded), yet
+		// On the failure callback the table is left as it was (empty if never loaded), yet
 		// onLoaded is called all the same. The callback alone does not tell failure from success.
 		Loader.LoadAssetBundle<TextAsset>("Master/cl_character_level.csv", (text) => {
 			// A missing asset becomes null text, which LoadFromCsv turns into an empty table.
@@ -144,6 +144,7 @@ public static class ClCharacterLevelTable
 			ClCharacterLevelTable.LoadFromCsv(csv);
 			onLoaded.Call();
 		}, () => {
+			if (ClCharacterLevelTable.mTable == null) { ClCharacterLevelTable.mTable = new ClCharacterLevelMst[]{}; }
 			onLoaded.Call();
 		});
 	}

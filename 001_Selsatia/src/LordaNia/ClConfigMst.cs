@@ -59,7 +59,7 @@ public sealed class ClConfigMst
 public static class ClConfigTable
 {
 	/// <summary>
-	/// Null until a load reaches LoadFromCsv.
+	/// Null until a load runs.
 	/// </summary>
 	private static ClConfigMst[] mTable = null;
 
@@ -77,6 +77,7 @@ public static class ClConfigTable
 			ClConfigTable.LoadFromCsv(csv);
 			onLoaded.Call();
 		}, () => {
+			if (ClConfigTable.mTable == null) { ClConfigTable.mTable = new ClConfigMst[]{}; }
 			onLoaded.Call();
 		});
 	}

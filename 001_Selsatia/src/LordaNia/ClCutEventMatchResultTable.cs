@@ -18,7 +18,7 @@ namespace LordaNia
 
         /// <summary>
         /// If loading fails, the second callback still signals onLoaded but leaves mTable as it
-        /// was, so it stays null if nothing loaded before.
+        /// was, or empty if nothing loaded before.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -32,6 +32,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClCutEventMatchResultMst[0]; }
                     onLoaded.Call();
                 });
         }

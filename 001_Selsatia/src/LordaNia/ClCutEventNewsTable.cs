@@ -17,7 +17,7 @@ namespace LordaNia
         private static ClCutEventNewsMst[] mTable;
 
         /// <summary>
-        /// If loading fails, onLoaded still fires but the previous table, or null, is kept.
+        /// If loading fails, onLoaded still fires but the previous table, or an empty one, is kept.
         /// </summary>
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
@@ -28,6 +28,7 @@ namespace LordaNia
                     onLoaded.Call();
                 },
                 () => {
+                    if( mTable == null ) { mTable = new ClCutEventNewsMst[0]; }
                     onLoaded.Call();
                 });
         }

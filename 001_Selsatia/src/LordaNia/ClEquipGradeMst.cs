@@ -65,7 +65,8 @@ public static class ClEquipGradeTable
 		}, () =>
 		{
 			// On failure the callback still runs, and the table keeps its previous contents,
-			// possibly null.
+			// possibly empty.
+			if(mTable == null) { mTable = new ClEquipGradeMst[]{}; }
 			onLoaded.Call();
 		});
 	}

@@ -74,7 +74,8 @@ public static class ClEquipTable
 		}, () =>
 		{
 			// On a failed bundle load the callback still runs, but the table keeps its previous
-			// contents, which are null if nothing has loaded yet.
+			// contents, which are empty if nothing has loaded yet.
+			if(mTable == null) { mTable = new ClEquipMst[]{}; }
 			onLoaded.Call();
 		});
 	}
@@ -117,7 +118,7 @@ public static class ClEquipTable
 		}
 	}
 	/// <summary>
-	/// This is null until the first load reaches LoadFromCsv. Each load replaces the whole array
+	/// This is null until the first load runs. Each load replaces the whole array
 	/// rather than merging into it.
 	/// </summary>
 	private static ClEquipMst[] mTable;

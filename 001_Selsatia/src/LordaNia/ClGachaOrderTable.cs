@@ -9,8 +9,8 @@ namespace LordaNia {
 public static class ClGachaOrderTable {
 
 	/// <summary>
-	/// Stays null until a load method has parsed a CSV. A failed asset bundle load leaves it as it
-	/// was.
+	/// Stays null until a load method has run. A failed asset bundle load leaves it as it
+	/// was, or empty if null.
 	/// </summary>
 	private static ClGachaOrderMst[] mTable;
 
@@ -30,6 +30,7 @@ public static class ClGachaOrderTable {
 			}
 		,
 			() => {
+				if ( mTable == null ) { mTable = new ClGachaOrderMst[0]; }
 				onLoaded.Call();
 			}
 		);

@@ -22,12 +22,13 @@ namespace LordaNia {
 		/// </summary>
 		public static void LoadFromAssetBundle (System.Action onLoaded = null)
 		{
-			// onLoaded also runs on failure. In that case the previous table, or null, is kept.
+			// onLoaded also runs on failure. In that case the previous table, or an empty one, is kept.
 			Loader.LoadAssetBundle<TextAsset> ("Master/cl_game_event_info.csv", (text) => {
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			},
 			() => {
+				if (mTable == null) { mTable = new ClGameEventInfoMst[0]; }
 				onLoaded.Call();
 			});
 		}

@@ -15,10 +15,10 @@ namespace LordaNia
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
             // If the bundle load fails, onLoaded still runs, but the table keeps what it held
-            // before (null if never loaded).
+            // before (empty if never loaded).
             Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_get_follower.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); ActionExtensions.Call(onLoaded); },
-                () => { ActionExtensions.Call(onLoaded); });
+                () => { if (mTable == null) { mTable = new ClGetFollowerMst[0]; } ActionExtensions.Call(onLoaded); });
         }
         public static void LoadFromLocal(Action onLoaded = null)
         {

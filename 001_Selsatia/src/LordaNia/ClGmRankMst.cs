@@ -44,11 +44,11 @@ namespace LordaNia
         private static ClGmRankMst[] mTable;
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
-            // A failed bundle load still calls onLoaded and leaves the previous table, or null, in
+            // A failed bundle load still calls onLoaded and leaves the previous table, or an empty one, in
             // place.
             Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_gm_rank.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); ActionExtensions.Call(onLoaded); },
-                () => { ActionExtensions.Call(onLoaded); });
+                () => { if (mTable == null) { mTable = new ClGmRankMst[0]; } ActionExtensions.Call(onLoaded); });
         }
         public static void LoadFromLocal(Action onLoaded = null)
         {

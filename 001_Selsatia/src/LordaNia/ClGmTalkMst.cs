@@ -41,10 +41,10 @@ namespace LordaNia
         private static ClGmTalkMst[] mTable;
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
-            // On failure onLoaded still fires and the table is left unchanged.
+            // On failure onLoaded still fires and the table is left unchanged, or empty if null.
             Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_gm_talk.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); ActionExtensions.Call(onLoaded); },
-                () => { ActionExtensions.Call(onLoaded); });
+                () => { if (mTable == null) { mTable = new ClGmTalkMst[0]; } ActionExtensions.Call(onLoaded); });
         }
         public static void LoadFromLocal(Action onLoaded = null)
         {

@@ -20,7 +20,7 @@ namespace LordaNia
 		private static Func<ClInformationCharaEventMst, string>		ftv;
 
 		/// <summary>
-		/// When the asset load fails, onLoaded is still called but the table is left as it was.
+		/// When the asset load fails, onLoaded is still called but the table is left as it was, or empty if null.
 		/// </summary>
 		public static void LoadFromAssetBundle( Action onLoaded = null )
 		{
@@ -34,6 +34,7 @@ namespace LordaNia
 				},
 				() =>
 				{
+					if( mTable == null ) { mTable = new ClInformationCharaEventMst[0]; }
 					onLoaded.Call();
 				}
 			);

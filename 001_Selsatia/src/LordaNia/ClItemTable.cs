@@ -21,8 +21,9 @@ namespace LordaNia {
           LoadFromCsv(text != null ? text.text : null);
           onLoaded.Call();
         }, () => {
-          // The failure path leaves mTable as it was (null, or the earlier table) but still runs
+          // The failure path leaves mTable as it was (the earlier table, or empty if null) but still runs
           // onLoaded, so the callback alone cannot tell whether a load succeeded.
+          if( mTable == null ) { mTable = new ClItemMst[0]; }
           onLoaded.Call();
         });
     }

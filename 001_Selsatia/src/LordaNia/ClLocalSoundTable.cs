@@ -17,8 +17,8 @@ namespace LordaNia
         /// </summary>
         private static ClLocalSoundMst[] mTable;
         /// <summary>
-        /// The second callback leaves mTable untouched and only signals completion, so any earlier
-        /// table (or null) stays in place.
+        /// The second callback leaves mTable untouched (empty if null) and only signals completion, so any earlier
+        /// table (or an empty one) stays in place.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -26,6 +26,7 @@ namespace LordaNia
                 LoadFromCsv(text != null ? text.text : null);
                 onLoaded.Call();
             }, () => {
+                if (mTable == null) { mTable = new ClLocalSoundMst[0]; }
                 onLoaded.Call();
             });
         }

@@ -46,8 +46,9 @@ namespace LordaNia
                 onLoaded.Call();
             }, () =>
             {
-                // Failure leaves mTable untouched: the previous rows stay, or null if nothing was
+                // Failure leaves mTable untouched unless null: the previous rows stay, or an empty one if nothing was
                 // loaded yet.
+                if (mTable == null) { mTable = new ClLocalTipsMst[0]; }
                 onLoaded.Call();
             });
         }

@@ -42,7 +42,8 @@ namespace LordaNia
                 onLoaded.Call();
             }, () =>
             {
-                // Failure leaves mTable as it was, yet onLoaded still runs.
+                // Failure leaves mTable as it was, or empty if null, yet onLoaded still runs.
+                if (mTable == null) { mTable = new ClLockBuildingMst[0]; }
                 onLoaded.Call();
             });
         }

@@ -42,8 +42,9 @@ namespace LordaNia
                 onLoaded.Call();
             }, () =>
             {
-                // Failure keeps the previous table. onLoaded cannot tell success from failure, so
+                // Failure keeps the previous table, or an empty one. onLoaded cannot tell success from failure, so
                 // check Items.
+                if (mTable == null) { mTable = new ClLoginBonusLineupMst[0]; }
                 onLoaded.Call();
             });
         }

@@ -16,6 +16,7 @@ namespace LordaNia
         LoadFromCsv( text != null ? text.text : null);
         onLoaded.Call();
       },()=>{
+        if( mTable == null){ mTable = new ClLoginBonusScheduleMst[ 0];}
         onLoaded.Call();
       });
     }

@@ -34,7 +34,7 @@ namespace LordaNia
                     LoadFromCsv(text != null ? text.text : null);
                     onLoaded.Call();
                 },
-                () => onLoaded.Call());
+                () => { if (mTable == null) { mTable = new ClMotionSoundMst[0]; } onLoaded.Call(); });
         }
 
         /// <summary>
@@ -271,11 +271,11 @@ namespace LordaNia
                 text =>
                 {
                     // A null asset gives an empty table, and a failed load leaves the previous
-                    // table, which may be null.
+                    // table, which may be empty.
                     LoadFromCsv(text != null ? text.text : null);
                     onLoaded.Call();
                 },
-                () => onLoaded.Call());
+                () => { if (mTable == null) { mTable = new ClMunicipalityMst[0]; } onLoaded.Call(); });
         }
 
         /// <summary>
@@ -472,12 +472,12 @@ namespace LordaNia
                 "Master/cl_mypage_news.csv",
                 text =>
                 {
-                    // A null asset gives an empty table. On failure the old table, possibly null,
+                    // A null asset gives an empty table. On failure the old table, possibly empty,
                     // is kept.
                     LoadFromCsv(text != null ? text.text : null);
                     onLoaded.Call();
                 },
-                () => onLoaded.Call());
+                () => { if (mTable == null) { mTable = new ClMypageNewsMst[0]; } onLoaded.Call(); });
         }
 
         /// <summary>

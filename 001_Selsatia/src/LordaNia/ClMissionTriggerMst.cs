@@ -86,7 +86,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// onLoaded runs on both success and failure; on failure the table keeps what it held
-		/// before, which may still be null.
+		/// before, which may be empty.
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
@@ -98,6 +98,7 @@ namespace LordaNia
 					onLoaded.Call();
 				},
 				onError: () => {
+					if( mTable == null ) { mTable = new ClMissionTriggerMst[]{}; }
 					onLoaded.Call();
 				}
 			);

@@ -62,6 +62,7 @@ namespace LordaNia
 					onLoaded.Call();
 				},
 				onError: () => {
+					if( mTable == null ) { mTable = new ClMonthlyFocusBatterMst[]{}; }
 					onLoaded.Call();
 				}
 			);

@@ -61,6 +61,7 @@ namespace LordaNia
 					onLoaded.Call();
 				},
 				onError: () => {
+					if( mTable == null ) { mTable = new ClMonthlyFocusParamReviewMst[]{}; }
 					onLoaded.Call();
 				}
 			);

@@ -32,6 +32,7 @@ public static class ClNewCharacterTable
 				onLoaded.Call();
 			},
 			() => {	// 読み込み失敗
+				if (mTable == null) { mTable = new ClNewCharacterMst[0]; }
 				onLoaded.Call();
 			}
 		);

@@ -94,8 +94,9 @@ namespace LordaNia
                 }
                 , () =>
                 {
-                    // On failure the table is left as it was, so earlier rows or null remain, and
+                    // On failure the table is left as it was, so earlier rows or an empty one remain, and
                     // onLoaded still runs.
+                    if (mTable == null) { mTable = new ClNewPoolBuildingMst[0]; }
                     onLoaded.Call();
                 }
                 );

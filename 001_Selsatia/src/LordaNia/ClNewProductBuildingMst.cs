@@ -101,8 +101,9 @@ namespace LordaNia
                 }
                 , () =>
                 {
-                    // A failed load keeps whatever table was there before, including null, yet
+                    // A failed load keeps whatever table was there before, or an empty one, yet
                     // still signals onLoaded.
+                    if (mTable == null) { mTable = new ClNewProductBuildingMst[0]; }
                     onLoaded.Call();
                 }
                 );

@@ -24,7 +24,7 @@ namespace LordaNia
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
             // Both callbacks call onLoaded, so a caller cannot tell success from failure. On
-            // failure the table keeps its earlier state, null or the previous load.
+            // failure the table keeps its earlier state, empty or the previous load.
             Loader.LoadAssetBundle<TextAsset>(
                 "Master/cl_notification_message.csv",
                 text =>
@@ -36,6 +36,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClNotificationMessageMst[0]; }
                     onLoaded.Call();
                 });
         }

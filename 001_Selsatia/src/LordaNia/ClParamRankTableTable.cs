@@ -68,7 +68,8 @@ namespace LordaNia
                 },
                 () =>
                 {
-                    // Failure still calls onLoaded and keeps the previous table.
+                    // Failure still calls onLoaded and keeps the previous table, or an empty one.
+                    if (mTable == null) { mTable = new ClParamRankTableMst[0]; }
                     onLoaded.Call();
                 });
         }

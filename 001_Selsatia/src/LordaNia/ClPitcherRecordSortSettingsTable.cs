@@ -60,7 +60,7 @@ namespace LordaNia
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
-            // onLoaded runs on success and failure alike. Failure leaves mTable unchanged, so
+            // onLoaded runs on success and failure alike. Failure leaves mTable unchanged (empty if null), so
             // falling back to LoadFromLocal is up to the caller.
             Loader.LoadAssetBundle<TextAsset>(
                 "Master/cl_pitcher_record_sort_settings.csv",
@@ -71,6 +71,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClPitcherRecordSortSettingsMst[0]; }
                     onLoaded.Call();
                 });
         }

@@ -24,7 +24,7 @@ namespace LordaNia
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
 			// When Loader invokes the second callback, onLoaded still runs but mTable is left
-			// untouched, so it keeps the previous rows or stays null if nothing was loaded before.
+			// untouched unless null, so it keeps the previous rows or becomes empty if nothing was loaded before.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_place_area.csv",text => 
 				{
 					// A null asset is passed on as null, which LoadFromCsv turns into an empty
@@ -32,7 +32,7 @@ namespace LordaNia
 					LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}
-			,()=>onLoaded.Call());
+			,()=>{ if (mTable == null) { mTable = new ClPlaceAreaMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

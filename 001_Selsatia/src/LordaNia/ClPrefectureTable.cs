@@ -27,7 +27,7 @@ namespace LordaNia
 					LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}
-			,()=>onLoaded.Call());
+			,()=>{ if (mTable == null) { mTable = new ClPrefectureMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

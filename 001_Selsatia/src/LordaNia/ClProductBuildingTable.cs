@@ -23,13 +23,13 @@ namespace LordaNia
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
 			// When Loader invokes the second callback, onLoaded still runs but the previous table,
-			// or null, is kept.
+			// or an empty one, is kept.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_product_building.csv",text => 
 				{
 					LoadFromCsv(text != null ? text.text : null);
 					onLoaded.Call();
 				}
-			,()=>onLoaded.Call());
+			,()=>{ if (mTable == null) { mTable = new ClProductBuildingMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

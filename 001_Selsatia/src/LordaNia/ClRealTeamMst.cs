@@ -147,7 +147,7 @@ namespace LordaNia
 
         /// <summary>
         /// onLoaded runs on both the success and the failure callback. On failure LoadFromCsv is
-        /// not called, so mTable keeps its previous rows, or stays null if nothing has loaded yet.
+        /// not called, so mTable keeps its previous rows, or becomes empty if nothing has loaded yet.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -157,6 +157,7 @@ namespace LordaNia
                 LoadFromCsv(text != null ? text.text : null);
                 onLoaded.Call();
             },() => {
+                if(mTable == null) { mTable = new ClRealTeamMst[]{}; }
                 onLoaded.Call();
             });
 

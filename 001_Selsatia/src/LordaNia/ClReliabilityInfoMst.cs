@@ -66,7 +66,7 @@ namespace LordaNia
 
         /// <summary>
         /// onLoaded fires on both success and failure. On failure mTable is left unchanged, which
-        /// means null if no earlier load ran.
+        /// means empty if no earlier load ran.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
@@ -75,6 +75,7 @@ namespace LordaNia
                 LoadFromCsv(text != null ? text.text : null);
                 onLoaded.Call();
             },() => {
+                if(mTable == null) { mTable = new ClReliabilityInfoMst[]{}; }
                 onLoaded.Call();
             });
 

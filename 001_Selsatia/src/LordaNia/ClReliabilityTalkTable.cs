@@ -32,9 +32,10 @@ namespace LordaNia
                     }
                 , () =>
                     {
-                        // On the failure path the table is left as it was, either null or the
+                        // On the failure path the table is left as it was, either empty or the
                         // previous load's rows, yet onLoaded still runs. The callback alone does
                         // not tell success from failure.
+                        if (mTable == null) { mTable = new ClReliabilityTalkMst[0]; }
                         onLoaded.Call();
                     }
             );

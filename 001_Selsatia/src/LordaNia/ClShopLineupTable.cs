@@ -98,8 +98,9 @@ namespace LordaNia
                     }
                 , () =>
                     {
-                        // A failed bundle load leaves the existing rows in place and still calls
+                        // A failed bundle load leaves the existing rows, or an empty one, in place and still calls
                         // onLoaded.
+                        if (mTable == null) { mTable = new ClShopLineupMst[0]; }
                         onLoaded.Call();
                     }
             );

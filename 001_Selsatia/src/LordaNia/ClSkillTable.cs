@@ -22,7 +22,7 @@ namespace LordaNia
         public static void LoadFromAssetBundle(Action onLoaded = null)
         {
             // On failure the second callback still fires onLoaded, but mTable keeps what it held
-            // before, which is null if nothing was loaded yet.
+            // before, which is empty if nothing was loaded yet.
             Loader.LoadAssetBundle<TextAsset>("Master/cl_skill.csv",
                 (text) =>
                 {
@@ -33,6 +33,7 @@ namespace LordaNia
                 },
                 () =>
                 {
+                    if (mTable == null) { mTable = new ClSkillMst[0]; }
                     onLoaded.Call();
                 });
         }

@@ -12,8 +12,8 @@ namespace LordaNia {
   /// </summary>
   public static class ClSoundTable {
     /// <summary>
-    /// Stays null until a load reaches LoadFromCsv, so Items and the lookups below see null before
-    /// that; after LoadFromCsv it is always an array, possibly empty.
+    /// Stays null until a load runs, so Items and the lookups below see null before
+    /// that; after a load it is always an array, possibly empty.
     /// </summary>
     static ClSoundMst[] mTable = null;
 
@@ -22,11 +22,12 @@ namespace LordaNia {
     /// </summary>
     public static void LoadFromAssetBundle(Action onLoaded = null) {
       // Both callbacks run onLoaded, so callers go on even when the bundle fails. On failure
-      // LoadFromCsv is not called and the previous table, or null, is kept.
+      // LoadFromCsv is not called and the previous table, or an empty one, is kept.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_sound.csv", text => {
         LoadFromCsv(text != null ? text.text : null);
         onLoaded.Call();
       }, () => {
+        if (mTable == null) { mTable = new ClSoundMst[0]; }
         onLoaded.Call();
       });
     }

@@ -94,7 +94,7 @@ namespace LordaNia {
   /// </summary>
   public static class ClStadiumEffectTable {
     /// <summary>
-    /// Null until LoadFromCsv runs; Find(uint) below reads it directly.
+    /// Null until a load runs; Find(uint) below reads it directly.
     /// </summary>
     static ClStadiumEffectMst[] mTable = null;
 
@@ -102,11 +102,12 @@ namespace LordaNia {
     /// AssetBundleからLoad
     /// </summary>
     public static void LoadFromAssetBundle(Action onLoaded = null) {
-      // Both callbacks run onLoaded. On failure the previous table, or null, is kept.
+      // Both callbacks run onLoaded. On failure the previous table, or an empty one, is kept.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_stadium_effect.csv", text => {
         LoadFromCsv(text != null ? text.text : null);
         onLoaded.Call();
       }, () => {
+        if (mTable == null) { mTable = new ClStadiumEffectMst[0]; }
         onLoaded.Call();
       });
     }

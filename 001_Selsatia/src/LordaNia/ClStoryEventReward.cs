@@ -125,7 +125,7 @@ namespace LordaNia {
   /// </summary>
   public static class ClStoryEventRewardTable {
     /// <summary>
-    /// Null until LoadFromCsv runs. Extension lookups on Items then receive a null list.
+    /// Null until a load runs. Extension lookups on Items then receive a null list.
     /// </summary>
     static ClStoryEventRewardMst[] mTable = null;
 
@@ -134,11 +134,12 @@ namespace LordaNia {
     /// </summary>
     public static void LoadFromAssetBundle(Action onLoaded = null) {
       // Both callbacks run onLoaded. On failure LoadFromCsv is skipped and the previous table, or
-      // null, stays.
+      // an empty one, stays.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_story_event_reward.csv", text => {
         LoadFromCsv(text != null ? text.text : null);
         onLoaded.Call();
       }, () => {
+        if (mTable == null) { mTable = new ClStoryEventRewardMst[0]; }
         onLoaded.Call();
       });
     }

@@ -21,8 +21,9 @@ public static class ClSugorokuClearRankTable
 			onLoaded.Call();
 		}, () =>
 		{
-			// A failed load still calls back but leaves the table as it was, which is null if
+			// A failed load still calls back but leaves the table as it was, which is empty if
 			// nothing was loaded before.
+			if (mTable == null) { mTable = new ClSugorokuClearRankMst[0]; }
 			onLoaded.Call();
 		});
 	}

@@ -22,8 +22,9 @@ public static class ClSugorokuComboTable
 			onLoaded.Call();
 		}, () =>
 		{
-			// On failure this still calls back but keeps the previous table, which is null if none
+			// On failure this still calls back but keeps the previous table, which is empty if none
 			// was ever loaded.
+			if (mTable == null) { mTable = new ClSugorokuComboMst[0]; }
 			onLoaded.Call();
 		});
 	}

@@ -23,7 +23,8 @@ public static class ClSugorokuEventResultStaminaTable
 		}, () =>
 		{
 			// A failed download still fires the callback, leaving the previous table in place, or
-			// null if none was loaded.
+			// an empty one if none was loaded.
+			if (mTable == null) { mTable = new ClSugorokuEventResultStaminaMst[0]; }
 			onLoaded.Call();
 		});
 	}

@@ -22,8 +22,9 @@ public static class ClSugorokuEventResultTable
 			onLoaded.Call();
 		}, () =>
 		{
-			// The failure path calls back without touching the table, so Items may still be null
+			// The failure path calls back without touching the table unless null, so Items may be empty
 			// afterwards.
+			if (mTable == null) { mTable = new ClSugorokuEventResultMst[0]; }
 			onLoaded.Call();
 		});
 	}

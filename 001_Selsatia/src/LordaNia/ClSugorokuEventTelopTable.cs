@@ -12,7 +12,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// If the bundle load fails, onLoaded still runs, but mTable keeps its previous contents,
-		/// which is null if nothing has loaded yet.
+		/// which is empty if nothing has loaded yet.
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
@@ -24,6 +24,7 @@ namespace LordaNia
 					onLoaded.Call();
 				},
 				() => {
+					if (mTable == null) { mTable = new ClSugorokuEventTelopMst[0]; }
 					onLoaded.Call();
 				});
 		}

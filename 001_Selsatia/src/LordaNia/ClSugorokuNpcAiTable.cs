@@ -12,7 +12,7 @@ namespace LordaNia
 
 		/// <summary>
 		/// If the bundle load fails, onLoaded still runs, but mTable keeps its previous contents,
-		/// which is null before the first load.
+		/// which is empty before the first load.
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
@@ -23,6 +23,7 @@ namespace LordaNia
 					onLoaded.Call();
 				},
 				() => {
+					if (mTable == null) { mTable = new ClSugorokuNpcAiMst[0]; }
 					onLoaded.Call();
 				});
 		}

@@ -18,7 +18,7 @@ namespace LordaNia
 
         /// <summary>
         /// If the bundle load fails, onLoaded still runs but the previous table is kept, so it
-        /// stays null when nothing was loaded before. An asset that loads with no text gives an
+        /// is empty when nothing was loaded before. An asset that loads with no text gives an
         /// empty table.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
@@ -28,6 +28,7 @@ namespace LordaNia
                 onLoaded.Call();
             }
             , () => {
+                if (mTable == null) { mTable = new ClSugorokuParamCellMst[0]; }
                 onLoaded.Call();
             }
 );

@@ -43,7 +43,7 @@ namespace LordaNia
 
 
         /// <summary>
-        /// On a failed bundle load onLoaded is still called, but mTable is left as it was. The
+        /// On a failed bundle load onLoaded is still called, but mTable is left as it was, or empty if null. The
         /// callback alone does not tell success from failure.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
@@ -53,6 +53,7 @@ namespace LordaNia
                 onLoaded.Call();
             }
             , () => {
+                if (mTable == null) { mTable = new ClSugorokuSkillMst[0]; }
                 onLoaded.Call();
             }
 );

@@ -22,14 +22,15 @@ namespace LordaNia
                 {
                     LoadFromCsv( text != null ? text.text : null );
                     // A null asset is parsed as empty text, so this path clears the table to zero
-                    // rows. The failure callback below leaves the previous table as it was.
+                    // rows. The failure callback below leaves the previous table as it was, or empty if null.
                     onLoaded.Call();
                 },
                 () =>
                 {
-                    // mTable is not touched here. It keeps the last loaded rows, or stays null if
+                    // mTable is touched here only if null. It keeps the last loaded rows, or becomes empty if
                     // nothing has loaded yet. onLoaded still fires, so the callback alone does not
                     // tell failure from success.
+                    if ( mTable == null ) { mTable = new ClTownCharaSugorokuParamUpMst[ 0 ]; }
                     onLoaded.Call();
                 }
             );
@@ -337,7 +338,7 @@ namespace LordaNia
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
             // This follows the same load rules as the other tables: a null asset empties the
-            // table, and a failed load leaves it as it was.
+            // table, and a failed load leaves it as it was, or empty if null.
             Loader.LoadAssetBundle<TextAsset >
             (
                 "Master/cl_town_chara_sugoroku_update_status.csv",
@@ -348,8 +349,9 @@ namespace LordaNia
                 },
                 () =>
                 {
-                    // The previous rows, or null, stay in place on failure, and onLoaded still
+                    // The previous rows, or an empty one, stay in place on failure, and onLoaded still
                     // runs.
+                    if ( mTable == null ) { mTable = new ClTownCharaSugorokuUpdateStatusMst[ 0 ]; }
                     onLoaded.Call();
                 }
             );
@@ -538,7 +540,7 @@ namespace LordaNia
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
             // This has the same load rules as the other tables: a null asset empties the table,
-            // and a failed load leaves the previous one.
+            // and a failed load leaves the previous one, or an empty one.
             Loader.LoadAssetBundle<TextAsset >
             (
                 "Master/cl_town_chara_town_building_sale.csv",
@@ -549,7 +551,8 @@ namespace LordaNia
                 },
                 () =>
                 {
-                    // The table is left unchanged on failure, but onLoaded still runs.
+                    // The table is left unchanged on failure (empty if null), but onLoaded still runs.
+                    if ( mTable == null ) { mTable = new ClTownCharaTownBuildingSaleMst[ 0 ]; }
                     onLoaded.Call();
                 }
             );

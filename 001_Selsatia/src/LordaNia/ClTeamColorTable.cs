@@ -13,14 +13,14 @@ namespace LordaNia
 		private static ClTeamColorMst[] mTable;
 
 		/// <summary>
-		/// On a failed bundle load only onLoaded runs, so the previous table is kept. A null asset
+		/// On a failed bundle load only onLoaded runs, so the previous table, or an empty one, is kept. A null asset
 		/// still replaces it with an empty table.
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
 			Loader.LoadAssetBundle<UnityEngine.TextAsset>( "Master/cl_team_color.csv",
 				( text) => { LoadFromCsv( text != null ? text.text : null); onLoaded.Call(); },
-				() => { onLoaded.Call(); } );
+				() => { if ( mTable == null) { mTable = new ClTeamColorMst[0]; } onLoaded.Call(); } );
 		}
 
 		/// <summary>

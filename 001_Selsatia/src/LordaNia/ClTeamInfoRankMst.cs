@@ -57,7 +57,7 @@ namespace LordaNia
 		{
 			Loader.LoadAssetBundle<UnityEngine.TextAsset>( "Master/cl_team_info_rank.csv",
 				( text) => { LoadFromCsv( text != null ? text.text : null); onLoaded.Call(); },
-				() => { onLoaded.Call(); } );
+				() => { if ( mTable == null) { mTable = new ClTeamInfoRankMst[0]; } onLoaded.Call(); } );
 		}
 
 		public static void LoadFromLocal( Action onLoaded = null)

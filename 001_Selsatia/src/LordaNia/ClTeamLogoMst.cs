@@ -96,10 +96,10 @@ namespace LordaNia
 
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// On a failed bundle load the previous table is kept.
+			// On a failed bundle load the previous table, or an empty one, is kept.
 			Loader.LoadAssetBundle<UnityEngine.TextAsset>( "Master/cl_team_logo.csv",
 				( text) => { LoadFromCsv( text != null ? text.text : null); onLoaded.Call(); },
-				() => { onLoaded.Call(); } );
+				() => { if ( mTable == null) { mTable = new ClTeamLogoMst[0]; } onLoaded.Call(); } );
 		}
 
 		public static void LoadFromLocal( Action onLoaded = null)

@@ -62,13 +62,14 @@ namespace LordaNia
     #region Load, Parse
     public static void LoadFromAssetBundle(Action onLoaded = null)
     {
-      // On bundle failure only the callback runs, so the previous table, or null, stays in place.
+      // On bundle failure only the callback runs, so the previous table, or an empty one, stays in place.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_team_power_order_rate.csv", text =>
       {
         LoadFromCsv(text != null ? text.text         : null);
         onLoaded.Call();
       }, () =>
       {
+        if (mTable == null) { mTable = new ClTeamPowerOrderRateMst[0]; }
         onLoaded.Call();
       });
     }

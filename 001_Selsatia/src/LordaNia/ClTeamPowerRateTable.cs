@@ -162,7 +162,7 @@ namespace LordaNia
     #region Load, Parse
     public static void LoadFromAssetBundle(Action onLoaded = null)
     {
-      // On bundle failure only the callback runs. mTable stays as it was, which is null if nothing
+      // On bundle failure only the callback runs. mTable stays as it was, which is empty if nothing
       // was ever loaded.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_team_power_rate.csv", text =>
       {
@@ -170,6 +170,7 @@ namespace LordaNia
         onLoaded.Call();
       }, () =>
       {
+        if (mTable == null) { mTable = new ClTeamPowerRateMst[0]; }
         onLoaded.Call();
       });
     }

@@ -16,14 +16,15 @@ namespace LordaNia
     #region Load, Parse
     public static void LoadFromAssetBundle(Action onLoaded = null)
     {
-      // If the bundle load fails, only the callback runs. mTable keeps its previous rows, or stays
-      // null if nothing was loaded before.
+      // If the bundle load fails, only the callback runs. mTable keeps its previous rows, or becomes
+      // empty if nothing was loaded before.
       Loader.LoadAssetBundle<TextAsset>("Master/cl_team_power.csv", text =>
       {
         LoadFromCsv(text != null ? text.text         : null);
         onLoaded.Call();
       }, () =>
       {
+        if (mTable == null) { mTable = new ClTeamPowerMst[0]; }
         onLoaded.Call();
       });
     }

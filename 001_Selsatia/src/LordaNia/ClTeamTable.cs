@@ -45,7 +45,7 @@ namespace LordaNia
 
 
         /// <summary>
-        /// On the failure path onLoaded runs without touching the table. Callers that need to know
+        /// On the failure path onLoaded runs without touching the table unless null. Callers that need to know
         /// the outcome must check Items afterwards.
         /// </summary>
         public static void LoadFromAssetBundle(Action onLoaded = null)
@@ -55,6 +55,7 @@ namespace LordaNia
                 onLoaded.Call();
             }
             , () => {
+                if (mTable == null) { mTable = new ClTeamMst[0]; }
                 onLoaded.Call();
             }
 );

@@ -16,11 +16,12 @@ public static class ClTensionTable {
     public static void LoadFromAssetBundle(Action onLoaded = null)
     {
         // onLoaded runs on both the success and the failure path, so callers always continue. A
-        // failed bundle load leaves the previous table in place.
+        // failed bundle load leaves the previous table, or an empty one, in place.
         Loader.LoadAssetBundle<TextAsset>("Master/cl_tension.csv", (text) => {
             LoadFromCsv(text != null ? text.text : null);
             onLoaded.Call();
         }, () => {
+            if (mTable == null) { mTable = new ClTensionMst[0]; }
             onLoaded.Call();
         });
     }

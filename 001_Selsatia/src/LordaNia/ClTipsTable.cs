@@ -14,11 +14,12 @@ public static class ClTipsTable {
 
     public static void LoadFromAssetBundle(Action onLoaded = null)
     {
-        // onLoaded runs on success and on failure. A failed bundle load keeps the previous table.
+        // onLoaded runs on success and on failure. A failed bundle load keeps the previous table, or an empty one.
         Loader.LoadAssetBundle<TextAsset>("Master/cl_tips.csv", (text) => {
             LoadFromCsv(text != null ? text.text : null);
             onLoaded.Call();
         }, () => {
+            if (mTable == null) { mTable = new ClTipsMst[0]; }
             onLoaded.Call();
         });
     }

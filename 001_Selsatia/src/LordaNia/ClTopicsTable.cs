@@ -15,7 +15,7 @@ namespace LordaNia
 
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
-            // The failure callback still calls onLoaded but leaves mTable as it was, which is null
+            // The failure callback still calls onLoaded but leaves mTable as it was, which is empty
             // if nothing has loaded yet.
             Loader.LoadAssetBundle<TextAsset>( "Master/cl_topics.csv",
                 text => {
@@ -23,7 +23,7 @@ namespace LordaNia
                     LoadFromCsv(text != null ? text.text : null);
                     onLoaded.Call();
                 },
-                () => onLoaded.Call() );
+                () => { if ( mTable == null ) { mTable = new ClTopicsMst[ 0 ]; } onLoaded.Call(); } );
         }
 
         public static void LoadFromLocal( Action onLoaded = null )

@@ -21,6 +21,7 @@ namespace LordaNia
 				ClTownCharaBaseTable.LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			}, () => {
+				if( mTable == null ) { mTable	= new ClTownCharaBaseMst[0]; }
 				onLoaded.Call();
 			});
 		}

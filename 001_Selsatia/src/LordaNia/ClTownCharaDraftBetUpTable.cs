@@ -20,8 +20,9 @@ namespace LordaNia
 				ClTownCharaDraftBetUpTable.LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			}, () => {
-				// On failure the table keeps its previous value, null if never loaded, and
+				// On failure the table keeps its previous value, empty if never loaded, and
 				// onLoaded still runs.
+				if( mTable == null ) { mTable	= new ClTownCharaDraftBetUpMst[0]; }
 				onLoaded.Call();
 			});
 		}

@@ -19,8 +19,9 @@ namespace LordaNia {
 				LoadFromCsv((!(text != null)) ? ((string)null) : text.text);
 				onLoaded.Call();
 			}, delegate {
-				// On failure the table is left as it was, but onLoaded is still invoked so callers
+				// On failure the table is left as it was (empty if null), but onLoaded is still invoked so callers
 				// are not left waiting.
+				if (mTable == null) { mTable = new ClTownCharaMotionMst[0]; }
 				onLoaded.Call();
 			});
 		}

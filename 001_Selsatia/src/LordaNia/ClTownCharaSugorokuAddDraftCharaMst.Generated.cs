@@ -33,7 +33,8 @@ namespace LordaNia
         onLoaded.Call();
       }, () => {
         // The failure path only signals completion. mTable keeps whatever it held before, which is
-        // null if nothing has loaded yet.
+        // empty if nothing has loaded yet.
+        if(mTable == null) { mTable = new ClTownCharaSugorokuAddDraftCharaMst[0]; }
         onLoaded.Call();
       });
     }

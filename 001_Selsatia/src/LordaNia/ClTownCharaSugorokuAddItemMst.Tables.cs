@@ -28,7 +28,8 @@ namespace LordaNia
         LoadFromCsv(text != null ? text.text : null);
         onLoaded.Call();
       }, () => {
-        // Failure only signals completion. The previous table, or null, stays in place.
+        // Failure only signals completion. The previous table, or an empty one, stays in place.
+        if(mTable == null) { mTable = new ClTownCharaSugorokuAddItemMst[0]; }
         onLoaded.Call();
       });
     }

@@ -14,7 +14,7 @@ namespace LordaNia
   public static class ClTownCharaSugorokuCumberTable
   {
     /// <summary>
-    /// Null until LoadFromCsv runs for the first time.
+    /// Null until a load runs for the first time.
     /// </summary>
     static ClTownCharaSugorokuCumberMst[] mTable =  null;
 
@@ -30,7 +30,8 @@ namespace LordaNia
         () =>
         {
           // The failure path only runs the callback. mTable keeps its previous contents, which may
-          // still be null.
+          // be empty.
+          if (mTable == null) { mTable = new ClTownCharaSugorokuCumberMst[0]; }
           onLoaded.Call();
         }
       );

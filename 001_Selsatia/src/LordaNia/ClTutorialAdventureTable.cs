@@ -17,9 +17,9 @@ namespace LordaNia
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
 			// If the bundle fails to load, onLoaded still runs but mTable is left as it was, which
-			// is null if nothing has loaded yet.
+			// is empty if nothing has loaded yet.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_adventure.csv", text => { LoadFromCsv((text != null) ? text.text : null); onLoaded.Call(); },
-				() => onLoaded.Call());
+				() => { if(mTable == null) { mTable = new ClTutorialAdventureMst[0]; } onLoaded.Call(); });
 		}
 
 		public static void LoadFromLocal(Action onLoaded = null)

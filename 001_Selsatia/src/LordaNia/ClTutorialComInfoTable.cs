@@ -77,9 +77,9 @@ namespace LordaNia
 
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// A failed bundle load still reports completion but leaves mTable as it was.
+			// A failed bundle load still reports completion but leaves mTable as it was, or empty if null.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_com_info.csv", text => { LoadFromCsv((text != null) ? text.text : null); onLoaded.Call(); },
-				() => onLoaded.Call());
+				() => { if(mTable == null) { mTable = new ClTutorialComInfoMst[0]; } onLoaded.Call(); });
 		}
 
 		public static void LoadFromLocal(Action onLoaded = null)

@@ -21,13 +21,14 @@ namespace LordaNia {
 
         // assetbundle から Load
 		public static void LoadFromAssetBundle(Action onLoaded = null) {
-			// On the failure path mTable is left untouched, so Items keeps the previous table (or
-			// null), yet onLoaded still runs. The caller cannot tell the two outcomes apart.
+			// On the failure path mTable is left untouched unless null, so Items keeps the previous table (or
+			// an empty one), yet onLoaded still runs. The caller cannot tell the two outcomes apart.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_digest_score.csv", (text) => {
                 // A null asset passes null on, which LoadFromCsv turns into an empty table.
                 LoadFromCsv(text != null ? text.text : null);
                 onLoaded.Call();
 			}, () => {
+				if(mTable == null) { mTable = new ClTutorialDigestScoreMst[0]; }
 				onLoaded.Call();
 			});
 		}

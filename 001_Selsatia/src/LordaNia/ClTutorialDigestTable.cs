@@ -21,12 +21,13 @@ namespace LordaNia {
 
         // assetbundle から Load
 		public static void LoadFromAssetBundle(Action onLoaded = null) {
-			// Failure leaves mTable untouched but still calls onLoaded, so Items may be null or
+			// Failure leaves mTable untouched unless null but still calls onLoaded, so Items may be empty or
 			// hold the previous table afterwards.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_digest.csv", (text) => {
                 LoadFromCsv(text != null ? text.text : null);
                 onLoaded.Call();
 			}, () => {
+				if(mTable == null) { mTable = new ClTutorialDigestMst[0]; }
 				onLoaded.Call();
 			});
 		}

@@ -86,13 +86,13 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// On a load failure the second callback still reports completion but leaves mTable as
+			// On a load failure the second callback still reports completion but leaves mTable, unless null, as
 			// it was, so the callback alone does not tell failure from success.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_game_ranking.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
-			}, () => onLoaded.Call());
+			}, () => { if(mTable == null) { mTable = new ClTutorialGameRankingMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

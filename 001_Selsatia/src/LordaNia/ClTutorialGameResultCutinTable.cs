@@ -43,12 +43,12 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// A failed load still calls onLoaded but keeps the previous table.
+			// A failed load still calls onLoaded but keeps the previous table, or an empty one.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_game_result_cutin.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
-			}, () => onLoaded.Call());
+			}, () => { if(mTable == null) { mTable = new ClTutorialGameResultCutinMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace LordaNia
   public static class ClTutorialGameResultEvaluationTable
   {
     /// <summary>
-    /// Null until a load completes. After any LoadFromCsv call it is an array, possibly empty.
+    /// Null until a load completes. After any load it is an array, possibly empty.
     /// </summary>
     private static ClTutorialGameResultEvaluationMst[] mTable;
 
@@ -24,7 +24,8 @@ namespace LordaNia
       }, () =>
       {
         // A failed bundle load still fires the callback but leaves the table as it was, which is
-        // still null if nothing loaded before.
+        // empty if nothing loaded before.
+        if (mTable == null) { mTable = new ClTutorialGameResultEvaluationMst[0]; }
         onLoaded.Call();
       });
     }

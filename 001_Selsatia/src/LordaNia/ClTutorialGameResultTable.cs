@@ -66,12 +66,12 @@ namespace LordaNia
 		/// </summary>
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// A failed load still calls onLoaded but keeps the previous table.
+			// A failed load still calls onLoaded but keeps the previous table, or an empty one.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_game_result.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
-			}, () => onLoaded.Call());
+			}, () => { if(mTable == null) { mTable = new ClTutorialGameResultMst[0]; } onLoaded.Call(); });
 		}
 
 		/// <summary>

@@ -20,6 +20,7 @@ namespace LordaNia
         onLoaded.Call();
       }, () =>
       {
+        if (mTable == null) { mTable = new ClTutorialGetCharaMst[0]; }
         onLoaded.Call();
       });
     }

@@ -21,8 +21,8 @@ namespace LordaNia
         /// @param onLoaded ロード後処理
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
-            // The second callback covers a failed bundle load. It leaves mTable untouched, so
-            // Items keeps the previous table (null if there was none), and onLoaded still runs.
+            // The second callback covers a failed bundle load. It leaves mTable untouched unless null, so
+            // Items keeps the previous table (empty if there was none), and onLoaded still runs.
             Loader.LoadAssetBundle<TextAsset>( "Master/cl_tutorial_one_digest.csv",
                                         text =>
                                         {
@@ -33,7 +33,7 @@ namespace LordaNia
                                             // so it can read Items at once.
                                             onLoaded.Call();
                                         },
-                                        () => { onLoaded.Call(); } );
+                                        () => { if ( mTable == null ) { mTable = new ClTutorialOneDigestMst[0]; } onLoaded.Call(); } );
         }
 
         /// @brief ローカルリソースからロード

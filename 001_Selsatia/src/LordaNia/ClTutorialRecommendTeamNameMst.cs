@@ -52,14 +52,14 @@ namespace LordaNia
         /// @param onLoaded ロード後処理
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
-            // If the bundle load fails, only onLoaded runs, so the previous table stays in place.
+            // If the bundle load fails, only onLoaded runs, so the previous table, or an empty one, stays in place.
             Loader.LoadAssetBundle<TextAsset>( "Master/cl_tutorial_recommend_team_name.csv",
                                         text =>
                                         {
                                             LoadFromCsv( text != null ? text.text : null );
                                             onLoaded.Call();
                                         },
-                                        () => { onLoaded.Call(); } );
+                                        () => { if ( mTable == null ) { mTable = new ClTutorialRecommendTeamNameMst[0]; } onLoaded.Call(); } );
         }
 
         /// @brief ローカルリソースからロード

@@ -52,14 +52,14 @@ namespace LordaNia
         /// @param onLoaded ロード後処理
         public static void LoadFromAssetBundle( Action onLoaded = null )
         {
-            // If the bundle fails, the table is left as it was and onLoaded still runs.
+            // If the bundle fails, the table is left as it was, or empty if null, and onLoaded still runs.
             Loader.LoadAssetBundle<TextAsset>( "Master/cl_tutorial_season_delimiter.csv",
                                         text =>
                                         {
                                             LoadFromCsv( text != null ? text.text : null );
                                             onLoaded.Call();
                                         },
-                                        () => { onLoaded.Call(); } );
+                                        () => { if ( mTable == null ) { mTable = new ClTutorialSeasonDelimiterMst[0]; } onLoaded.Call(); } );
         }
 
         /// @brief ローカルリソースからロード

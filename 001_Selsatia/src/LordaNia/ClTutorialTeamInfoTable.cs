@@ -16,13 +16,14 @@ namespace LordaNia
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
 			// The failure callback still calls onLoaded, so startup keeps going. The old table is
-			// kept, which is null if nothing was loaded yet.
+			// kept, which is empty if nothing was loaded yet.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_tutorial_team_info.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			}, () =>
 			{
+				if (mTable == null) { mTable = new ClTutorialTeamInfoMst[]{}; }
 				onLoaded.Call();
 			});						
 		}

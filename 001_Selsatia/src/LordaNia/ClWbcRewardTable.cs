@@ -14,13 +14,14 @@ namespace LordaNia
 		private static ClWbcRewardMst[] mTable;
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// A failed bundle load still calls onLoaded, and the previous table is left in place.
+			// A failed bundle load still calls onLoaded, and the previous table, or an empty one, is left in place.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_wbc_reward.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			}, () =>
 			{
+				if (mTable == null) { mTable = new ClWbcRewardMst[]{}; }
 				onLoaded.Call();
 			});						
 		}

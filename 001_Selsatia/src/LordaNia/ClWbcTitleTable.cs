@@ -14,13 +14,14 @@ namespace LordaNia
 		private static ClWbcTitleMst[] mTable;
 		public static void LoadFromAssetBundle(Action onLoaded = null)
 		{
-			// A failed bundle load still calls onLoaded and leaves any earlier table unchanged.
+			// A failed bundle load still calls onLoaded and leaves any earlier table unchanged, or sets an empty one.
 			Loader.LoadAssetBundle<TextAsset>("Master/cl_wbc_title.csv", text =>
 			{
 				LoadFromCsv(text != null ? text.text : null);
 				onLoaded.Call();
 			}, () =>
 			{
+				if (mTable == null) { mTable = new ClWbcTitleMst[]{}; }
 				onLoaded.Call();
 			});						
 		}

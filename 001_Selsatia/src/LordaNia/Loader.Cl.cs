@@ -19,7 +19,7 @@ namespace LordaNia
 
         /// <summary>
         /// onLoaded runs whether the bundle loads or fails, so callers cannot tell the two apart.
-        /// On failure the previous table is kept, which is still null if nothing has loaded before.
+        /// On failure the previous table is kept, which is empty if nothing has loaded before.
         /// </summary>
         public static void LoadFromAssetBundle(System.Action onLoaded = null)
         {
@@ -28,7 +28,7 @@ namespace LordaNia
             Loader.LoadAssetBundle<TextAsset>(
                 "Master/cl_cut_event_sugoroku.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); },
-                ()     => { onLoaded.Call(); }
+                ()     => { if (mTable == null) { mTable = new ClCutEventSugorokuMst[0]; } onLoaded.Call(); }
             );
         }
 
@@ -227,7 +227,7 @@ namespace LordaNia
     }
 
     /// <summary>
-    /// Follows the same load rules as the cutscene table: a bundle failure keeps the old rows, null
+    /// Follows the same load rules as the cutscene table: a bundle failure keeps the old rows (empty if none), null
     /// text clears them, and each line is one row.
     /// </summary>
     public static class ClDigestSceneTable
@@ -239,7 +239,7 @@ namespace LordaNia
             Loader.LoadAssetBundle<TextAsset>(
                 "Master/cl_digest_scene.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); },
-                ()     => { onLoaded.Call(); }
+                ()     => { if (mTable == null) { mTable = new ClDigestSceneMst[0]; } onLoaded.Call(); }
             );
         }
 
@@ -411,7 +411,7 @@ namespace LordaNia
             Loader.LoadAssetBundle<TextAsset>(
                 "Master/cl_digest_vs.csv",
                 (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); },
-                ()     => { onLoaded.Call(); }
+                ()     => { if (mTable == null) { mTable = new ClDigestVsMst[0]; } onLoaded.Call(); }
             );
         }
 

@@ -21,7 +21,8 @@ namespace LordaNia {
                 },
                 onError: () => {
                     // If the bundle fails to load, the callback still fires but the table keeps
-                    // its previous contents, so Items stays null if nothing was loaded before.
+                    // its previous contents, so Items is empty if nothing was loaded before.
+                    if ( mTable == null ) { mTable = new ClMonthlyFocusPitcherMst[0]; }
                     onLoaded.Call();
                 }
             );
@@ -129,7 +130,8 @@ namespace LordaNia {
                 },
                 onError: () => {
                     // As with the pitcher table, a failed bundle load still calls back and leaves
-                    // the previous table in place.
+                    // the previous table, or an empty one, in place.
+                    if ( mTable == null ) { mTable = new ClMonthlyFocusResultReviewMst[0]; }
                     onLoaded.Call();
                 }
             );
@@ -215,8 +217,9 @@ namespace LordaNia {
                     onLoaded.Call();
                 },
                 onError: () => {
-                    // A failed bundle load still calls back and leaves the previous motion table
+                    // A failed bundle load still calls back and leaves the previous motion table, or an empty one,
                     // in place.
+                    if ( mTable == null ) { mTable = new ClMotionSetMst[0]; }
                     onLoaded.Call();
                 }
             );

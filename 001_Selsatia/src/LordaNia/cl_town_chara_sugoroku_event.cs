@@ -93,7 +93,7 @@ namespace LordaNia
   public static class ClTownCharaSugorokuEventTable
   {
     /// <summary>
-    /// Null until LoadFromCsv runs, so Items returns null before the first load.
+    /// Null until a load runs, so Items returns null before the first load.
     /// </summary>
     static ClTownCharaSugorokuEventMst[] mTable =  null;
 
@@ -108,8 +108,9 @@ namespace LordaNia
         },
         () =>
         {
-          // The failure path runs the callback without assigning mTable. The table keeps its
-          // previous contents, possibly null.
+          // The failure path runs the callback without assigning mTable unless null. The table keeps its
+          // previous contents, possibly empty.
+          if (mTable == null) { mTable = new ClTownCharaSugorokuEventMst[0]; }
           onLoaded.Call();
         }
       );

@@ -16,8 +16,8 @@ namespace LordaNia
 		public static void LoadFromAssetBundle(System.Action onLoaded = null)
 		{
 			// onLoaded is passed to both the success and the failure callbacks. On failure the
-			// table is not touched and keeps whatever an earlier load left, or null.
-			Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_town_chara_evolve_info.csv", (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, () => onLoaded.Call());
+			// table is not touched unless null and keeps whatever an earlier load left, or an empty one.
+			Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_town_chara_evolve_info.csv", (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, () => { if (mTable == null) { mTable = new ClTownCharaEvolveInfoMst[] { }; } onLoaded.Call(); });
 		}
 		public static void LoadFromLocal(System.Action onLoaded = null)
 		{
@@ -127,7 +127,7 @@ namespace LordaNia
 		static ClTownCharaMessageMst[] mTable;
 		public static void LoadFromAssetBundle(System.Action onLoaded = null)
 		{
-			Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_town_chara_message.csv", (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, () => onLoaded.Call());
+			Loader.LoadAssetBundle<UnityEngine.TextAsset>("Master/cl_town_chara_message.csv", (text) => { LoadFromCsv(text != null ? text.text : null); onLoaded.Call(); }, () => { if (mTable == null) { mTable = new ClTownCharaMessageMst[] { }; } onLoaded.Call(); });
 		}
 		public static void LoadFromLocal(System.Action onLoaded = null)
 		{
