@@ -101,7 +101,7 @@ namespace Selsatia
 				{
 					notify.summary_draft_chara_data.ForEach((data) =>
 					{
-						Update(data);
+						mBuyItNowDataCollection.RemoveAll((match) => (match.UniqueId == data.summary_draft_unique_id));
 					});
 				}
 				#endregion
