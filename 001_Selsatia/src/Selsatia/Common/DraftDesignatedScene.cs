@@ -164,7 +164,15 @@ namespace Selsatia.Common
 
         protected override void DoOnDestroy()
         {
-            this.mFSM.Destroy();
+            // Only the kept instance owns the FSM and the static callback.
+            if (mInstance != this)
+            {
+                return;
+            }
+            if (this.mFSM != null)
+            {
+                this.mFSM.Destroy();
+            }
             mCompleted = () => { };
         }
 
