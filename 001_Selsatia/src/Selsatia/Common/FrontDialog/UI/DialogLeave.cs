@@ -65,12 +65,12 @@ namespace Selsatia.Common.FrontDialog.UI
 
         public void Close()
         {
-            if (FrontDialogUI.DialogUI.DialogTownCharaLeave.IsClosed)
+            if (!FrontDialogUI.DialogUI.DialogTownCharaLeave.IsClosed)
             {
                 FrontDialogUI.DialogUI.DialogTownCharaLeave.Close();
             }
 
-            if (FrontDialogUI.DialogUI.DialogTownCharaLeaveMulti.IsClosed)
+            if (!FrontDialogUI.DialogUI.DialogTownCharaLeaveMulti.IsClosed)
             {
                 FrontDialogUI.DialogUI.DialogTownCharaLeaveMulti.Close();
             }
