@@ -454,6 +454,12 @@ namespace Selsatia.Common
                     lwf.LabelStart();
                 }
             }
+
+            // No effect was started, so nothing will report the end.
+            if (isEnded)
+            {
+                onEnded.Call();
+            }
         }
 
         /// <summary>
