@@ -20,6 +20,9 @@ namespace Selsatia.Common {
 
 		// シングルトン
 		private static Global mInstance = null;
+
+		// 復帰イベント登録済みフラグ
+		private static bool mIsResumeEventRegistered = false;
 		#endregion
 
 		#region Property
@@ -319,8 +322,8 @@ namespace Selsatia.Common {
 
 				// タイマー情報初期化
 				InitTimer(onEnded);
-				// InitTimer runs before InitTask so the season handlers are attached first. Each
-				// call of InitTimer adds another copy of every handler.
+				// InitTimer runs before InitTask so the season handlers are attached first. The
+				// resume handler is attached only on the first call of InitTimer.
 				MngSeasonTimer.InitTask();
 			}));
 			SyncTask.Add(TaskType.GLOBAL, "Sakashoデータ全取得", onEnded => SakashoManager.LoadAll(onEnded));
@@ -569,12 +572,15 @@ namespace Selsatia.Common {
 				MngMyTownData.SendGetPoolBuildingDataList();
 			};
 
-			// アプリ復帰
-			EventManager.mResume += () => {
+			// アプリ復帰 (登録済みであれば再登録しない)
+			if (!mIsResumeEventRegistered) {
+				mIsResumeEventRegistered = true;
+				EventManager.mResume += () => {
 
-				// 町イベント取得
-				MngMyTownData.SendGetPoolBuildingDataList();
-			};
+					// 町イベント取得
+					MngMyTownData.SendGetPoolBuildingDataList();
+				};
+			}
 
 			#region シーズンニュース
 
