@@ -49,9 +49,9 @@ namespace Selsatia.Common
 						mPassphraseUI.SetText(SakashoManager.Passphrase);
 						mWarningUI.SetText(LOCAL_SYSTEM_TEXT_ID.Inherit_WarningPassphrase.ToText());
 						base.Open();
-					}, () => { OkDialogUI.Open(LOCAL_SYSTEM_TEXT_ID.Inherit_FailedLogin.ToText()); });
+					}, () => { OkDialogUI.Open(LOCAL_SYSTEM_TEXT_ID.Inherit_FailedPassphrase.ToText()); });
 				},
-				() => { OkDialogUI.Open(LOCAL_SYSTEM_TEXT_ID.Inherit_FailedPassphrase.ToText()); });
+				() => { OkDialogUI.Open(LOCAL_SYSTEM_TEXT_ID.Inherit_FailedLogin.ToText()); });
 		}
 
 		#endregion
