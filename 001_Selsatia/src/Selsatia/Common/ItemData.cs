@@ -418,7 +418,7 @@ namespace Selsatia.Common
 
         public static void SendSellItemAll(System.Action onCompleted = null)
         {
-            SendSellItemAllAt(HaveList, null);
+            SendSellItemAllAt(HaveList, onCompleted);
         }
         public static void SendSellItemAllAt(IList<ItemDataWithMst> list, System.Action onCompleted = null)
         {
@@ -430,7 +430,7 @@ namespace Selsatia.Common
             {
                 multi.Add(onEnded =>
                 {
-                    SendSellItem(c, onCompleted);
+                    SendSellItem(c, onEnded);
                 });
             });
             multi.Play(onCompleted);
@@ -461,7 +461,7 @@ namespace Selsatia.Common
             // not missed.
             sync.Recv_use_item_player_r_completed_once += (param) =>
             {
-                itemData.Use();
+                itemData.Use(useNum);
                 onCompleted.Call();
             };
             sync.send_use_item_player(itemData.ItemUniqueID, useNum);
@@ -474,7 +474,7 @@ namespace Selsatia.Common
             // not missed.
             sync.Recv_use_item_member_r_completed_once += (param) =>
             {
-                itemData.Use();
+                itemData.Use(useNum);
                 onCompleted.Call();
             };
             sync.send_use_item_member(itemData.ItemUniqueID, memberId, useNum);
