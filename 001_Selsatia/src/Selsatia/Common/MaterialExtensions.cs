@@ -57,9 +57,9 @@ namespace Selsatia.Common
 		/// <param name="enabled">If set to <c>true</c>, reverse effect for right handed player is Enabled.</param>
 		public static void SetEnableReverseKeyword(this Material self, bool enabled)
 		{
-			// So the keywords are rewritten only while REVERSE_ON is absent; a material already
+			// When enabling, the keywords are rewritten only while REVERSE_ON is absent; a material already
 			// holding it is left as is.
-			if (!self.ExistReverseKeyword()) {
+			if (enabled && !self.ExistReverseKeyword()) {
 				return;
 			}
 			// Replaces the whole keyword array, dropping any other keywords.
