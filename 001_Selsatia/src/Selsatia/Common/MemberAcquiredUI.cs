@@ -420,17 +420,20 @@ namespace Selsatia.Common
 			multiTask.Play(() =>
 			{
 				mInstance.SetActive(false);
-				// Called first and then reset, so each registered callback runs only once.
-				mInstance.mClosedOnce.Call();
+				// Taken and reset before being called, so each registered callback runs only once.
+				var closedOnce = mInstance.mClosedOnce;
 				mInstance.mClosedOnce = () => { };	// 念のため
 
-				if (isReleasedClossButton)
-				{
-					mInstance.mClosedFromReleasedCloseButtonOnce.Call();
-				}
+				var closedFromReleasedCloseButtonOnce = mInstance.mClosedFromReleasedCloseButtonOnce;
 				// Cleared on every close, so an evolution callback never carries over to a later
 				// open.
 				mInstance.mClosedFromReleasedCloseButtonOnce = () => { };
+
+				closedOnce.Call();
+				if (isReleasedClossButton)
+				{
+					closedFromReleasedCloseButtonOnce.Call();
+				}
 			});
 		}
 
