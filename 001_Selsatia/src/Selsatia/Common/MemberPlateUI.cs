@@ -181,7 +181,7 @@ namespace Selsatia.Common
             mName.SetGrayout(isGrayout);
             mTensionIcon.SetGrayout(isGrayout);
             mSelectFrame.SetGrayout(isGrayout);
-            mMemberPlateEffectUI.SetGrayout(isGrayout);
+            if (mMemberPlateEffectUI != null) { mMemberPlateEffectUI.SetGrayout(isGrayout); }
             mReliabilityIconUI.SetGrayoutIfNotNull(isGrayout);
         }
 
