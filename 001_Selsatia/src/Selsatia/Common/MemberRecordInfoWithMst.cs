@@ -155,7 +155,7 @@ namespace Selsatia.Common
 		/// <summary>
 		/// マウンド登板数（ソート用）
 		/// </summary>
-		public int PitcherMoundSortId { get { return PitcherInningCount + PitcherToukyuuKaisuuOutNum; } }
+		public int PitcherMoundSortId { get { return PitcherInningCount * 3 + PitcherToukyuuKaisuuOutNum; } }
 
 		/// <summary>
 		/// An out count of 0 or 3 formats only the inning count. A count of 3 leaves the inning
