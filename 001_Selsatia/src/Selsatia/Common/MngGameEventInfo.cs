@@ -32,6 +32,7 @@ public static class MngGameEventInfo
 	static bool mIsContact;
 
 	static List<GameEventDataWithMst> mList = new List<GameEventDataWithMst>();
+	static HashSet<uint> mEndedIdSet = new HashSet<uint>();
 	public static System.Collections.ObjectModel.ReadOnlyCollection<GameEventDataWithMst> List
 	{
 		get { return mList.AsReadOnly(); }
@@ -74,6 +75,7 @@ public static class MngGameEventInfo
 		mContactDateTime = DateTime.MaxValue;
 		mIsContact = false;
 		mList.Clear();
+		mEndedIdSet.Clear();
 		mStarted = (a) => {};
 		mResult = (a) => {};
 		mEnded = (a) => {};
@@ -92,7 +94,8 @@ public static class MngGameEventInfo
 			.Where(c => (!mList.Any(data=> c.game_event_id == data.Id)) || mList.Any(data=> c.game_event_id == data.Id && !data.IsResult))
 				.Select(c => c.game_event_id).ToList();
 		// Must use the old contact time, before the parse below replaces it.
-		var endEventIdList = mList.Where(c => c.IsEnd).Where(c => mContactDateTime >= c.EndDateTime).Select(c => c.Id).ToList();
+		var endEventIdList = mList.Where(c => c.IsEnd).Where(c => mContactDateTime >= c.EndDateTime).Where(c => !mEndedIdSet.Contains(c.Id)).Select(c => c.Id).ToList();
+		endEventIdList.ForEach(id => mEndedIdSet.Add(id));
 
 		// A blank next_contact_time keeps the previous check time.
 		if (!param.next_contact_time.IsNullOrWhiteSpace()) {
