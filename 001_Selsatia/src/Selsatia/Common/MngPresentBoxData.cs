@@ -209,7 +209,7 @@ namespace Selsatia.Common
 			protocol.Recv_accept_present_r_completed_once += ( param ) =>
 			{
 				// 成功判定
-				var resultCode = RESULT_CODE.SUCCESS;
+				var resultCode = param.ResultCode;
 				var isSuccess = resultCode == RESULT_CODE.SUCCESS;
 
 				// 成功したら受取済みに変更
