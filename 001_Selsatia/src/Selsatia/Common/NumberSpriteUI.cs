@@ -232,7 +232,7 @@ namespace Selsatia.Common
 
                     if (this.mSpriteList.Count > 0)
                     {
-                        this.SetText(this.mValue);
+                        this.SetTextForce(this.mValue);
                     }
                 });
         }
