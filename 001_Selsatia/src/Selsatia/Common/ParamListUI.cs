@@ -99,7 +99,7 @@ namespace Selsatia.Common
             }
             else
             {
-                this.mParamUI[index].SetValue(value, false);
+                this.mParamUI[index].SetValue(afterValue, true);
             }
         }
 
