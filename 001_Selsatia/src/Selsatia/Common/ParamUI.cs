@@ -63,7 +63,7 @@ namespace Selsatia.Common {
 		}
 		
 		public void ToggleIconEnable(bool isEnable) {
-			mStatusIconUI.SetEnabled(!isEnable);
+			mRankIconUI.SetEnabled(!isEnable);
 			mStatusIconUI.SetEnabled(isEnable);
 		}
 		
