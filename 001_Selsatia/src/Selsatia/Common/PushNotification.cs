@@ -32,6 +32,11 @@ namespace Selsatia.Common
 		/// <param name="onError">失敗時に呼び出されるイベント.</param>
 		public void AcceptPushNotification(Action onSuccess, Action onError)
 		{
+			AcceptPushNotification(onSuccess, onError, false);
+		}
+
+		private void AcceptPushNotification(Action onSuccess, Action onError, bool retried)
+		{
 			SakashoPushNotification.AcceptPushNotifications(
 			json =>
 			{
@@ -41,11 +46,11 @@ namespace Selsatia.Common
 			{
 				// デバイストークンが存在しない場合
 				// プッシュ通知の端末登録の処理を再度呼ぶ
-				if (resultCode.ErrorCode == "DEVICE_TOKEN_NOT_SET")
+				if (resultCode.ErrorCode == "DEVICE_TOKEN_NOT_SET" && !retried)
 				{
-					// A DEVICE_TOKEN_NOT_SET result sends the same request again with the same
-					// callbacks. onError runs only for other results.
-					AcceptPushNotification(onSuccess, onError);
+					// A first DEVICE_TOKEN_NOT_SET result sends the same request once more with the same
+					// callbacks. onError runs for other results or a repeated DEVICE_TOKEN_NOT_SET.
+					AcceptPushNotification(onSuccess, onError, true);
 				}
 				else
 				{
