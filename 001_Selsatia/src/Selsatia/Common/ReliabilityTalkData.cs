@@ -14,8 +14,8 @@ public class ReliabilityTalkData
 	{
 		mMst = data;
 
-		// A blank start or end time becomes DateTime.MaxValue, which no real time reaches.
-		mStartDateTime = mMst.StartTime.IsNotNullOrWhiteSpace() ? DateTime.Parse(mMst.StartTime) : DateTime.MaxValue;
+		// A blank start time becomes DateTime.MinValue, which every real time has passed; a blank end time becomes DateTime.MaxValue, which no real time reaches.
+		mStartDateTime = mMst.StartTime.IsNotNullOrWhiteSpace() ? DateTime.Parse(mMst.StartTime) : DateTime.MinValue;
 		mEndDateTime = mMst.EndTime.IsNotNullOrWhiteSpace() ? DateTime.Parse(mMst.EndTime) : DateTime.MaxValue;
 	}
 
