@@ -65,9 +65,9 @@ namespace Selsatia.Common
             mComment.SetText(text);
 
             // Sprites are kept across opens, so only the shortfall is cloned. With ProgressMax 5
-            // and 2 sprites listed, 2 copies are made, leaving 4. A zero or negative count creates
+            // and 2 sprites listed, 3 copies are made, leaving 5. A zero or negative count creates
             // nothing.
-            var needMakeCount = (int)GMRankManager.ProgressMax - mProgressSpriteCollection.Count -1;
+            var needMakeCount = (int)GMRankManager.ProgressMax - mProgressSpriteCollection.Count;
             var progressGrid = mProgressSpriteOrigin.GameObject.transform.parent.gameObject;
             for (int i = 0; i < needMakeCount; i++)
             {
