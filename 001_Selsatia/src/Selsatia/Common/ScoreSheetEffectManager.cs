@@ -19,8 +19,10 @@ namespace Selsatia.Common
 			FrontDialogUI.DialogUI.DialogScoreSheet.SetActive(false);
 			FrontDialogUI.DialogUI.SetFadeActive(false);
 
+			mIsPlay = true;
 			DigestManager.Play(() =>
 			{
+				mIsPlay = false;
 				FrontDialogUI.DialogUI.DialogScoreSheet.SetActive(true);
 				FrontDialogUI.DialogUI.SetFadeActive(true);
 				onPlayEnd.Call();
