@@ -57,6 +57,7 @@ namespace Selsatia.Common
             if (count == 0)
             {
                 mIsCreating = false;
+                mList.Clear();
                 mOnCreatedAllEvent.Call();
                 return;
             }
