@@ -602,7 +602,7 @@ namespace Selsatia.Common
         public void CenterOn(int index)
         {
             // Out-of-range indices are ignored without any call.
-            if (index < 0 || mScrollItemList.Count <= index)
+            if (mUICenterOnChild == null || index < 0 || mScrollItemList.Count <= index)
             {
                 return;
             }
@@ -611,7 +611,7 @@ namespace Selsatia.Common
         }
         public void CenterOnImmediate(int index)
         {
-            if (index < 0 || mScrollItemList.Count <= index)
+            if (mUICenterOnChild == null || index < 0 || mScrollItemList.Count <= index)
             {
                 return;
             }
