@@ -187,7 +187,7 @@ namespace Selsatia.Common
 			// IComparable and comparable with the others; otherwise this throws.
 			var compareValue = isDescending ? beforeWorkData.Select(selector).Max() : beforeWorkData.Select(selector).Min();
 			// Where keeps the existing relative order of the items, which makes the sort stable.
-			var sortedList = beforeWorkData.Where(c => selector(c).Equals(compareValue)).ToList();
+			var sortedList = beforeWorkData.Where(c => object.Equals(selector(c), compareValue)).ToList();
 
 			mAfterWorkList.Add(sortedList);
 			sortedList.ForEach(c => beforeWorkData.Remove(c));
