@@ -74,6 +74,7 @@ namespace Selsatia.Common.StadiumDialog
 
             //位置の更新
             SetPosition(rewardPlateUI);
+            mUIBase.Height = (int)(-rewardPlateUI.GetLocalPosition().y) + rewardPlateUI.Height;
 
             //管理用に保存する
             mList.Add(rewardPlateUI);
