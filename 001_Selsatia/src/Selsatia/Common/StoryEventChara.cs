@@ -44,7 +44,7 @@ namespace Selsatia.Common
             }
             // Bonus relative to the baseline: EffectNum 150 with a minimum of 100 gives 0.5, and
             // the minimum row itself gives 0.
-            return (((float) targetSg.EffectNum) / ((float) this.mEffectMin)) - 1f;
+            return ((float) (targetSg.EffectNum - this.mEffectMin)) / ((float) this.mEffectMin);
         }
 
         public int GetReliabilityCorrectionPer(ClNewCharacterMst memberData)
