@@ -147,9 +147,8 @@ namespace Selsatia.Common
 		/// <param name="townCharaData">Town chara data.</param>
 		public static string ToLeaveMultiTownCharaNameTexturePath(this TownCharacterBaseData townCharaData)
 		{
-			// Built from CharaId, not from the name texture, so the file under Leave/ has to be
-			// named by the id.
-			return LEAVE_TOWNCHARA_NAME_TEXTURE_PATH_FORMAT.FormatWith(townCharaData.CharaId);
+			// Fixed file under Leave/, the same for every character.
+			return LEAVE_MULTI_TOWNCHARA_NAME_TEXTURE_PATH;
 		}
 		
 		/// <summary>
