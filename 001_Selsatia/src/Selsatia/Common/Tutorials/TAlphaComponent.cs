@@ -111,14 +111,16 @@ namespace Selsatia.Common.Tutorials
                 return;
             }
 
-            // The oldest callback runs before it is removed. The second emptiness check covers a
-            // callback that cleared the list.
-            mCompletedList.First().Call();
+            // The oldest callback is removed before it runs, so the callback may clear the list or
+            // start a new fade.
+            Action completed = mCompletedList.First();
 
             if(!mCompletedList.IsEmpty())
             {
                 mCompletedList.RemoveAt(0);
             }
+
+            completed.Call();
         }
 
         /// <summary>
