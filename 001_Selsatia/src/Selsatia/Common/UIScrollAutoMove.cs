@@ -45,7 +45,7 @@ namespace Selsatia.Common
         /// </summary>
         public void Enable()
         {
-            this.mUICenterOnChildCustom = gameObject.SafeGetComponent<UICenterOnChildCustom>();
+            this.mUICenterOnChildCustom = gameObject.GetComponentInChildren<UICenterOnChildCustom>() ?? gameObject.SafeGetComponent<UICenterOnChildCustom>();
             this.mUICenterOnChildCustom.onCenter += obj =>
             {
                 // FindIndex gives -1 for an object not in mChildList. The next auto-advance then
