@@ -62,7 +62,7 @@ namespace Selsatia.Common.Users
         /// first.
         /// </summary>
         public BringingItemData Find(uint itemID) => 
-            this.mUseItemList.Find(d => d.ID == itemID);
+            this.mUseItemList.Find(d => (d != null) && (d.ID == itemID));
 
         public void Remove(uint itemID)
         {
