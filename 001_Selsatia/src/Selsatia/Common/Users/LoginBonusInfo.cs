@@ -62,10 +62,18 @@ namespace Selsatia.Common.Users
 		{
 			if( null == LoginBonus )
 			{
+				if( null != onCompleted )
+				{
+					onCompleted();
+				}
 				return;
 			}
 			LoginBonus = null;
             Protocol.Async.send_check_login_bonus();
+			if( null != onCompleted )
+			{
+				onCompleted();
+			}
 		}
 
 		/// <summary>
