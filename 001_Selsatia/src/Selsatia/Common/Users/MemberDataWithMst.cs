@@ -707,8 +707,12 @@ namespace Selsatia.Common.Users {
         /// </summary>
         public SkillDataWithMst[] DefaultSkillList {
             get {
-                // The defaults are built once from the first Mst seen and cached. A later change
-                // of Mst does not rebuild them. There are always six entries.
+                // The defaults are built from the current Mst and cached. A later change of Mst
+                // rebuilds them. There are always six entries.
+                if (mDefaultSkillMst != Mst) {
+                    mDefaultSkillMst = Mst;
+                    mDefaultSkillList = null;
+                }
                 return mDefaultSkillList ?? 
                        (mDefaultSkillList = new SkillDataWithMst[]{
                            new SkillDataWithMst((uint)Mst.DefaultSkill1),
@@ -963,6 +967,7 @@ namespace Selsatia.Common.Users {
         private Dictionary<PITCHER_TYPE, RANK> mPitcherTypeRankList = new Dictionary<PITCHER_TYPE, RANK>();
 
         private SkillDataWithMst[] mDefaultSkillList;
+        private ClNewCharacterMst mDefaultSkillMst;
         #endregion
         #region 基本更新処理
 
@@ -1062,15 +1067,15 @@ namespace Selsatia.Common.Users {
             NowStamina = data.NowStamina;
             MaxStamina = data.MaxStamina;
             Tension = data.Tension;
-            // This assigns the source's list instance, not a copy, so AddSkill or RemoveSkill on
-            // either object changes the skills seen by both.
-            SkillList = data.SkillList;
+            // This copies the source's list into a new instance, so AddSkill or RemoveSkill on
+            // one object does not change the skills seen by the other.
+            SkillList = data.SkillList == null ? null : new List<SkillDataWithMst>(data.SkillList);
             IsFavorite = data.IsFavorite;
             GetTime = DateTime.MaxValue;
             Idx = data.Idx;
 
-            // This reads data.Mst.CardId directly, so the source must have a non-null Mst.
-            InitEvolve(data.Mst.CardId);
+            // A source without Mst passes card id 0 to InitEvolve.
+            InitEvolve(data.Mst == null ? 0 : data.Mst.CardId);
 
             InitDefPositionRank();
         }
@@ -1491,7 +1496,7 @@ namespace Selsatia.Common.Users {
         /// </summary>
         public bool IsSkillMax()
         {
-            return Mst.SkillSlotNum < SkillList.Count(c=>c.IsValid); 
+            return Mst.SkillSlotNum <= SkillList.Count(c=>c.IsValid); 
         }
 
         /// <summary>
@@ -1500,9 +1505,9 @@ namespace Selsatia.Common.Users {
         /// <param name="sub"></param>
         public bool IsSlotWithIn(int sub)
         {
-            // This is true when the valid skills minus sub fit within the slots. For example, 4
-            // slots, 5 valid skills and sub 1 give 4 <= 4, which is true.
-            return Mst.SkillSlotNum >= SkillList.Count(c => c.IsValid) - sub;
+            // This is true when the valid skills plus sub fit within the slots. For example, 4
+            // slots, 3 valid skills and sub 1 give 4 <= 4, which is true.
+            return Mst.SkillSlotNum >= SkillList.Count(c => c.IsValid) + sub;
         }
 
         /// <summary>
