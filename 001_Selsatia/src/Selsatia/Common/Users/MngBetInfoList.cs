@@ -133,7 +133,9 @@ namespace Selsatia.Common.Users
 					}
 					else
 					{
-						mList.Add (new BetInfo( c.idx , c.team_bet_data ));
+						var newInfo = new BetInfo( c.idx , c.team_bet_data );
+						newInfo.mOverEvent += () => mIsOver = true;
+						mList.Add( newInfo );
 					}
 				} );
 			}
@@ -149,7 +151,9 @@ namespace Selsatia.Common.Users
 					draft_rank =1,
 				},
 			};
-			mList.Add (new BetInfo( data.idx, team_bet_data ));
+			var newInfo = new BetInfo( data.idx, team_bet_data );
+			newInfo.mOverEvent += () => mIsOver = true;
+			mList.Add( newInfo );
 		}
 
 		/// <summary>
