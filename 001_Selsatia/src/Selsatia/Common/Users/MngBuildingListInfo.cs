@@ -69,8 +69,8 @@ namespace Selsatia.Common.Users
 		/// </summary>
 		public static bool IsNewArrival( uint buildingId )
 		{
-			// True only when the id is absent from mNewArrivalDataList.
-			return !mNewArrivalDataList.Any( c => c.BuildingId == buildingId );
+			// True only when the id is present in mNewArrivalDataList.
+			return mNewArrivalDataList.Any( c => c.BuildingId == buildingId );
 		}
 
 		/// <summary>
