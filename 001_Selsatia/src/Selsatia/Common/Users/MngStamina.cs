@@ -50,7 +50,7 @@ namespace Selsatia.Common.Users
         /// Held at zero. For example, 300 s of progress leaves 600 s.
         /// </summary>
         public static uint NextTime =>
-            ((uint) (!IsMax ? Mathf.Max(0f, (900 - ProgressTime)) : 0));
+            ((uint) (!IsMax ? Mathf.Max(0f, (900f - ProgressTime)) : 0));
 
         public static bool IsMax =>
             (Value == Max);
