@@ -38,10 +38,10 @@ namespace Selsatia.Common.Users
 		// ■コンストラクタ
 		//********************************************************
 		public PoolBuildingData(PoolBuildingData data)
-			: base(new LordaNia.BuildingBaseData(data.mPoolBuildingData.base_data))
+			: base(data)
 		{
-			// Copy path: both the base and the pool record are rebuilt from the source's stored
-			// record.
+			// Copy path: the base is copied from the source building and the pool record is
+			// rebuilt from the source's stored record.
 			mPoolBuildingData = new LordaNia.PoolBuildingData(data.mPoolBuildingData);
 		}
 
