@@ -366,7 +366,7 @@ namespace Selsatia.Data
 
             // 各打順リストの追加、数を設定
             UpdateBatterSlot(BatterStarterSlotList, 9, MATCH_MEMBER_TYPE.STARTING, BENCH_TYPE.NONE);
-            UpdateBatterSlot(BatterSubSlotList, 7, MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.NONE);
+            UpdateBatterSlot(mBatterSubSlotList, 7, MATCH_MEMBER_TYPE.BENCH, BENCH_TYPE.NONE);
             UpdateBatterSlot(BatterTrainingSlotList, 2, MATCH_MEMBER_TYPE.TRAINING, BENCH_TYPE.NONE);
 
             // インデックス付け直し
