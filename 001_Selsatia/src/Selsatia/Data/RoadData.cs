@@ -128,7 +128,7 @@ namespace Selsatia.Data
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (int)AreaId ^ (Row << 16) ^ (Column << 8);
 		}
 	}
 }
