@@ -94,8 +94,14 @@ namespace Selsatia.Scenes.Adventure
 		/// <param name="onCompleted">完了時のコールバック</param>
 		public void StartFadeOut(Action onCompleted = null)
 		{
-			// There is no opening check here, so it always animates from 1 to 0, even when
-			// StartFadeIn showed nothing.
+			// The opening showed nothing in StartFadeIn, so the step completes at once with
+			// nothing to fade.
+			if (MngRoyalTvInfo.SeasonDelimiter == SEASON_DELIMITER_TYPE.MONTH_3_4)
+			{
+				onCompleted.Call();
+				return;
+			}
+
 			this.PlayAlphaAnim(
 				1f, 
 				0f, 
