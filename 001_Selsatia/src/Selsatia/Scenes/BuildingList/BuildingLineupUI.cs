@@ -413,6 +413,7 @@ namespace Selsatia.Scenes.BuildingList
                     SYSTEM_TEXT_ID.BuildingList_HaveCount.FormatWith(count, limit);
 
                 mHaveCount.SetText(str);
+                mHaveCount.Active = true;
             }
             else
             {
