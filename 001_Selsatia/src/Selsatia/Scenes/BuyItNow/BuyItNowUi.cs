@@ -75,7 +75,10 @@ namespace Selsatia.Scenes.BuyItNow
         {
             mSelectedButton.mReleased += () =>
             {
-                mSelected.Call(mSelectedData);
+                if (CanSelect)
+                {
+                    mSelected.Call(mSelectedData);
+                }
             };
             // Starts grayed out because nothing is selected until the list is built.
             mSelectedButton.SetGrayout(true);
