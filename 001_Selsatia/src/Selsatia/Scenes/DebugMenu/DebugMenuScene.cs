@@ -880,7 +880,7 @@ namespace Selsatia.Scenes.DebugMenu
 
 				debugMenuUI.mClosed += () =>
 				{
-					this.SetActive(false);
+					this.mIsOpen.Value = false;
 				};
 			}
 
