@@ -23,6 +23,8 @@ namespace Selsatia.Scenes.DebugMenu.GameObjectList
         [SerializeField] private SearchFieldUI mSearchFieldUI;
 
         private readonly List<GameObject> mList = new List<GameObject>();
+        private GameObject[] mFilteredList = new GameObject[0];
+        private bool mIsInitializedItemAdded;
 
         void Awake()
         {
@@ -68,25 +70,31 @@ namespace Selsatia.Scenes.DebugMenu.GameObjectList
             // Only names are matched. The list passed to SetDisp is left untouched.
             var wGameObjectList = this.mList.Where(c => this.mSearchFieldUI.IsMatch(c.name)).ToArray();
 
+            this.mFilteredList = wGameObjectList;
             this.mScrollUI.SetLimitSafe(wGameObjectList.Length);
+            if (!this.mIsInitializedItemAdded)
+            {
+                this.mIsInitializedItemAdded = true;
             this.mScrollUI.mInitializedItem += (n) =>
             {
+                var wFilteredList = this.mFilteredList;
                 var wScrollButtonUI = n.mValue;
                 var wIndex = n.mIndex;
 
                 // Buttons past the end of the filtered array are left blank.
-                if (wGameObjectList.Length <= wIndex)
+                if (wFilteredList.Length <= wIndex)
                 {
                     return;
                 }
 
-                var wGameObject = wGameObjectList[wIndex];
+                var wGameObject = wFilteredList[wIndex];
 
                 // The index reported is the position in the filtered array. It equals the position
                 // in the SetDisp list only when every entry matches the search.
                 wScrollButtonUI.mReleased = () => this.mReleased.Call(wIndex);
                 wScrollButtonUI.SetText(wGameObject.name);
             };
+            }
 
             this.mScrollUI.ClearAndCreate(null);
         }
