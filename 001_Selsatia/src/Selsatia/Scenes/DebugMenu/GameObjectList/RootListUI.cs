@@ -89,9 +89,8 @@ namespace Selsatia.Scenes.DebugMenu.GameObjectList
 
                 var wGameObject = wFilteredList[wIndex];
 
-                // The index reported is the position in the filtered array. It equals the position
-                // in the SetDisp list only when every entry matches the search.
-                wScrollButtonUI.mReleased = () => this.mReleased.Call(wIndex);
+                // The index reported is the object's position in the SetDisp list.
+                wScrollButtonUI.mReleased = () => this.mReleased.Call(this.mList.IndexOf(wGameObject));
                 wScrollButtonUI.SetText(wGameObject.name);
             };
             }

@@ -30,6 +30,8 @@ namespace Selsatia.Scenes.DebugMenu.MemberParamList
         
         private readonly List<MemberDataWithMst> mMemberList = new List<MemberDataWithMst>();
         private bool mIsSend;
+        private MemberDataWithMst[] mDispList;
+        private bool mIsAddedInitializedItem;
 
         public event Action<int> mReleased;
 
@@ -84,24 +86,31 @@ namespace Selsatia.Scenes.DebugMenu.MemberParamList
             }
 
             mScrollUI.SetLimitSafe(list.Length);
+            mDispList = list;
+            if (!mIsAddedInitializedItem)
+            {
+            mIsAddedInitializedItem = true;
             mScrollUI.mInitializedItem += n =>
                 {
+                    var dispList = mDispList;
                     var ui = n.mValue;
                     var index = n.mIndex;
                     // The scroll can ask for more slots than there are items, so out-of-range
                     // indices are ignored.
-                    if (list.Length <= index)
+                    if (dispList == null || dispList.Length <= index)
                         return;
 
-                    var target = list[index];
-                    // The index is a position in the filtered array, not in mMemberList.
-                    ui.mReleased = () => { mReleased.Call(index); };
+                    var target = dispList[index];
+                    // The reported index is the member's position in mMemberList.
+                    var memberIndex = mMemberList.IndexOf(target);
+                    ui.mReleased = () => { mReleased.Call(memberIndex); };
                     var title = string.Format("{0}  {1}  ★{2}"
                         , target.TopPosition.ToSimpleText()
                         , target.FullName
                         , (int) target.Rare);
                     ui.SetText(title);
                 };
+            }
             mScrollUI.ClearAndCreate();
         }
 
