@@ -79,8 +79,8 @@ namespace Selsatia.Scenes.DebugMenu.SimulateGacha
                 ClGachaOrderMst data = list[i];
                 string str = string.Format("{0}  {1}", data.GachaOrderId, data.Name);
 
-                // i is captured per item, so each button reports its own index.
-                buttonUI.mReleased = () => mReleased.Call(i);
+                // data is captured per item, so each button reports its own index in the full list.
+                buttonUI.mReleased = () => mReleased.Call(mList.IndexOf(data));
                 buttonUI.SetText(str);
             };
             mScrollUI.ClearAndCreate((Action)null);
