@@ -97,8 +97,8 @@ namespace Selsatia.Scenes.DebugMenu
 		private void ClearAndCreate()
 		{
 			//ソースデータが入っていなかったら無視
-			ClSoundMst[] soundMst = ClSoundTable.Items;
-			ClLocalSoundMst[] localSoundMst = ClLocalSoundTable.Items;
+			ClSoundMst[] soundMst = ClSoundTable.Items ?? new ClSoundMst[0];
+			ClLocalSoundMst[] localSoundMst = ClLocalSoundTable.Items ?? new ClLocalSoundMst[0];
 			// Returns only when both tables are null or empty. The rows already on screen are left
 			// as they are.
 			if (soundMst.IsNullOrEmpty() && localSoundMst.IsNullOrEmpty())
