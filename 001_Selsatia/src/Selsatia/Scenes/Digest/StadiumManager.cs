@@ -19,7 +19,7 @@ namespace Selsatia.Scenes.Digest
 				onCreated.Call();
 				return;
 			}
-			StadiumModelUtility.CreateGameObject(1, (obj) =>
+			StadiumModelUtility.CreateGameObject(id, (obj) =>
 			{
 				mStadium = obj;
 				mStadium.SetParent(parent);
