@@ -100,6 +100,9 @@ namespace Selsatia.Scenes.Digest
 
             mBottomTeamLogo.SetSpriteAtTeamData(digestData.BottomTeamData);
             mBottomTeamName.SetText(digestData.BottomTeamName);
+
+            mTopTeamForceUI.SetText(digestData.TopTeamPower);
+            mBottomTeamForceUI.SetText(digestData.BottomTeamPower);
         }
 
         #region GetCutTitle
@@ -193,7 +196,7 @@ namespace Selsatia.Scenes.Digest
 
         /// <summary>
         /// Everything in the callback runs only on the first load. Later entries call onLoaded
-        /// directly and keep the bindings and power numbers set then.
+        /// directly and keep the bindings set then.
         /// </summary>
         private void LoadLwf(Action onLoaded = null)
         {
