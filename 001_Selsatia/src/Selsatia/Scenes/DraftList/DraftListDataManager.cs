@@ -166,6 +166,7 @@ namespace Selsatia.Scenes.DraftList
             // mBetDataCollection.
             SetBetDataCollection(data.draft_chara_bet_data_list);
             SetDraftMemberData(data.draft_chara_data_list, mBetDataCollection);
+            mDraftMemeberDataCollection.ForEach(memberData => memberData.Update(mBetDataCollection));
 
             mLogined.Call();
 
