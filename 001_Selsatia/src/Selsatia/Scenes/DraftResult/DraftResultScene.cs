@@ -161,6 +161,10 @@ namespace Selsatia.Scenes.DraftResult {
 
 		protected override void DoOnDestroy() {
 
+			if ( mInstance != this ) {
+				return;
+			}
+
 			// 自身が破棄されるときに終了時のコールバックを実行
 			var lOnEnded = mOnEnded;
 			mOnEnded = () => { };     // 複数回呼ばないようにリセットする
