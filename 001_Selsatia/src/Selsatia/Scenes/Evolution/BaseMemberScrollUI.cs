@@ -30,6 +30,7 @@ namespace Selsatia.Scenes.Evolution
             {
                 mScrollUI.ResetPosition();
                 mScrollUI.Clear(null);
+                onComplated?.Invoke();
                 return;
             }
             mScrollUI.SetEnabled(true);
@@ -58,6 +59,7 @@ namespace Selsatia.Scenes.Evolution
                 // With two rows this gives (Count + 1) / 2. For example, five members give 3 and
                 // one member gives 1.
                 mScrollUI.SetEnabled((list.Count + 1) / NUM_ROWS);
+                onComplated?.Invoke();
             });
         }
 
