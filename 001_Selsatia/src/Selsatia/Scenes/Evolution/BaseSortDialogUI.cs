@@ -30,13 +30,14 @@ namespace Selsatia.Scenes.Evolution
             };
 
             // Every close, including one not made from a tab, reports the stored
-            // mSelectedSortType. Open does not set it.
+            // mSelectedSortType. Open sets it to the current type.
             base.mClosed += () => mClosed.Call(mSelectedSortType);
         }
 
         public void Open(EvolutionBaseMemberSortType sortType)
         {
             mTabButtonUIList.SetDisp(sortType);
+            mSelectedSortType = sortType;
 
             Open();
         }

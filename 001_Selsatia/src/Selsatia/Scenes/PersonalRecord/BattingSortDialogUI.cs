@@ -42,7 +42,7 @@ namespace Selsatia.Scenes.PersonalRecord
 
 			base.mClosed += () =>
 			{
-				// Reports the last selected type on every close, even when nothing new was picked.
+				// Reports the selected type on every close; Open sets it to the current type.
 				mClosed.Call(mSelectedSortType);
 			};
 		}
@@ -50,6 +50,7 @@ namespace Selsatia.Scenes.PersonalRecord
 		public void Open(BATTING_RECORD_SORT_TYPE sortType)
 		{
 			mIsSelected = false;
+			mSelectedSortType = sortType;
 			mTabButtonUIList.SetDisp(sortType);
 			Open();
 		}

@@ -60,8 +60,8 @@ namespace Selsatia.Scenes.PersonalRecord
 
             base.mClosed += delegate
             {
-                // This fires on every close. If no tab was picked since Open, it passes the last
-                // picked type, or the enum default on first use, not the sortType given to Open.
+                // This fires on every close. If no tab was picked since Open, it passes the
+                // sortType given to Open.
                 mClosed.Call(mSelectedSortType);
             };
         }
@@ -74,6 +74,7 @@ namespace Selsatia.Scenes.PersonalRecord
         {
             // 先に選択初期化してからdisp
             mIsSelected = false;
+            mSelectedSortType = sortType;
             mTabButtonUIList.SetDisp(sortType);
             Open();
         }
