@@ -352,6 +352,7 @@ namespace Selsatia.Scenes.Evolution
                      ;
                   mSelectedFabricMemberIdList.ForEach(c => c.Clear());
                   mFabricMemberList.Set(list);
+                  mFabricMemberList.SortAtEvolutionFabricMemberSortType(mSelectedFabricSortType.Value);
                   mFabricMemberScrollUI.ClearAndCreate(mFabricMemberList);
                }
                break;
