@@ -195,6 +195,10 @@ namespace Selsatia.Scenes.GameResult
         {
             var list = mGameResultSceneData.mResultList;
             var resultData = list[pageIndex];
+            if(resultData == null || resultData.TopTeamData == null || resultData.BottomTeamData == null)
+            {
+                return;
+            }
             var topResult = resultData.TopResultData;
             var bottomResult = resultData.BottomResultData;
 
@@ -224,11 +228,6 @@ namespace Selsatia.Scenes.GameResult
                 mTabButtonUIList[TabType.YOUR_BATTER_BOX_RESULT_LIST].SetGrayout(isYourCom);
                 mTabButtonUIList[TabType.YOUR_BATTING_RESULT_LIST].SetGrayout(isYourCom);
                 mTabButtonUIList[TabType.YOUR_PITCHING_RESULT_LIST].SetGrayout(isYourCom);
-            }
-
-            if(resultData == null || resultData.TopTeamData == null || resultData.BottomTeamData == null)
-            {
-                return;
             }
 
             // 打順でソート
@@ -438,7 +437,14 @@ namespace Selsatia.Scenes.GameResult
                 }
                 // This step's onEnded is only called from the back button, so the sequence waits
                 // here while the screen is open.
-                mInstance.mReleasedBackButtonUI += () => onEnded.Call();
+                var instance = mInstance;
+                Action handler = null;
+                handler = () =>
+                {
+                    instance.mReleasedBackButtonUI -= handler;
+                    onEnded.Call();
+                };
+                instance.mReleasedBackButtonUI += handler;
             });
             task.Add(LoadingManager.StartWhiteFadeOut);
             task.Add(onEnded =>
