@@ -18,6 +18,7 @@ namespace Selsatia.Scenes.Logo
             this.CallWaitForSeconds(1f, () =>
             {
                 LoadRelease();
+                LoadDevelopment();
             });
         }
 
