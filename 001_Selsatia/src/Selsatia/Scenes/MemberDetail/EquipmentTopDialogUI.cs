@@ -154,8 +154,13 @@ namespace Selsatia.Scenes.MemberDetail
 			this.mMemberData = data.mMemberData;
 
 			// Plate i shows equipment type i. A member with more types than plates would index
-			// past the array, and spare plates keep their last display.
+			// past the array; spare plates are hidden and lose their release handler.
 			this.mEquipmentTypeList.Set(this.mMemberData.UseEquipmentList);
+			this.mEquipmentPlateUIList.ForEach((val, index) =>
+			{
+				val.mReleased = null;
+				val.gameObject.SetActive(index < this.mEquipmentTypeList.Count);
+			});
 			this.mEquipmentTypeList.ForEach((val, index) =>
 			{
 				var equipmentPlateUI = this.mEquipmentPlateUIList[index];
