@@ -54,11 +54,9 @@ namespace Selsatia.Scenes.MyPage2 {
             mButton = new ButtonUI(mFrameGameObject);
             // A balloon made invisible through SetVisibility cannot be released.
             mButton.mCanRelease += () => mButton.Alpha > 0;
-            // The reward event fires on press-down (flg true), not on release.
-            mButton.mPressed += (bool flg) => {
-                if (flg) {
-                    mReleasedEvent.Call();
-                }
+            // The reward event fires on release, subject to the release guard above.
+            mButton.mReleased += () => {
+                mReleasedEvent.Call();
             };
             mIcon = new SpriteUI(mIconGameObject);
             gameObject.SetActive(false);
