@@ -636,6 +636,11 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 			EventManager.AddTask( SceneName.MyPage, "ChangeTownCharacter", OnEnded => {
 				townCharaDatas.ForEach( townCharaData => {
 					RoadData startRoadData = GetStartRoadData( townCharaData );
+					if ( startRoadData == null ) {
+						That.TownUI.ChangeTownCharacterList.Destroy( townCharaData.UniqueId );
+						OnEnded.Call();
+						return;
+					}
 					Vector3 position = startRoadData.GlobalPosition;
 					ulong townCharaUniqueId = townCharaData.UniqueId;
 					// まずは現在の対象キャラクタをエフェクト先に移動
