@@ -184,8 +184,8 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				var sugorokuCellData = cellList.Find(c => c.Row() == placeData.Row && c.Column() == placeData.Column);
 				var placeUI = That.TownUI.PlaceUITable.Find(placeData);
 				var isBuildingData = false;
-				// The building and its icon are hidden. Only GENERAL, STAR or SPECIAL buildings
-				// show the board-game cell sprite, and all other places show the empty sprite.
+				// The building and its icon are hidden. GENERAL, STAR or SPECIAL buildings
+				// show the empty sprite, and all other places show the board-game cell sprite.
 				if(MngMyTownData.BuildingDataList.Any(c => c.BuildingUniqueId == placeData.BuildingUniqueId)){
 					// 配置済みの建物はすごろくのマスを配置しない
 					var buildingUI = placeData.BuildingUI;
@@ -212,7 +212,7 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 				var spriteName = sugorokuCellData.GetSpriteName(false, false, false);
 				placeUI.SetVisibility(true);
 
-				if(isBuildingData){
+				if(!isBuildingData){
 					placeUI.ChangeSprite(spriteName);
 				}
 				else{
