@@ -402,7 +402,7 @@ namespace Selsatia.Scenes.MyPage2
         private void SetCharacterIcon(int cardId)
         {
             this.mIcon.Active = false;
-            this.mTexture.Active = false;
+            this.mTexture.Active = true;
             this.mTexture.SetCardId(cardId);
         }
 
