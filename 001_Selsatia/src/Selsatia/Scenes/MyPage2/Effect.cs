@@ -111,7 +111,6 @@ namespace Selsatia.Scenes.MyPage2
         /// <summary>破棄</summary>
         public void Destroy()
         {
-            ParamRankUpEffect.Dispose();
             ShineEffect.Dispose();
             TapEffect.Dispose();
             LandingEffect.Dispose();
