@@ -108,7 +108,7 @@ namespace Selsatia.Scenes.MyPage2 {
 
             // The base height is captured once so every tween frame offsets from the same point
             // rather than accumulating.
-            mBuildingDefaultPosY = mBuilding.GetLocalPositionY();
+            mBuildingDefaultPosY = mBuilding.GlobalPosition.y;
             var from = 0;
             var to = CommonSettings.BuildingBuildingAnimDistance;
             var duration = CommonSettings.BuildingBuildingAnimDuration;
