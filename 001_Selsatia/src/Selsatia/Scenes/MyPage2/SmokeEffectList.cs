@@ -17,7 +17,7 @@ namespace Selsatia.Scenes.MyPage2 {
 
 		/// <summary>
 		/// The task steps run in order: create, then register and play. When play ends, the effect
-		/// is found by its Index, destroyed and removed before onPlayEnd runs.
+		/// is destroyed and removed before onPlayEnd runs.
 		/// </summary>
 		public void Play(BuildingBaseData buildingBaseData, Vector3 position, float offset, Action onPlayEnd = null) {
 			SingleTask task = new SingleTask();
@@ -27,7 +27,7 @@ namespace Selsatia.Scenes.MyPage2 {
 			task.Add(c => {
 				mList.Add(smokeEffect);
 				smokeEffect.Play(index => {
-					SmokeEffect current = mList.Find(o => o.Index == index);
+					SmokeEffect current = smokeEffect;
 					current.DestroyGameObject();
 					mList.Remove(current);
 					c.Invoke();
