@@ -36,7 +36,7 @@ namespace Selsatia.Scenes.MyPage2 {
 					// On every move, the effect follows the character's screen position plus the
 					// impatience offset.
 					this[index].mMove += () => {
-						Vector2 screenPos = GetScreenPositionToStatic(index);
+						Vector2 screenPos = GetScreenPositionToStatic(mImpatientEffectList.IndexOf(ui));
 						screenPos.x += MyPageSettings.Character3D_Impatient_OfsPos.x;
 						screenPos.y += MyPageSettings.Character3D_Impatient_OfsPos.y;
 						ui.SetLocalPosition(screenPos);
@@ -48,7 +48,7 @@ namespace Selsatia.Scenes.MyPage2 {
 			SyncTask.Add(TaskType.MYPAGE, c => {
 				ShadowUI ui = mFactory.CreateShadowUI();
 				this[index].mMove += () => {
-					Vector2 screenPos = GetScreenPositionToStatic(index);
+					Vector2 screenPos = GetScreenPositionToStatic(mShadowList.IndexOf(ui));
 					ui.SetActive(true);
 					ui.SetGlobalPosition(screenPos);
 				};
