@@ -415,10 +415,12 @@ namespace Selsatia.Scenes.MyPage2
 		/// </summary>
 		public override void DestroyAll()
 		{
-			// Only balloons are destroyed here before the base call; mTable and mShadowTable keep
-			// their entries.
+			// Balloons and shadows are destroyed here before the base call, and all tables are cleared.
 			mBalloonTable.ForEach(c => c.Value.DestroyGameObject());
 			mBalloonTable.Clear();
+			mShadowTable.ForEach(c => UnityEngine.Object.Destroy(c.Value.gameObject));
+			mShadowTable.Clear();
+			mTable.Clear();
 			base.DestroyAll();
 		}
 		
