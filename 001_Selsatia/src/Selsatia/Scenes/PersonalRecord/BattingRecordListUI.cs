@@ -71,6 +71,7 @@ namespace Selsatia.Scenes.PersonalRecord
 		public void ClearAndCreate(IList<MemberRecordInfoWithMst> list)
 		{
 			var hasData = list.IsNotNullOrEmpty();
+			list = list ?? new List<MemberRecordInfoWithMst>();
 			// The row count is the larger of the list size and the current item count minus two,
 			// capped at MAX_COUNT. With 3 records and 12 items that gives 10 rows; with 80 records
 			// it gives 50.

@@ -73,6 +73,7 @@ namespace Selsatia.Scenes.PersonalRecord
 		public void ClearAndCreate(IList<MemberRecordInfoWithMst> list)
 		{
 			var hasData = list.IsNotNullOrEmpty();
+			list = list ?? new List<MemberRecordInfoWithMst>();
 			// The row count is the larger of the list size and the current item count minus two,
 			// capped at MAX_COUNT. For example, 5 records and 20 items give 18 rows, and 70
 			// records give 50.
