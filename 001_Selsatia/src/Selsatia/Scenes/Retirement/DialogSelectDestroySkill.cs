@@ -27,6 +27,7 @@ namespace Selsatia.Scenes.Retirement
         private MemberDataWithMst mMemberData;
         private List<SelectDestorySkillUI> mList = new List<SelectDestorySkillUI>();
         private List<SkillDataWithMst> mAddSkillList = new List<SkillDataWithMst>();
+        private Action mOnComplated;
 
         private static DialogSelectDestroySkill mInstance = null;
         protected override void DoAwake()
@@ -77,13 +78,9 @@ namespace Selsatia.Scenes.Retirement
             // The new-skill item joins mList, so Enable, Disable and LateUpdateUI cover it as
             // well.
             mList.Add(mNewSelectDestroySkillUI);
-            mNewSelectDestroySkillUI.mReleased += () => {
-                // Picking the new skill passes null as the skill to add, so the new skill itself
-                // is dropped.
-                OnReleased(mNewSelectDestroySkillUI.SkillDataWithMst, null, () => {
-                    Close(onComplated);
-                });
-            };
+            mOnComplated = onComplated;
+            mNewSelectDestroySkillUI.mReleased -= OnNewSkillReleased;
+            mNewSelectDestroySkillUI.mReleased += OnNewSkillReleased;
             mNewSelectDestroySkillUI.UpdateUI(newSkillData, false);
             // The item count is capped at SkillSlotNum. For example, 6 skills with 5 slots shows
             // only the first 5. A shorter list shows every skill.
@@ -96,6 +93,16 @@ namespace Selsatia.Scenes.Retirement
         {
             // Closes without a callback. The confirm dialog runs onComplated itself after this.
             mInstance.Close();
+        }
+
+        private void OnNewSkillReleased()
+        {
+            // Picking the new skill passes null as the skill to add, so the new skill itself
+            // is dropped.
+            var onComplated = mOnComplated;
+            OnReleased(mNewSelectDestroySkillUI.SkillDataWithMst, null, () => {
+                Close(onComplated);
+            });
         }
 
         private void OnReleased(SkillDataWithMst skillDataWithMst, SkillDataWithMst addSkillData, Action onComplated)
