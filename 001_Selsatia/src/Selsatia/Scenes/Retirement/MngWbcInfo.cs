@@ -113,7 +113,6 @@ namespace Selsatia.Scenes.Retirement
 					Sync.Recv_wbc_match_result_notify_completed_once += (RecvWbcMatchResultNotify notify) =>
 					{
 						mMatchResultNotify = notify;
-						end();
 					};
 					Sync.send_get_wbc_match_result();
 				}
