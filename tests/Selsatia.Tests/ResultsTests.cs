@@ -305,7 +305,7 @@ namespace Selsatia.Tests
 					+ "tap RetirementScene/mCharacterUI/mMessageLabel/mButtonUI\nwait 2\ntap RetirementScene/mCutInTexture/mButtonUI\nwait 2\nscreen\n"
 					+ "tap DialogSkillAcquirement/mCloseButton\nwait 2\ntap DialogSelectDestroySkill/mNewSelectDestroySkillUI/mSelectButton\nwait 2\ntap DialogDestroySkillConfirm/mOkButton\nwait 2\n";
 				string turn = "tap mNextArrowUI\nwait 2\ntap GlobalSystemUI/mOkCancelDialogUI/mSecondBaseUI/mOkButtonUI\nwait 4\n";
-				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat(page + turn, 7)) + "quit\n";
+				string pages = "wait 5\ntap mOkButtonUI\nwait 10\n" + string.Concat(Enumerable.Repeat(page + "tap mCutinButton\nwait 2\n" + turn, 7)) + "quit\n";
 				// The WBC's page (the third): a tournament game opened from the game list, its digest watched to the end, then back.
 				string wbc = "tap mCutinButton\nwait 2\ntap mAllGameResultButton\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mTable/mGameResultUi(Clone)/mTable/mMatchResultUi(Clone)/mMatchTitle\nwait 5\n"
 					+ WatchDigest + "tap GameResultScene/mCommonHeaderUI/mBackButtonUI\nwait 2\ntap RetirementScene/mWbcMatchResultUI/mAllGameResultUi/mCloseButton\nwait 2\n";

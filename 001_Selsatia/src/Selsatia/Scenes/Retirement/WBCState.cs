@@ -32,7 +32,7 @@ namespace Selsatia.Scenes.Retirement
         /// <summary>
         /// 画面送りできるか
         /// </summary>
-        bool mIsNext = true;
+        bool mIsNext = false;
 
         #endregion
 
