@@ -381,6 +381,7 @@ namespace Selsatia.Scenes.Shop
             }
             else
             {
+                mSetNameLabel.Active = true;
                 mSetNameLabel.SetText(mData.SetName);
                 mItemCardUI.SetLocalPosition(ShopSettings.DefaultItemPosition);
             }
@@ -398,6 +399,7 @@ namespace Selsatia.Scenes.Shop
                 mSaleTime.Active = false;
                 return;
             }
+            mSaleTime.Active = true;
             StartCoroutine(WaitForOneFrame(ObserverOver));
             mSaleTime.SetText(SYSTEM_TEXT_ID.Shop_SaleTime.FormatWith(mData.DispEndDate.ToMiddleDateTimePattern()));
         }
