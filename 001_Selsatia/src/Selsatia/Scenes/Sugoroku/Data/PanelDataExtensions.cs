@@ -331,7 +331,10 @@ namespace Selsatia.Scenes.Sugoroku.Data
 				return;
 			}
 			
-			self.BuffBalloon.Open(type, rate);
+			if (self.BuffBalloon != null)
+			{
+				self.BuffBalloon.Open(type, rate);
+			}
 		}
 
 		/// <summary>

@@ -1827,7 +1827,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 var spriteName = effectType.ToSpriteSugorokuBalloon();
                 panel.ChangeBalloon.OpenPreview(spriteName);
                 // An open buff balloon would cover the change preview, so it is closed at once.
-                if (panel.BuffBalloon.IsOpen) { panel.BuffBalloon.CompleteClose(); }
+                if (panel.BuffBalloon != null && panel.BuffBalloon.IsOpen) { panel.BuffBalloon.CompleteClose(); }
             });
         }
 
@@ -1840,7 +1840,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
                 // example, a rate of 20 with an amount of 10 previews 30.
                 var rate = panel.EffectData.GetBuffRate(paramType);
                 var result = rate + add;
-                panel.BuffBalloon.OpenPreview(paramType, result);
+                if (panel.BuffBalloon != null) { panel.BuffBalloon.OpenPreview(paramType, result); }
             });
         }
         #endregion
