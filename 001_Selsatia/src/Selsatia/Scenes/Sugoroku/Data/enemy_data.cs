@@ -327,11 +327,18 @@ namespace Selsatia.Scenes.Sugoroku.Data
             if (mCacheList.IsNullOrEmpty())
                 return SugorokuConst.MOVE_DIRECTION.NONE;
 
-            var goal = mCacheList.Pop();
+            var goal = mCacheList.Peek();
             var dir = SugorokuUtility.GetDirection(That.NowPanel, goal);
-            // If the cached step is not enabled, a random enabled direction is taken. The cache
-            // keeps its remaining steps either way.
-            return enableList.Contains(dir) ? dir : enableList.ElementAtRandom();
+            // If the cached step is not enabled, a random enabled direction is taken and the
+            // route is dropped so it is searched again. A step is consumed only when the enemy may move.
+            if (!enableList.Contains(dir))
+            {
+                mCacheList.Clear();
+                return enableList.ElementAtRandom();
+            }
+            if (That.AI.IsMoveEnable)
+                mCacheList.Pop();
+            return dir;
         }
     }
 
