@@ -65,6 +65,8 @@ namespace Selsatia.Scenes.Sugoroku
             if(IsNull()) { return; }
             mGaugeShine.DisposeIfNotNull();
             mGaugeShine = null;
+            mMaxShine.DisposeIfNotNull();
+            mMaxShine = null;
         }
 
         [SerializeField]
