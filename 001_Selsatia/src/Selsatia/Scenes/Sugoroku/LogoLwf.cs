@@ -77,8 +77,10 @@ namespace Selsatia.Scenes.Sugoroku
         {
             mStartLwf.DisposeIfNotNull();
             mResultLwf.DisposeIfNotNull();
+            mResultBackLwf.DisposeIfNotNull();
             mStartLwf = null;
             mResultLwf = null;
+            mResultBackLwf = null;
         }
 
         /// <summary>
