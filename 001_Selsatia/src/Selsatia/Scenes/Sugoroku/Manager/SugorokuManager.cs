@@ -2459,6 +2459,7 @@ namespace Selsatia.Scenes.Sugoroku.Manager
             {
                 AddParamPoint(paramType, add);
             });
+            onComplete.Call();
         }
         #region スゴロク画面での演出処理
         private static void AddParamExpEffect(PARAM_TYPE type, int add)
