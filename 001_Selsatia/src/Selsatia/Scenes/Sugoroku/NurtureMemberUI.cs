@@ -99,11 +99,12 @@ namespace Selsatia.Scenes.Sugoroku
 
             // 表示する能力値を初期化
             ReadOnlyCollection<PARAM_TYPE> useParamTypes = data.UseParamListAtTopPosition;
-            // Each type in the position's list takes a gauge slot by its order. Types past the
-            // last slot are skipped because ElementAtOrDefault returns null beyond the array.
+            // Each type in the position's list takes the gauge slot at its GetIndex(), as the other
+            // setters do. Types past the last slot are skipped because ElementAtOrDefault returns
+            // null beyond the array.
             useParamTypes.ForEach((param, index) =>
                 {
-                    ParamExpUI paramUI = mParams.ElementAtOrDefault(index);
+                    ParamExpUI paramUI = mParams.ElementAtOrDefault(param.GetIndex());
                     if (paramUI == null)
                     {
                         return;
