@@ -327,9 +327,9 @@ namespace Selsatia.Scenes.Sugoroku
         {
             // ゲージの最大値と最小値
             int min = mNowLevelMinExp;
-            // The upper bound is capped at the band top, so a single frame never passes into the
-            // next level's band.
-            int max = mTargetExp > mNowLevelMaxExp ? mNowLevelMaxExp : mTargetExp;
+            // Below the max level the upper bound is capped at the band top, so a single frame
+            // never passes into the next level's band.
+            int max = mTargetExp > mNowLevelMaxExp && mNowLevel < mMaxLevel ? mNowLevelMaxExp : mTargetExp;
 
             // 経験値が同じなら更新しない
             if (mNowExp == mTargetExp)
@@ -347,14 +347,14 @@ namespace Selsatia.Scenes.Sugoroku
             SetActiveShine(true);
 
             // ゲージの値を動かす
-            float add = (mNowLevelMaxExp - mNowLevelMinExp) * (1.0f / SugorokuSettings.ExpUpSpeed * Time.deltaTime);
-            // The step is the band width times deltaTime divided by ExpUpSpeed, so crossing one
+            float add = mNowLevel < mMaxLevel ? (mNowLevelMaxExp - mNowLevelMinExp) * (1.0f / SugorokuSettings.ExpUpSpeed * Time.deltaTime) : Mathf.Abs(mTargetExp - mNowExp);
+            // Below the max level, the step is the band width times deltaTime divided by ExpUpSpeed, so crossing one
             // band takes ExpUpSpeed seconds. For example, a band of 200, a speed of 2 and a 0.05 s
-            // frame gives a step of 5. The result is truncated to int.
-            mNowExp = (int)Mathf.Clamp(mNowExp + (add * AddDir), min, max);
+            // frame gives a step of 5. The step is at least 1 and the result is truncated to int.
+            mNowExp = (int)Mathf.Clamp(mNowExp + (Mathf.Max(add, 1.0f) * AddDir), min, max);
 
             // マックスになったかチェック
-            bool isMax = mNowLevelMaxExp <= mNowExp;
+            bool isMax = mNowLevelMaxExp <= mNowExp && mNowLevel < mMaxLevel;
             bool isMin = mNowLevelMinExp > mNowExp;
 
             // チェック結果からレベルを設定する
