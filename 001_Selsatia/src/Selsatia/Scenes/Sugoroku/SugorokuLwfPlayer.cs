@@ -140,6 +140,7 @@ namespace Selsatia.Scenes.Sugoroku
         public void RankUpClose(Action onEnded = null)
         {
             mRankUpLwf.Close();
+            onEnded.Call();
         }
 
         public void AddScout(ClNewCharacterMst mst, Action onComplete = null)
