@@ -21,6 +21,9 @@ namespace Selsatia.Scenes.Sugoroku.UI
         /// UILoopAlphaを動的に持たせるため参照方法を変える.
         private UILoopAlpha mAlpha = null;
 
+        /// スケールアニメーション.
+        private Tween mScaleTween = null;
+
         /// <summary>
         /// 使用中かどうか.
         /// </summary>
@@ -69,7 +72,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
 
             IsOpen = true;
 
-            DOTween.To(t => OnUpdateScale(t), 0.0f, 1.0f, Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Time)
+            if (mScaleTween != null) { mScaleTween.Kill(); }
+            mScaleTween = DOTween.To(t => OnUpdateScale(t), 0.0f, 1.0f, Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Time)
                 .SetEase(Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Scale_EaseType.ToDGTweeningEaseType());
         }
 
@@ -82,7 +86,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
 
             IsOpen = false;
 
-            DOTween.To(t => OnUpdateScale(t), 1.0f, 0.0f, Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Time)
+            if (mScaleTween != null) { mScaleTween.Kill(); }
+            mScaleTween = DOTween.To(t => OnUpdateScale(t), 1.0f, 0.0f, Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Time)
                 .SetEase(Selsatia.Common.Settings.SugorokuSettings.Balloon_Icon_Anim_Scale_EaseType.ToDGTweeningEaseType())
                 .OnComplete(() =>
                 {
@@ -96,6 +101,8 @@ namespace Selsatia.Scenes.Sugoroku.UI
         public void CompleteClose()
         {
             IsOpen = false;
+
+            if (mScaleTween != null) { mScaleTween.Kill(); }
 
             SetActive(false);
             SetPreview(false);
