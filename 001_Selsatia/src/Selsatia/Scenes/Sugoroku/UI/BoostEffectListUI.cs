@@ -68,6 +68,7 @@ namespace Selsatia.Scenes.Sugoroku.UI {
             if (this.UsedList.IsNullOrEmpty()) {
                    mRoot.iTweenValueTo (0, 1, 1.0f, iTween.EaseType.easeInOutQuart, iTween.LoopType.pingPong, OnUpdate, OnComplete);
                    mUpdateItem = ui;
+                   ui.SetActive(true);
             }
             
             ui.SetUsed(true);
