@@ -50,6 +50,7 @@ namespace Selsatia.Scenes.Sugoroku.UI {
 
             // Preview is also refused while its button is greyed out.
             mCheckButton.mCanRelease += () => { return !mCheckButton.IsGrayout; };
+            mYesButton.mCanRelease += () => { return !mYesButton.IsGrayout; };
 
             // The choice is stored before Close is attached, so mSelect is already set when the
             // close begins.
