@@ -181,6 +181,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
 
         public void DisablePreview()
         {
+            SetBlink(false);
             SetValueUI(mNowValue);
         }
 
