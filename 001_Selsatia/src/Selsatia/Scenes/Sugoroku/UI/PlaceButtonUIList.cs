@@ -149,6 +149,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
             PlaceButtonUI button = Find(row, column);
             if (button == null)
             {
+                onComplete.Call();
                 return;
             }
 
@@ -156,6 +157,7 @@ namespace Selsatia.Scenes.Sugoroku.UI
             button.SetSpritePlace(spriteName);
             button.SetPlaceEnable(true);
             button.Popup();
+            onComplete.Call();
         }
 
         /// <summary>
