@@ -76,9 +76,9 @@ namespace Selsatia.Scenes.Sugoroku.UI.Player
         // 移動開始。
         public void StartMove(Vector3 targetPos, float time)
         {
-            // The start is read from this component's own object, while each update positions
-            // mFbxGameObject, so the walk interpolates from this object's position.
-            mDefaultPos = this.gameObject.GetLocalPosition();	// デフォルト位置を記録する。
+            // The start is read from mFbxGameObject, the same object each update positions,
+            // so the walk interpolates from the target's own position.
+            mDefaultPos = mFbxGameObject.GetLocalPosition();	// デフォルト位置を記録する。
             mTargetPos = targetPos;
 
             // データーの更新
