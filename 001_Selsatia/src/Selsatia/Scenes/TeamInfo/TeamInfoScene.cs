@@ -205,11 +205,11 @@ namespace Selsatia.Scenes.TeamInfo
                     // Future画面の場合、残り契約期間からFutureの経過年数を引いた値を設定する
                     futureMemberList.ForEach(c => {
                         var searchMemberID = c.MemberID;
-                        var selectedMemberInfo = mMemberList.FindAtMemberId(c.MemberID);
+                        var selectedMemberInfo = mMemberList.FindAtMemberId(c.MemberID) ?? c;
                         var contractYear = (int)futureType;
                         // Remaining = current remaining contract minus elapsed years. For example,
                         // 3 remaining in a 2-year future gives 1, and the result can go negative.
-                        // Every future member must also be in mMemberList for this lookup.
+                        // A future member missing from mMemberList uses its own entry for this lookup.
                         var remain = selectedMemberInfo.RemainCreatedContractPeriod - contractYear;
 
                         mBatterOrderListUI.SetRemainContract(searchMemberID, remain);
