@@ -101,8 +101,12 @@ namespace Selsatia.Scenes.TeamSelect
 
         public void SetUniform(ClTeamLogoMst logoMst, ClTeamColorMst colorMst, Action onCompleted = null)
         {
-            MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.HOME, logoMst, colorMst, this.mTownCharaTable[MODEL_UNIFORM_TYPE.HOME], null);
-            MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.VISITOR, logoMst, colorMst, this.mTownCharaTable[MODEL_UNIFORM_TYPE.VISITOR], null);
+            TownCharacterBase homeChara = this.mTownCharaTable[MODEL_UNIFORM_TYPE.HOME];
+            TownCharacterBase visitorChara = this.mTownCharaTable[MODEL_UNIFORM_TYPE.VISITOR];
+            MultiTask task = new MultiTask();
+            task.Add(OnEnded => MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.HOME, logoMst, colorMst, homeChara, OnEnded));
+            task.Add(OnEnded => MaterialManager.ChangeUniformMaterials(MODEL_UNIFORM_TYPE.VISITOR, logoMst, colorMst, visitorChara, OnEnded));
+            task.Play(onCompleted);
         }
     }
 }
