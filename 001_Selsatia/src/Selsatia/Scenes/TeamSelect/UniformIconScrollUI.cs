@@ -95,7 +95,7 @@ namespace Selsatia.Scenes.TeamSelect
             }
             else
             {
-                AtlasManager.LoadToAtlasName(AtlasConst.TeamLogo.ATLAS_NAME, delegate (UIAtlas uiAtlas) {
+                AtlasManager.LoadToAtlasName(atlasName, delegate (UIAtlas uiAtlas) {
                     this.mAtlasTable.SafeAdd<string, UIAtlas>(atlasName, uiAtlas);
                     onCompleted.Call();
                 });
