@@ -120,10 +120,9 @@ namespace Selsatia.Scenes.TeamSnap
         /// </summary>
         private void TranslationScroll()
         {
-            mHeaderUI.mReleasedBackButtonUI += () =>
-            {
-                mReleasedBackButton.Call();
-            };
+            mHeaderUI.mReleasedBackButtonUI -= TranslationScroll;
+            mHeaderUI.mReleasedBackButtonUI -= OnReleasedBackButton;
+            mHeaderUI.mReleasedBackButtonUI += OnReleasedBackButton;
 
             // The list and the detail are never shown together; each transition hides one and
             // shows the other.
@@ -137,16 +136,23 @@ namespace Selsatia.Scenes.TeamSnap
         /// <param name="data">TeamSnapData</param>
         private void TranslationDetail(TeamSnapData data)
         {
-            mHeaderUI.mReleasedBackButtonUI += () =>
-            {
-                TranslationScroll();
-            };
+            mHeaderUI.mReleasedBackButtonUI -= OnReleasedBackButton;
+            mHeaderUI.mReleasedBackButtonUI -= TranslationScroll;
+            mHeaderUI.mReleasedBackButtonUI += TranslationScroll;
 
             mTeamSnapScrollUI.SetActive(false);
             mTeamSnapDetailUI.SetActive(true);
 
             // UpdateUI runs after activation and resets the detail to the batter order each time.
             mTeamSnapDetailUI.UpdateUI(data);
+        }
+
+        /// <summary>
+        /// 戻るボタンのイベントを送出します
+        /// </summary>
+        private void OnReleasedBackButton()
+        {
+            mReleasedBackButton.Call();
         }
         #endregion
     }
