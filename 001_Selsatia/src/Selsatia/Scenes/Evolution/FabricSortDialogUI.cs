@@ -32,6 +32,7 @@ namespace Selsatia.Scenes.Evolution
 		public void Open(EvolutionFabricMemberSortType sortType)
 		{
 			mTabButtonUIList.SetDisp(sortType);
+			mSelectedSortType = sortType;
 			Open();
 		}
 		#endregion
@@ -65,8 +66,7 @@ namespace Selsatia.Scenes.Evolution
 		#region private
 
 		/// <summary>
-		/// Kept across opens: closing without a tab press reports the last tab pressed, or the
-		/// default before any press.
+		/// Set by Open, so closing without a tab press reports the type passed to Open.
 		/// </summary>
 		private EvolutionFabricMemberSortType mSelectedSortType = default(EvolutionFabricMemberSortType);
 

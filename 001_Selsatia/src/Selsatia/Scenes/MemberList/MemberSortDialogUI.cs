@@ -26,8 +26,8 @@ namespace Selsatia.Scenes.MemberList
                 mSelectedSortType = sortType;
                 Close();
             };
-            // Forwards every close with the last tab picked. A close without a tab press repeats
-            // the previous value.
+            // Forwards every close with the last tab picked. A close without a tab press reports
+            // the type passed to Open.
             base.mClosed += () => mClosed.Call(mSelectedSortType);
         }
 
@@ -35,6 +35,7 @@ namespace Selsatia.Scenes.MemberList
         {
             // Highlights the current sort type before the dialog opens.
             mTabButtonUIList.SetDisp(sortType);
+            mSelectedSortType = sortType;
             Open();
         }
 

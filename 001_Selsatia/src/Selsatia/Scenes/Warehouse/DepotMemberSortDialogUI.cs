@@ -21,8 +21,8 @@ namespace Selsatia.Scenes.Warehouse
                 this.mSelectedSortType = sortType;
                 this.Close();
             };
-            // Open does not set mSelectedSortType, so a close without a tab tap reports the last
-            // tapped type.
+            // Open sets mSelectedSortType, so a close without a tab tap reports the type passed
+            // to Open.
             base.mClosed += delegate {
                 this.mClosed.Call<DepotMemberSortType>(this.mSelectedSortType);
             };
@@ -30,6 +30,7 @@ namespace Selsatia.Scenes.Warehouse
 
         public void Open(DepotMemberSortType sortType)
         {
+            this.mSelectedSortType = sortType;
             this.mTabButtonUIList.SetDisp(sortType);
             this.Open();
         }
