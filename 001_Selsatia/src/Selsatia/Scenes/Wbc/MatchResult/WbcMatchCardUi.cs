@@ -43,8 +43,8 @@ namespace Selsatia.Scenes.Wbc.MatchResult
         public void Play()
         {
             Show();
-            // The card is placed at its end position before the delayed tween starts.
-            mPositionTween.value = mPositionTween.to;
+            // The card is placed at its start position before the delayed tween starts.
+            mPositionTween.value = mPositionTween.from;
             mPositionTween.PlayForward();
         }
 
