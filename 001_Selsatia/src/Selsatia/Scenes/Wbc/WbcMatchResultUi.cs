@@ -52,7 +52,7 @@ namespace Selsatia.Scenes.Wbc
             mCutinButton.mReleased += () =>
             {
                 ShowFinalUi();
-                mPlayCompleted();
+                var completed = mPlayCompleted; mPlayCompleted = () => {}; completed();
             };
 
             mAllGameResultButton.mReleased += () =>
@@ -106,7 +106,7 @@ namespace Selsatia.Scenes.Wbc
             // Any bulletin type other than RESULT counts as no match. In that case no rank
             // type, rewards or card are set.
             mIsNoMatch = orderNotify.getWbcBulletinsType() != WBC_BULLETINS_TYPE.RESULT;
-            if(mIsNoMatch) { return; }
+            if(mIsNoMatch) { gameObject.SetActive(enabled); onCompleted?.Invoke(); return; }
 
             var wbcRewardMst = rewardNotify.wbc_reward;
             mRankType = matchResultNotify.getWbcRankType();
@@ -186,7 +186,7 @@ namespace Selsatia.Scenes.Wbc
             
             ShowFinalUi();
             mTournamentCardUiRoot.ShowFast();
-            mPlayCompleted();
+            var completed = mPlayCompleted; mPlayCompleted = () => {}; completed();
         }
 
         private void ShowNoMatch()
@@ -225,7 +225,7 @@ namespace Selsatia.Scenes.Wbc
                     mCutinRoot.SetActive(true);
                     mSkipButton.Enable = false;
                 };
-                PlayFinalResultLwf(mRankType);
+                PlayResultOnce();
             });
         }
         
