@@ -81,6 +81,7 @@ namespace Selsatia.Scenes.Wbc
             }
 
             var uiCollectionIndex = 0;
+            foreach (var plate in mMemberPlateUiCollection) { plate.gameObject.SetActive(true); }
             
             mBenchPlayerDataCollection.ForEach(benchPlayer =>
             {
@@ -105,6 +106,11 @@ namespace Selsatia.Scenes.Wbc
                 if (mMemberPlateUiCollection.Length <= uiCollectionIndex) { return; }
                 mMemberPlateUiCollection[uiCollectionIndex++].SetUi(defencePlayer, false);
             });
+
+            for (var i = uiCollectionIndex; i < mMemberPlateUiCollection.Length; i++)
+            {
+                mMemberPlateUiCollection[i].gameObject.SetActive(false);
+            }
         }
         
         /// <summary>
@@ -116,6 +122,7 @@ namespace Selsatia.Scenes.Wbc
         {
             var wbcMemberPlateUiIndex = 0;
             var memberPlateUiIndex = 0;
+            foreach (var plate in mMemberPlateUiCollection) { plate.gameObject.SetActive(true); }
             
             mStarterDataCollection.ForEach(starter =>
             {
@@ -147,6 +154,11 @@ namespace Selsatia.Scenes.Wbc
                 if (mMemberPlateUiCollection.Length <= memberPlateUiIndex) { return; }
                 mMemberPlateUiCollection[memberPlateUiIndex++].SetUi(closer, false);
             });
+
+            for (var i = memberPlateUiIndex; i < mMemberPlateUiCollection.Length; i++)
+            {
+                mMemberPlateUiCollection[i].gameObject.SetActive(false);
+            }
         }
         
         /// <summary>
