@@ -213,9 +213,10 @@ namespace Selsatia.UI.Table
         // 指定した位置のオブジェクトを取得
         public GameObject GetTableItem(int x, int y)
         {
-            // Matches the Vertical build order. With mHeight 2, (1, 0) is index 2. Slots past the
-            // created count return null.
-            int index = x * this.mHeight + y;
+            // Matches the build order for either arrangement. With Vertical and mHeight 2, (1, 0)
+            // is index 2. Slots past the created count return null.
+            int stride = this.mArrangement == UIGrid.Arrangement.Horizontal ? this.mWidth : this.mHeight;
+            int index = x * stride + y;
             GameObject obj = null;
             if (index >= this.mTableItemList.Count)
             {
