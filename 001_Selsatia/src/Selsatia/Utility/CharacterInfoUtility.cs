@@ -285,7 +285,20 @@ namespace Selsatia.Utility
 		public static int GetParamValue( ClNewCharacterMst mst, int level, PARAM_TYPE type) {
 			if(mst == null) return 0;	
 			
-			return GetLevelParam(level, MinValue(mst, type), MaxValue(mst, type), MaxLevel(mst, type), mst.Growth);
+			return GetLevelParam(level, MinValue(mst, type), MaxValue(mst, type), MaxLevel(mst, type), GetParamGrowth(mst, type));
+		}
+
+		private static GROWTH_TYPE GetParamGrowth( ClNewCharacterMst mst, PARAM_TYPE type ) {
+			switch(type) {
+			case PARAM_TYPE.HIT_POWER: return mst.HitPowerGrowth;
+			case PARAM_TYPE.HIT_TECH: return mst.HitTechGrowth;
+			case PARAM_TYPE.SPEED: return mst.SpeedGrowth;
+			case PARAM_TYPE.THROW_POWER: return mst.ThrowPowerGrowth;
+			case PARAM_TYPE.THROW_TECH: return mst.ThrowTechGrowth;
+			case PARAM_TYPE.THROW_CHANGE_BALL: return mst.ThrowChangeBallGrowth;
+			case PARAM_TYPE.DEFENSE: return mst.DefenseGrowth;
+			}
+			return mst.Growth;
 		}
 
         /// <summary>
@@ -450,7 +463,7 @@ namespace Selsatia.Utility
             // before summing: stat 200, correction 10 and rate 20 give 264. A correction of -100,
             // the fallback for an unknown rank, zeroes every term and leaves only skill power.
             float result = 0;
-            result += Mathf.FloorToInt(data.PHitPower * (100f + positionCorrect)* (100f + rateMst.HitTech) / 10000f);
+            result += Mathf.FloorToInt(data.PHitPower * (100f + positionCorrect)* (100f + rateMst.HitPower) / 10000f);
             result += Mathf.FloorToInt(data.PHitTech * (100f + positionCorrect) * (100f + rateMst.HitTech) / 10000f);
             result += Mathf.FloorToInt(data.PSpeed * (100f + positionCorrect) * (100f + rateMst.Speed) / 10000f);
             result += Mathf.FloorToInt((data.PThrowPower * (100f + positionCorrect) * (100f + rateMst.ThrowPower) / 10000f));
@@ -481,7 +494,7 @@ namespace Selsatia.Utility
                 GetOrderPositionCorrection(data, data.PitcherProper)
                 : GetOrderPositionCorrection(data, defPosition);
             float result = 0;
-            result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.HIT_POWER) * (100f + positionCorrect)* (100f + rateMst.HitTech) / 10000f);
+            result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.HIT_POWER) * (100f + positionCorrect)* (100f + rateMst.HitPower) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.HIT_TECH) * (100f + positionCorrect)* (100f + rateMst.HitTech) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.SPEED) * (100f + positionCorrect)* (100f + rateMst.Speed) / 10000f);
             result += Mathf.FloorToInt(data.GetMaxValue(PARAM_TYPE.THROW_POWER) * (100f + positionCorrect)* (100f + rateMst.ThrowPower) / 10000f);
