@@ -176,6 +176,7 @@ namespace Selsatia._3D
             // Events are added to this copy, so the loaded asset stays unchanged and each load
             // gets its own event set.
             var clip = Object.Instantiate(animClip);
+            mAnimationClipList.Add(clip);
             onLoaded.Call(clip);
         }
     }
