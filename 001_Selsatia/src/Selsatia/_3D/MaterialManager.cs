@@ -153,9 +153,9 @@ namespace Selsatia._3D
 			}
 
 			MeshRenderer meshRenderer = gameObject.GetComponent <MeshRenderer> ();
-			Material[] materials = meshRenderer.sharedMaterials.ToArray ();
+			Material[] materials = renderer.sharedMaterials.ToArray ();
 			materials[index] = material;
-			meshRenderer.sharedMaterials = materials;
+			renderer.sharedMaterials = materials;
 		}
 
 		/// <summary>
@@ -249,6 +249,10 @@ namespace Selsatia._3D
 			}
 
 			AtlasManager.LoadToAtlasName(AtlasConst.TeamLogo.ATLAS_NAME , (UIAtlas uiAtlas) => {
+				if (mLogoUVRectTable.IsNotNullOrEmpty ()) {
+					onCompleted.Call ();
+					return;
+				}
 				var mainTexture = uiAtlas.texture;
 				uiAtlas.spriteList.ForEach(spriteData => {
 					// For example, a sprite at x 64 with width 64 in a 256-pixel-wide atlas gives
