@@ -269,6 +269,7 @@ public sealed class UIScalingDialog : CachableMonoBehaviour
     {
         this.mStartedOpen.Call();
 
+        iTweenObject.Remove(this.gameObject);
         this.OnOpenUpdateMoveToWidth(1.0f);
         this.OnOpenUpdateMoveToHeight(1.0f);
 
