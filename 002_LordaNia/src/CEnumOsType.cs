@@ -152,7 +152,6 @@ public static class CEnumOsType
 			{
 				mListWithoutNone	=	new OS_TYPE[]
 				{
-					OS_TYPE.NON,
 					OS_TYPE.ANDROID,
 					OS_TYPE.IOS,
 				};
