@@ -130,25 +130,25 @@ public static class CEnumParamRank
                 return "none";
             
             case PARAM_RANK.F:
-                return "fF";
+                return "f";
             
             case PARAM_RANK.E:
-                return "eE";
+                return "e";
             
             case PARAM_RANK.D:
-                return "dD";
+                return "d";
             
             case PARAM_RANK.C:
-                return "cC";
+                return "c";
             
             case PARAM_RANK.B:
-                return "bB";
+                return "b";
             
             case PARAM_RANK.A:
-                return "aA";
+                return "a";
             
             case PARAM_RANK.S:
-                return "sS";
+                return "s";
 
             default:
                 return string.Empty;
