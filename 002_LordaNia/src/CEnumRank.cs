@@ -74,15 +74,15 @@ public static class CEnumRank
 		case RANK.NONE:
 			return "none";
 		case RANK.D:
-			return "dD";
+			return "d";
 		case RANK.C:
-			return "cC";
+			return "c";
 		case RANK.B:
-			return "bB";
+			return "b";
 		case RANK.A:
-			return "aA";
+			return "a";
 		case RANK.S:
-			return "sS";
+			return "s";
 		default:
 			return string.Empty;
 		}

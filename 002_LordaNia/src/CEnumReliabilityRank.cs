@@ -48,21 +48,20 @@ public static class CEnumReliabilityRank
 	public static string toUpperCamel( int val ) => toUpperCamel( (RELIABILITY_RANK)val );
 
 	/// <summary>
-	/// Each letter rank maps to its lower-case letter followed by the upper-case one, so S gives
-	/// "sS". This does not match toLower's "s", so the two forms cannot be swapped for each other.
+	/// Each letter rank maps to its lower-case letters, so S gives "s", the same as toLower.
 	/// </summary>
 	public static string toLowerCamel( this RELIABILITY_RANK self )
 	{
 		switch( self ) {
 		case RELIABILITY_RANK.NONE: return "none";
-		case RELIABILITY_RANK.S: return "sS";
-		case RELIABILITY_RANK.A: return "aA";
-		case RELIABILITY_RANK.B: return "bB";
-		case RELIABILITY_RANK.C: return "cC";
-		case RELIABILITY_RANK.D: return "dD";
-		case RELIABILITY_RANK.E: return "eE";
-		case RELIABILITY_RANK.F: return "fF";
-		case RELIABILITY_RANK.SS: return "sS";
+		case RELIABILITY_RANK.S: return "s";
+		case RELIABILITY_RANK.A: return "a";
+		case RELIABILITY_RANK.B: return "b";
+		case RELIABILITY_RANK.C: return "c";
+		case RELIABILITY_RANK.D: return "d";
+		case RELIABILITY_RANK.E: return "e";
+		case RELIABILITY_RANK.F: return "f";
+		case RELIABILITY_RANK.SS: return "ss";
 		default: return string.Empty;
 		}
 	}
