@@ -62,9 +62,9 @@ namespace LordaNia
 					mRecv_get_round_bet_draft_point_notify_completed_once = new Dictionary<int, Action<RecvGetRoundBetDraftPointNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						// The new key is exactly the old key plus one. It does not pass through
-						// the getSeqMax() wrap used above.
-						mRecv_get_round_bet_draft_point_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						// The new key is the old key plus one. It passes through the same
+						// getSeqMax() wrap used above.
+						mRecv_get_round_bet_draft_point_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -111,7 +111,7 @@ namespace LordaNia
 					mRecv_new_get_round_bet_draft_point_r_completed_once = new Dictionary<int, Action<RecvNewGetRoundBetDraftPointR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_new_get_round_bet_draft_point_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_new_get_round_bet_draft_point_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -156,7 +156,7 @@ namespace LordaNia
 					mRecv_draft_chara_lottery_data_notify_completed_once = new Dictionary<int, Action<RecvDraftCharaLotteryDataNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_draft_chara_lottery_data_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_draft_chara_lottery_data_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -200,7 +200,7 @@ namespace LordaNia
 					mRecv_new_get_draft_result_r_completed_once = new Dictionary<int, Action<RecvNewGetDraftResultR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_new_get_draft_result_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_new_get_draft_result_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -243,7 +243,7 @@ namespace LordaNia
 					mRecv_get_prev_draft_result_r_completed_once = new Dictionary<int, Action<RecvGetPrevDraftResultR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_get_prev_draft_result_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_get_prev_draft_result_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -285,7 +285,7 @@ namespace LordaNia
 					mRecv_is_exist_prev_draft_result_notify_completed_once = new Dictionary<int, Action<RecvIsExistPrevDraftResultNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_is_exist_prev_draft_result_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_is_exist_prev_draft_result_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -328,7 +328,7 @@ namespace LordaNia
 					mRecv_new_get_draft_result_notify_completed_once = new Dictionary<int, Action<RecvNewGetDraftResultNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_new_get_draft_result_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_new_get_draft_result_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -370,7 +370,7 @@ namespace LordaNia
 					mRecv_draft_chara_unlock_list_notify_completed_once = new Dictionary<int, Action<RecvDraftCharaUnlockListNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_draft_chara_unlock_list_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_draft_chara_unlock_list_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -412,7 +412,7 @@ namespace LordaNia
 					mRecv_add_draft_list_r_completed_once = new Dictionary<int, Action<RecvAddDraftListR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_add_draft_list_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_add_draft_list_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -454,7 +454,7 @@ namespace LordaNia
 					mRecv_get_draft_update_notify_completed_once = new Dictionary<int, Action<RecvGetDraftUpdateNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_get_draft_update_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_get_draft_update_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -496,7 +496,7 @@ namespace LordaNia
 					mRecv_get_draft_update_list_r_completed_once = new Dictionary<int, Action<RecvGetDraftUpdateListR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_get_draft_update_list_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_get_draft_update_list_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -538,7 +538,7 @@ namespace LordaNia
 					mRecv_set_draft_update_seen_list_r_completed_once = new Dictionary<int, Action<RecvSetDraftUpdateSeenListR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_set_draft_update_seen_list_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_set_draft_update_seen_list_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -580,7 +580,7 @@ namespace LordaNia
 					mRecv_set_draft_seen_list_r_completed_once = new Dictionary<int, Action<RecvSetDraftSeenListR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_set_draft_seen_list_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_set_draft_seen_list_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -622,7 +622,7 @@ namespace LordaNia
 					mRecv_get_draft_own_discover_list_notify_completed_once = new Dictionary<int, Action<RecvGetDraftOwnDiscoverListNotify>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_get_draft_own_discover_list_notify_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_get_draft_own_discover_list_notify_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
@@ -666,7 +666,7 @@ namespace LordaNia
 					mRecv_get_draft_own_discover_list_r_completed_once = new Dictionary<int, Action<RecvGetDraftOwnDiscoverListR>>();
 					currentDict.ForEach((dict) =>
 					{
-						mRecv_get_draft_own_discover_list_r_completed_once.Add(dict.Key + 1, dict.Value);
+						mRecv_get_draft_own_discover_list_r_completed_once.Add(dict.Key + 1 > getEngine().getSeqMax() ? (dict.Key + 1) % getEngine().getSeqMax() : dict.Key + 1, dict.Value);
 					});
 				});
 			}
