@@ -170,7 +170,7 @@ namespace Network
 		public void request( WWWNetworkParameter param )
 		{
 			//送信キューが最大なら、
-			if( mSendQueue.Count >= getSeqMax() )
+			if( getSeqMax() != -1 && mSendQueue.Count >= getSeqMax() )
 			{
 				int error = int.Parse("error");
 				return;
