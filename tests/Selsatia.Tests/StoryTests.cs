@@ -115,7 +115,7 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// With an event for the town's information character on the server (event 2), it stands in the town beside the stadium's
-		/// character, and its balloon (the second) opens the event's message (its talk of the event's priority) on the team's member; OK reads the event
+		/// character, and its balloon (the second) opens the event's message (its talk of the event's priority) on the team's member, with the member's image; OK reads the event
 		/// (read_town_chara_event) and leads to OrderSetting; the next start brings the character no more.
 		/// </summary>
 		[Fact]
@@ -130,6 +130,7 @@ namespace Selsatia.Tests
 				Assert.True(screens.Length == 1, output);
 				Assert.Contains("mDialogTownCharaMessage\n", screens[0]);
 				Assert.Contains("mMessage \"[ffffff]Town chara message 11: text\"", screens[0]);
+				Assert.Matches("mName \"Common character full name: Team member 1 Team member 1\"\n +mTexture\n", screens[0]);
 				Assert.Contains("scene: OrderSetting\n", screens[0]);
 				Assert.Single(Regex.Matches(Screens(again)[0], "chara_blue_0001\\(Clone\\)\n"));
 			}, "town-chara-event=2");
