@@ -1,4 +1,4 @@
-// Stand-in for the game server: the state the operator offers the story event in (issue 15's reliability dialog).
+// Stand-in for the game server: the time the story event's dates count from, in the state the operator offers it in.
 using System;
 using LordaNia;
 
