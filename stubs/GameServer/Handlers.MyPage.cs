@@ -1,4 +1,4 @@
-// Stand-in for the game server: the MyPage part's requests (missions, login bonus), answered from the
+// Stand-in for the game server: MyPage's requests (missions, login bonus), answered from the
 // player's state and the shipped master tables.
 using System;
 using System.Collections.Generic;

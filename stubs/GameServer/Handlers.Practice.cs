@@ -1,4 +1,4 @@
-// Stand-in for the game server: the practice part's present box. The player's presents come with the
+// Stand-in for the game server: the present box. The player's presents come with the
 // load (present_box_data_list_notify), a present added later with add_present_box_data_list_notify; a
 // present taken (accept_present, accept_present_list) is marked received and its money, draft points,
 // items, cards (to the warehouse) or buildings (to the buildings not yet placed) go to the player.

@@ -1,4 +1,4 @@
-// Stand-in for NGUI (Tasharen UI toolkit): the members the MyPage part needs, to be folded in by the lead.
+// Stand-in for NGUI (Tasharen UI toolkit): the sprite's place in its atlas and UITweener.AddOnFinished, which the project calls.
 
 /// <summary>Where the sprite sits in its atlas texture (pixels from the left and bottom).</summary>
 public partial class UISpriteData

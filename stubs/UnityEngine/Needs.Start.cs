@@ -1,5 +1,5 @@
 // Stand-in for Unity's engine (UnityEngine): the Component lookups by type and into a caller's list
-// that the start part's null-safe component helpers call.
+// that the project's null-safe component helpers call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

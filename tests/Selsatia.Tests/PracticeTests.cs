@@ -8,7 +8,7 @@ using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
-	/// <summary>The practice part's screens reached from MyPage (Mission, PresentBox), played in the player against the server stand-in.</summary>
+	/// <summary>The screens reached from MyPage (Mission, PresentBox), played in the player against the server stand-in.</summary>
 	public class PracticeTests
 	{
 		private const string MissionButton = "MyPageScene/mMissionButtonUI/mBaseUI";

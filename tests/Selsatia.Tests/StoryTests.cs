@@ -8,7 +8,7 @@ using static Selsatia.Tests.ServerRun;
 
 namespace Selsatia.Tests
 {
-	/// <summary>The story part's jobs reached from MyPage: help, contact and the web dialogs, through the player.</summary>
+	/// <summary>What is reached from MyPage's menu: help, contact and the web dialogs, through the player.</summary>
 	public class StoryTests
 	{
 		private const string OpenMenu = "tap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\n";
