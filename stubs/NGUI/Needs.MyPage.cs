@@ -7,7 +7,7 @@ public partial class UISpriteData
 }
 
 /// <summary>UITweener.AddOnFinished (UITweener is not partial here): one more callback for the tween's end.</summary>
-public static class UITweenerNeedsMyPage
+public static class UITweenerExtensions
 {
 	public static void AddOnFinished(this UITweener self, EventDelegate.Callback del)
 	{

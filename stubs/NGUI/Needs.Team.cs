@@ -1,7 +1,7 @@
 // Stand-in for NGUI (UI toolkit for Unity): the centring call the member detail pages use.
 using UnityEngine;
 
-public static class UICenterOnChildTeamNeeds
+public static class UICenterOnChildExtensions
 {
 	/// <summary>Centres on the object at once without calling onCenter.</summary>
 	public static void CenterOnImmediateWithoutCallback(this UICenterOnChild self, GameObject go)
