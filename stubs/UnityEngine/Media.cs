@@ -140,7 +140,7 @@ namespace UnityEngine
 				if (s.clip != null)
 					foreach (AnimationEvent e in s.clip.mEvents.ToArray())
 						if (e.time > mEventsDoneUpTo && e.time <= t && mPlaying == s)
-							gameObject.SendMessage(e.functionName, (object)(e.stringParameter ?? ""), SendMessageOptions.DontRequireReceiver);
+							gameObject.SendMessage(e.functionName, e.stringParameter ?? "", SendMessageOptions.DontRequireReceiver);
 				mEventsDoneUpTo = t;
 				if (mPlaying != s || t < s.length) return;
 				if (loops) { s.time = 0f; mEventsDoneUpTo = -1f; return; }
