@@ -774,7 +774,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_buildinglist_base(object arg0)
 		{
-			return string.Format(@"buildinglist_base_{0}", (object)arg0);
+			return string.Format(@"buildinglist_base_{0}", arg0);
 		}
 		/// <summary>
 		/// Two parts joined after "buildinglist_". ("category", "base") gives
@@ -783,7 +783,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_buildinglist(object arg0, object arg1)
 		{
-			return string.Format(@"buildinglist_{0}_{1}", (object)arg0, (object)arg1);
+			return string.Format(@"buildinglist_{0}_{1}", arg0, arg1);
 		}
 		/// <summary>
 		/// The most general builder: two parts joined by one underscore. ("combine_exp_arrow",
@@ -792,7 +792,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_{1}", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_{1}", arg0, arg1);
 		}
 		/// <summary>
 		/// The word "base" goes between the parts. ("digest", 1) gives "digest_base_1" and
@@ -801,7 +801,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_base(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_base_{1}", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_base_{1}", arg0, arg1);
 		}
 		/// <summary>
 		/// Unlike the base, button and category builders, "status" comes after both parts, not
@@ -809,7 +809,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_status(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_{1}_status", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_{1}_status", arg0, arg1);
 		}
 		/// <summary>
 		/// The word "button" goes between the parts. ("mypage", "town") gives "mypage_button_town"
@@ -818,7 +818,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_button(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_button_{1}", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_button_{1}", arg0, arg1);
 		}
 		/// <summary>
 		/// One part after "buildinglist_category_". "shadow" gives "buildinglist_category_shadow".
@@ -827,7 +827,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_buildinglist_category(object arg0)
 		{
-			return string.Format(@"buildinglist_category_{0}", (object)arg0);
+			return string.Format(@"buildinglist_category_{0}", arg0);
 		}
 		/// <summary>
 		/// The word "category" goes between the parts. ("item", "drink") gives
@@ -835,7 +835,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_category(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_category_{1}", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_category_{1}", arg0, arg1);
 		}
 		/// <summary>
 		/// The part sits between "buildinglist_" and "_frame", and case passes through unchanged.
@@ -844,7 +844,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_buildinglist_frame(object arg0)
 		{
-			return string.Format(@"buildinglist_{0}_frame", (object)arg0);
+			return string.Format(@"buildinglist_{0}_frame", arg0);
 		}
 		/// <summary>
 		/// "frame" comes after both parts. ("buildinglist", "category") gives
@@ -852,7 +852,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_frame(object arg0, object arg1)
 		{
-			return string.Format(@"{0}_{1}_frame", (object)arg0, (object)arg1);
+			return string.Format(@"{0}_{1}_frame", arg0, arg1);
 		}
 		/// <summary>
 		/// Three parts joined by underscores, then a literal "_2". ("draft", "button", "research")
@@ -862,7 +862,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_2(object arg0, object arg1, object arg2)
 		{
-			return string.Format(@"{0}_{1}_{2}_2", (object)arg0, (object)arg1, (object)arg2);
+			return string.Format(@"{0}_{1}_{2}_2", arg0, arg1, arg2);
 		}
 		/// <summary>
 		/// One part after "buildinglist_category_icon_". "shop" gives
@@ -871,7 +871,7 @@ public static partial class AtlasConst
 		/// </summary>
 		public static string get_buildinglist_category_icon(object arg0)
 		{
-			return string.Format(@"buildinglist_category_icon_{0}", (object)arg0);
+			return string.Format(@"buildinglist_category_icon_{0}", arg0);
 		}
 	}
 }

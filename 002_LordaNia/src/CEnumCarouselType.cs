@@ -67,7 +67,7 @@ public static class CEnumCarouselType {
     }
 
     public static string toUpperCamel( this CAROUSEL_TYPE self ) {
-        switch ( (CAROUSEL_TYPE)self ) {
+        switch ( self ) {
             case CAROUSEL_TYPE.PICTURE: return "Picture";
             case CAROUSEL_TYPE.NEXT_GAME_INFO: return "NextGameInfo";
             case CAROUSEL_TYPE.DRAFT_INFO: return "DraftInfo";
@@ -82,7 +82,7 @@ public static class CEnumCarouselType {
     }
 
     public static string toLowerCamel( this CAROUSEL_TYPE self ) {
-        switch ( (CAROUSEL_TYPE)self ) {
+        switch ( self ) {
             case CAROUSEL_TYPE.PICTURE: return "picture";
             case CAROUSEL_TYPE.NEXT_GAME_INFO: return "nextGameInfo";
             case CAROUSEL_TYPE.DRAFT_INFO: return "draftInfo";
@@ -96,7 +96,7 @@ public static class CEnumCarouselType {
     }
 
     public static string toUpper( this CAROUSEL_TYPE self ) {
-        switch ( (CAROUSEL_TYPE)self ) {
+        switch ( self ) {
             case CAROUSEL_TYPE.PICTURE: return "PICTURE";
             case CAROUSEL_TYPE.NEXT_GAME_INFO: return "NEXT_GAME_INFO";
             case CAROUSEL_TYPE.DRAFT_INFO: return "DRAFT_INFO";
@@ -110,7 +110,7 @@ public static class CEnumCarouselType {
     }
 
     public static string toLower( this CAROUSEL_TYPE self ) {
-        switch ( (CAROUSEL_TYPE)self ) {
+        switch ( self ) {
             case CAROUSEL_TYPE.PICTURE: return "picture";
             case CAROUSEL_TYPE.NEXT_GAME_INFO: return "next_game_info";
             case CAROUSEL_TYPE.DRAFT_INFO: return "draft_info";
@@ -128,7 +128,7 @@ public static class CEnumCarouselType {
     /// Japanese display label; empty for unlisted values.
     /// </summary>
     public static string toComment( this CAROUSEL_TYPE self ) {
-        switch ( (CAROUSEL_TYPE)self ) {
+        switch ( self ) {
             case CAROUSEL_TYPE.PICTURE: return "一枚絵";
             case CAROUSEL_TYPE.NEXT_GAME_INFO: return "次試合情報";
             case CAROUSEL_TYPE.DRAFT_INFO: return "ドラフト情報";

@@ -64,7 +64,7 @@ public static class CEnumIsFavorite {
     }
 
     public static string toUpperCamel( this IS_FAVORITE self ) {
-        switch ( (IS_FAVORITE)self ) {
+        switch ( self ) {
             case IS_FAVORITE.NONE: return "None";
             case IS_FAVORITE.FAVORITE: return "Favorite";
         }
@@ -77,7 +77,7 @@ public static class CEnumIsFavorite {
     }
 
     public static string toLowerCamel( this IS_FAVORITE self ) {
-        switch ( (IS_FAVORITE)self ) {
+        switch ( self ) {
             case IS_FAVORITE.NONE: return "none";
             case IS_FAVORITE.FAVORITE: return "favorite";
         }
@@ -90,7 +90,7 @@ public static class CEnumIsFavorite {
     }
 
     public static string toUpper( this IS_FAVORITE self ) {
-        switch ( (IS_FAVORITE)self ) {
+        switch ( self ) {
             case IS_FAVORITE.NONE: return "NONE";
             case IS_FAVORITE.FAVORITE: return "FAVORITE";
         }
@@ -104,7 +104,7 @@ public static class CEnumIsFavorite {
     }
 
     public static string toLower( this IS_FAVORITE self ) {
-        switch ( (IS_FAVORITE)self ) {
+        switch ( self ) {
             case IS_FAVORITE.NONE: return "none";
             case IS_FAVORITE.FAVORITE: return "favorite";
         }
@@ -122,7 +122,7 @@ public static class CEnumIsFavorite {
     /// Japanese label; NONE reads as "not registered as a favourite".
     /// </summary>
     public static string toComment( this IS_FAVORITE self ) {
-        switch ( (IS_FAVORITE)self ) {
+        switch ( self ) {
             case IS_FAVORITE.NONE: return "非お気に入り登録";
             case IS_FAVORITE.FAVORITE: return "お気に入り登録";
         }

@@ -193,7 +193,7 @@ public static class CEnumMissionRewardType
 			// whichever assignment wins is equivalent.
 			if( mList == null )
 			{
-				mList = (MISSION_REWARD_TYPE[])new MISSION_REWARD_TYPE[]
+				mList = new MISSION_REWARD_TYPE[]
 				{
 					MISSION_REWARD_TYPE.NONE,
 					MISSION_REWARD_TYPE.BILLING_POINT,
@@ -224,7 +224,7 @@ public static class CEnumMissionRewardType
 		{
 			if( mListWithoutNone == null )
 			{
-				mListWithoutNone = (MISSION_REWARD_TYPE[])new MISSION_REWARD_TYPE[]
+				mListWithoutNone = new MISSION_REWARD_TYPE[]
 				{
 					MISSION_REWARD_TYPE.BILLING_POINT,
 					MISSION_REWARD_TYPE.DRAFT_POINT,

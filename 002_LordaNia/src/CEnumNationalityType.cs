@@ -68,7 +68,7 @@ public static class CEnumNationalityType {
     }
 
     public static string toUpperCamel( this NATIONALITY_TYPE self ) {
-        switch ( (NATIONALITY_TYPE)self ) {
+        switch ( self ) {
             case NATIONALITY_TYPE.NONE: return "None";
             case NATIONALITY_TYPE.JAPAN: return "Japan";
             case NATIONALITY_TYPE.MEXICO: return "Mexico";
@@ -86,7 +86,7 @@ public static class CEnumNationalityType {
     }
 
     public static string toLowerCamel( this NATIONALITY_TYPE self ) {
-        switch ( (NATIONALITY_TYPE)self ) {
+        switch ( self ) {
             case NATIONALITY_TYPE.NONE: return "none";
             case NATIONALITY_TYPE.JAPAN: return "japan";
             case NATIONALITY_TYPE.MEXICO: return "mexico";
@@ -101,7 +101,7 @@ public static class CEnumNationalityType {
     }
 
     public static string toUpper( this NATIONALITY_TYPE self ) {
-        switch ( (NATIONALITY_TYPE)self ) {
+        switch ( self ) {
             case NATIONALITY_TYPE.NONE: return "NONE";
             case NATIONALITY_TYPE.JAPAN: return "JAPAN";
             case NATIONALITY_TYPE.MEXICO: return "MEXICO";
@@ -116,7 +116,7 @@ public static class CEnumNationalityType {
     }
 
     public static string toLower( this NATIONALITY_TYPE self ) {
-        switch ( (NATIONALITY_TYPE)self ) {
+        switch ( self ) {
             case NATIONALITY_TYPE.NONE: return "none";
             case NATIONALITY_TYPE.JAPAN: return "japan";
             case NATIONALITY_TYPE.MEXICO: return "mexico";
@@ -135,7 +135,7 @@ public static class CEnumNationalityType {
     /// Japanese display label; empty for unlisted values.
     /// </summary>
     public static string toComment( this NATIONALITY_TYPE self ) {
-        switch ( (NATIONALITY_TYPE)self ) {
+        switch ( self ) {
             case NATIONALITY_TYPE.NONE: return "なし";
             case NATIONALITY_TYPE.JAPAN: return "日本";
             case NATIONALITY_TYPE.MEXICO: return "メキシコ";

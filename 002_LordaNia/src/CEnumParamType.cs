@@ -93,7 +93,7 @@ public static class CEnumParamType {
     }
 
     public static string toUpperCamel( this PARAM_TYPE self ) {
-        switch ( (PARAM_TYPE)self ) {
+        switch ( self ) {
             case PARAM_TYPE.HIT_POWER: return "HitPower";
             case PARAM_TYPE.HIT_TECH: return "HitTech";
             case PARAM_TYPE.SPEED: return "Speed";
@@ -114,7 +114,7 @@ public static class CEnumParamType {
     }
 
     public static string toLowerCamel( this PARAM_TYPE self ) {
-        switch ( (PARAM_TYPE)self ) {
+        switch ( self ) {
             case PARAM_TYPE.HIT_POWER: return "hitPower";
             case PARAM_TYPE.HIT_TECH: return "hitTech";
             case PARAM_TYPE.SPEED: return "speed";
@@ -134,7 +134,7 @@ public static class CEnumParamType {
     }
 
     public static string toUpper( this PARAM_TYPE self ) {
-        switch ( (PARAM_TYPE)self ) {
+        switch ( self ) {
             case PARAM_TYPE.HIT_POWER: return "HIT_POWER";
             case PARAM_TYPE.HIT_TECH: return "HIT_TECH";
             case PARAM_TYPE.SPEED: return "SPEED";
@@ -154,7 +154,7 @@ public static class CEnumParamType {
     }
 
     public static string toLower( this PARAM_TYPE self ) {
-        switch ( (PARAM_TYPE)self ) {
+        switch ( self ) {
             case PARAM_TYPE.HIT_POWER: return "hit_power";
             case PARAM_TYPE.HIT_TECH: return "hit_tech";
             case PARAM_TYPE.SPEED: return "speed";
@@ -179,7 +179,7 @@ public static class CEnumParamType {
     /// Japanese display label for each value; empty for unlisted values.
     /// </summary>
     public static string toComment( this PARAM_TYPE self ) {
-        switch ( (PARAM_TYPE)self ) {
+        switch ( self ) {
             case PARAM_TYPE.HIT_POWER: return "長打";
             case PARAM_TYPE.HIT_TECH: return "巧打";
             case PARAM_TYPE.SPEED: return "走力";

@@ -65,7 +65,7 @@ public static class CEnumRoute {
     }
 
     public static string toUpperCamel( this ROUTE self ) {
-        switch ( (ROUTE)self ) {
+        switch ( self ) {
             case ROUTE.NONE: return "None";
             case ROUTE.GACHA: return "Gacha";
             case ROUTE.DRAFT: return "Draft";
@@ -80,7 +80,7 @@ public static class CEnumRoute {
     }
 
     public static string toLowerCamel( this ROUTE self ) {
-        switch ( (ROUTE)self ) {
+        switch ( self ) {
             case ROUTE.NONE: return "none";
             case ROUTE.GACHA: return "gacha";
             case ROUTE.DRAFT: return "draft";
@@ -94,7 +94,7 @@ public static class CEnumRoute {
     }
 
     public static string toUpper( this ROUTE self ) {
-        switch ( (ROUTE)self ) {
+        switch ( self ) {
             case ROUTE.NONE: return "NONE";
             case ROUTE.GACHA: return "GACHA";
             case ROUTE.DRAFT: return "DRAFT";
@@ -108,7 +108,7 @@ public static class CEnumRoute {
     }
 
     public static string toLower( this ROUTE self ) {
-        switch ( (ROUTE)self ) {
+        switch ( self ) {
             case ROUTE.NONE: return "none";
             case ROUTE.GACHA: return "gacha";
             case ROUTE.DRAFT: return "draft";
@@ -126,7 +126,7 @@ public static class CEnumRoute {
     /// Japanese label; NONE is written "無し" here, while the other enums use "なし".
     /// </summary>
     public static string toComment( this ROUTE self ) {
-        switch ( (ROUTE)self ) {
+        switch ( self ) {
             case ROUTE.NONE: return "無し";
             case ROUTE.GACHA: return "ガチャ";
             case ROUTE.DRAFT: return "ドラフト";

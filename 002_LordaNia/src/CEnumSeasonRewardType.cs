@@ -262,7 +262,7 @@ public static class CEnumSeasonRewardType
 			{
 				// The order here sets the order callers iterate; it follows the switch order
 				// above, with NONE first.
-				mList = (SEASON_REWARD_TYPE[])new SEASON_REWARD_TYPE[]
+				mList = new SEASON_REWARD_TYPE[]
 				{
 					SEASON_REWARD_TYPE.NONE,
 					 SEASON_REWARD_TYPE.MVP,
@@ -303,7 +303,7 @@ public static class CEnumSeasonRewardType
 		{
 			if( mListWithoutNone == null )
 			{
-				mListWithoutNone = (SEASON_REWARD_TYPE[])new SEASON_REWARD_TYPE[]
+				mListWithoutNone = new SEASON_REWARD_TYPE[]
 				{
 					SEASON_REWARD_TYPE.MVP,
 					SEASON_REWARD_TYPE.ROOKIE,

@@ -36,7 +36,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体
@@ -131,7 +131,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体
@@ -225,7 +225,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体
@@ -320,7 +320,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体
@@ -413,7 +413,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体
@@ -506,7 +506,7 @@ namespace LordaNia
             param.formdata.Add("seq", getEngine().incrementSeq());
             mSeq++;
             param.formdata.Add("ct",  TimeManager.getSendServerTime());
-            param.formdata.Add("req", (int)0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
+            param.formdata.Add("req", 0); // HttpRequestはサーバとの通信を1度だけ行うのでreq=0
             param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
             // 送信用Jsonの構造体

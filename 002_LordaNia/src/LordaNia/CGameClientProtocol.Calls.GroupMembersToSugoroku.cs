@@ -37,7 +37,7 @@ namespace LordaNia
 			// The fixed fields act=1 and req=0 plus rpc, seq, ct and ver form the envelope shared
 			// by every request in this class. The server reads the call-specific data only from
 			// "param".
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			// incrementSeq advances the engine's counter and the local mSeq is bumped alongside
 			// it. Keep both increments together, because the receive side looks up one-shot
@@ -47,7 +47,7 @@ namespace LordaNia
 			// ct is taken from TimeManager's server-adjusted clock at build time, not at the
 			// moment send runs.
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamGetGroupAllMemberDataByBatterRecordSortType();
@@ -129,12 +129,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.GET_GROUP_ALL_MEMBER_DATA_BY_PITCHER_RECORD_SORT_TYPE;
 			param.rpc_str = FUNCTIONS.GET_GROUP_ALL_MEMBER_DATA_BY_PITCHER_RECORD_SORT_TYPE.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamGetGroupAllMemberDataByPitcherRecordSortType();
@@ -197,12 +197,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.COMBINE_MEMBER;
 			param.rpc_str = FUNCTIONS.COMBINE_MEMBER.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamCombineMember();
@@ -269,12 +269,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.EVOLVE_MEMBER;
 			param.rpc_str = FUNCTIONS.EVOLVE_MEMBER.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamEvolveMember();
@@ -374,12 +374,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.DELETE_MEMBER_SKILL;
 			param.rpc_str = FUNCTIONS.DELETE_MEMBER_SKILL.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamDeleteMemberSkill();
@@ -443,12 +443,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.NEW_START_SUGOROKU;
 			param.rpc_str = FUNCTIONS.NEW_START_SUGOROKU.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamNewStartSugoroku();
@@ -517,12 +517,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.NEW_END_SUGOROKU;
 			param.rpc_str = FUNCTIONS.NEW_END_SUGOROKU.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamNewEndSugoroku();
@@ -605,12 +605,12 @@ namespace LordaNia
 			param.rpc = (int)FUNCTIONS.SUGOROKU_LOG_MOVE;
 			param.rpc_str = FUNCTIONS.SUGOROKU_LOG_MOVE.ToString();
 
-			param.formdata.Add("act", (int)1);
+			param.formdata.Add("act", 1);
 			param.formdata.Add("rpc", (int)param.rpc);
 			param.formdata.Add("seq", getEngine().incrementSeq());
 			mSeq++;
 			param.formdata.Add("ct", TimeManager.getSendServerTime());
-			param.formdata.Add("req", (int)0);
+			param.formdata.Add("req", 0);
 			param.formdata.Add("ver", ConfigManager.Instance.AppVersion);
 
 			var json = new CJsonSendParamSugorokuLogMove();

@@ -25,7 +25,7 @@ namespace LordaNia
                 // callback above is not caught here.
                 try
                 {
-                    ((Action<RecvGetExistNextSeasonR>)act).Invoke(param);
+                    act.Invoke(param);
                 }catch(System.Exception e)
                 {
                     onExceptionRecv (1122, e);
@@ -58,7 +58,7 @@ namespace LordaNia
                 Action<RecvMobaTransactionNotify> act = mRecv_moba_transaction_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvMobaTransactionNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -154,7 +154,7 @@ namespace LordaNia
                 Action<RecvSubmitClErrorLogR> act = mRecv_submit_cl_error_log_r_completed_once[counter];
                 try
                 {
-                    ((Action<RecvSubmitClErrorLogR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -183,7 +183,7 @@ namespace LordaNia
                 Action<RecvGetTeamInfoNotify> act = mRecv_get_team_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetTeamInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -210,7 +210,7 @@ namespace LordaNia
                 Action<RecvNewGetTeamInfoNotify> act = mRecv_new_get_team_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetTeamInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -237,7 +237,7 @@ namespace LordaNia
                 Action<RecvPrevGetTeamInfoNotify> act = mRecv_prev_get_team_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvPrevGetTeamInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -264,7 +264,7 @@ namespace LordaNia
                 Action<RecvNewGetTeamResultInfoNotify> act = mRecv_new_get_team_result_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetTeamResultInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -291,7 +291,7 @@ namespace LordaNia
                 Action<RecvNewGetInterleagueTeamResultInfoNotify> act = mRecv_new_get_interleague_team_result_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetInterleagueTeamResultInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -318,7 +318,7 @@ namespace LordaNia
                 Action<RecvNewGetWorldInfoNotify> act = mRecv_new_get_world_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetWorldInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -345,7 +345,7 @@ namespace LordaNia
                 Action<RecvGetPlayerInfoNotify> act = mRecv_get_player_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetPlayerInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -372,7 +372,7 @@ namespace LordaNia
                 Action<RecvGetPlayerSeasonInfoNotify> act = mRecv_get_player_season_info_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetPlayerSeasonInfoNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -399,7 +399,7 @@ namespace LordaNia
                 Action<RecvGetPlayerTutorialIdNotify> act = mRecv_get_player_tutorial_id_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetPlayerTutorialIdNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -470,7 +470,7 @@ namespace LordaNia
                 // Listener failures on this reply are reported as 14002, the request rpc plus one.
                 Action<RecvNewGetPlayerInfoR> act = mRecv_new_get_player_info_r_completed_once[counter];
                 try {
-                    ((Action<RecvNewGetPlayerInfoR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -495,7 +495,7 @@ namespace LordaNia
                 Action<RecvGetTeamPowerNotify> act = mRecv_get_team_power_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetTeamPowerNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -561,7 +561,7 @@ namespace LordaNia
             if (mRecv_get_team_power_r_completed_once.ContainsKey(counter)) {
                 Action<RecvGetTeamPowerR> act = mRecv_get_team_power_r_completed_once[counter];
                 try {
-                    ((Action<RecvGetTeamPowerR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -638,7 +638,7 @@ namespace LordaNia
             if (mRecv_update_player_data_r_completed_once.ContainsKey(counter)) {
                 Action<RecvUpdatePlayerDataR> act = mRecv_update_player_data_r_completed_once[counter];
                 try {
-                    ((Action<RecvUpdatePlayerDataR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -664,7 +664,7 @@ namespace LordaNia
                 Action<RecvGetSeasonRecordNotify> act = mRecv_get_season_record_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetSeasonRecordNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -728,7 +728,7 @@ namespace LordaNia
             if (mRecv_get_season_record_r_completed_once.ContainsKey(counter)) {
                 Action<RecvGetSeasonRecordR> act = mRecv_get_season_record_r_completed_once[counter];
                 try {
-                    ((Action<RecvGetSeasonRecordR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -754,7 +754,7 @@ namespace LordaNia
                 Action<RecvNewGetMatchScheduleNotify> act = mRecv_new_get_match_schedule_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetMatchScheduleNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -781,7 +781,7 @@ namespace LordaNia
                 Action<RecvNewGetMatchDraftPointNotify> act = mRecv_new_get_match_draft_point_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvNewGetMatchDraftPointNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -846,7 +846,7 @@ namespace LordaNia
             if (mRecv_new_get_match_schedule_r_completed_once.ContainsKey(counter)) {
                 Action<RecvNewGetMatchScheduleR> act = mRecv_new_get_match_schedule_r_completed_once[counter];
                 try {
-                    ((Action<RecvNewGetMatchScheduleR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -872,7 +872,7 @@ namespace LordaNia
                 Action<RecvGetSeasonDelimiterNotify> act = mRecv_get_season_delimiter_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetSeasonDelimiterNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -936,7 +936,7 @@ namespace LordaNia
             if (mRecv_get_season_delimiter_r_completed_once.ContainsKey(counter)) {
                 Action<RecvGetSeasonDelimiterR> act = mRecv_get_season_delimiter_r_completed_once[counter];
                 try {
-                    ((Action<RecvGetSeasonDelimiterR>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {
@@ -962,7 +962,7 @@ namespace LordaNia
                 Action<RecvGetRoundDelimiterNotify> act = mRecv_get_round_delimiter_notify_completed_once[counter];
                 try
                 {
-                    ((Action<RecvGetRoundDelimiterNotify>)act).Invoke(param);
+                    act.Invoke(param);
                 }
                 catch (System.Exception e)
                 {

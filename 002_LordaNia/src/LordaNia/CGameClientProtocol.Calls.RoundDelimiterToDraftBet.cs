@@ -112,7 +112,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.GET_OPPONENT_RESULT;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.GET_OPPONENT_RESULT).ToString();
+				param.rpc_str = FUNCTIONS.GET_OPPONENT_RESULT.ToString();
 				// formdata rejects a key added twice, as the DictionaryEntry enumeration implies a
 				// keyed collection. Every field name here must stay unique.
 				param.formdata.Add("act",1);
@@ -239,7 +239,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.GET_MONTHLY_EVALUATION;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.GET_MONTHLY_EVALUATION).ToString();
+				param.rpc_str = FUNCTIONS.GET_MONTHLY_EVALUATION.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -324,7 +324,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.CONFIRM_MONTHLY_EVALUATION;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.CONFIRM_MONTHLY_EVALUATION).ToString();
+				param.rpc_str = FUNCTIONS.CONFIRM_MONTHLY_EVALUATION.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -412,7 +412,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.RESERVE_MONTHLY_EVALUATION;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.RESERVE_MONTHLY_EVALUATION).ToString();
+				param.rpc_str = FUNCTIONS.RESERVE_MONTHLY_EVALUATION.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -495,7 +495,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.END_TUTORIAL;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.END_TUTORIAL).ToString();
+				param.rpc_str = FUNCTIONS.END_TUTORIAL.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -578,7 +578,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.GET_STANDINGS_DATA;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.GET_STANDINGS_DATA).ToString();
+				param.rpc_str = FUNCTIONS.GET_STANDINGS_DATA.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -661,7 +661,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.UPDATE_TUTORIAL_ID;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.UPDATE_TUTORIAL_ID).ToString();
+				param.rpc_str = FUNCTIONS.UPDATE_TUTORIAL_ID.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -842,7 +842,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.UPDATE_BURST_EVENT_NEW_FLAG;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.UPDATE_BURST_EVENT_NEW_FLAG).ToString();
+				param.rpc_str = FUNCTIONS.UPDATE_BURST_EVENT_NEW_FLAG.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -992,7 +992,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.NEW_GET_DRAFT_START_DATA;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.NEW_GET_DRAFT_START_DATA).ToString();
+				param.rpc_str = FUNCTIONS.NEW_GET_DRAFT_START_DATA.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());
@@ -1106,7 +1106,7 @@ namespace LordaNia
 				}
 							
 				param.rpc = (int)FUNCTIONS.NEW_GET_BET_DRAFT_POINT;
-				param.rpc_str = ((FUNCTIONS)FUNCTIONS.NEW_GET_BET_DRAFT_POINT).ToString();
+				param.rpc_str = FUNCTIONS.NEW_GET_BET_DRAFT_POINT.ToString();
 				param.formdata.Add("act",1);
 				param.formdata.Add("rpc",param.rpc);
 				param.formdata.Add("seq",getEngine().incrementSeq());

@@ -132,8 +132,8 @@ namespace LordaNia
 			public uint use_num;
 			
 			public CJsonMockRecvParamUseItemPlayer(){
-				item_unique_id = (ulong)0;
-				use_num = (uint)0;
+				item_unique_id = 0;
+				use_num = 0;
 			}
 		}
 		public class CJsonMockSendParamUseItemPlayerR
@@ -165,9 +165,9 @@ namespace LordaNia
 			public uint use_num;
 			
 			public CJsonMockRecvParamUseItemMember(){
-				item_unique_id = (ulong)0;
-				member_id = (ulong)0;
-				use_num = (uint)0;
+				item_unique_id = 0;
+				member_id = 0;
+				use_num = 0;
 			}
 		}
 		public class CJsonMockSendParamUseItemMemberR
@@ -203,9 +203,9 @@ namespace LordaNia
 			public uint use_num;
 			
 			public CJsonMockRecvParamUseItemDraftChara(){
-				item_unique_id = (ulong)0;
-				idx = (byte)0;
-				use_num = (uint)0;
+				item_unique_id = 0;
+				idx = 0;
+				use_num = 0;
 			}
 		}
 		public class CJsonMockSendParamUseItemDraftCharaR
@@ -269,8 +269,8 @@ namespace LordaNia
 			public ulong equip_unique_id;
 			
 			public CJsonMockRecvParamWearEquip(){
-				member_id = (ulong)0;
-				equip_unique_id = (ulong)0;
+				member_id = 0;
+				equip_unique_id = 0;
 			}
 		}
 		public class CJsonMockSendParamWearEquipR
@@ -328,7 +328,7 @@ namespace LordaNia
 			public ulong member_id;
 			
 			public CJsonMockRecvParamGetMemberEquip(){
-				member_id = (ulong)0;
+				member_id = 0;
 			}
 		}
 		public class CJsonMockSendParamGetMemberEquipR
@@ -500,9 +500,9 @@ namespace LordaNia
 			public string linkage_token;
 			
 			public CJsonMockRecvParamShopBuy(){
-				lineup_id = (uint)0;
-				buy_num = (uint)0;
-				buy_amount = (uint)0;
+				lineup_id = 0;
+				buy_num = 0;
+				buy_amount = 0;
 				// This defaults to an empty string rather than null, so the token is always
 				// present as a string in a default-built message.
 				linkage_token = string.Empty;
@@ -552,7 +552,7 @@ namespace LordaNia
 			public BuildingHistoryData[] building_history_data;
 			
 			public CJsonMockSendParamShopBuyResultNotify(){
-				buy_num = (uint)0;
+				buy_num = 0;
 				item_data = new ItemData[0];
 				member_data = new NewMemberData[0];
 				building_inventory_data = new BuildingInventoryData[0];
@@ -677,8 +677,8 @@ namespace LordaNia
 			public CJsonMockSendParamSellDepotMemberResultNotify(){
 				player_data = new PlayerData();
 				sell_depot_member_data = new DepotMemberData[0];
-				add_draft_point = (uint)0;
-				add_money = (uint)0;
+				add_draft_point = 0;
+				add_money = 0;
 			}
 		}
 		/** 元からいる場所データ追加通知 */
@@ -864,7 +864,7 @@ namespace LordaNia
 			public byte is_switch_season;
 			
 			public CJsonMockSendParamSwitchSeasonConfirmNotify(){
-				is_switch_season = (byte)0;
+				is_switch_season = 0;
 			}
 		}
 		/** シーズン最終結果データ通知 */
@@ -1104,10 +1104,10 @@ namespace LordaNia
 			public uint is_end_road_to_gm;
 			
 			public CJsonMockSendParamGetRoadToGmDataNotify(){
-				rank = (uint)0;
-				progress = (uint)0;
-				progress_max = (uint)0;
-				is_end_road_to_gm = (uint)0;
+				rank = 0;
+				progress = 0;
+				progress_max = 0;
+				is_end_road_to_gm = 0;
 			}
 		}
 		/** LoginBonus情報通知 */
@@ -1136,7 +1136,7 @@ namespace LordaNia
 			
 			public CJsonMockSendParamCheckLoginBonusR(){
 				result = 0;
-				get_reward_time = (uint)0;
+				get_reward_time = 0;
 			}
 			public void setResult( RESULT_CODE _result ){
 				result = (int)_result;
@@ -1166,7 +1166,7 @@ namespace LordaNia
 			public WbcOrder wbc_order;
 			
 			public CJsonMockSendParamWbcOrderNotify(){
-				wbc_bulletins_type = (int)0;
+				wbc_bulletins_type = 0;
 				wbc_team_info = new WbcTeamInfo();
 				wbc_team_user_info = new WbcTeamUserInfo[0];
 				wbc_order = new WbcOrder();
@@ -1208,13 +1208,13 @@ namespace LordaNia
 			public WbcMatchResultInfo[] wbc_match_result_info;
 			
 			public CJsonMockSendParamWbcMatchResultNotify(){
-				all_round_num = (uint)0;
-				own_round_num = (uint)0;
-				first_round_num = (uint)0;
-				wbc_rank_type = (int)0;
-				rank_attribute = (uint)0;
-				prev_wbc_rank_type = (int)0;
-				prev_rank_attribute = (uint)0;
+				all_round_num = 0;
+				own_round_num = 0;
+				first_round_num = 0;
+				wbc_rank_type = 0;
+				rank_attribute = 0;
+				prev_wbc_rank_type = 0;
+				prev_rank_attribute = 0;
 				wbc_match_result_info = new WbcMatchResultInfo[0];
 			}
 			public void setWbcRankType( WBC_RANK_TYPE _wbc_rank_type ){
@@ -1320,7 +1320,7 @@ namespace LordaNia
 			public ulong summary_draft_unique_id;
 			
 			public CJsonMockRecvParamBetSummaryDraftChara(){
-				summary_draft_unique_id = (ulong)0;
+				summary_draft_unique_id = 0;
 			}
 		}
 		public class CJsonMockSendParamBetSummaryDraftCharaR

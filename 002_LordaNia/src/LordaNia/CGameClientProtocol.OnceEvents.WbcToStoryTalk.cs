@@ -44,7 +44,7 @@ namespace LordaNia
 
 			    // Rollback drops the whole entry for this sequence, including any other handlers
 			    // chained onto it in the same slot. It is a no-op if the entry is already gone.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_get_wbc_match_result_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -56,7 +56,7 @@ namespace LordaNia
 			    // Cancel shifts every pending handler one sequence later, not just this one. For
 			    // example, entries at 5 and 6 become 6 and 7, so they wait for the following
 			    // request.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_get_wbc_match_result_r_completed_once;
 
@@ -116,7 +116,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback removes every handler chained at this sequence, not only this value.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_bet_summary_draft_chara_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -126,7 +126,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel moves all pending entries up by one sequence. For example, 3 becomes 4.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_bet_summary_draft_chara_r_completed_once;
 
@@ -178,7 +178,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback removes the whole slot, including all handlers merged into it.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_summary_draft_read_is_new_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -188,7 +188,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel rebuilds the table with every key plus one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_summary_draft_read_is_new_r_completed_once;
 
@@ -240,7 +240,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback clears the entire entry for this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_get_summary_chara_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -250,7 +250,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel shifts every pending entry by one sequence, for example 8 to 9.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_get_summary_chara_notify_completed_once;
 
@@ -300,7 +300,7 @@ namespace LordaNia
 			    }
 
 			    // This removes all handlers at this sequence, not only value.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_add_summary_chara_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -310,7 +310,7 @@ namespace LordaNia
 			    };
 
 			    // All keys are moved up by one, so pending handlers wait for a later request.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_add_summary_chara_notify_completed_once;
 
@@ -360,7 +360,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback drops the whole slot.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_delete_summary_chara_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -370,7 +370,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel shifts every pending key by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_delete_summary_chara_notify_completed_once;
 
@@ -420,7 +420,7 @@ namespace LordaNia
 			    }
 
 			    // This removes all handlers sharing this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_update_summary_chara_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -430,7 +430,7 @@ namespace LordaNia
 			    };
 
 			    // Every pending entry moves one sequence later.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_update_summary_chara_notify_completed_once;
 
@@ -480,7 +480,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback clears every handler registered at this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_get_push_flag_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -490,7 +490,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel shifts all pending keys by one, for example 12 to 13.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_get_push_flag_r_completed_once;
 
@@ -540,7 +540,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback removes the entire entry.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_set_push_flag_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -550,7 +550,7 @@ namespace LordaNia
 			    };
 
 			    // All pending keys are incremented by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_set_push_flag_r_completed_once;
 
@@ -600,7 +600,7 @@ namespace LordaNia
 			    }
 
 			    // This removes every handler at this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_get_push_flag_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -610,7 +610,7 @@ namespace LordaNia
 			    };
 
 			    // Every pending key moves up by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_get_push_flag_notify_completed_once;
 
@@ -660,7 +660,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback drops the whole slot.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_get_push_schedule_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -670,7 +670,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel shifts all pending keys by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_get_push_schedule_notify_completed_once;
 
@@ -720,7 +720,7 @@ namespace LordaNia
 			    }
 
 			    // This removes all handlers at this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_game_event_data_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -730,7 +730,7 @@ namespace LordaNia
 			    };
 
 			    // Every pending key moves up by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_game_event_data_notify_completed_once;
 
@@ -780,7 +780,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback drops the whole entry.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_game_event_schedule_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -790,7 +790,7 @@ namespace LordaNia
 			    };
 
 			    // All pending keys move one sequence later.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_game_event_schedule_completed_once;
 
@@ -840,7 +840,7 @@ namespace LordaNia
 			    }
 
 			    // This removes every handler at this sequence.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_update_game_event_story_point_notify_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -850,7 +850,7 @@ namespace LordaNia
 			    };
 
 			    // Cancel shifts all pending keys by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_update_game_event_story_point_notify_completed_once;
 
@@ -900,7 +900,7 @@ namespace LordaNia
 			    }
 
 			    // Rollback drops the whole slot.
-			    System.Action xiRollback = ( System.Action )delegate()
+			    System.Action xiRollback = delegate()
 			    {
 				    if( mRecv_read_story_talk_event_r_completed_once.ContainsKey( xiSeq ) == true )
 				    {
@@ -910,7 +910,7 @@ namespace LordaNia
 			    };
 
 			    // Every pending key moves up by one.
-			    System.Action xiCancel = ( System.Action )delegate()
+			    System.Action xiCancel = delegate()
 			    {
 				    var xiCallbackOnces = mRecv_read_story_talk_event_r_completed_once;
 

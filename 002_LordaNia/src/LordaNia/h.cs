@@ -346,7 +346,7 @@ namespace LordaNia
 
     public RecvSwitchSeasonConfirmNotify()
     {
-      this.is_switch_season = (byte) 0;
+      this.is_switch_season = 0;
     }
 
     public RecvSwitchSeasonConfirmNotify(RecvSwitchSeasonConfirmNotify n)

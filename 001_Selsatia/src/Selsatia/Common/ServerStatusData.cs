@@ -54,10 +54,10 @@ namespace Selsatia.Common
 					mScheduleList.Add(new ServerScheduleData(scheduleData));
 				}
 			}
-			this.SeasonStatus = (SEASON_STATUS)data.getSeasonStatus();
-			this.SeasonDelimiter = (SEASON_DELIMITER_TYPE)data.getDelimiterType();
-			this.MatchStatus = (MATCH_STATUS)data.getMatchStatus();
-			this.DraftStatus = (DRAFT_PROGRESS_STATUS)data.getDraftStatus();
+			this.SeasonStatus = data.getSeasonStatus();
+			this.SeasonDelimiter = data.getDelimiterType();
+			this.MatchStatus = data.getMatchStatus();
+			this.DraftStatus = data.getDraftStatus();
 			// The current type is the one with the latest time. When times are equal, the earliest
 			// stored entry wins.
 			if(0 < mScheduleList.Count){

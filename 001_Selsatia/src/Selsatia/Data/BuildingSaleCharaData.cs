@@ -49,7 +49,7 @@ namespace Selsatia.Data {
             // No message is set when no recommendation comes back.
             if (recoBuilding != null) {
                 SetRecommendBuildingData(recoBuilding);
-                SetTalkMessage((uint)4, recoBuilding.BuildingName);
+                SetTalkMessage(4, recoBuilding.BuildingName);
             }
         }
     }

@@ -77,7 +77,7 @@ namespace Selsatia.Data {
 
 			
 				if (recomdMemberData != null) {
-					SetTalkMessage((uint)0, CEnumDefPosition.toComment(defPos), recomdMemberData.FullName);
+					SetTalkMessage(0, CEnumDefPosition.toComment(defPos), recomdMemberData.FullName);
 					return;
 				}
 				
@@ -92,13 +92,13 @@ namespace Selsatia.Data {
 				});
 
 				if (recomdMemberData != null) {
-					SetTalkMessage((uint)1, recomdMemberData.FullName);
+					SetTalkMessage(1, recomdMemberData.FullName);
 					return;
 				}
 
 				// Otherwise the top overall candidate is named. The list is non-empty because of
 				// the check above.
-				SetTalkMessage((uint)2, mAllDraftMemberList.FirstOrDefault().FullName);
+				SetTalkMessage(2, mAllDraftMemberList.FirstOrDefault().FullName);
 
 			}
 
