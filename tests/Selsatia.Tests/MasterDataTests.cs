@@ -29,7 +29,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// The local tables load through MasterDataManager.LoadLocalAll (Loader.LoadResources); every
-		/// downloadable table parses its shipped CSV through its own LoadFromCsv. Each must hold every row.
+		/// downloadable table parses its shipped CSV through its own LoadFromCsv. Each must hold every row,
+		/// each column in its own field (the tutorial digest's, whose is_top is its last column).
 		/// </summary>
 		[Fact]
 		public void EveryTableLoadsItsShippedRows()
@@ -54,6 +55,9 @@ namespace Selsatia.Tests
 				}
 				Assert.True(Rows(csv) == Loaded(table), Path.GetFileName(csv) + ": " + Loaded(table) + " of " + Rows(csv) + " rows");
 			}
+
+			var digest = LordaNia.ClTutorialDigestTable.Items[1];
+			Assert.True(digest.ScheduleId == 2 && digest.MatchNum == 20 && digest.ScoreId == 2 && digest.IsTop == 0, "cl_tutorial_digest.csv row 2: " + digest);
 		}
 	}
 }

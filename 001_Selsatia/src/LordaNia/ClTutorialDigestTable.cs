@@ -73,9 +73,9 @@ namespace LordaNia {
 				// is_top is the last CSV column, index 12, even though its search methods come
 				// second below. Only the CSV column order decides parsing.
 				var is_top = parameters.ElementAtOrDefault(12).ToIntOrDefault();
-				// Arguments follow CSV column order 0 to 12. A new column must be added here, in
-				// the parse lines above and in ClTutorialDigestMst together.
-				mTable[i] = new ClTutorialDigestMst(season_delimiter_type, schedule_id, match_num, opponent_num, team_id, top_idx, bottom_idx, top_score, bottom_score, team_power, match_id, score_id, is_top);
+				// Arguments follow the constructor's order, which puts is_top second. A new column
+				// must be added here, in the parse lines above and in ClTutorialDigestMst together.
+				mTable[i] = new ClTutorialDigestMst(season_delimiter_type, is_top, schedule_id, match_num, opponent_num, team_id, top_idx, bottom_idx, top_score, bottom_score, team_power, match_id, score_id);
 			}
 		}
 
