@@ -59,5 +59,13 @@ namespace Selsatia.Tests
 			var digest = LordaNia.ClTutorialDigestTable.Items[1];
 			Assert.True(digest.ScheduleId == 2 && digest.MatchNum == 20 && digest.ScoreId == 2 && digest.IsTop == 0, "cl_tutorial_digest.csv row 2: " + digest);
 		}
+
+		/// <summary>A master row's property read by its name through SydeRel's TypeExtensions, with the default binding.</summary>
+		[Fact]
+		public void AMasterRowsPropertyIsReadByName()
+		{
+			var row = new LordaNia.ClTutorialDigestScoreMst(2, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9);
+			Assert.Equal(3, SydeRel.TypeExtensions.GetFieldOrPropertyValue(row, "Inning3"));
+		}
 	}
 }

@@ -34,17 +34,17 @@ namespace SydeRel
             return self.BaseType != null ? self.BaseType.GetMethodRecursively(name, bindingAttr) : null;
         }
 
-        public static object GetFieldOrPropertyValue(this Type self, string name,
+        public static object GetFieldOrPropertyValue(this object self, string name,
             BindingFlags bindingAttr = BindingFlags.Public | BindingFlags.Instance)
         {
             // A field wins over a property of the same name.
-            var fieldInfo = self.GetField(name, bindingAttr);
+            var fieldInfo = self.GetType().GetField(name, bindingAttr);
             if (fieldInfo != null)
             {
                 return fieldInfo.GetValue(self);
             }
 
-            var propInfo = self.GetProperty(name, bindingAttr);
+            var propInfo = self.GetType().GetProperty(name, bindingAttr);
             if (propInfo != null)
             {
                 return propInfo.GetValue(self, null);
