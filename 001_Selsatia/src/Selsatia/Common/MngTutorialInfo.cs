@@ -208,17 +208,16 @@ namespace Selsatia.Common
         private static void PlayAdventurePart(TUTORIAL_ID id, Action onCompleted = null)
         {
             // Parts whose id is below the current Id are skipped, so a resumed tutorial starts
-            // again from the part it stopped at. The adventure played is looked up by the current
-            // Id rather than by id, and the server update after each part advances Id through the
-            // notify handlers.
+            // again from the part it stopped at. The adventure played is the part's own, looked up
+            // by id, and the server update after each part advances Id through the notify handlers.
             if (Id > id)
             {
                 ActionExtensions.Call(onCompleted);
                 return;
             }
 
-            var advData = ClTutorialAdventureTable.FindAtTutorialId(ClTutorialAdventureTable.Items, Id);
-            // When no adventure row exists for the current Id, the part completes without playing.
+            var advData = ClTutorialAdventureTable.FindAtTutorialId(ClTutorialAdventureTable.Items, id);
+            // When no adventure row exists for id, the part completes without playing.
             if (advData == null)
             {
                 ActionExtensions.Call(onCompleted);
