@@ -147,7 +147,7 @@ namespace Selsatia.Common.Users
             {
 
 
-                if (param.getResult() == RESULT_CODE.SUCCESS)
+                if (param.getResult() != RESULT_CODE.SUCCESS)
                 {
                     return;
                 }
