@@ -38,10 +38,10 @@ namespace Selsatia.Scenes.MemberDetail
 
 			var growingCapMst = data.CharacterEvolutionMst;
 
-			// Top-position pitchers get the hit power, hit tech, speed and defense caps. Everyone
-			// else gets the throw power, throw tech, breaking-ball and defense caps. The argument
+			// Top-position fielders get the hit power, hit tech, speed and defense caps. Pitchers
+			// get the throw power, throw tech, breaking-ball and defense caps. The argument
 			// order must match each format text.
-			if (data.IsTopPositionPitcher)
+			if (!data.IsTopPositionPitcher)
 			{
 				return SYSTEM_TEXT_ID.MemberDetail_0001.FormatWith(growingCapMst.HitPower, growingCapMst.HitTech, growingCapMst.Speed, growingCapMst.Defense);
 			}
