@@ -322,6 +322,7 @@ namespace Selsatia.Scenes.DebugMenu
 
 
             //　ポジション別の一覧
+            mMemberRecordList.Set(MngGroupAllMemberData.AllBatterRecordList.Concat(MngGroupAllMemberData.AllPitcherRecordList));
             var memberList = mMemberRecordList
                 .Where(c => positionTabType == PositionTabType.NONE || c.MemberData.TopPosition == positionTabType.ToDefPosition())
                 .Where(c => rareTabType == RareTabType.NONE || c.MemberData.Rare == rareTabType.ToRare())
