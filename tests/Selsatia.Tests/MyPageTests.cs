@@ -212,6 +212,8 @@ namespace Selsatia.Tests
 		/// The stadium levels up when its exp reaches the next level's start: the debug menu's stadium button
 		/// (the client's only request that raises it, cheat_command UPDATE_STADIUM_EXP) sends it over MyPage,
 		/// whose level-up dialog opens; once closed, the stadium's detail shows the new level, the last one.
+		/// Exp set from the debug menu within a level (before the level-up and after it) fills the bar, which a tap on the
+		/// stadium level skips: neither skip shows a level-up.
 		/// The stadium's town character evolves with it (cl_town_chara_evolve_info): the server tells a timed check due,
 		/// the client's check (check_timed_town_chara) is answered with the change, and the evolved character walks the town.
 		/// TeamInfo then shows the team's stadium at the new level.
@@ -219,14 +221,16 @@ namespace Selsatia.Tests
 		[Fact]
 		public void TheStadiumsLevelUpOpensItsDialog()
 		{
+			const string StadiumExp = "DebugMenuScene/mCommandListUI/mScrollUI/mPrefab203/mInputSubmitButtonUI/";
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port);
 				string output = PlayerRun.Play("wait 0.5\ntap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab2/mLabelButtonUI\nwait 0.2\n"
 					+ "tap DebugMenuScene/mSceneListUI/mScrollUI/mPrefab7/mLabelButtonUI\nwait 2\ntap DebugUrlSelectScene/mServerSelectScrollUI/mScrollUI/mPrefab0/mNormalButtonUI\nwait 0.2\n"
 					+ "tap mDecideButtonUI\nwait 1\n" + PlayerRun.StartToMyPage
-					+ "tap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 0.2\ntap mStadiumLevelButtonUI\nwait 10\nscreen\n"
-					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\n"
+					+ "tap mOpenButtonUI\nwait 0.2\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 0.2\ntype " + StadiumExp + "mInputUI 9\ntap " + StadiumExp + "mSubmitButtonUI\nwait 0.6\ntap MyPageScene/mStadiumLevelUI/mBaseFrame\nwait 3\n"
+					+ "tap mStadiumLevelButtonUI\nwait 10\nscreen\n"
+					+ "tap Global/StadiumLevelUpDialog/mCloseButton\nwait 5\ntype " + StadiumExp + "mInputUI 15\ntap " + StadiumExp + "mSubmitButtonUI\nwait 0.6\ntap MyPageScene/mStadiumLevelUI/mBaseFrame\nwait 5\nhold MyPageScene/mTownUI/mPlaceUIParent/PlaceUI_100_1_1/mBuildingPrefab(Clone)/mButtonUI\nwait 3\nscreen\n"
 					+ "tap MyPageScene/mDialogUI/mStadiumDetailDialog/mCloseButton\nwait 2\ntap MyPageScene/mFooterUI/mMenuButton/mButton\nwait 2\ntap mTeamInfoButtonUI\nwait 10\nscreen\nquit\n", "DebugMenu", data, port);
 				string levelUp = output.Substring(output.IndexOf("screen: "));
 				string myPage = output.Substring(0, output.LastIndexOf("screen: "));

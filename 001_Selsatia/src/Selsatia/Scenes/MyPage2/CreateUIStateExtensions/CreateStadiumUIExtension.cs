@@ -48,12 +48,12 @@ namespace Selsatia.Scenes.MyPage2.CreateUIStateExtensions
 
             // With nothing pending, 0 is used as the old level.
             uint oldLevel = mBeforeLevelList.Count > 0 ? mBeforeLevelList.First() : 0;
+            mBeforeLevelList.Clear();
 
             // If the level is unchanged, the bar only jumps to the current values and no upgrade
             // is raised.
             if (oldLevel == StadiumInfo.Level) return;
 
-            mBeforeLevelList.Clear();
             EventManager.mUpgradeStadium.Call(oldLevel, StadiumInfo.Level);
         }
 
