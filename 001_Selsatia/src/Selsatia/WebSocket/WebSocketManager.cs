@@ -81,17 +81,20 @@ namespace Selsatia.WebSocket
         public void Update()
         {
             // WebSocketからクライアントにデータを送るコールバックメソッド
-            if (mRecvDataList.Count > 0)
+            lock (mRecvDataList)
             {
-                // 受け取ったデータを解決する処理を飛ばす
-                mRecvDataList.ForEach(data =>
+                if (mRecvDataList.Count > 0)
                 {
-                    // Messages are dispatched in arrival order, then all of them are removed at
-                    // once.
-                    mOnDispatchEvent.Call(data);
-                });
-                // 受け取ったデータを全て削除する
-                mRecvDataList.Clear();
+                    // 受け取ったデータを解決する処理を飛ばす
+                    mRecvDataList.ForEach(data =>
+                    {
+                        // Messages are dispatched in arrival order, then all of them are removed at
+                        // once.
+                        mOnDispatchEvent.Call(data);
+                    });
+                    // 受け取ったデータを全て削除する
+                    mRecvDataList.Clear();
+                }
             }
         }
 
@@ -171,7 +174,10 @@ namespace Selsatia.WebSocket
             if (e.IsText)
             {
                 // Only text frames are queued; binary and control frames are dropped here.
-                mRecvDataList.Add(e.Data);
+                lock (mRecvDataList)
+                {
+                    mRecvDataList.Add(e.Data);
+                }
             }
 
 
@@ -217,7 +223,10 @@ namespace Selsatia.WebSocket
         /// </summary>
         public void RemoveRecvData()
         {
-            mRecvDataList.Clear();
+            lock (mRecvDataList)
+            {
+                mRecvDataList.Clear();
+            }
         }
 
         /// <summary>
