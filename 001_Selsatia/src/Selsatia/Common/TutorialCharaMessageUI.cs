@@ -75,7 +75,7 @@ namespace Selsatia.Common
             this.SetActive(true);
             mMessageUI.Init();
             this.SetGrayout(false);
-            mCharaUI.StartFadeIn(textureName, onCompleted);
+            mCharaUI.StartSkipFadeIn(textureName, onCompleted);
         }
 
         /// <summary>
