@@ -82,19 +82,17 @@ namespace Selsatia.WebSocket
         {
             // WebSocketからクライアントにデータを送るコールバックメソッド
             lock (mRecvDataList)
+            if (mRecvDataList.Count > 0)
             {
-                if (mRecvDataList.Count > 0)
+                // 受け取ったデータを解決する処理を飛ばす
+                mRecvDataList.ForEach(data =>
                 {
-                    // 受け取ったデータを解決する処理を飛ばす
-                    mRecvDataList.ForEach(data =>
-                    {
-                        // Messages are dispatched in arrival order, then all of them are removed at
-                        // once.
-                        mOnDispatchEvent.Call(data);
-                    });
-                    // 受け取ったデータを全て削除する
-                    mRecvDataList.Clear();
-                }
+                    // Messages are dispatched in arrival order, then all of them are removed at
+                    // once.
+                    mOnDispatchEvent.Call(data);
+                });
+                // 受け取ったデータを全て削除する
+                mRecvDataList.Clear();
             }
         }
 
@@ -174,10 +172,7 @@ namespace Selsatia.WebSocket
             if (e.IsText)
             {
                 // Only text frames are queued; binary and control frames are dropped here.
-                lock (mRecvDataList)
-                {
-                    mRecvDataList.Add(e.Data);
-                }
+                lock (mRecvDataList) mRecvDataList.Add(e.Data);
             }
 
 
@@ -223,10 +218,7 @@ namespace Selsatia.WebSocket
         /// </summary>
         public void RemoveRecvData()
         {
-            lock (mRecvDataList)
-            {
-                mRecvDataList.Clear();
-            }
+            lock (mRecvDataList) mRecvDataList.Clear();
         }
 
         /// <summary>
