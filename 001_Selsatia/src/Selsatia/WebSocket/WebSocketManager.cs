@@ -81,6 +81,7 @@ namespace Selsatia.WebSocket
         public void Update()
         {
             // WebSocketからクライアントにデータを送るコールバックメソッド
+            lock (mRecvDataList)
             if (mRecvDataList.Count > 0)
             {
                 // 受け取ったデータを解決する処理を飛ばす
@@ -171,7 +172,7 @@ namespace Selsatia.WebSocket
             if (e.IsText)
             {
                 // Only text frames are queued; binary and control frames are dropped here.
-                mRecvDataList.Add(e.Data);
+                lock (mRecvDataList) mRecvDataList.Add(e.Data);
             }
 
 
@@ -217,7 +218,7 @@ namespace Selsatia.WebSocket
         /// </summary>
         public void RemoveRecvData()
         {
-            mRecvDataList.Clear();
+            lock (mRecvDataList) mRecvDataList.Clear();
         }
 
         /// <summary>
