@@ -25,23 +25,33 @@ namespace Selsatia.Tests
 		/// <summary>GameResult's "watch digest", the digest played through, then a look at the screen.</summary>
 		private const string WatchDigest = "tap mDigestButtonUI\nwait 90\nscreen\n";
 
-		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult (the next screen shows it), with no fault on the way.</summary>
-		private static void AssertDigestPlayedToItsEnd(string output)
+		/// <summary>The digest loaded its models, played its innings to the end and gave the screen back to GameResult (the next screen after those taken on the way shows it), with no fault on the way.</summary>
+		private static void AssertDigestPlayedToItsEnd(string output, int screensOnTheWay = 0)
 		{
 			int digest = output.IndexOf("scene: Digest");
 			Assert.True(digest >= 0, output);
 			Assert.DoesNotMatch("\n(Error|Exception):", output.Substring(digest));
 			int after = output.IndexOf("\nscreen: ", digest, StringComparison.Ordinal);
+			for (int i = 0; i < screensOnTheWay; i++) after = output.IndexOf("\nscreen: ", after + 1, StringComparison.Ordinal);
 			int next = output.IndexOf("\nscreen: ", after + 1, StringComparison.Ordinal);
 			string shown = output.Substring(after, (next < 0 ? output.Length : next) - after);
 			Assert.DoesNotContain("  DigestScene", shown);
 			Assert.Contains("  GameResultScene", shown);
 		}
 
+		/// <summary>The digest's first screen shows a matchup title of cl_digest_vs's rows for the match type.</summary>
+		private static void AssertDigestOpensWithATitleOf(string output, MATCH_TYPE matchType)
+		{
+			string vs = output.Substring(output.IndexOf("scene: Digest")).Split("\nscreen: ")[1];
+			string title = Regex.Match(vs, "mVsState\n *mTitle \"([^\"]*)\"").Groups[1].Value;
+			Assert.Contains(File.ReadAllLines(Path.Combine(GameServer.Assets.FindDownloads(), "Master", "cl_digest_vs.csv")), l => l.StartsWith(matchType + ",TITLE,") && l.Split(',')[4] == title);
+		}
+
 		/// <summary>
 		/// Schedule from MyPage's menu, with no "not matching" notice, lists the month's games with the scores of those played; opening the
 		/// first one lays GameResult over it, whose scoreboard's runs and innings add up to that score, and whose plates show its
 		/// home runs (the game played for that schedule has some) and the player's starting pitcher; its digest plays to its end.
+		/// The Climax Series tab's game opens its digest as a Climax Series game.
 		/// </summary>
 		[Fact]
 		public void ScheduleOpensAPlayedGameWithItsBoxScore()
@@ -76,6 +86,11 @@ namespace Selsatia.Tests
 				// The player's team plays his order: his starting pitcher (the new team's ninth) is the game's winning or losing pitcher.
 				Assert.Matches("m(Win|Lose)PitcherResultUI\n[^\"]*mName \"Common character full name: Team member 9 ", box);
 				AssertDigestPlayedToItsEnd(output);
+
+				// The Climax Series tab's game opens its digest as a Climax Series game.
+				output = PlayerRun.Play(PlayerRun.TapStart + FromMenu("mScheduleButtonUI") + "tap Cs\nwait 2\n"
+					+ "tap ScheduleScene/mGameScroll/mGameInfoItemUIOriginal(Clone)/mBaseUI\nwait 5\ntap mDigestButtonUI\nwait 2\nscreen\nquit\n", null, data, port);
+				AssertDigestOpensWithATitleOf(output, MATCH_TYPE.CLIMAX_SERIES);
 			});
 		}
 
@@ -237,7 +252,8 @@ namespace Selsatia.Tests
 
 		/// <summary>
 		/// Ranking's Climax Series (a stage's games, then its first) and Japan Series (its first game): each game
-		/// opens GameResult, whose runs are the score the series shows; the Climax Series game's digest plays to its end.
+		/// opens GameResult, whose runs are the score the series shows; the Climax Series game's digest opens with a Climax
+		/// Series matchup title and plays to its end.
 		/// </summary>
 		[Fact]
 		public void RankingsClimaxAndJapanSeriesGamesOpenWithTheirScores()
@@ -245,7 +261,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, named: true);
-				foreach (var (series, digest) in new[] { ("tap Cs\nwait 2\ntap RankingScene/mRankingUI/mCsUI/mCentral1stStageItemUI/mBaseUI\nwait 2\nscreen\ntap mRoundIconUI\n", WatchDigest),
+				foreach (var (series, digest) in new[] { ("tap Cs\nwait 2\ntap RankingScene/mRankingUI/mCsUI/mCentral1stStageItemUI/mBaseUI\nwait 2\nscreen\ntap mRoundIconUI\n", "tap mDigestButtonUI\nwait 2\nscreen\nwait 88\nscreen\n"),
 					("tap JapanSeries\nwait 2\nscreen\ntap RankingScene/mRankingUI/mJapanSeriesUI/mScrollUI/mPrefab0/mRoundIconUI\n", "") })
 				{
 					string output = PlayerRun.Play(PlayerRun.StartToMyPage + FromMenu("mRankingButtonUI") + series + "wait 5\nscreen\n" + digest + "quit\n", null, data, port);
@@ -258,7 +274,11 @@ namespace Selsatia.Tests
 					int top = int.Parse(Regex.Match(box, "mTopRunLabelUI \"(\\d+)\"").Groups[1].Value);
 					int bottom = int.Parse(Regex.Match(box, "mBottomRunLabelUI \"(\\d+)\"").Groups[1].Value);
 					Assert.Equal(new[] { int.Parse(score.Groups[1].Value), int.Parse(score.Groups[2].Value) }.OrderBy(c => c), new[] { top, bottom }.OrderBy(c => c));
-					if (digest.Length > 0) AssertDigestPlayedToItsEnd(output);
+					if (digest.Length > 0)
+					{
+						AssertDigestOpensWithATitleOf(output, MATCH_TYPE.CLIMAX_SERIES);
+						AssertDigestPlayedToItsEnd(output, 1);
+					}
 				}
 			});
 		}

@@ -83,9 +83,9 @@ namespace Selsatia.Scenes.Ranking
                                 {
                                     var matchData = csData.SeriesSeasonMatchDataList[index];
                                     // The zero-based index becomes the one-based game count, e.g.
-                                    // index 0 is game 1; CS games go out as PENNANT with the
+                                    // index 0 is game 1; CS games go out as CLIMAX_SERIES with the
                                     // stage's own digest category.
-                                    LoadAdditiveGameResult(mGameDetailDataSender.SendGetCsGameDetailData, index + 1, csData.TopTeamData.GroupIndex, csData.BottomTeamData.GroupIndex, matchData, SEASON_DELIMITER_TYPE.NONE, MATCH_TYPE.PENNANT, csData.DigestIfCategory);
+                                    LoadAdditiveGameResult(mGameDetailDataSender.SendGetCsGameDetailData, index + 1, csData.TopTeamData.GroupIndex, csData.BottomTeamData.GroupIndex, matchData, SEASON_DELIMITER_TYPE.NONE, MATCH_TYPE.CLIMAX_SERIES, csData.DigestIfCategory);
                                 };
                             },
                         index =>

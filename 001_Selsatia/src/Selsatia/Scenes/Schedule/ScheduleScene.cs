@@ -249,7 +249,7 @@ namespace Selsatia.Scenes.Schedule
                             (int)nameSeason.TopGroupIndex,
                             (int)nameSeason.BottomGroupIndex,
                             default(SEASON_DELIMITER_TYPE),
-                            MATCH_TYPE.PENNANT,
+                            MATCH_TYPE.CLIMAX_SERIES,
                             nameSeason.DigestIfCategory);
                     }
                     else
