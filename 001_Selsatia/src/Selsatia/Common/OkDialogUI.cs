@@ -196,9 +196,9 @@ namespace Selsatia.Common
 		/// </summary>
 		public static void OpenNotMatching()
 		{
-			// The notice is shown when the team is unmatched, or when the season state is anything
+			// The notice is shown when the team is unmatched and the season state is anything
 			// other than OUT.
-			if( MngGroupInfo.IsNotMatching ||
+			if( MngGroupInfo.IsNotMatching &&
 				MngNextScheduleInfo.SeasonState != SEASON_STATUS.OUT )
 			{
 				Open( SYSTEM_TEXT_ID.Schedule_NoneMatchingMessage );
