@@ -294,7 +294,7 @@ namespace Selsatia.Tests
 		{
 			WithServer(port =>
 			{
-				string data = PastTheTutorial(port, out _, out Client client, named: true);
+				string data = PastTheTutorial(port, out string platformId, out Client client, named: true);
 				ClockToMay(client);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\nscreen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
@@ -309,6 +309,15 @@ namespace Selsatia.Tests
 				Assert.Equal(2, Regex.Matches(screens[1], "mScoreUI \"Month result score sheet score: \\d+ \\d+\"").Count);
 				Assert.DoesNotContain("mDialogScoreSheet", screens[2]);
 				Assert.Contains("mTitle \"May\"", screens[2]);
+
+				// July's start plays July's news of the pennant race too.
+				bool set = false;
+				client = SignIn(port, platformId);
+				client.Recv_test_set_server_time_r_completed_once += r => set = true;
+				client.send_test_set_server_time(DateTime.Now.AddMinutes(330).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+				Run(client, () => set);
+				output = PlayerRun.Play(PlayerRun.TapStart + "wait 10\nscreen\nquit\n", null, data, port);
+				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*7: your team (leads the league!|stands at rank \\d[^\"]*)\"", Screens(output)[0]);
 			});
 		}
 

@@ -141,6 +141,7 @@ namespace Selsatia.Common
                     break;
                 case SEASON_DELIMITER_TYPE.MONTH_5:
                 case SEASON_DELIMITER_TYPE.MONTH_6:
+                case SEASON_DELIMITER_TYPE.MONTH_7:
                 case SEASON_DELIMITER_TYPE.MONTH_8:
                 case SEASON_DELIMITER_TYPE.MONTH_9:
                 case SEASON_DELIMITER_TYPE.MONTH_10:
