@@ -40,7 +40,7 @@ namespace Selsatia.Common.Users
 			this.mTeamIndex = teamIndex;
 			this.mTeamId = (byte)teamData.TeamId;
 			this.mScheduleId = matchData.ScheduleId;
-			this.mMatchNum = (byte)matchData.ScheduleId;
+			this.mMatchNum = (byte)(System.Array.IndexOf(rankingData.SeriesSeasonMatchDataList, matchData) + 1);
 			// The result is from the player's side: 3-1 gives OWN_WIN, 1-3 gives OPPO_WIN, and
 			// equal scores give DRAW.
 			this.mMatchResult = matchData.MyScore == matchData.OpponentScore ? MATCH_RESULT.DRAW : matchData.MyScore > matchData.OpponentScore ? MATCH_RESULT.WIN : MATCH_RESULT.LOSE;
