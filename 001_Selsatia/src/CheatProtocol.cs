@@ -571,15 +571,15 @@ public static class CheatProtocol
 
     public static void SendUpdateMemberParamExpAll(Action onCompleted = null)
     {
-        SendUpdateMemberParamExpAll(MngMemberData.List, onCompleted);
+        SendUpdateMemberParamExpAll(MngMemberData.List, Int32.MaxValue, onCompleted);
     }
 
-    public static void SendUpdateMemberParamExpAll(IList<MemberDataWithMst> memberList, Action onCompleted = null)
+    public static void SendUpdateMemberParamExpAll(IList<MemberDataWithMst> memberList, int value, Action onCompleted = null)
     {
         MultiTask task = new MultiTask();
         // One request per member per parameter from UseParamListAtTopPosition, each with
-        // Int32.MaxValue. Example: 30 members with 5 parameters each make 150 requests.
-        memberList.ForEach(c => c.UseParamListAtTopPosition.ForEach(paramType => task.Add(onEnded => SendUpdateMemberParamExp(c.MemberID, paramType, Int32.MaxValue, onEnded))));
+        // value. Example: 30 members with 5 parameters each make 150 requests.
+        memberList.ForEach(c => c.UseParamListAtTopPosition.ForEach(paramType => task.Add(onEnded => SendUpdateMemberParamExp(c.MemberID, paramType, value, onEnded))));
         task.Play(onCompleted);
     }
 

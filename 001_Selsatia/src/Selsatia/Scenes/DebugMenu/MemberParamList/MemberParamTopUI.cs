@@ -52,9 +52,7 @@ namespace Selsatia.Scenes.DebugMenu.MemberParamList
 
                     // This sends for the whole stored list, not just the rows the search leaves
                     // visible.
-                    var multiTask = new MultiTask();
-                    mMemberList.ForEach(c => c.UseParamListAtTopPosition.ForEach(paramType => multiTask.Add(onEnded => CheatProtocol.SendUpdateMemberParamExp(c.MemberID, paramType, paramValue, onEnded))));
-                    multiTask.Play();
+                    CheatProtocol.SendUpdateMemberParamExpAll(mMemberList, paramValue);
                 };
         }
 
