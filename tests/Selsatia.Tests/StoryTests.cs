@@ -227,16 +227,16 @@ namespace Selsatia.Tests
 		}
 
 		/// <summary>
-		/// The player's data loaded (his league made), then his server clock an hour and a half on (the league's May: its
-		/// first round is played), as the debug menu's server time sends it.
+		/// The player's data loaded (his league made), then his server clock the minutes on (90: the league's May, its
+		/// first round played; 330: its July), as the debug menu's server time sends it.
 		/// </summary>
-		private static void ClockToMay(Client client)
+		private static void ClockOn(Client client, int minutes)
 		{
 			bool set = false;
 			client.send_load();
 			Run(client, () => client.Player != null);
 			client.Recv_test_set_server_time_r_completed_once += r => set = true;
-			client.send_test_set_server_time(DateTime.Now.AddMinutes(90).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
+			client.send_test_set_server_time(DateTime.Now.AddMinutes(minutes).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
 			Run(client, () => set);
 		}
 
@@ -295,7 +295,7 @@ namespace Selsatia.Tests
 			WithServer(port =>
 			{
 				string data = PastTheTutorial(port, out string platformId, out Client client, named: true);
-				ClockToMay(client);
+				ClockOn(client, 90);
 				string output = PlayerRun.Play(PlayerRun.StartToMyPage + "screen\ntap mBaseFrameUI\nwait 5\nscreen\ntap Global/GlobalScene/mDialogUI/mDialogDigestConfirm/mYesButton\nwait 5\nscreen\nwait 30\nscreen\nquit\n", null, data, port);
 				string[] screens = Screens(output);
 				Assert.True(screens.Length == 4, output);
@@ -311,11 +311,7 @@ namespace Selsatia.Tests
 				Assert.Contains("mTitle \"May\"", screens[2]);
 
 				// July's start plays July's news of the pennant race too.
-				bool set = false;
-				client = SignIn(port, platformId);
-				client.Recv_test_set_server_time_r_completed_once += r => set = true;
-				client.send_test_set_server_time(DateTime.Now.AddMinutes(330).ToString("yyyy/M/d H:m:s", System.Globalization.CultureInfo.InvariantCulture));
-				Run(client, () => set);
+				ClockOn(SignIn(port, platformId), 330);
 				output = PlayerRun.Play(PlayerRun.TapStart + "wait 10\nscreen\nquit\n", null, data, port);
 				Assert.Matches("mNameUI \"Announcer\"\n *mMessageUI \"RoyalTV news for [^\"]*7: your team (leads the league!|stands at rank \\d[^\"]*)\"", Screens(output)[0]);
 			});
