@@ -69,6 +69,9 @@ namespace Selsatia.Scenes.Digest
                 inning++;
             }
 
+            // A board not picked in this update gives up an earlier pickup.
+            this.IsPickup = false;
+
             // イニング数表示
             if (isTop && state == ScoreBoardState.InningState.TOP)
             {
