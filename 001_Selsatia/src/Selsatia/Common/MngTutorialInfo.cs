@@ -677,10 +677,14 @@ namespace Selsatia.Common
 
                 int pitcherCardId = findStartingCardId(DEF_POSITION.NO_1_PITCHER);
                 // Once the draft step has passed, the drafted player replaces the starting
-                // pitcher. That player must be owned, because a null result throws here.
+                // pitcher. When that player is not owned, the starting pitcher stays.
                 if (Id > TUTORIAL_ID.DESIGNATED_DRAFT_2)
                 {
-                    pitcherCardId = GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2).CardId;
+                    var draftMemberData = GetDraftDesignatedMemberData(TUTORIAL_ID.DESIGNATED_DRAFT_2);
+                    if (draftMemberData != null)
+                    {
+                        pitcherCardId = draftMemberData.CardId;
+                    }
                 }
 
                 // Slot 0 is padding, so slots 1 to 9 follow baseball's position numbers: 1 for the
