@@ -1025,8 +1025,8 @@ namespace Selsatia.Common.Users {
             // Every Set path uses MaxValue here, so GetTime carries no real join time from these
             // sources.
             GetTime = DateTime.MaxValue;
-            // When the card id is 0 or the card has no evolution row, InitEvolve returns early and
-            // the evolution fields keep their previous values.
+            // When the card id is 0 or the card has no evolution row, InitEvolve leaves the
+            // evolution fields empty.
             InitEvolve((int)data.card_id);
             // This must run after Mst is assigned because the rank tables are read from it.
             InitDefPositionRank();
@@ -1217,6 +1217,9 @@ namespace Selsatia.Common.Users {
         /// </summary>
         private void InitEvolve(int cardId)
         {
+            CharacterEvolutionMst = null;
+            NextCharacterEvolutionMst = null;
+            IsEvolve = false;
             if (cardId == 0) {
                 return;
             }
