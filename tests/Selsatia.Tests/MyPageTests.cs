@@ -171,6 +171,20 @@ namespace Selsatia.Tests
 			});
 		}
 
+		/// <summary>A placed building with no alive time (Building 2) never collapses: the debug menu's removal of the buildings due to collapse leaves it standing in the reloaded town.</summary>
+		[Fact]
+		public void ABuildingWithNoAliveTimeIsNotRemovedAsDueToCollapse()
+		{
+			WithServer(port =>
+			{
+				string data = PastTheTutorial(port);
+				string output = PlayerRun.Play(PlayerRun.StartToMyPage + PlaceFirstBuilding + "load DebugMenu\nwait 1\ntap mOpenButtonUI\nwait 0.3\ntap DebugMenuScene/mTopUI/mScrollUI/mPrefab1/mLabelButtonUI\nwait 1\n"
+					+ "tap DebugMenuScene/mCommandListUI/mScrollUI/mPrefab211/mSubmitButtonUI/mSubmitButtonUI\nwait 10\nscreen\nquit\n", null, data, port);
+				Assert.True(output.LastIndexOf("scene: MyPage\n") > output.IndexOf("scene: DebugMenu\n"), output);
+				Assert.Contains("mBuildingPrefab(Clone)", Shown(output, "PlaceUI_1_3_3"));
+			});
+		}
+
 		/// <summary>The stadium's pool has filled with the league's rounds played: its icon collects it, and the draft points it paid show.</summary>
 		[Fact]
 		public void TheStadiumsPoolIsCollectedFromItsIcon()

@@ -400,8 +400,8 @@ namespace Selsatia.Common.Users
         {
             get
             {
-                // AreaId 1 marks a building whose removal is complete.
-                return AreaId == 1;
+                // Only a building with an alive time is ever removed; it is done at CollapseTime.
+                return AliveTime != ALIVE_TIME_NONE;
             }
         }
 
@@ -960,10 +960,9 @@ namespace Selsatia.Common.Users
         public IEnumerable<BuildingBaseData> GetSelfInTarget()
         {
             // A source building counts as targeting this one when its target id list holds this
-            // BuildingId or its category list holds this BuildingCategory. The BC_NOT_FOUND test
-            // reads the source's own category, not this one's, so a source whose category is
-            // BC_NOT_FOUND targets every in-range building once its category list has any entry.
-            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || c.BuildingCategory == BUILDING_CATEGORY.NONE_UNKNOW));
+            // BuildingId or its category list holds this BuildingCategory or the NONE_UNKNOW
+            // wildcard.
+            return GetSelfInRange().Where(c => c.EffectDataList.OtherData.TargetBuildingIdList.Any(buildingId => this.BuildingId == buildingId) || c.EffectDataList.OtherData.TargetBuildingCategoryList.Any(category => this.BuildingCategory == category || category == BUILDING_CATEGORY.NONE_UNKNOW));
         }
 
         /// <summary>
