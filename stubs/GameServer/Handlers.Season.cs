@@ -176,11 +176,12 @@ namespace GameServer
 			return post;
 		}
 
-		/// <summary>Plays a series until one side has its wins (at most two games more than that for draws); returns the side that goes through.</summary>
+		/// <summary>Plays a series until one side has its wins (at most two games more than that for draws); returns the side that goes through.
+		/// In a Climax Series final (num 2) the league's champion starts one win up, as the client's ranking counts it.</summary>
 		private static byte Series(PostSeason post, League league, List<SeriesSeasonRankingData> list, byte better, byte other, int wins, uint num, LEAGUE_TYPE type)
 		{
 			var matches = new List<SeriesSeasonMatchData>();
-			int betterWins = 0, otherWins = 0;
+			int betterWins = num == 2 ? 1 : 0, otherWins = 0;
 			for (int n = 0; betterWins < wins && otherWins < wins && n < 2 * wins + 1; n++)
 			{
 				uint id = SERIES_ID + (uint)post.Games.Count + 1;

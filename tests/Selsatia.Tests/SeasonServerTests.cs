@@ -32,9 +32,10 @@ namespace Selsatia.Tests
 				Assert.Contains(ranking.climax_series, s => s.num == 1);
 				Assert.Contains(ranking.climax_series, s => s.num == 2);
 				SeriesSeasonRankingData japan = Assert.Single(ranking.japan_series);
-				// The Japan Series is between the teams that won the two leagues' final stages.
+				// The Japan Series is between the teams that won the two leagues' final stages, as Ranking reads them: the
+				// champion (top) starts a win up, so the other side needs two wins more.
 				uint[] finalists = ranking.climax_series.Where(s => s.num == 2)
-					.Select(s => s.series_season_match_data.Count(m => m.bot_score > m.top_score) >= 4 ? s.bot_idx : s.top_idx).ToArray();
+					.Select(s => s.series_season_match_data.Count(m => m.bot_score > m.top_score) > s.series_season_match_data.Count(m => m.top_score > m.bot_score) + 1 ? s.bot_idx : s.top_idx).ToArray();
 				Assert.Equal(finalists.OrderBy(i => i), new[] { japan.top_idx, japan.bot_idx }.OrderBy(i => i));
 			});
 		}

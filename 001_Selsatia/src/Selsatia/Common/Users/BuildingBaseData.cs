@@ -394,7 +394,7 @@ namespace Selsatia.Common.Users
         }
 
         /// <summary>
-        /// 撤去が完了しているか
+        /// 倒壊する建物か
         /// </summary>
         public bool IsCollapse
         {

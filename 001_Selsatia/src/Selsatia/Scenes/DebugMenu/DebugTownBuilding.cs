@@ -20,7 +20,7 @@ namespace Selsatia.Scenes.DebugMenu
 		{
 			var status = new List<string>();
 			if (data.IsCollapsing) status.Add("撤去中");
-			else if (data.IsCollapse) status.Add("撤去済");
+			else if (data.IsCollapse) status.Add("倒壊あり");
 			if (data.IsGetProduct) status.Add("生産物あり");
 			if (data.IsTownChara) status.Add("町キャラ");
 			if (data.IsFixed) status.Add("固定");
