@@ -628,6 +628,7 @@ namespace Selsatia.Common
         {
             DestroyAllChild();
             mScrollItemList.Clear();
+            mScrollItemCount = 0;
         }
 
         public void ClearAndCreate(int count,Action<GameObject,int> onCreated)

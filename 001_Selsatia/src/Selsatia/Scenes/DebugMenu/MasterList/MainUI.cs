@@ -2,6 +2,7 @@ using SydeRel;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using UnityEngine;
 
@@ -57,9 +58,9 @@ namespace Selsatia.Scenes.DebugMenu.MasterList
 
     private void ClearAndCreate()
     {
-      // The array is a snapshot, so items keep their text even if SetDisp replaces mList while the
-      // list is shown.
-      var list = mList.ToArray();
+      // The array is a snapshot of the entries matching the search text, each with its index in mList,
+      // so items keep their text even if SetDisp replaces mList while the list is shown.
+      var list = mList.Select((text, index) => new { text, index }).Where(c => mSearchFieldUI.IsMatch(c.text)).ToArray();
       mScrollUI.SetLimitSafe(list.Length);
 
       mScrollUI.mInitializedItem += n =>
@@ -72,11 +73,11 @@ namespace Selsatia.Scenes.DebugMenu.MasterList
           return;
         }
 
-        var text = list[index];
+        var current = list[index];
 
         // Reports the row's index in the list passed to SetDisp, not a master id.
-        item.mReleased = () => mReleased.Call(index);
-        item.SetText(text);
+        item.mReleased = () => mReleased.Call(current.index);
+        item.SetText(current.text);
       };
 
       mScrollUI.ClearAndCreate(null);
