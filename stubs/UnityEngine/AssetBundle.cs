@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text;
 
 namespace UnityEngine
@@ -221,7 +220,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Downloaded bundles kept by URL and version under Application.persistentDataPath/Caching.</summary>
+	/// <summary>Downloaded bundles kept by name (the URL's file name) and version under Application.persistentDataPath/Caching.</summary>
 	public static partial class Caching
 	{
 		public static string Root { get { return Path.Combine(Application.persistentDataPath, "Caching"); } }
@@ -231,11 +230,19 @@ namespace UnityEngine
 		internal static string PathFor(string url, Hash128 hash)
 		{
 			string key = url.Split('?')[0];
-			byte[] sum = SHA1.HashData(Encoding.UTF8.GetBytes(key));
-			return Path.Combine(Root, Convert.ToHexString(sum).ToLowerInvariant(), hash.ToString());
+			return Path.Combine(Root, Path.GetFileName(key), hash.ToString());
 		}
 
 		public static bool IsVersionCached(string url, Hash128 hash) { return File.Exists(PathFor(url, hash)); }
+
+		/// <summary>Deletes the cached copy of a bundle, by its name, for one version; false when there was none.</summary>
+		public static bool ClearCachedVersion(string assetBundleName, Hash128 hash)
+		{
+			string path = Path.Combine(Root, assetBundleName, hash.ToString());
+			if (!File.Exists(path)) return false;
+			File.Delete(path);
+			return true;
+		}
 
 		/// <summary>Deletes every cached bundle.</summary>
 		public static bool CleanCache()

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 using static Selsatia.Tests.ServerRun;
 
@@ -25,6 +27,23 @@ namespace Selsatia.Tests
 				int topUI = output.IndexOf("scene: TopUI\n");
 				int adventure = output.IndexOf("scene: Adventure\n");
 				Assert.True(global >= 0 && topUI > global && adventure > topUI, output);
+			});
+		}
+
+		/// <summary>The debug menu's asset bundle list deletes a downloaded bundle's cached copy, and only that one.</summary>
+		[Fact]
+		public void DebugMenuDeleteRemovesTheBundlesCachedCopy()
+		{
+			WithServer(port =>
+			{
+				string data = Directory.CreateTempSubdirectory("selsatia-data").FullName;
+				string output = PlayerRun.Play(ToStartUp.Replace("quit\n", "") + "load DebugMenu\nwait 1\ntap mOpenButtonUI\nwait 0.3\n"
+					+ "tap DebugMenuScene/mTopUI/mScrollUI/mPrefab14/mLabelButtonUI\nwait 1\ntap DebugMenuScene/mAssetBundleListUI/mScrollUI/mPrefab0/mDeleteButtonUI\nwait 1\nscreen\nquit\n", null, data, port);
+				var hashes = Regex.Matches(output, "mHashLabelUI \"Hash:([0-9a-f]{32})\"");
+				Assert.True(hashes.Count > 1, output);
+				string cache = Path.Combine(data, "Caching");
+				Assert.Empty(Directory.GetFiles(cache, hashes[0].Groups[1].Value, SearchOption.AllDirectories));
+				Assert.NotEmpty(Directory.GetFiles(cache, hashes[1].Groups[1].Value, SearchOption.AllDirectories));
 			});
 		}
 	}

@@ -563,13 +563,8 @@ namespace Network.FileAccess{
             }
 
             UnLoadAsset(assetbundleName, true);
-            // The bundle is requested once through the cache with its current hash, and the result
-            // is disposed immediately.
-            Engine.StartLoadingAssetBundle(data.mUrl, string.Empty,
-            targetUrl => WWW.LoadFromCacheOrDownload(targetUrl, GetHash(assetbundleName), 0),
-            www => www.DisposeIfNotNull()
-            , www => { }
-            );
+            // The cached copy of the bundle's current hash is removed; the cache names it by its URL's file name.
+            Caching.ClearCachedVersion(data.mAssetBundleName, GetHash(assetbundleName));
 
         }
 
