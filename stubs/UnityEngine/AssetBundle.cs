@@ -238,7 +238,7 @@ namespace UnityEngine
 		/// <summary>Deletes the cached copy of a bundle, by its name, for one version; false when there was none.</summary>
 		public static bool ClearCachedVersion(string assetBundleName, Hash128 hash)
 		{
-			string path = Path.Combine(Root, assetBundleName, hash.ToString());
+			string path = PathFor(assetBundleName, hash);
 			if (!File.Exists(path)) return false;
 			File.Delete(path);
 			return true;
